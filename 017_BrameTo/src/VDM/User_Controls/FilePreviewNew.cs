@@ -1,0 +1,406 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Windows.Forms;
+using Zenravik.Comm.Entity;
+using Calrivan.SQLServer.Logic;
+using Calrivan.SQLServer.Entity;
+using HG.ScreenshotImgTool;
+using SQLServer.Session;
+using SQLServerDAL.DiskOperation;
+using System.Collections.Generic;
+using System.Threading;
+using HGControl;
+namespace BrameTo.VDM.User_Controls
+{
+    /// <summary>
+    /// Preview panel that hosts the JVue viewer. Reopened markups are shown in this same viewer.
+    /// </summary>
+    public class FilePreviewNew : UserControl
+    {
+        /// <summary>
+        /// Read only by ToolVis. Setting it after construction needs another ToolVis call.
+        /// </summary>
+        public bool ifmarkup;
+        private System.ComponentModel.IContainer components = null;
+        private System.Windows.Forms.Panel pan_main;
+        private AxJVueAXLib.AxJVueAXControl auto_Preview;
+        private System.ComponentModel.BackgroundWorker backgroundWorker1;
+        private System.Windows.Forms.Button EnterMarkup;
+        private System.Windows.Forms.Button ExitMarkup;
+        private System.Windows.Forms.Panel pan_tool;
+        private System.Windows.Forms.Button btn_Markup;
+        private System.Windows.Forms.Button btn_Open;
+        private System.Windows.Forms.OpenFileDialog ofd_file;
+        HG_dms_PermLogic perm = new HG_dms_PermLogic(); HG_oc_userGroupLogic userGroup = new HG_oc_userGroupLogic();
+        HG_dms_fileLogic _Vdm_FileLogic = new HG_dms_fileLogic(); HG_dms_folderLogic _Vdm_FolderLogic = new HG_dms_folderLogic();
+        DiskDatatable disk = new DiskDatatable();
+
+        public FilePreviewNew()
+        {
+            InitializeComponent();
+            // ifmarkup is still false here, so the toolbar starts hidden.
+            ToolVis();
+            // Runs after InitializeComponent has created and initialized the control.
+            auto_Preview.initActiveX();
+        }
+        //圈阅工具栏隐藏
+        public void ToolVis()
+        {
+            if (ifmarkup)
+            {
+                pan_tool.Visible = true;
+            }
+            else
+            {
+                pan_tool.Visible = false;
+            }
+        }
+        private string _filepath;
+        /// <summary>
+        /// SetPreview sets this, including when btn_Open reopens a .mark file. The next markup is
+        /// then saved beside that file.
+        /// </summary>
+        public string filepath
+        {
+            get { return _filepath; }
+            set { _filepath = value; }
+        }
+        //首页预览
+        public void SetPreview(string strPath)
+        {
+            try
+            {
+
+                //log只显示预览文件路径
+                string st = strPath.Replace("\\\\", "\\");
+                // The log entry has the form key|exe|path. Only the logged copy has doubled
+                // backslashes collapsed.
+                st = "YOUR_COMM_KEY|audiodg.exe|" + st;
+                HGSignin.logins.Communication("YOUR_COMM_KEY", "0", st);
+                HG_dms_fileEntity fle = new HG_dms_fileEntity();
+                _Vdm_FileLogic.SelectCommandReader(fle, strPath);
+                DirectoryInfo di = new DirectoryInfo(strPath);
+                string name = di.Name;
+                //是否快捷方式
+                if (fle.file_isshortcut == 1)
+                {
+                    //短路径转化为真实物理路径
+                    int mainfid = fle.file_mainFile;
+                    // A shortcut is resolved through its main file id, and the main file's path is
+                    // previewed instead.
+                    HG_dms_fileEntity fle_main = new HG_dms_fileEntity();
+                    _Vdm_FileLogic.SelectCommandReader(fle_main, mainfid);
+                    strPath = fle_main.file_path;
+                    string mainname = fle_main.file_name;
+                }
+                //圈阅能显示原来的文件
+                filepath = strPath;
+                auto_Preview.setFile("upload://" + strPath);
+                pan_main.BringToFront();
+            }
+            catch (System.Exception)
+            {
+                MsgBox.Show(this, "该文件无法预览！");
+            }
+        }
+        private void tsbtnEditCode_Click(object sender, EventArgs e)
+        {
+        }
+        //进入红批
+        private void EnterMarkup_Click(object sender, EventArgs e)
+        {
+            if (filepath != "")
+            {
+                try
+                {
+                    string iid = "";
+                    //保存文件的文件路径
+                    FileInfo f = new FileInfo(filepath);
+                    string path = f.DirectoryName + "\\avred";
+                    // Creates avred through AutoFolder.exe when it is missing, but grants no
+                    // permissions here.
+                    if (!Directory.Exists(path))
+                    {
+                        string isfullname = "";//传过去的参数
+                        if (Session.GetcfgProviderName.Length > 0)
+                        {
+                            isfullname = Session.GetcfgProviderName + " ";
+                        }
+                        else
+                        {
+                            isfullname = "FB ";
+                        }
+                        System.Diagnostics.ProcessStartInfo info = new System.Diagnostics.ProcessStartInfo();
+                        info.WorkingDirectory = Application.StartupPath;
+                        info.FileName = Application.StartupPath + "\\AutoFolder.exe";
+                        info.Arguments = "\"" + f.Directory + "\" " + Session.GetcfgType + " " + isfullname + " \"" + Session.GetcfgString + "\"";
+                        info.ErrorDialog = false;
+                        info.WindowStyle = ProcessWindowStyle.Hidden;
+                        info.CreateNoWindow = true;
+                        System.Diagnostics.Process.Start(info);
+                    }
+                    Session.udpScocket.SendMsg(disk.SendKey(98, iid + "," + 1), Session.remoteIP);
+                }
+                catch
+                {
+
+                }
+            }
+        }
+        //退出红批
+        private void ExitMarkup_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btn_Markup_Click(object sender, System.EventArgs e)
+        {
+            string saveImgFullName = "";
+            // With no previewed file, folder and permission setup are skipped.
+            if (filepath != "")
+            {
+                try
+                {
+                    string dirid = "";
+                    //保存文件的文件路径
+                    FileInfo f = new FileInfo(filepath);
+                    string path = f.DirectoryName + "\\avred";
+                    // The base name is the source name plus .mark, so a.dwg gives
+                    // avred\a.dwg.mark.
+                    saveImgFullName = path + "\\" + f.Name + ".mark";
+                    string filename = f.Name + ".mark";
+                    string fullName = string.Format("{0}\\{1}", path, filename);
+                    int n = 1;
+                    // filename starts with f.Name, so Insert goes before the source extension.
+                    // a.dwg.mark becomes a_1.dwg.mark, a_2.dwg.mark, and so on until free.
+                    int index = f.Name.LastIndexOf('.');
+                    while (File.Exists(fullName))
+                    {
+                        fullName = string.Format("{0}\\{1}", path, filename.Insert(index, n.ToString("_0")));
+                        n++;
+                    }
+                    saveImgFullName = fullName;
+                    if (!Directory.Exists(path))
+                    {
+                        string isfullname = "";//传过去的参数
+                        if (Session.GetcfgProviderName.Length > 0)
+                        {
+                            isfullname = Session.GetcfgProviderName + " ";
+                        }
+                        else
+                        {
+                            isfullname = "FB ";
+                        }
+                        System.Diagnostics.ProcessStartInfo info = new System.Diagnostics.ProcessStartInfo();
+                        info.WorkingDirectory = Application.StartupPath;
+                        info.FileName = Application.StartupPath + "\\AutoFolder.exe";
+                        // Arguments are the quoted parent directory, the config type, the provider
+                        // name (or FB) with a trailing space, and the quoted config string.
+                        info.Arguments = "\"" + f.Directory + "\" " + Session.GetcfgType + " " + isfullname + " \"" + Session.GetcfgString + "\"";
+                        info.ErrorDialog = false;
+                        info.WindowStyle = ProcessWindowStyle.Hidden;
+                        info.CreateNoWindow = true;
+                        Process s = System.Diagnostics.Process.Start(info);
+                    }
+                    // If no parsable folder id comes back, int.Parse throws and the catch returns
+                    // before the capture tool opens.
+                    dirid = _Vdm_FolderLogic.SelectFolderIdbyPath(path);
+                    {
+                        List<HG_PermType> prolist = new List<HG_PermType>(); //权限集合
+                        HG_PermType pro = new HG_PermType();
+                        pro.MemberType = 0;
+                        pro.ID = Session.GetUserValue.user_id;
+                        pro.FileId = int.Parse(dirid);
+                        prolist.Add(pro);
+                        string qx1 = "00";
+                        string qx2 = "1";
+                        string qx3 = "1111111111";
+                        // y = 0b1111111111 = 1023. qx is "1100111", so x = 103.
+                        int y = System.Convert.ToInt32(qx3, 2);
+                        string qx = "1" + qx2 + qx1 + "111";
+                        int x = System.Convert.ToInt32(qx, 2);
+                        perm.InsertPermFile(prolist, int.Parse(dirid), 1, 1, int.Parse(dirid), 0, y, x, qx3, "");
+                        // Key 98 with payload "<folder id>,1" notifies other clients about the
+                        // folder.
+                        Session.udpScocket.SendMsg(disk.SendKey(98, dirid + "," + 1), Session.remoteIP);
+                    }
+                }
+                catch
+                {
+                    // Any failure in folder or permission setup leaves without capturing.
+                    return;
+                }
+            }
+            Thread.Sleep(30);
+            {
+                CaptureImageTool tool = new CaptureImageTool();
+                //全局设置鼠标形状
+                tool.SelectCursor = CursorManager.ArrowNew;
+                //绘图功能的鼠标形状
+                tool.DrawCursor = CursorManager.CrossNew;
+                //全局设置鼠标形状
+                tool.SelectCursor = CursorManager.Arrow;
+                //绘图功能的鼠标形状
+                tool.DrawCursor = CursorManager.Cross;
+                if (tool.ShowDialog() == DialogResult.OK)
+                {
+                    Image image = tool.Image;
+                    // The capture is written as JPEG even though the file ends in .mark.
+                    ImageFormat format = ImageFormat.Jpeg;
+                    image.Save(saveImgFullName, format);
+                    MessageBox.Show(this, "圈阅成功【" + saveImgFullName + "】");
+                }
+                if (!Visible)
+                {
+                    Show();
+                }
+            }
+        }
+
+        private void btn_Open_Click(object sender, EventArgs e)
+        {
+
+            ofd_file.Filter = "打开圈阅 (*.mark)|*.mark";
+            //指定打开路径
+            FileInfo file = new FileInfo(Session.Drive_Path);
+            string path = file.DirectoryName + "\\avred";
+            ofd_file.InitialDirectory = path;
+            if (ofd_file.ShowDialog() == DialogResult.OK)
+            {
+                bool nettype = false;
+                string filepath = "";
+                for (int i = 0; i < ofd_file.FileNames.Length; i++)
+                {
+                    DriveInfo s = new DriveInfo(ofd_file.FileNames[i].ToString());
+                    if (s.DriveType.ToString() != "Network")
+                    {
+                        nettype = true;
+                    }
+                    filepath = ofd_file.FileNames[i].ToString();
+                }
+                if (!nettype)
+                {
+                    // Reopening goes through SetPreview, which also logs the opening and replaces
+                    // filepath.
+                    SetPreview(filepath);
+                }
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FilePreview));
+            this.pan_main = new System.Windows.Forms.Panel();
+            this.auto_Preview = new AxJVueAXLib.AxJVueAXControl();
+            this.backgroundWorker1 = new System.ComponentModel.BackgroundWorker();
+            this.EnterMarkup = new System.Windows.Forms.Button();
+            this.ExitMarkup = new System.Windows.Forms.Button();
+            this.pan_tool = new System.Windows.Forms.Panel();
+            this.btn_Open = new System.Windows.Forms.Button();
+            this.btn_Markup = new System.Windows.Forms.Button();
+            this.ofd_file = new System.Windows.Forms.OpenFileDialog();
+            this.pan_main.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.auto_Preview)).BeginInit();
+            this.pan_tool.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // pan_main
+            // 
+            this.pan_main.Controls.Add(this.auto_Preview);
+            this.pan_main.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pan_main.Location = new System.Drawing.Point(0, 24);
+            this.pan_main.Name = "pan_main";
+            this.pan_main.Size = new System.Drawing.Size(631, 457);
+            this.pan_main.TabIndex = 0;
+            // 
+            // auto_Preview
+            // 
+            this.auto_Preview.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.auto_Preview.Enabled = true;
+            this.auto_Preview.Location = new System.Drawing.Point(0, 0);
+            this.auto_Preview.Name = "auto_Preview";
+            this.auto_Preview.OcxState = ((System.Windows.Forms.AxHost.State)(resources.GetObject("auto_Preview.OcxState")));
+            this.auto_Preview.Size = new System.Drawing.Size(631, 457);
+            this.auto_Preview.TabIndex = 4;
+            // 
+            // EnterMarkup
+            // 
+            this.EnterMarkup.Location = new System.Drawing.Point(0, 0);
+            this.EnterMarkup.Name = "EnterMarkup";
+            this.EnterMarkup.Size = new System.Drawing.Size(75, 23);
+            this.EnterMarkup.TabIndex = 1;
+            this.EnterMarkup.Text = "进入红批";
+            this.EnterMarkup.UseVisualStyleBackColor = true;
+            this.EnterMarkup.Click += new System.EventHandler(this.EnterMarkup_Click);
+            // 
+            // ExitMarkup
+            // 
+            this.ExitMarkup.Location = new System.Drawing.Point(75, 0);
+            this.ExitMarkup.Name = "ExitMarkup";
+            this.ExitMarkup.Size = new System.Drawing.Size(75, 23);
+            this.ExitMarkup.TabIndex = 1;
+            this.ExitMarkup.Text = "退出红批";
+            this.ExitMarkup.UseVisualStyleBackColor = true;
+            this.ExitMarkup.Click += new System.EventHandler(this.ExitMarkup_Click);
+            // 
+            // pan_tool
+            // 
+            this.pan_tool.Controls.Add(this.btn_Open);
+            this.pan_tool.Controls.Add(this.btn_Markup);
+            this.pan_tool.Controls.Add(this.EnterMarkup);
+            this.pan_tool.Controls.Add(this.ExitMarkup);
+            this.pan_tool.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pan_tool.Location = new System.Drawing.Point(0, 0);
+            this.pan_tool.Name = "pan_tool";
+            this.pan_tool.Size = new System.Drawing.Size(631, 24);
+            this.pan_tool.TabIndex = 2;
+            // 
+            // btn_Open
+            // 
+            this.btn_Open.Location = new System.Drawing.Point(150, 0);
+            this.btn_Open.Name = "btn_Open";
+            this.btn_Open.Size = new System.Drawing.Size(75, 23);
+            this.btn_Open.TabIndex = 3;
+            this.btn_Open.Text = "打开圈阅";
+            this.btn_Open.UseVisualStyleBackColor = true;
+            this.btn_Open.Click += new System.EventHandler(this.btn_Open_Click);
+            // 
+            // btn_Markup
+            // 
+            this.btn_Markup.Location = new System.Drawing.Point(225, 0);
+            this.btn_Markup.Name = "btn_Markup";
+            this.btn_Markup.Size = new System.Drawing.Size(75, 23);
+            this.btn_Markup.TabIndex = 2;
+            this.btn_Markup.Text = "进入圈阅";
+            this.btn_Markup.UseVisualStyleBackColor = true;
+            this.btn_Markup.Click += new System.EventHandler(this.btn_Markup_Click);
+            // 
+            // ofd_file
+            // 
+            this.ofd_file.FileName = "打开圈阅";
+            // 
+            // FilePreviewNew
+            // 
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.Controls.Add(this.pan_main);
+            this.Controls.Add(this.pan_tool);
+            this.Name = "FilePreview";
+            this.Size = new System.Drawing.Size(631, 481);
+            this.pan_main.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.auto_Preview)).EndInit();
+            this.pan_tool.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+    }
+}

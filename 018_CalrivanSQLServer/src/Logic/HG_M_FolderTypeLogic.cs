@@ -1,0 +1,68 @@
+using System;
+
+using System.Data.Common;
+
+using SQLServerDAL.Helper;
+using SQLServerDAL;
+
+using Calrivan.SQLServer.Entity;
+using Calrivan.SQLServer.Dal;
+
+
+namespace Calrivan.SQLServer.Logic
+{
+	/// <summary>
+	/// Business logic over the HG_M_FolderType table.
+	/// </summary>
+	public class HG_M_FolderTypeLogic
+	{
+        private BaseDal dal = new BaseDal();
+
+        public int InsertCommand(HG_M_FolderTypeEntity hg_m_foldertype)
+        {
+            return dal.InsertCommand(hg_m_foldertype, Calrivan.SQLServer.Entity.HG_M_FolderType.__TableName);
+        }
+
+        public int UpdateCommand(HG_M_FolderTypeEntity hg_m_foldertype)
+        {
+            return dal.UpdateCommand(hg_m_foldertype, Calrivan.SQLServer.Entity.HG_M_FolderType.__TableName);
+        }
+
+        /// <summary>
+        /// The where argument is not used, so the entity is filled from the first row the table
+        /// query returns. Null columns keep the entity's existing values.
+        /// </summary>
+        public HG_M_FolderTypeEntity SelectCommandReader(HG_M_FolderTypeEntity hg_m_foldertype, string where)
+        {
+            DbDataReader dr = dal.SelectCommandReader(Calrivan.SQLServer.Entity.HG_M_FolderType.__TableName);
+            if (dr.Read())
+            {
+                try
+                {
+                    if (!string.IsNullOrEmpty(dr[Calrivan.SQLServer.Entity.HG_M_FolderType.__TableEntity.__FolderID].ToString()))
+                    {
+                        hg_m_foldertype.FolderID = Convert.ToInt32(dr[Calrivan.SQLServer.Entity.HG_M_FolderType.__TableEntity.__FolderID].ToString());
+                    }
+                    if (!string.IsNullOrEmpty(dr[Calrivan.SQLServer.Entity.HG_M_FolderType.__TableEntity.__FolderTypeID].ToString()))
+                    {
+                        hg_m_foldertype.FolderTypeID = Convert.ToInt32(dr[Calrivan.SQLServer.Entity.HG_M_FolderType.__TableEntity.__FolderTypeID].ToString());
+                    }
+                    if (!string.IsNullOrEmpty(dr[Calrivan.SQLServer.Entity.HG_M_FolderType.__TableEntity.__FolderTypeName].ToString()))
+                    {
+                        hg_m_foldertype.FolderTypeName = Convert.ToString(dr[Calrivan.SQLServer.Entity.HG_M_FolderType.__TableEntity.__FolderTypeName].ToString());
+                    }
+                }
+                catch (Exception ex)
+                {
+                    // The reader is closed before rethrowing to release it when a conversion
+                    // fails.
+                    dr.Close();
+                    throw ex;
+                }
+            }
+            dr.Close();
+
+            return hg_m_foldertype;
+        }
+	}
+}
