@@ -1,0 +1,5 @@
+#!/usr/bin/env bash
+# Builds the C stand-ins of stubs/ into shared libraries beside their sources.
+set -euo pipefail
+cd "$(dirname "$0")"
+gcc -shared -fPIC -O2 -o user32/libuser32.so user32/user32.c -lX11

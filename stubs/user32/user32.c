@@ -1,0 +1,65 @@
+/* Stand-in for the two User32.dll calls of 015_CALRIVANRenameRight (FindWindow, SendMessage)
+ * under Mono on Linux, where no User32.dll exists. FindWindow looks through the X11 windows of
+ * the display for one whose title (_NET_WM_NAME, else WM_NAME) equals the given caption; the
+ * class name is not compared (the caller passes null). SendMessage has no Win32 message queue
+ * to deliver to across processes, so it delivers nothing and returns 0, which is what the
+ * receiving form answers to WM_COPYDATA. Built by .ci/run into libuser32.so and mapped by the
+ * program's .config. */
+#include <X11/Xlib.h>
+#include <X11/Xatom.h>
+#include <stdint.h>
+#include <string.h>
+#include <stdlib.h>
+
+static int title_is(Display *d, Window w, const char *caption)
+{
+    Atom net_name = XInternAtom(d, "_NET_WM_NAME", False);
+    Atom utf8 = XInternAtom(d, "UTF8_STRING", False);
+    Atom type; int format; unsigned long n, after; unsigned char *data = NULL;
+    int same = 0;
+    if (XGetWindowProperty(d, w, net_name, 0, 1024, False, utf8, &type, &format, &n, &after, &data) == Success && data)
+    {
+        same = strcmp((char *)data, caption) == 0;
+        XFree(data);
+        return same;
+    }
+    char *name = NULL;
+    if (XFetchName(d, w, &name) && name)
+    {
+        same = strcmp(name, caption) == 0;
+        XFree(name);
+    }
+    return same;
+}
+
+static Window find(Display *d, Window w, const char *caption)
+{
+    if (title_is(d, w, caption))
+        return w;
+    Window root, parent, *children = NULL, found = 0;
+    unsigned int n = 0;
+    if (!XQueryTree(d, w, &root, &parent, &children, &n))
+        return 0;
+    for (unsigned int i = 0; i < n && !found; i++)
+        found = find(d, children[i], caption);
+    if (children)
+        XFree(children);
+    return found;
+}
+
+intptr_t FindWindow(const char *className, const char *caption)
+{
+    (void)className;
+    Display *d = XOpenDisplay(NULL);
+    if (!d || !caption)
+        return 0;
+    Window w = find(d, DefaultRootWindow(d), caption);
+    XCloseDisplay(d);
+    return (intptr_t)w;
+}
+
+int SendMessage(int hWnd, int msg, int wParam, void *lParam)
+{
+    (void)hWnd; (void)msg; (void)wParam; (void)lParam;
+    return 0;
+}
