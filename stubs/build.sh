@@ -3,3 +3,4 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 gcc -shared -fPIC -O2 -o user32/libuser32.so user32/user32.c -lX11
+gcc -shared -fPIC -O2 -o ole32/libole32.so ole32/ole32.c

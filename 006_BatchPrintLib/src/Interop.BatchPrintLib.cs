@@ -285,6 +285,16 @@ namespace BatchPrintLib {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(2)]
         void Update();
+        
+        /// <summary>
+        ///蓝图程序的打印任务组。
+        ///</summary>
+        [System.Runtime.InteropServices.DispIdAttribute(3)]
+        BatchPrintLib.PrintTasks PrintTasks {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
+            get;
+        }
     }
     
     /// <summary>

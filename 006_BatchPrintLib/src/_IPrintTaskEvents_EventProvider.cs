@@ -738,7 +738,6 @@ namespace BatchPrintLib
 
         public void Dispose()
         {
-            Finalize();
             GC.SuppressFinalize(this);
         }
     }
