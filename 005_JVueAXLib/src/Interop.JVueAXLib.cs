@@ -1490,7 +1490,6 @@ namespace JVueAXLib
 
 		public void Dispose()
 		{
-			Finalize();
 			GC.SuppressFinalize(this);
 		}
 	}

@@ -14,7 +14,7 @@ namespace JVueAXLib
     [TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]
     [ComSourceInterfaces("JVueAXLib.IID_ISource\0\0")]
     [ClassInterface(ClassInterfaceType.None)]
-    public class JVueAXControlClass : IJVueAXControl, JVueAXControl, IID_ISource_Event
+    public partial class JVueAXControlClass : IJVueAXControl, JVueAXControl, IID_ISource_Event
     {
         /// <summary>
         /// extern with InternalCall has no managed body: the runtime forwards each call to the COM

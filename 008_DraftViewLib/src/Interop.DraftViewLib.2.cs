@@ -27,8 +27,6 @@ namespace DraftViewLib
 
 		public void Dispose()
 		{
-			this.Finalize();
-			// Keeps the finalizer from repeating the cleanup just done.
 			System.GC.SuppressFinalize(this);
 		}
 	}

@@ -34,7 +34,7 @@ namespace DraftViewLib
     [Guid("79C2DC50-1B7C-4DFE-B106-C976F56C521B")]
     [TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]
     [ComImport]
-    public class DraftViewClass : _DDraftView, DraftView, _DDraftViewEvents_Event
+    public partial class DraftViewClass : _DDraftView, DraftView, _DDraftViewEvents_Event
     {
         [DispId(2)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
@@ -142,6 +142,16 @@ namespace DraftViewLib
     [ComImport]
     public interface _DDraftView
     {
+        [DispId(1)]
+        string LoadFileName
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In, MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.I4)]
         [DispId(2)]

@@ -14,6 +14,48 @@ namespace AVCOMPAREXLib {
     [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
     public interface _DAvCompareX {
         /// <summary>
+        /// Properties, DispIds 1 to 19, ahead of the methods from 0x14 on.
+        /// </summary>
+        [DispId(1)]
+        string File1 { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+        [DispId(2)]
+        string File2 { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+        [DispId(3)]
+        bool ShowMainToolBar { get; set; }
+        [DispId(4)]
+        bool ShowAuxiToolBar { get; set; }
+        [DispId(5)]
+        bool ShowStatusBar { get; set; }
+        [DispId(6)]
+        bool ShowScrollBar { get; set; }
+        [DispId(7)]
+        bool EnablePopupMenu { get; set; }
+        [DispId(8)]
+        [ComAliasName("stdole.OLE_COLOR")]
+        uint CtlBgColor { get; set; }
+        [DispId(9)]
+        short Rotate { get; set; }
+        [DispId(10)]
+        short Flip { get; set; }
+        [DispId(11)]
+        short Page { get; set; }
+        [DispId(12)]
+        short ZoomType { get; set; }
+        [DispId(13)]
+        double ExtMinX { get; set; }
+        [DispId(14)]
+        double ExtMinY { get; set; }
+        [DispId(15)]
+        double ExtMaxX { get; set; }
+        [DispId(16)]
+        double ExtMaxY { get; set; }
+        [DispId(17)]
+        bool ViewAdditions { get; set; }
+        [DispId(18)]
+        bool ViewDeletions { get; set; }
+        [DispId(19)]
+        bool ViewUnchanged { get; set; }
+        /// <summary>
         /// PreserveSig keeps the native signature instead of an HRESULT-to-exception rewrite; with
         /// InternalCall the runtime supplies the body, so these members must never be given an
         /// implementation.

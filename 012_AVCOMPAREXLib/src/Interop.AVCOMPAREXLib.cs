@@ -622,7 +622,7 @@ namespace AVCOMPAREXLib
     [ComSourceInterfaces("AVCOMPAREXLib._DAvCompareXEvents\0\0")]
     [TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]
     [ClassInterface(ClassInterfaceType.None)]
-    public class AvCompareXClass : _DAvCompareX, AvCompareX, _DAvCompareXEvents_Event
+    public partial class AvCompareXClass : _DAvCompareX, AvCompareX, _DAvCompareXEvents_Event
     {
         /// <summary>
         /// The DispId values must match the control's dispatch IDs, since the runtime uses them to

@@ -12,7 +12,7 @@ namespace AUTOVUEXLib
 	/// members only through the listed interfaces.
 	/// </summary>
 	[ComSourceInterfaces("AUTOVUEXLib._DAutoVueXEvents\0\0"), ComImport, Guid("B6FCC215-D303-11D1-BC6C-0000C078797F"), TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl), ClassInterface(ClassInterfaceType.None)]
-	public class AutoVueXClass : _DAutoVueX, AutoVueX, _DAutoVueXEvents_Event
+	public partial class AutoVueXClass : _DAutoVueX, AutoVueX, _DAutoVueXEvents_Event
 	{
 		/// <summary>
 		/// Each extern member is forwarded by the runtime to the native control (InternalCall). The

@@ -20,6 +20,20 @@ namespace AUTOVUEXLib
     public interface _DAutoVueX
     {
         /// <summary>
+        /// The file shown by the control. DispId 1 is taken as the first of the property ids
+        /// (1-20) that precede the methods.
+        /// </summary>
+        [DispId(1)]
+        string SRC
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+        /// <summary>
         /// PreserveSig keeps the declared return type as the call's result instead of mapping an
         /// HRESULT. Members marked this way return their value directly.
         /// </summary>
