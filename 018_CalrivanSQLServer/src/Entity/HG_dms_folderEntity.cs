@@ -765,6 +765,48 @@ namespace Calrivan.SQLServer.Entity
         {
             get { return this._isNullfolder_perm; }
         }
+        private string _delete_name;
+        private bool _isNulldelete_name;
+        /// <summary>
+        /// 删除人
+        /// </summary>
+        public string delete_name
+        {
+            set
+            {
+                this._delete_name = value;
+                this._isNulldelete_name = true;
+            }
+            get
+            {
+                return this._delete_name;
+            }
+        }
+        private bool IsNulldelete_name
+        {
+            get { return this._isNulldelete_name; }
+        }
+        private string _delete_foldername;
+        private bool _isNulldelete_foldername;
+        /// <summary>
+        /// 删除前的文件夹名称
+        /// </summary>
+        public string delete_foldername
+        {
+            set
+            {
+                this._delete_foldername = value;
+                this._isNulldelete_foldername = true;
+            }
+            get
+            {
+                return this._delete_foldername;
+            }
+        }
+        private bool IsNulldelete_foldername
+        {
+            get { return this._isNulldelete_foldername; }
+        }
         #endregion Model
         /// <summary>
         /// A new folder has no field marked as set. folder_id, which has no flag, starts at 0.

@@ -75,6 +75,34 @@ namespace Calrivan.SQLServer.Logic
             dr.Close();
             return hg_dms_permission;
         }
+
+        /// <summary>
+        /// Fills the passed entity from the row whose perm_Ename matches; with no such row the
+        /// entity keeps its values.
+        /// </summary>
+        public Calrivan.SQLServer.Entity.HG_dms_permissionEntity SelectCommandReaderName(Calrivan.SQLServer.Entity.HG_dms_permissionEntity hg_dms_permission, string permEname)
+        {
+            System.Collections.Hashtable hash = new System.Collections.Hashtable();
+            hash["perm_Ename"] = permEname;
+            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("select * from HG_dms_permission where perm_Ename=@perm_Ename", hash);
+            try
+            {
+                if (dr.Read())
+                {
+                    if (!String.IsNullOrEmpty(dr["instance_id"].ToString()))
+                        hg_dms_permission.instance_id = Convert.ToInt32(dr["instance_id"].ToString());
+                    if (!String.IsNullOrEmpty(dr["perm_index"].ToString()))
+                        hg_dms_permission.perm_index = Convert.ToInt32(dr["perm_index"].ToString());
+                    hg_dms_permission.perm_name = dr["perm_name"].ToString();
+                    hg_dms_permission.perm_Ename = dr["perm_Ename"].ToString();
+                }
+            }
+            finally
+            {
+                dr.Close();
+            }
+            return hg_dms_permission;
+        }
         #endregion
     }
 }

@@ -106,6 +106,10 @@ namespace Calrivan.SQLServer.Common
                 // value types it as VarChar.
                 db.AddOutParameter(cmd, outName, this.GetFbDBType(returndPropertyInfo.GetValue(obj, null)));
             }
+            else
+            {
+                sbParameter.Append(")");
+            }
             #endregion
 
             sb.Append(")").Append(" values ").Append(sbParameter.ToString());
@@ -543,6 +547,10 @@ namespace Calrivan.SQLServer.Common
             {
                 sbParameter.Append(")").Append(" RETURNING " + name);
                 db.AddOutParameter(cmd, outName, this.GetFbDBType(returndPropertyInfo.GetValue(obj, null)));
+            }
+            else
+            {
+                sbParameter.Append(")");
             }
             #endregion
 

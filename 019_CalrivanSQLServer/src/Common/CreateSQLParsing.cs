@@ -63,6 +63,10 @@ namespace Calrivan.SQLServer.Common
                 .Append(outName).Append("=SCOPE_IDENTITY()");
                 db.AddOutParameter(cmd, outName, GetDBType(primaryKey.GetValue(obj, null)));
             }
+            else
+            {
+                sbValue.Append(")");
+            }
             sbParam.Append(")").Append(" values ").Append(sbValue.ToString());
             cmd.CommandText = sbParam.ToString();
         }

@@ -45,7 +45,7 @@ namespace Calrivan.SQLServer.Dal
 		/// <param name="name"></param>
 		/// <param name="trans"></param>
 		/// <returns></returns>
-		public int InsertCommand(object obj, string name, Trans trans, FbTrans tbtrans)
+		public int InsertCommand(object obj, string name, Trans trans = null, FbTrans tbtrans = null)
 		{
            
 			int returnvalue;
@@ -133,7 +133,7 @@ namespace Calrivan.SQLServer.Dal
 		/// obj.Sex = 文本框控件.Text.Trim】</param>
 		/// <param name="name"></param>
 		/// <returns></returns>
-		public int InsertCommandByGuid(object obj, string name, Trans trans, FbTrans tbtrans)
+		public int InsertCommandByGuid(object obj, string name, Trans trans = null, FbTrans tbtrans = null)
 		{
 			int returnvalue;
 			try
@@ -363,7 +363,7 @@ namespace Calrivan.SQLServer.Dal
 		/// obj.guid = 文本框控件.Text.Trim】</param>
 		/// <param name="name"></param>
 		/// <returns></returns>
-		public int UpdateCommand(object obj, string name, Trans trans, FbTrans tbtrans)
+		public int UpdateCommand(object obj, string name, Trans trans = null, FbTrans tbtrans = null)
 		{
 			int returnvalue;
 			try
@@ -428,7 +428,7 @@ namespace Calrivan.SQLServer.Dal
 		/// <param name="whereObj"></param>
 		/// <param name="name"></param>
 		/// <returns></returns>
-		public int UpdateCommand(object obj, object whereObj, string name, Trans trans, FbTrans tbtrans)
+		public int UpdateCommand(object obj, object whereObj, string name, Trans trans = null, FbTrans tbtrans = null)
 		{
 			int returnvalue;
 			try
@@ -491,7 +491,7 @@ namespace Calrivan.SQLServer.Dal
 		/// <param name="list"></param>
 		/// <param name="trans"></param>
 		/// <returns></returns>
-		public int UpdateCommand(string sql, Hashtable list, Trans trans, FbTrans tbtrans)
+		public int UpdateCommand(string sql, Hashtable list, Trans trans = null, FbTrans tbtrans = null)
 		{
 			//创建数据库sql语句操作对象
 
@@ -569,7 +569,7 @@ namespace Calrivan.SQLServer.Dal
 		/// <param name="list"></param>
 		/// <param name="trans"></param>
 		/// <returns></returns>
-		public int DeleteCommand(string sql, Hashtable list, Trans trans, FbTrans tbtrans)
+		public int DeleteCommand(string sql, Hashtable list = null, Trans trans = null, FbTrans tbtrans = null)
 		{
 			int returnvalue;
 			try
@@ -643,7 +643,7 @@ namespace Calrivan.SQLServer.Dal
 		/// <param name="sql"></param>
 		/// <param name="list"></param>
 		/// <returns></returns>
-		public DbDataReader SelectCommandReader(string sql, Hashtable list)
+		public DbDataReader SelectCommandReader(string sql, Hashtable list = null)
 		{
 			DbDataReader reader;
 			try
@@ -703,7 +703,7 @@ namespace Calrivan.SQLServer.Dal
 		/// <param name="sql"></param>
 		/// <param name="list"></param>
 		/// <returns></returns>
-		public DataTable SelectCommand(string sql, Hashtable list)
+		public DataTable SelectCommand(string sql, Hashtable list = null)
 		{
 			DataTable returndt;
 			try
@@ -822,7 +822,7 @@ namespace Calrivan.SQLServer.Dal
 		/// <param name="storedName"></param>
 		/// <param name="list"></param>
 		/// <returns></returns>
-		public DataTable SelectCommandStored(string storedName, Hashtable list)
+		public DataTable SelectCommandStored(string storedName, Hashtable list = null)
 		{
 			DataTable returndt;
 			try

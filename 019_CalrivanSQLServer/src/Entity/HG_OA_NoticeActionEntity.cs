@@ -1,9 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using Calrivan.SQLServer.AutoAttribute;
-using Calrivan.SQLServer.AutoInfo;
-using Calrivan.SQLServer.CreateSql;
-using Calrivan.SQLServer.Toolkits;
 
 namespace Calrivan.SQLServer.Entity
 {

@@ -1,6 +1,4 @@
 using System;
-using Calrivan.SQLServer.DalFactory;
-using Calrivan.SQLServer.Comm;
 using Calrivan.SQLServer.AutoAttribute;
 
 namespace Calrivan.SQLServer.Entity

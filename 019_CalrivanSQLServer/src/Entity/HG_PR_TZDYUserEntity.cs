@@ -1,5 +1,3 @@
-using Calrivan.SQLServer.DalFactory;
-using Calrivan.SQLServer.Comm;
 using Calrivan.SQLServer.AutoAttribute;
 
 namespace Calrivan.SQLServer.Entity

@@ -1,4 +1,3 @@
-using Calrivan.SQLServer.AssistFunction;
 using Calrivan.SQLServer.Common;
 
 namespace Calrivan.SQLServer.Entity

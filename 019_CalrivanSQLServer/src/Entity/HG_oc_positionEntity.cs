@@ -1,8 +1,5 @@
 using System.Data.SqlClient;
 using Calrivan.SQLServer.AutoAttribute;
-using Calrivan.SQLServer.AutoInfo;
-using Calrivan.SQLServer.CreateSql;
-using Calrivan.SQLServer.Toolkits;
 
 namespace Calrivan.SQLServer.Entity
 {

@@ -1618,7 +1618,7 @@ namespace Calrivan.SQLServer.Entity
         /// <summary>
         /// I_id 
         /// </summary>
-        [AutoIncreasedAttribute(true)]
+        [AutoIncreased(true)]
         public int I_id
         {
             // Unlike the other setters, this one stores the value and touches no flag.

@@ -1,6 +1,5 @@
 using System;
 using Calrivan.SQLServer.AutoAttribute;
-using Calrivan.SQLServer.TableAttribute;
 
 namespace Calrivan.SQLServer.Entity
 {

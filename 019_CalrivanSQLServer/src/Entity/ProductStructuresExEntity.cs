@@ -1,5 +1,4 @@
 using Calrivan.SQLServer.AutoAttribute;
-using Calrivan.SQLServer.TableAttribute;
 
 namespace Calrivan.SQLServer.Entity
 {

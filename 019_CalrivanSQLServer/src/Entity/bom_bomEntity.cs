@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
-using Calrivan.Data.SQLServer;
 
 namespace Calrivan.SQLServer.Entity
 {

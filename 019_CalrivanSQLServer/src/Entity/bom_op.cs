@@ -1,6 +1,5 @@
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
-using Calrivan.Data.SQLServer;
 
 namespace Calrivan.SQLServer.Entity
 {

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Data;
 using Calrivan.SQLServer.Entity;
 using Calrivan.SQLServer.Dal;
-using Calrivan.SQLServer.DBUtility;
 using System.Collections;
 
 namespace Calrivan.SQLServer.Logic

@@ -2,7 +2,6 @@ using System;
 using Calrivan.SQLServer.Dal;
 using Calrivan.SQLServer.Entity;
 using System.Data.Common;
-using SQLServer.User;
 using SQLServerDAL.Helper;
 using SQLServer.Session;
 

@@ -1883,5 +1883,55 @@ namespace Calrivan.SQLServer.Logic
             string strSql = "select * from HG_dms_Perm where perm_memberType=1 and perm_memberId=@perm_memberId";
             return dal.SelectCommand(strSql, table);
         }
+
+        /// <summary>
+        /// The in-use test renames the path and then renames it back. Any failure is taken as "in
+        /// use". A path that does not exist also returns true.
+        /// </summary>
+        public bool FileIsUsed(string fileFullName)
+        {
+            // The GUID suffix makes a temporary name that is very unlikely to clash with an
+            // existing file or directory.
+            string tempFileName = Guid.NewGuid().ToString();
+            bool ExistIsOpen = false;
+            if (System.IO.Directory.Exists(fileFullName))
+            {
+                try
+                {
+                    // A directory that has an open file or handle inside it usually cannot be
+                    // moved, so the move throws and the directory counts as in use.
+                    System.IO.Directory.Move(fileFullName, fileFullName + tempFileName);
+                    // If the first move worked but this one fails, the directory stays under the
+                    // temporary name while the method still returns true.
+                    System.IO.Directory.Move(fileFullName + tempFileName, fileFullName);
+                }
+                catch
+                {
+                    ExistIsOpen = true;
+                }
+            }
+            else if (System.IO.File.Exists(fileFullName))
+            {
+                try
+                {
+                    //(1).注意：请先对文件进行方法二的测试,也就是将"该文件"修改名字,修改完了之后，必须将所修改的名字改过来才算通过.
+
+                    System.IO.File.Move(fileFullName, fileFullName + tempFileName);
+
+                    //(2)
+                    System.IO.File.Move(fileFullName + tempFileName, fileFullName);
+                }
+                catch
+                {
+                    ExistIsOpen = true;
+                }
+            }
+            else
+            {
+                // A missing path gives true, so callers cannot tell "missing" from "locked".
+                ExistIsOpen = true;
+            }
+            return ExistIsOpen;
+        }
     }
 }

@@ -1598,6 +1598,18 @@ namespace Calrivan.SQLServer.Logic
 
             return dal.SelectCommand(sql, hash);
         }
+
+        /// <summary>
+        /// Returns the rows whose folder_mainFolder points at the given folder, leaving out the
+        /// main folder itself.
+        /// </summary>
+        public System.Data.DataTable selFolderlnk(int folder_mainFolder)
+        {
+            Hashtable ht = new Hashtable();
+            ht["folder_mainFolder"] = folder_mainFolder;
+            string str = "select * from HG_dms_folder  where folder_mainFolder = @folder_mainFolder and folder_id!=@folder_mainFolder";
+            return this.dal.SelectCommand(str, ht);
+        }
         #endregion
 
         #region 修改文件夹名称

@@ -1,5 +1,4 @@
 using System;
-using Calrivan.SQLServer.Getway;
 using System.Data;
 using Calrivan.SQLServer.Entity;
 using System.Data.Common;

@@ -1,5 +1,4 @@
 using System;
-using Calrivan.SQLServer.Model;
 using Calrivan.SQLServer.Logic;
 using System.Windows.Forms;
 using System.Data;
@@ -183,6 +182,128 @@ namespace SQLServerDAL.DiskOperation
                 DirectoryInfo dircopy = new DirectoryInfo( dt.Rows[i]["HG_M_IP"].ToString());
                 addConnection.CreateDisc(dt.Rows[i]["HG_M_IP"].ToString(), dt.Rows[i]["HG_M_Name"].ToString(), dt.Rows[i]["HG_M_UserName"].ToString(), Calrivan.SQLServer.DESEncrypt.DESEncrypt.Decrypt(dt.Rows[i]["HG_M_Password"].ToString()), dt.Rows[i]["HG_M_TreeName"].ToString());
             }
+        }
+
+        /// <summary>
+        /// 本地磁盘作为根节点列出，展开时再读取子目录
+        /// </summary>
+        public virtual void SelectDrivers1(TreeView treeView)
+        {
+            treeView.Nodes.Clear();
+            foreach (DriveInfo drive in DriveInfo.GetDrives())
+            {
+                if (drive.DriveType != DriveType.Fixed) continue;
+                TreeNode node = new TreeNode(drive.Name);
+                node.Name = drive.Name;
+                SetIcon(treeView, node);
+                treeView.Nodes.Add(node);
+                AddDummyNode(node);
+            }
+        }
+
+        public virtual void GetSubDirs(TreeView _helper, System.Windows.Forms.TreeNode parent, TreeViewCancelEventArgs e, int userid)
+        {
+            GetSubDirs(_helper, parent, e);
+        }
+
+        private SystemImageList _gridImageList = null;
+        /// <summary>
+        /// 取文件的系统图标(列表显示用)，失败返回null
+        /// </summary>
+        public virtual System.Drawing.Icon SetIcon(DataGridView gridview, string strpath)
+        {
+            try
+            {
+                if (_gridImageList == null)
+                {
+                    _gridImageList = new SystemImageList(SystemImageListSize.SmallIcons);
+                    SystemImageListHelper.SetDataGridViewImageList(gridview, _gridImageList, false);
+                }
+                return _gridImageList.Icon(_gridImageList.IconIndex(strpath, true));
+            }
+            catch (Exception ex)
+            {
+                log.WriterLog("C:\\HGLogInfo\\DiskDatatable\\", "SetIcon", ex.ToString());
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// 发送给服务端的消息：首字节为消息类型，其后为UTF-8文本
+        /// </summary>
+        public byte[] SendKey(byte key, string msg)
+        {
+            byte[] Msg = System.Text.Encoding.UTF8.GetBytes(msg);
+            byte[] t = new byte[Msg.Length + 1];
+            t[0] = key;
+            Msg.CopyTo(t, 1);
+            return t;
+        }
+
+        /// <summary>
+        /// 文件大小显示，如 1536 为 "1.5 KB"
+        /// </summary>
+        public string FileSize(long size)
+        {
+            string[] units = { "B", "KB", "MB", "GB", "TB" };
+            double value = size;
+            int i = 0;
+            while (value >= 1024 && i < units.Length - 1)
+            {
+                value /= 1024;
+                i++;
+            }
+            return value.ToString("0.##") + " " + units[i];
+        }
+
+        /// <summary>
+        /// 选择本地文件上传(复制)到指定目录
+        /// </summary>
+        public void StrUpload(string path)
+        {
+            try
+            {
+                using (OpenFileDialog dialog = new OpenFileDialog())
+                {
+                    dialog.Multiselect = true;
+                    if (dialog.ShowDialog() != DialogResult.OK) return;
+                    foreach (string file in dialog.FileNames)
+                        File.Copy(file, Path.Combine(path, Path.GetFileName(file)), false);
+                }
+            }
+            catch (Exception ex)
+            {
+                log.WriterLog("C:\\HGLogInfo\\DiskDatatable\\", "StrUpload", ex.ToString());
+            }
+        }
+
+        /// <summary>
+        /// 把表中(列path)的文件及文件夹下载(复制)到选择的本地目录
+        /// </summary>
+        public void Download(DataTable tb)
+        {
+            if (tb.Rows.Count == 0) return;
+            using (FolderBrowserDialog dialog = new FolderBrowserDialog())
+            {
+                if (dialog.ShowDialog() != DialogResult.OK) return;
+                foreach (DataRow row in tb.Rows)
+                {
+                    string path = row["path"].ToString().TrimEnd('\\');
+                    CopyTo(path, Path.Combine(dialog.SelectedPath, Path.GetFileName(path)));
+                }
+            }
+        }
+
+        private void CopyTo(string source, string target)
+        {
+            if (File.Exists(source))
+            {
+                File.Copy(source, target, true);
+                return;
+            }
+            Directory.CreateDirectory(target);
+            foreach (string entry in Directory.GetFileSystemEntries(source))
+                CopyTo(entry, Path.Combine(target, Path.GetFileName(entry)));
         }
 
         #region 磁盘文件操作自定义DataTbale

@@ -4,8 +4,6 @@ using System.Data;
 
 using System.IO;
 using System.Security.AccessControl;
-using HG.Comm;
-using Calrivan.SQLServer.Model;
 using Calrivan.SQLServer.Entity;
 using Calrivan.SQLServer.Logic;
 using Calrivan.SQLServer.Dal;
@@ -21,6 +19,20 @@ namespace SQLServerDAL.DriverDocment
         HG_dms_fileLogic fileLogic = new HG_dms_fileLogic();
         HG_dms_folderLogic folderLogic = new HG_dms_folderLogic();
         BaseDal dal = new BaseDal();  
+        /// <summary>
+        /// 记录当前选中项目的路径、类型及ID到Session
+        /// </summary>
+        /// <param name="path">文件或文件夹路径</param>
+        /// <param name="type">0:表示为文件；1：表示为文件夹</param>
+        public void SessionDriverInfo(string path, int type)
+        {
+            global::SQLServer.Session.Session.Drive_Path = path;
+            global::SQLServer.Session.Session.Drive_Type = type;
+            if (type == 1)
+                global::SQLServer.Session.Session.Drive_id = folderLogic.SelectCommandReader(new HG_dms_folderEntity(), path).folder_id;
+            else
+                global::SQLServer.Session.Session.Drive_id = fileLogic.SelectCommandReader(new HG_dms_fileEntity(), path).file_id;
+        }
         /// <summary>
         /// 驱动器文件读取，包括文件夹及文件
         /// </summary>

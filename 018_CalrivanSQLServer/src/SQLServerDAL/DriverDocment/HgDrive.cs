@@ -255,6 +255,7 @@ namespace SQLServerDAL.DriverDocment
                     }
                     //赋说明字段
                     folderEntity.area_id = 1;
+                    Calrivan.SQLServer.Entity.HG_dms_folderEntity folderEntity1;
                     //获取该文件所在文件夹的主文件
                     if (info.Parent != null)//使用递归循环判断文件夹的层次
                     {
@@ -291,7 +292,7 @@ namespace SQLServerDAL.DriverDocment
                         else
                         {
                             //获取父文件就是在哪个库里
-                            Calrivan.SQLServer.Entity.HG_dms_folderEntity folderEntity1 = new Calrivan.SQLServer.Entity.HG_dms_folderEntity();
+                            folderEntity1 = new Calrivan.SQLServer.Entity.HG_dms_folderEntity();
                             // With no mapping rows, the type and library come from the parent
                             // record. The folder is flagged 999.
                             folderLogic.SelectCommandReader(folderEntity1, folderEntity.folder_parentID);
@@ -393,7 +394,7 @@ namespace SQLServerDAL.DriverDocment
                     SetUploadPerm(folderEntity.folder_parentID, folderEntity, insfolderid, 1);
 
                     //文件夹根快捷方式
-                    Calrivan.SQLServer.Entity.HG_dms_folderEntity folderEntity1 = new Calrivan.SQLServer.Entity.HG_dms_folderEntity();
+                    folderEntity1 = new Calrivan.SQLServer.Entity.HG_dms_folderEntity();
                     folderLogic.SelectCommandReader(folderEntity1, folderEntity.folder_id);
                     // Same mirroring as FolderLnk, but for the folder just inserted. Each
                     // recursive call for a mirror path is a mirror folder and will not mirror
@@ -608,12 +609,12 @@ namespace SQLServerDAL.DriverDocment
                 fileEntity.file_flag = 999;
                 fileEntity.file_curVerId = 1;
                 fileEntity.file_curVerNumStr = "1";
-                fileEntity.file_curSize = "0";
+                fileEntity.file_curSize = 0;
                 fileEntity.file_name = Path.GetFileName(fullname);
                 fileEntity.file_path = fullname;
                 fileEntity.file_extName = Path.GetExtension(fullname);
                 fileEntity.file_contentType = Path.GetExtension(fullname);
-                fileEntity.file_totalSize = "0";
+                fileEntity.file_totalSize = 0;
                 fileEntity.securityLevel_id = 1;
                 fileEntity.file_ownerId = userid;//当前用户
                 fileEntity.file_state = 0;

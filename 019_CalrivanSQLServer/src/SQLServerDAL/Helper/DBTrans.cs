@@ -11,7 +11,7 @@ namespace SQLServerDAL.Helper
         /// </summary>
         /// <param name="trans">Trans</param>
         /// <param name="ftrans">FbTrans</param>
-        public void TransCommit(Trans trans, FbTrans ftrans)
+        public void TransCommit(Trans trans, FbTrans ftrans = null)
         {
             switch (SQLServer.Session.Session.GetcfgType)
             {
@@ -29,7 +29,7 @@ namespace SQLServerDAL.Helper
         /// </summary>
         /// <param name="trans"></param>
         /// <param name="ftrans"></param>
-        public void TransRollBack(Trans trans, FbTrans ftrans)
+        public void TransRollBack(Trans trans, FbTrans ftrans = null)
         {
             switch (SQLServer.Session.Session.GetcfgType)
             {

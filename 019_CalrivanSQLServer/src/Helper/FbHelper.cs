@@ -1,0 +1,142 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using FirebirdSql.Data.FirebirdClient;
+
+namespace SQLServerDAL.Helper
+{
+    /// <summary>
+    /// Firebird 数据库操作类
+    /// </summary>
+    public class FbHelper
+    {
+        /// <summary>
+        /// 创建连接，连接字符串取自 Session.GetcfgString
+        /// </summary>
+        public static FbConnection CreateConnection()
+        {
+            return CreateConnection(global::SQLServer.Session.Session.GetcfgString);
+        }
+
+        /// <summary>
+        /// 按连接字符串创建连接
+        /// </summary>
+        public static FbConnection CreateConnection(string connectionString)
+        {
+            return new FbConnection(connectionString);
+        }
+
+        /// <summary>
+        /// 创建空的sql语句操作对象
+        /// </summary>
+        public FbCommand GetSqlDBCommand()
+        {
+            return new FbCommand();
+        }
+
+        /// <summary>
+        /// 创建sql语句操作对象；只写表名时读取该表全部数据
+        /// </summary>
+        public FbCommand GetSqlDBCommand(string sql)
+        {
+            return new FbCommand(DbHelper.TableSql(sql));
+        }
+
+        /// <summary>
+        /// 可选择存储过程：select * from 名称(@参数...)，参数按名称排序依次传入
+        /// </summary>
+        public FbCommand GetStoredDBCommond(string storedName, Hashtable list)
+        {
+            string sql = "select * from " + storedName;
+            if (list != null && list.Count > 0)
+            {
+                List<string> keys = new List<string>();
+                foreach (object key in list.Keys)
+                {
+                    keys.Add("@" + key);
+                }
+                keys.Sort(StringComparer.OrdinalIgnoreCase);
+                sql += "(" + string.Join(",", keys.ToArray()) + ")";
+            }
+            return new FbCommand(sql);
+        }
+
+        /// <summary>
+        /// 添加输入参数
+        /// </summary>
+        public void AddInParameter(FbCommand cmd, string name, FbDbType dbType, object value)
+        {
+            cmd.Parameters.Add(name, dbType).Value = value ?? DBNull.Value;
+        }
+
+        /// <summary>
+        /// 添加输出参数（insert ... RETURNING 的返回值）
+        /// </summary>
+        public void AddOutParameter(FbCommand cmd, string name, FbDbType dbType)
+        {
+            cmd.Parameters.Add(name, dbType).Direction = ParameterDirection.Output;
+        }
+
+        /// <summary>
+        /// 执行语句（自建连接，自动提交）
+        /// </summary>
+        public int ExecuteNonQuery(FbCommand cmd)
+        {
+            using (FbConnection conn = CreateConnection())
+            {
+                cmd.Connection = conn;
+                conn.Open();
+                return cmd.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>
+        /// 在事务中执行语句
+        /// </summary>
+        public int ExecuteNonQuery(FbCommand cmd, FbTrans trans)
+        {
+            cmd.Connection = trans.FbConnection;
+            cmd.Transaction = trans.DbTrans;
+            return cmd.ExecuteNonQuery();
+        }
+
+        /// <summary>
+        /// 执行查询，关闭读取器时关闭连接
+        /// </summary>
+        public FbDataReader ExecuteReader(FbCommand cmd)
+        {
+            FbConnection conn = CreateConnection();
+            cmd.Connection = conn;
+            conn.Open();
+            return cmd.ExecuteReader(CommandBehavior.CloseConnection);
+        }
+
+        /// <summary>
+        /// 返回第一行第一列
+        /// </summary>
+        public object ExecuteScalar(FbCommand cmd)
+        {
+            using (FbConnection conn = CreateConnection())
+            {
+                cmd.Connection = conn;
+                conn.Open();
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        /// <summary>
+        /// 查询出DataTable
+        /// </summary>
+        public DataTable ExecuteDataTable(FbCommand cmd)
+        {
+            using (FbConnection conn = CreateConnection())
+            {
+                cmd.Connection = conn;
+                DataTable dt = new DataTable();
+                new FbDataAdapter(cmd).Fill(dt);
+                return dt;
+            }
+        }
+    }
+}

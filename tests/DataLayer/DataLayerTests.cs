@@ -1,0 +1,83 @@
+using System.Data;
+using System.Linq;
+using Calrivan.SQLServer.DESEncrypt;
+using Calrivan.SQLServer.Entity;
+using Calrivan.SQLServer.Logic;
+using Xunit;
+
+namespace Tests.DataLayer
+{
+    [Collection("Database")]
+    public class DataLayerTests
+    {
+        [Fact]
+        public void InsertSelectUpdateDeleteRoundTrip()
+        {
+            HG_KL_AttLogic logic = new HG_KL_AttLogic();
+            int id = logic.InsertCommand(new HG_KL_AttEntity { Att_parentID = 0, Att_name = "图纸" });
+            int next = logic.InsertCommand(new HG_KL_AttEntity { Att_parentID = 0, Att_name = "next" });
+            Assert.True(id > 0, FirebirdDatabase.Log());
+            Assert.Equal(id + 1, next);
+            Assert.Equal("图纸", logic.SelectCommandReader(new HG_KL_AttEntity(), id.ToString()).Att_name);
+
+            HG_KL_AttEntity changed = new HG_KL_AttEntity { Att_ID = id, Att_name = "renamed" };
+            Assert.Equal(1, logic.UpdateCommand(changed));
+            Assert.Equal("renamed", logic.SelectCommandReader(new HG_KL_AttEntity(), id.ToString()).Att_name);
+
+            Assert.Equal(1, logic.DeleteCommand(id.ToString()));
+            Assert.Equal(0, logic.SelectCommandReader(new HG_KL_AttEntity(), id.ToString()).Att_ID);
+        }
+
+        [Fact]
+        public void FailedUserCreationRollsBackTheUserRow()
+        {
+            HG_oc_userLogic logic = new HG_oc_userLogic();
+            // A department id that is no number throws after the user row is written.
+            Assert.Equal(0, logic.InsertUser(new HG_oc_userEntity { user_loginName = "rolledback" }, "x"));
+            Assert.Equal(0, logic.SelectCommandReader(new HG_oc_userEntity(), "rolledback").user_id);
+        }
+
+        [Fact]
+        public void BareTableNameReadsThatTable()
+        {
+            HG_KL_AttFileLogic logic = new HG_KL_AttFileLogic();
+            int id = logic.InsertCommand(new HG_KL_AttFileEntity { Att_ID = 7, AttFile_fileid = 42, AttFile_filetype = 1 });
+            HG_KL_AttFileEntity read = logic.SelectCommandReader(new HG_KL_AttFileEntity(), "");
+            Assert.True(id > 0, FirebirdDatabase.Log());
+            Assert.Equal(id, read.AttFile_id);
+            Assert.Equal(42, read.AttFile_fileid);
+        }
+
+        [Fact]
+        public void StoredProcedureExpandsTheProductTree()
+        {
+            RENTANEX_ProductLogic logic = new RENTANEX_ProductLogic();
+            int top = logic.InsertCommand(new RENTANEX_ProductEntity { Product_parentid = 0, Materials_sonid = 1, Product_status = 0 });
+            int son = logic.InsertCommand(new RENTANEX_ProductEntity { Product_parentid = top, Materials_sonid = 2, Product_status = 1 });
+            logic.InsertCommand(new RENTANEX_ProductEntity { Product_parentid = 0, Materials_sonid = 3, Product_status = 0 });
+
+            DataTable dt = logic.EXPAND(top.ToString());
+            Assert.True(dt != null, FirebirdDatabase.Log());
+            Assert.Equal(new[] { top, son }, dt.Rows.Cast<DataRow>().Select(r => (int)r["Product_id"]));
+            Assert.Equal("1", dt.Rows[1]["Product_status"].ToString());
+        }
+
+        [Fact]
+        public void SeededPasswordIsTheDesEncryptedPassword()
+        {
+            HG_oc_userEntity admin = new HG_oc_userLogic().SelectCommandReader(new HG_oc_userEntity(), "admin");
+            Assert.Equal(DESEncrypt.Encrypt("admin"), admin.user_password);
+            Assert.Equal("admin", DESEncrypt.Decrypt(admin.user_password));
+        }
+
+        [Fact]
+        public void CreatedUserIsLinkedToItsDepartment()
+        {
+            HG_oc_userLogic logic = new HG_oc_userLogic();
+            int id = logic.InsertUser(new HG_oc_userEntity { user_loginName = "zhang", user_password = DESEncrypt.Encrypt("pw") }, "1");
+            Assert.True(id > 1, FirebirdDatabase.Log());
+            DataTable inDept = logic.SelectAllUser("1");
+            Assert.Contains(inDept.Rows.Cast<DataRow>(), r => r["user_loginName"].ToString() == "zhang" && (int)r["ud_ifmain"] == 1);
+        }
+    }
+}
