@@ -24,6 +24,7 @@ namespace HGReplaceImg
             SqlDataReader myReader = Cmd.ExecuteReader();
             string physicalFilePath = string.Empty;
             bool existFlag = false;
+            Directory.CreateDirectory("Resources");
             try
             {
                 while (myReader.Read())
