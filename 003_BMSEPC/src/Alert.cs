@@ -89,7 +89,7 @@ namespace BMS_EPC
             EpcCode = "";
             for (int i = 0; i < iszLen; i++)
             {
-                if (szEpc[i] <= 0x09)
+                if (szEpc[i] <= 0x0f)
                     EpcCode += "0";
                 EpcCode += Convert.ToString(szEpc[i], 16);
             }

@@ -28,7 +28,7 @@ namespace BMS_EPC
             // Lowercase hex digits. A byte of 0x05 becomes "05" and 0x3c becomes "3c".
             for (int i = 0; i < iszLen; i++)
             {
-                if (szEpc[i] <= 0x09)
+                if (szEpc[i] <= 0x0f)
                     tel += "0";
                 tel += Convert.ToString(szEpc[i], 16);
             }

@@ -29,7 +29,7 @@ namespace BMS_EPC
      UInt32 cBlock, UInt16 shStartAddr, UInt16 shDataLenWord, Byte[] szIn,
     ref UInt32 Err);
 
-        [DllImport("sanray_api.dll", EntryPoint = "SrSetDataLabel", CallingConvention = CallingConvention.StdCall)]
+        [DllImport("sanray_api.dll", EntryPoint = "SrGetDataLabel", CallingConvention = CallingConvention.StdCall)]
         public static extern bool SrGetDataLabel(IntPtr Handle, UInt32 iPw, UInt16 shPc,
     Byte[] szEpc, UInt32 iszLen, UInt32 cBlock,
     UInt16 shStartAddr, UInt16 shDataLenWord,

@@ -1,8 +1,6 @@
 namespace TORLEZADownload {
     using System.Windows.Forms;
     using System.Reflection;
-    using CALRIVAN.SQLServer.Cache;
-    using CALRIVAN.SQLServer.DAL;
     using System;
     using HGActivex.DESEncrypt;
     using System.Text;
@@ -194,7 +192,8 @@ namespace TORLEZADownload {
                     }
                     string[] filenamesarr = System.IO.Directory.GetFileSystemEntries(srcdir);
                     foreach (string file in filenamesarr) {
-                        string srcfiledir = file;
+                        // Mono joins the entry name with '/'; the names below are cut at the last backslash.
+                        string srcfiledir = file.Replace('/', '\\');
                         string desfiledir = desfolderdir;
                         // Subfolders recurse into the new folder. Files fall into the else branch
                         // with this folder as their target.

@@ -203,7 +203,7 @@ namespace StartService
         private void InitializeComponent()
         {
             components = new Container();
-            this.ServiceName = "Service1";
+            this.ServiceName = "StartService";
         }
     }
 }
