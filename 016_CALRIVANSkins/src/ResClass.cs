@@ -17,6 +17,14 @@ public static class ResClass
     }
 
     /// <summary>
+    /// 按名称取皮肤图片并转为 T（如 Image），名称不存在时返回 null
+    /// </summary>
+    public static T GetResObj<T>(string name) where T : class
+    {
+        return GetResObj(name) as T;
+    }
+
+    /// <summary>
     /// 按名称取 PNG 图片
     /// </summary>
     public static Bitmap GetPNG(string name)

@@ -170,7 +170,7 @@ namespace BrameTo
             this.label5 = new Label();
             this.label3 = new Label();
             this.ServerIP = new Label();
-            this.ButtonClose.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.ButtonClose).BeginInit();
             base.SuspendLayout();
             this.ButtonClose.Location = new Point(0xdb, 0);
             this.label1.AutoSize = true;
@@ -275,7 +275,7 @@ namespace BrameTo
             base.Controls.SetChildIndex(this.ServerIP, 0);
             base.Controls.SetChildIndex(this.checkBox, 0);
             base.Controls.SetChildIndex(this.ButtonClose, 0);
-            this.ButtonClose.EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.ButtonClose).EndInit();
             base.ResumeLayout(false);
             base.PerformLayout();
         }

@@ -87,7 +87,7 @@ namespace BrameTo
             this.txtNewPWA = new BasicTextBox();
             this.btnOK = new BasicButton();
             this.btnCancel = new BasicButton();
-            this.ButtonClose.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.ButtonClose).BeginInit();
             base.SuspendLayout();
             this.ButtonClose.Location = new Point(0x102, 0);
             this.label1.AutoSize = true;
@@ -188,7 +188,7 @@ namespace BrameTo
             base.Controls.SetChildIndex(this.txtNewPW, 0);
             base.Controls.SetChildIndex(this.txtNewPWA, 0);
             base.Controls.SetChildIndex(this.ButtonClose, 0);
-            this.ButtonClose.EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.ButtonClose).EndInit();
             base.ResumeLayout(false);
             base.PerformLayout();
         }

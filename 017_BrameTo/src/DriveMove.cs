@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using SQLServer.UserOprModule;
 using SQLServerDAL.DiskOperation;
 using Calrivan.SQLServer.DataBackUp;
-using SQLServerDAL.UserOperation;
-using ICE;
 using BrameTo.Properties;
 using HG.Controls;
 using System.Data;

@@ -10,14 +10,11 @@ using Calrivan.SQLServer.Logic;
 using SQLServer.Session;
 using SQLServerDAL.DiskOperation;
 using System.Diagnostics;
-using SQLServerDAL.DiskOperation.DiskConnect;
 using Microsoft.VisualBasic;
 using HGActiveXLibrary.Msync;
 using Calrivan.SQLServer.Log;
 using System.IO;
-using SQLServerDAL.DriverDocment.DirvePermission;
 using HGActiveXLibrary.Docment;
-using SQLServerDAL.DriverDocment.SelectTree;
 using BrameTo.SelectTree;
 
 namespace BrameTo

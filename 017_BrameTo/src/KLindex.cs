@@ -541,10 +541,10 @@ namespace BrameTo
                         node.ImageIndex = 1;
                         node.SelectedImageIndex = 1;
                         treemap.SelectedNode.Nodes.Add(node);
-                        // After a change, the host form, which must be an HGIndexPanelNew, rebinds
+                        // After a change, the host form, which must be an i, rebinds
                         // its view map. Any exception is dropped by the catch.
                         treemap.SelectedNode.Expand();
-                        ((HGIndexPanelNew)this.Parent.FindForm()).hgindex.PageAttribute.BindKLMap();
+                        ((i)this.Parent.FindForm()).hgindex.PageAttribute.BindKLMap();
                     }
                 }
             }
@@ -565,7 +565,7 @@ namespace BrameTo
                     if (mf.DialogResult == DialogResult.Yes)
                     {
                         treemap.SelectedNode.Text = mf.nametext;
-                        ((HGIndexPanelNew)this.Parent.FindForm()).hgindex.PageAttribute.BindKLMap();
+                        ((i)this.Parent.FindForm()).hgindex.PageAttribute.BindKLMap();
                     }
                 }
             }
@@ -982,11 +982,11 @@ namespace BrameTo
             string path = GrdNoticeList.Rows[GrdNoticeList.CurrentCell.RowIndex].Cells["clpath"].Value.ToString();
             if (File.Exists(path) || Directory.Exists(path))
             {
-                ((HGIndexPanelNew)this.Parent.FindForm()).SelectModel = "doc";
-                ((HGIndexPanelNew)this.Parent.FindForm()).pic_bpmimg.BackgroundImage = (Image)ResClass.GetResObj("MainPanel_MainImage_paddingDraw");
-                ((HGIndexPanelNew)this.Parent.FindForm()).pic_mapimg.BackgroundImage = null;
-                ((HGIndexPanelNew)this.Parent.FindForm()).main.HGIndex.BringToFront();
-                ((HGIndexPanelNew)this.Parent.FindForm()).hgindex.TreeLocation(path);
+                ((i)this.Parent.FindForm()).SelectModel = "doc";
+                ((i)this.Parent.FindForm()).pic_bpmimg.BackgroundImage = (Image)ResClass.GetResObj("MainPanel_MainImage_paddingDraw");
+                ((i)this.Parent.FindForm()).pic_mapimg.BackgroundImage = null;
+                ((i)this.Parent.FindForm()).main.HGIndex.BringToFront();
+                ((i)this.Parent.FindForm()).hgindex.TreeLocation(path);
             }
             else
             {

@@ -6,7 +6,6 @@ using System . Drawing ;
 using System . Text ;
 using System . Windows . Forms ;
 using BrameTo . BM . BM_Tree . BaseDataTree . MaterialClassification ;
-using Hg . SQLServer . Logic ;
 namespace BrameTo . BM . User_Controls . BaseData
 {
 	/// <summary>  

@@ -1,18 +1,9 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using BrameTo.BLL;
-using BrameTo.DAL;
-using BrameTo.Model;
-using BrameTo.Tools;
 using org.in2bits.MyXls;
 using System.Diagnostics;           //用于调用windows 的一些方法或命令
-using Calrivan.SQLServer.SQLServerDAL;
 using Calrivan.SQLServer.Logic;
-using Calrivan.SQLServer.SQLServerDALFactory;
-using Calrivan.SQLServer.SQLServerIDAL;
-using Calrivan.SQLServer.IDAL;
-using Calrivan.SQLServer.DALFactory;
 
 namespace BrameTo
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Calrivan.SQLServer.Model;
 using Calrivan.SQLServer.Logic;
 using System.Data;
 using System.Drawing;

@@ -3,12 +3,8 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using HGCore;
-using HGCore.UIManagement;
 using Calrivan.SQLServer;
-using Hg.CommandArgs;
 using System.Collections.Generic;
-using BrameTo.SwBase;
 
 
 

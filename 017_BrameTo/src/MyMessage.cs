@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Calrivan.SQLServer.Logic;
 using SQLServer.Session;
-using Calrivan.SQLServer.Model;
 using SQLServerDAL.DiskOperation;
 
 namespace BrameTo
@@ -216,7 +215,7 @@ namespace BrameTo
                 if (pageCurrent <= 0)
                 {
                     pageCurrent++;
-                    WinformMsg.MsgBox.Show(this, "已经是第一页，请点击“下一页”查看！");
+                    MsgBox.Show(this, "已经是第一页，请点击“下一页”查看！");
                     return;
                 }
                 nCurrent = pageSize * (pageCurrent - 1);
@@ -230,7 +229,7 @@ namespace BrameTo
                 if (pageCurrent > pageCount)
                 {
                     pageCurrent--;
-                    WinformMsg.MsgBox.Show(this, "已经是最后一页，请点击“上一页”查看！");
+                    MsgBox.Show(this, "已经是最后一页，请点击“上一页”查看！");
                     return;
                 }
                 nCurrent = pageSize * (pageCurrent - 1);
@@ -424,7 +423,7 @@ namespace BrameTo
         /// </summary>
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            if (WinformMsg.MsgBox.Show(this, "提示", "确定要删除？", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            if (MsgBox.Show(this, "提示", "确定要删除？", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 // Only rows on the current page are in the grid, so checks on other pages are
                 // never seen.
@@ -483,7 +482,7 @@ namespace BrameTo
                 }
                 else
                 {
-                    WinformMsg.MsgBox.Show(this, "提示", "你没有权限查看此文件", MessageBoxIcon.Information);
+                    MsgBox.Show(this, "提示", "你没有权限查看此文件", MessageBoxIcon.Information);
                 }
             }
         }

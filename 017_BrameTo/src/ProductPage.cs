@@ -4,16 +4,12 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Collections;
-using HG.SQLServer.Function;
 using Calrivan.SQLServer.Logic;
 using Calrivan.SQLServer.Entity;
 using BrameTo.Properties;
-using BrameTo.HGControls;
-using Hg.BPM.UI.Func;
 using BrameTo.BOM.User_Controls;
 using BrameTo;
 using HG.Comm;
-using BrameTo.commandLibrary;
 
 namespace BrameTo
 {

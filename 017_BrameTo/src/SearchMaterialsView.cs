@@ -2,9 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using Calrivan.SQLServer.Logic;
-using Calrivan.SQLServer.Model;
 using HG.Controls;
-using Calrivan.SQLServer.BLLCommon;
 using System.Drawing;
 
 namespace BrameTo

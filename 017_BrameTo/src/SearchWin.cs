@@ -476,7 +476,7 @@ namespace BrameTo
                     // disk is checked first, so a missing file never reaches the permission query.
                     if (table.Rows.Count > 0)
                     {
-                        (this.Parent.FindForm() as Client).hgindex.TreeLocation(SerchFileGrd.Rows[SerchFileGrd.CurrentCell.RowIndex].Cells["clfullname"].Value.ToString());
+                        (this.Parent.FindForm() as i).hgindex.TreeLocation(SerchFileGrd.Rows[SerchFileGrd.CurrentCell.RowIndex].Cells["clfullname"].Value.ToString());
                     }
                     else
                     {
@@ -540,7 +540,7 @@ namespace BrameTo
                         int.Parse(SerchFileGrd.Rows[SerchFileGrd.CurrentCell.RowIndex].Cells["clid"].Value.ToString()));
                     if (table.Rows.Count > 0)
                     {
-                        (this.Parent.FindForm() as Client).hgindex.TreeLocation(SerchFileGrd.Rows[SerchFileGrd.CurrentCell.RowIndex].Cells["clfullname"].Value.ToString());
+                        (this.Parent.FindForm() as i).hgindex.TreeLocation(SerchFileGrd.Rows[SerchFileGrd.CurrentCell.RowIndex].Cells["clfullname"].Value.ToString());
                     }
                     else
                     {

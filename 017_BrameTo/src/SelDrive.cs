@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Diagnostics;
 using System.Windows.Forms;
-using Hg.ClientAccessInterface;
 using Calrivan.SQLServer.Log;
 
 namespace BrameTo

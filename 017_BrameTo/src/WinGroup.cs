@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Calrivan.SQLServer.DAL;
 using Calrivan.SQLServer.Logic;
 using Calrivan.SQLServer.Entity;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Calrivan.SQLServer.DAL;
 using Calrivan.SQLServer.Entity;
 using Calrivan.SQLServer.Logic;
 

@@ -18,9 +18,6 @@ using BrameTo.VDM.User_Controls;
 using System.ComponentModel;
 using System.Xml;
 using BrameTo.UserOption.UserOnline;
-using Calrivan.SQLServer.Util;
-using Calrivan.SQLServer.Util.LZUtil;
-using BrameTo.Preview;
 using Comm.DESEncrypt;
 using System.ServiceProcess;
 using IWshRuntimeLibrary;
@@ -30,15 +27,12 @@ using HGtestSer;
 using SQLServer.Session;
 using Microsoft.Win32;
 using System.Runtime.InteropServices;
-using BrameTo.PDMcheckin;
 using System.Threading;
 using BrameTo.Project;
 using Calrivan.SQLServer.Log;
-using UpFolder.Entity;
 using UpFolder.Logic;
 using BrameTo.ReadManage;
 using BrameTo.ReadManage.User_Controls;
-using HGComponents;
 namespace BrameTo
 {
     public class i : HGMForm

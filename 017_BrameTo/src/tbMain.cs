@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Calrivan.SQLServer.Logic;
 using SQLServer.Session;
-using Calrivan.SQLServer.Model;
-using Hg;
 using HG.Controls;
 using System.Data.SqlClient;
 using System.IO;

@@ -5,11 +5,9 @@ using System.Data;
 using SQLServerDAL;
 using Calrivan.SQLServer.Entity;
 using Calrivan.SQLServer.Logic;
-using Calrivan.SQLServer.IDAL;
 using SQLServer.Session;
 using HG.Controls;
 using BrameTo.BOM.WindowPopup;
-using BrameTo.ClientA;
 using BrameTo.BOM;
 
 namespace BrameTo

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.IO;
 using SQLServer.Session;
-using libIDMSoft;
 using BrameTo.Manage.ProcessDraw;
 using org.in2bits.MyXls;
 namespace BrameTo.BPM

@@ -350,18 +350,18 @@ namespace BrameTo.BPM
         /// <param name="e"></param>
         private void btClose_Click(object sender, EventArgs e)
         {
-            ((BrameTo.BPM.FindBPMform)this.Parent.FindForm()).Platform.WFindex.RefreshTreeNode();
+            ((i)this.Parent.FindForm()).Platform.WFindex.RefreshTreeNode();
             // This removes the first tab header whose Name equals this control's Name, then
-            // removes the control itself. The parent form must be a FindBPMform.
-            for (int i = 0; i < ((BrameTo.BPM.FindBPMform)this.Parent.FindForm()).Platform.WFindex.pan_top.Controls.Count; i++)
+            // removes the control itself. The parent form must be an i.
+            for (int i = 0; i < ((BrameTo.i)this.Parent.FindForm()).Platform.WFindex.pan_top.Controls.Count; i++)
             {
-                if (((BrameTo.BPM.FindBPMform)this.Parent.FindForm()).Platform.WFindex.pan_top.Controls[i].Name == this.Name)
+                if (((BrameTo.i)this.Parent.FindForm()).Platform.WFindex.pan_top.Controls[i].Name == this.Name)
                 {
-                    ((BrameTo.BPM.FindBPMform)this.Parent.FindForm()).Platform.WFindex.pan_top.Controls.Remove(((BrameTo.BPM.FindBPMform)this.Parent.FindForm()).Platform.WFindex.pan_top.Controls[i]);
+                    ((BrameTo.i)this.Parent.FindForm()).Platform.WFindex.pan_top.Controls.Remove(((BrameTo.i)this.Parent.FindForm()).Platform.WFindex.pan_top.Controls[i]);
                     break;
                 }
             }
-            ((BrameTo.BPM.FindBPMform)this.Parent.FindForm()).Platform.WFindex.pan_main.Controls.Remove(this);
+            ((i)this.Parent.FindForm()).Platform.WFindex.pan_main.Controls.Remove(this);
         }
         /// <summary>
         /// 退回

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using HG.Controls;
 using HG.Controls.SelectTree;
 using BrameTo.SelectTree;
-using BrameTo.PlateForm.WinformTool;
 
 namespace BrameTo.BPM
 {

@@ -36,7 +36,7 @@ namespace BrameTo.BPM
             this.clmobile = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clexpiredTime = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clbirthday = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.basicPanel1 = new CALRIVAN.Skins.BasicPanel();
+            this.basicPanel1 = new BasicPanel();
             this.label1 = new System.Windows.Forms.Label();
             this.basicButton2 = new BasicButton();
             this.basicButton1 = new BasicButton();
@@ -273,7 +273,7 @@ namespace BrameTo.BPM
         private System.Windows.Forms.DataGridViewTextBoxColumn clmobile;
         private System.Windows.Forms.DataGridViewTextBoxColumn clexpiredTime;
         private System.Windows.Forms.DataGridViewTextBoxColumn clbirthday;
-        private CALRIVAN.Skins.BasicPanel basicPanel1;
+        private BasicPanel basicPanel1;
         private BasicButton basicButton1;
         private BasicButton basicButton2;
         private System.Windows.Forms.Label label1;

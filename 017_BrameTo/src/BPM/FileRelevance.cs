@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using BrameTo.AdvancedComboBox;
 using BrameTo.SelectTree;
 using HG.Controls.SelectTree.NodeControls;
 using HG.Controls.SelectTree;
@@ -15,7 +14,6 @@ using Calrivan.SQLServer.Entity;
 using SQLServerDAL.DiskOperation;
 using Calrivan.SQLServer.Logic;
 using Calrivan.SQLServer.Log;
-using BrameTo.Util;
 using SQLServer.Session;
 using SQLServerDAL.DriverDocment;
 

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using SQLServer.Session;
 using Calrivan.SQLServer.Logic;
-using DataType;
 using BrameTo.BPM;
 using System.Drawing.Drawing2D;
 using SQLServerDAL.DiskOperation;

@@ -2,7 +2,6 @@ using Microsoft.Win32;
 using System.Drawing;
 using System.Windows.Forms;
 using Calrivan.SQLServer.Logic;
-using HG.Components;
 using System.Data;
 
 

@@ -729,10 +729,10 @@ namespace BrameTo.BPM
                         return;
                     case "BOMAudit.aspx":
                         // BOMAudit is parented to the pan_main reached through
-                        // FrmMain.Platform.WFindex, not this instance's pan_main. This needs the
-                        // hosting form to be a FrmMain, because the "as" cast yields null
+                        // i.Platform.WFindex, not this instance's pan_main. This needs the
+                        // hosting form to be an i, because the "as" cast yields null
                         // otherwise.
-                        new BOMAudit { Name = proname.Name, TrendID = TrendID, userid = userid, Dock = DockStyle.Fill, Parent = (this.Parent.FindForm() as FrmMain).Platform.WFindex.pan_main }.BringToFront();
+                        new BOMAudit { Name = proname.Name, TrendID = TrendID, userid = userid, Dock = DockStyle.Fill, Parent = (this.Parent.FindForm() as i).Platform.WFindex.pan_main }.BringToFront();
                         return;
                     case "BOMCheckOut.aspx":
                         new BOMCheckOut { Name = proname.Name, TrendID = TrendID, userid = userid, Dock = DockStyle.Fill, Parent = pan_main }.BringToFront();
@@ -832,15 +832,15 @@ namespace BrameTo.BPM
             this._name = new HG.Controls.SelectTree.NodeControls.NodeTextBox();
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             this.TreeRefresh = new System.Windows.Forms.ToolStripButton();
-            this.pan_main = new HG.Controls.BasicPanel();
-            this.pan_top = new HG.Controls.BasicPanel();
-            this.pic_FilePreview = new HG.Controls.BasicPictureBox();
-            this.pic_Bystander = new HG.Controls.BasicPictureBox();
-            this.pic_processList = new HG.Controls.BasicPictureBox();
-            this.pic_Monitoring = new HG.Controls.BasicPictureBox();
-            this.pic_tabOrganized = new HG.Controls.BasicPictureBox();
-            this.pic_tabPending = new HG.Controls.BasicPictureBox();
-            this.pic_tabdone = new HG.Controls.BasicPictureBox();
+            this.pan_main = new BasicPanel();
+            this.pan_top = new BasicPanel();
+            this.pic_FilePreview = new BasicPictureBox();
+            this.pic_Bystander = new BasicPictureBox();
+            this.pic_processList = new BasicPictureBox();
+            this.pic_Monitoring = new BasicPictureBox();
+            this.pic_tabOrganized = new BasicPictureBox();
+            this.pic_tabPending = new BasicPictureBox();
+            this.pic_tabdone = new BasicPictureBox();
             this.selfSpliter1 = new HG.Controls.SelfSpliter();
             this.Treepanel.SuspendLayout();
             this.toolStrip1.SuspendLayout();
@@ -1075,7 +1075,7 @@ namespace BrameTo.BPM
             this.selfSpliter1.TabIndex = 1;
             this.selfSpliter1.TabStop = false;
             this.selfSpliter1.UseAnimations = false;
-            this.selfSpliter1.VisualStyle = HG.Controls.VisualStyles.Win9x;
+            this.selfSpliter1.VisualStyle = BrameTo.VisualStyles.Win9x;
             // 
             // index
             // 

@@ -11,7 +11,6 @@ using Microsoft.VisualBasic;
 using SQLServer.Session;
 using SQLServerDAL.DiskOperation;
 using SQLServerDAL.DriverDocment;
-using clientmessage;
 
 namespace BrameTo.BPM
 {

@@ -7,7 +7,6 @@ using SQLServerDAL;
 using HG;
 using HG.Controls;
 using HG.Comm;
-using SQLServerDAL.Session;
 using SQLServerDAL.DiskOperation;
 using BrameTo.Manage.ProcessDraw;
 

@@ -1,9 +1,6 @@
-using BrameTo.Base;
-using BrameTo.Base.Class;
 using Calrivan.SQLServer.Entity;
 using Calrivan.SQLServer.Logic;
 using BrameTo.Manage.ProcessDraw;
-using BrameTo.Manage.Tools;
 using SQLServer.Session;
 using SQLServerDAL.DiskOperation;
 using SQLServerDAL.DriverDocment;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using HG.Controls;
 using HG.Controls.SelectTree;
 using System.Collections;
-using HG.Comm.Json;
 using System.Threading;
 using Calrivan.SQLServer.Log;
 using SQLServerDAL.DriverDocment;
@@ -15,7 +14,7 @@ using SQLServerDAL.DiskOperation;
 
 namespace BrameTo.KL
 {
-    public partial class MapFile : HG.Controls.BasicForm1
+    public partial class MapFile : BasicForm1
     {
         /// <summary>
         /// Page size in rows, taken from txtPage each time the paging is reset.

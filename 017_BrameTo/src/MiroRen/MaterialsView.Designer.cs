@@ -72,7 +72,7 @@ namespace MiroRen
             this.tree_Type = new HG.Controls.TreeList.TreeViewAdv();
             this.panel_right = new System.Windows.Forms.Panel();
             this.panel_to = new System.Windows.Forms.Panel();
-            this.basicButton1 = new CALRIVAN.Skins.BasicButton();
+            this.basicButton1 = new BrameTo.BasicButton();
             this.label2 = new System.Windows.Forms.Label();
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
             ((System.ComponentModel.ISupportInitialize)(this.ButtonClose)).BeginInit();
@@ -656,7 +656,7 @@ namespace MiroRen
         private HG.Controls.TreeList.TreeViewAdv tree_Type;
         private System.Windows.Forms.Panel panel_to;
         private System.Windows.Forms.SplitContainer splitContainer1;
-        private CALRIVAN.Skins.BasicButton basicButton1;
+        private BrameTo.BasicButton basicButton1;
         private System.Windows.Forms.Label label2;
     }
 }

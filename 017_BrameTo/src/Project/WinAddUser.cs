@@ -1,4 +1,3 @@
-using Calrivan.SQLServer.DAL;
 using Calrivan.SQLServer.Entity;
 using Calrivan.SQLServer.Logic;
 using SQLServerDAL.DiskOperation;

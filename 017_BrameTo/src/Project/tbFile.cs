@@ -3,9 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Calrivan.SQLServer.Logic;
-using SQLServerDAL.Const;
-using HG.Comm.FileCommon;
-using HgDataOperate;
 
 namespace BrameTo.Project
 {
@@ -181,11 +178,11 @@ namespace BrameTo.Project
             {
                 path = folderLogic.SelectFolderPathbyId(int.Parse(grdBomfile.Rows[grdBomfile.CurrentCell.RowIndex].Cells["filefile_id"].Value.ToString()));
             }
-            (Parent.FindForm() as Norroren.FormMain).SelectModel = "doc";
-            (Parent.FindForm() as Norroren.FormMain).pic_bpmimg.BackgroundImage = (Image)ResClass.GetResObj("MainPanel_MainImage_paddingDraw");
-            (Parent.FindForm() as Norroren.FormMain).pic_bomimg.BackgroundImage = null;
-            (Parent.FindForm() as Norroren.FormMain).main.BringToFront();
-            (Parent.FindForm() as Norroren.FormMain).hgindex.TreeLocation(path);
+            (Parent.FindForm() as i).SelectModel = "doc";
+            (Parent.FindForm() as i).pic_bpmimg.BackgroundImage = (Image)ResClass.GetResObj("MainPanel_MainImage_paddingDraw");
+            (Parent.FindForm() as i).pic_bomimg.BackgroundImage = null;
+            (Parent.FindForm() as i).main.BringToFront();
+            (Parent.FindForm() as i).hgindex.TreeLocation(path);
 
         }
         /// <summary>

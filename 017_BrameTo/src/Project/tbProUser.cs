@@ -20,7 +20,7 @@ namespace BrameTo.Project
         private HG_PJ_ProjectLogic PJlogic = new HG_PJ_ProjectLogic();
         public string id = "";
         public string tag = "";
-        private CALRIVAN.Skins.BasicPanel basicPanel1;
+        private BasicPanel basicPanel1;
         private DataGridView grdBOMPerm;
         private DataGridViewCheckBoxColumn clPermCheckbox;
         private DataGridViewTextBoxColumn cluserid;
@@ -155,7 +155,7 @@ namespace BrameTo.Project
             this.btnAddPerm = new ToolStripButton();
             this.btnDelPerm = new ToolStripButton();
             this.btnrefresh = new ToolStripButton();
-            this.basicPanel1 = new CALRIVAN.Skins.BasicPanel();
+            this.basicPanel1 = new BasicPanel();
             this.grdBOMPerm = new DataGridView();
             this.clPermCheckbox = new DataGridViewCheckBoxColumn();
             this.cluserid = new DataGridViewTextBoxColumn();

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using Calrivan.SQLServer.Entity;
 using Calrivan.SQLServer.Logic;
-using Hg.Trans;
 using System.IO;
 using HG.Controls;
 using HG.Controls.Tree;
@@ -16,7 +15,6 @@ using HG.Controls.Tree.NodeControls;
 using System.Threading;
 using File = System.IO.File;
 using BrameTo.ReadManage.User_Controls;
-using BrameTo.OperaControls;
 
 namespace BrameTo.ReadManage
 {
@@ -112,7 +110,7 @@ namespace BrameTo.ReadManage
 
         private void HGIndex_Load(object sender, EventArgs e)
         {
-            bool use = (this.Parent.FindForm() as VDM.Integrate.VDMMain).ifhasbpm;
+            bool use = (this.Parent.FindForm() as i).ifhasbpm;
 
             // The tree model must be bound before TabClick fills the list.
             DISKBINDINT();
@@ -839,10 +837,10 @@ namespace BrameTo.ReadManage
             this.tm_reload = new System.Windows.Forms.ToolStripMenuItem();
             this._icon = new HG.Controls.Tree.NodeControls.NodeStateIcon();
             this._name = new HG.Controls.Tree.NodeControls.NodeTextBox();
-            this.pan_fill = new BrameTo.ReadManage.BasicPanel();
-            this.pan_content = new BrameTo.ReadManage.BasicPanel();
+            this.pan_fill = new BrameTo.BasicPanel();
+            this.pan_content = new BrameTo.BasicPanel();
             this.selfSpliter1 = new BrameTo.OperaControls.SelfSpliter();
-            this.pan_left = new BrameTo.ReadManage.BasicPanel();
+            this.pan_left = new BrameTo.BasicPanel();
             this._treeView = new HG.Controls.Tree.TreeViewAdv();
             this.Documenttool = new System.Windows.Forms.ToolStrip();
             this.btnRapidRelease = new System.Windows.Forms.ToolStripButton();
@@ -965,7 +963,7 @@ namespace BrameTo.ReadManage
             this.selfSpliter1.TabIndex = 12;
             this.selfSpliter1.TabStop = false;
             this.selfSpliter1.UseAnimations = false;
-            this.selfSpliter1.VisualStyle = BrameTo.OperaControls.VisualStyles.Win9x;
+            this.selfSpliter1.VisualStyle = BrameTo.VisualStyles.Win9x;
             // 
             // pan_left
             // 

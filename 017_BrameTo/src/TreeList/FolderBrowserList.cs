@@ -9,8 +9,6 @@ using HG.Controls.TreeList;
 using Calrivan.SQLServer.Entity;
 using Calrivan.SQLServer.Logic;
 using SQLServerDAL.DiskOperation;
-using Calrivan.SQLServer.DAL;
-using HG.Comm.HGQuery;
 using System.Data;
 using System.Data.SqlClient;
 using SQLServer;

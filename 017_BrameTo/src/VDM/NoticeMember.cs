@@ -8,7 +8,6 @@ using Calrivan.SQLServer.Entity;
 using Zenravik.Comm;
 using Zenravik.Comm.Entity;
 using BrameTo.VDM;
-using BrameTo.VDMServer;
 using SQLServerDAL.DiskOperation;
 
 namespace BrameTo.VDM

@@ -37,7 +37,7 @@ namespace BrameTo.WindowPopup
             this.linkLabel1 = new LinkLabel();
             this.label1 = new Label();
             this.label2 = new Label();
-            this.ButtonClose.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.ButtonClose).BeginInit();
             base.SuspendLayout();
             this.label_web.AutoSize = true;
             this.label_web.Location = new Point(0x39, 0x2a);
@@ -99,7 +99,7 @@ namespace BrameTo.WindowPopup
             base.Controls.SetChildIndex(this.linkLabel1, 0);
             base.Controls.SetChildIndex(this.label1, 0);
             base.Controls.SetChildIndex(this.label2, 0);
-            this.ButtonClose.EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.ButtonClose).EndInit();
             base.ResumeLayout(false);
             base.PerformLayout();
         }

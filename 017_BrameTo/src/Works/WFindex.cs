@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using SQLServerDAL.DiskOperation;
 using BrameTo.BPM;
-using BrameTo.VDM.Works;
 using BrameTo.VDM.User_Controls;
 using Calrivan.SQLServer.Entity;
 using System.Data;
@@ -404,7 +403,7 @@ namespace BrameTo.Works
                         if (tabDone == null)
                         {
                             
-                            this.tabDone = new BrameTo.Works.tabDone();
+                            this.tabDone = new BrameTo.BPM.tabDone();
                         }
 
                         // When ShowChildrenForm returns true the page is only rebound with fresh
@@ -673,9 +672,9 @@ namespace BrameTo.Works
                         pbomaudit.TrendID = TrendID;
                         pbomaudit.userid = userid;
                         pbomaudit.Dock = DockStyle.Fill;
-                        // This page is parented through the hosting GlobalForm's Platform.WFindex,
+                        // This page is parented through the hosting i's Platform.WFindex,
                         // not through this instance's pan_main.
-                        pbomaudit.Parent = (this.Parent.FindForm() as GlobalForm).Platform.WFindex.pan_main;
+                        pbomaudit.Parent = (this.Parent.FindForm() as i).Platform.WFindex.pan_main;
                         pbomaudit.BringToFront();
                         break;
                     case "BOMCheckOut.aspx":

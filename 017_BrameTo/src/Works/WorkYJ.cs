@@ -7,9 +7,7 @@ using Calrivan.SQLServer.Entity;
 using SQLServerDAL.DiskOperation;
 using BrameTo.Project;
 using System.ComponentModel;
-using BrameTo.Project.Menu;
 using System.Collections.Generic;
-using BrameTo.Works.Calendar;
 using SQLServer.Session;
 
 namespace BrameTo.Works
@@ -281,35 +279,35 @@ namespace BrameTo.Works
         {
             // The shared id list is cleared so the next screen that uses it starts empty.
             SessionUser.List.Clear();
-            // Every step of the close reaches the host through Parent.FindForm() as MainForm. The
+            // Every step of the close reaches the host through Parent.FindForm() as i. The
             // control must still be parented inside a MainForm when this runs.
-            for (int i = 0; i < (this.Parent.FindForm() as MainForm).proindex.WF.pan_top.Controls.Count; i++)
+            for (int i = 0; i < (this.Parent.FindForm() as BrameTo.i).proindex.WF.pan_top.Controls.Count; i++)
             {
                 // The tab header with the same Name as this control is removed. The loop stops at
                 // once because removal shifts the later indices.
-                if ((this.Parent.FindForm() as MainForm).proindex.WF.pan_top.Controls[i].Name == this.Name)
+                if ((this.Parent.FindForm() as BrameTo.i).proindex.WF.pan_top.Controls[i].Name == this.Name)
                 {
-                    (this.Parent.FindForm() as MainForm).proindex.WF.pan_top.Controls.Remove((this.Parent.FindForm() as MainForm).proindex.WF.pan_top.Controls[i]);
+                    (this.Parent.FindForm() as BrameTo.i).proindex.WF.pan_top.Controls.Remove((this.Parent.FindForm() as BrameTo.i).proindex.WF.pan_top.Controls[i]);
                     break;
                 }
             }
-            (this.Parent.FindForm() as MainForm).proindex.WF.SelectList = "pic_tabdone";
-            (this.Parent.FindForm() as MainForm).proindex.WF.pic_tabdone.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
-            (this.Parent.FindForm() as MainForm).proindex.WF.pic_tabOrganized.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
-            (this.Parent.FindForm() as MainForm).proindex.WF.pic_tabPending.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
-            (this.Parent.FindForm() as MainForm).proindex.WF.treeBPMRefresh();
+            (this.Parent.FindForm() as i).proindex.WF.SelectList = "pic_tabdone";
+            (this.Parent.FindForm() as i).proindex.WF.pic_tabdone.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
+            (this.Parent.FindForm() as i).proindex.WF.pic_tabOrganized.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
+            (this.Parent.FindForm() as i).proindex.WF.pic_tabPending.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
+            (this.Parent.FindForm() as i).proindex.WF.treeBPMRefresh();
 
             // The "Version" panel is brought forward before this control leaves pan_main, so the
             // main area does not fall back to some other child.
-            for (int i = 0; i < (this.Parent.FindForm() as MainForm).proindex.WF.pan_main.Controls.Count; i++)
+            for (int i = 0; i < (this.Parent.FindForm() as BrameTo.i).proindex.WF.pan_main.Controls.Count; i++)
             {
-                if ((this.Parent.FindForm() as MainForm).proindex.WF.pan_main.Controls[i].Name == "Version")
+                if ((this.Parent.FindForm() as BrameTo.i).proindex.WF.pan_main.Controls[i].Name == "Version")
                 {
-                    (this.Parent.FindForm() as MainForm).proindex.WF.pan_main.Controls[i].BringToFront();
+                    (this.Parent.FindForm() as BrameTo.i).proindex.WF.pan_main.Controls[i].BringToFront();
                     break;
                 }
             }
-            (this.Parent.FindForm() as MainForm).proindex.WF.pan_main.Controls.Remove(this);
+            (this.Parent.FindForm() as i).proindex.WF.pan_main.Controls.Remove(this);
         }
         //管理图档
         private void btsearchf_Click_1(object sender, EventArgs e)
@@ -413,11 +411,11 @@ namespace BrameTo.Works
         //定位
         private void btLocation_Click(object sender, EventArgs e)
         {
-            (this.Parent.FindForm() as MainForm).SelectModel = "bpm";
-            (this.Parent.FindForm() as MainForm).pic_bpmimg.BackgroundImage = (Image)ResClass.GetResObj("MainPanel_MainImage_paddingDraw");
-            (this.Parent.FindForm() as MainForm).pic_docimg.BackgroundImage = null;
-            (this.Parent.FindForm() as MainForm).main.BringToFront();
-            (this.Parent.FindForm() as MainForm).hgindex.TreeLocation(grdFile.Rows[grdFile.CurrentCell.RowIndex].Cells["clfilepath"].Value.ToString());
+            (this.Parent.FindForm() as i).SelectModel = "bpm";
+            (this.Parent.FindForm() as i).pic_bpmimg.BackgroundImage = (Image)ResClass.GetResObj("MainPanel_MainImage_paddingDraw");
+            (this.Parent.FindForm() as i).pic_docimg.BackgroundImage = null;
+            (this.Parent.FindForm() as i).main.BringToFront();
+            (this.Parent.FindForm() as i).hgindex.TreeLocation(grdFile.Rows[grdFile.CurrentCell.RowIndex].Cells["clfilepath"].Value.ToString());
         }
         //弹出打开
         private void outopen_Click(object sender, EventArgs e)
@@ -429,18 +427,18 @@ namespace BrameTo.Works
         //内部预览
         private void inopen_Click(object sender, EventArgs e)
         {
-            (this.Parent.FindForm() as MainForm).proindex.WF.pic_FilePreview.Visible = true;
-            (this.Parent.FindForm() as MainForm).proindex.WF.pic_FilePreview.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
+            (this.Parent.FindForm() as i).proindex.WF.pic_FilePreview.Visible = true;
+            (this.Parent.FindForm() as i).proindex.WF.pic_FilePreview.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
             // Every tab header except the preview tab gets the unselected background, so only the
             // preview shows as active.
-            for (int i = 0; i < (this.Parent.FindForm() as MainForm).proindex.WF.pan_top.Controls.Count; i++)
+            for (int i = 0; i < (this.Parent.FindForm() as BrameTo.i).proindex.WF.pan_top.Controls.Count; i++)
             {
-                if ((this.Parent.FindForm() as MainForm).proindex.WF.pan_top.Controls[i].Name != "pic_FilePreview")
+                if ((this.Parent.FindForm() as BrameTo.i).proindex.WF.pan_top.Controls[i].Name != "pic_FilePreview")
                 {
-                    (this.Parent.FindForm() as MainForm).proindex.WF.pan_top.Controls[i].BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
+                    (this.Parent.FindForm() as BrameTo.i).proindex.WF.pan_top.Controls[i].BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
                 }
             }
-            (this.Parent.FindForm() as MainForm).proindex.WF.SrcAutoView(grdFile.Rows[grdFile.CurrentCell.RowIndex].Cells["clfilepath"].Value.ToString(), int.Parse(grdFile.Rows[grdFile.CurrentCell.RowIndex].Cells["clty"].Value.ToString()));
+            (this.Parent.FindForm() as i).proindex.WF.SrcAutoView(grdFile.Rows[grdFile.CurrentCell.RowIndex].Cells["clfilepath"].Value.ToString(), int.Parse(grdFile.Rows[grdFile.CurrentCell.RowIndex].Cells["clty"].Value.ToString()));
         }
         private void btdelete_Click(object sender, EventArgs e)
         {

@@ -12,7 +12,6 @@ using Calrivan.SQLServer.Logic;
 using BrameTo.BM.WindowPopup;
 using BrameTo.BM.BomToExcel;
 using MiroRen;
-using Hg.Common.Object;
 
 namespace BrameTo.BM.User_Controls
 {

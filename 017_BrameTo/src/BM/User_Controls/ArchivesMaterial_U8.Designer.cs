@@ -53,11 +53,11 @@ namespace BrameTo.BM.User_Controls
             this.pan_right = new System.Windows.Forms.Panel();
             this.pan_main = new System.Windows.Forms.Panel();
             this.pan_top = new System.Windows.Forms.Panel();
-            this.pic_diagram = new BrameTo.BM.User_Controls.BasicPictureBox();
-            this.pic_Version = new BrameTo.BM.User_Controls.BasicPictureBox();
-            this.pic_useCheck = new BrameTo.BM.User_Controls.BasicPictureBox();
-            this.pic_attribute = new BrameTo.BM.User_Controls.BasicPictureBox();
-            this.pic_billMaterial_test = new BrameTo.BM.User_Controls.BasicPictureBox();
+            this.pic_diagram = new BrameTo.BasicPictureBox();
+            this.pic_Version = new BrameTo.BasicPictureBox();
+            this.pic_useCheck = new BrameTo.BasicPictureBox();
+            this.pic_attribute = new BrameTo.BasicPictureBox();
+            this.pic_billMaterial_test = new BrameTo.BasicPictureBox();
             this.pan_left = new System.Windows.Forms.Panel();
             this.dateTime_EffDate = new System.Windows.Forms.DateTimePicker();
             this.tree_List = new HG.Controls.TreeList.TreeViewAdv();
@@ -420,7 +420,7 @@ namespace BrameTo.BM.User_Controls
             this.selfSpliter1.TabIndex = 19;
             this.selfSpliter1.TabStop = false;
             this.selfSpliter1.UseAnimations = false;
-            this.selfSpliter1.VisualStyle = BrameTo.BM.User_Controls.VisualStyles.Win9x;
+            this.selfSpliter1.VisualStyle = BrameTo.VisualStyles.Win9x;
             // 
             // ArchivesMaterial_U8
             // 

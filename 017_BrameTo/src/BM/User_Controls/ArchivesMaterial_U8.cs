@@ -5,15 +5,12 @@ using System.Drawing;
 using System.Windows.Forms;
 using Calrivan.SQLServer.Logic;
 using SQLServer.Session;
-using SQLServer.Module.SqlMethod;
-using PanelControls;
 using BrameTo.BM.BM_Tree.BaseDataTree.BMindex_U8;
 using System.Data.SqlClient;
 
 using BrameTo.BM.WindowPopup;
 using BrameTo.BM.WindowPopup.U8;
 
-using MelsaZo.Common;
 using HG.Controls.TreeList.NodeControls;
 
 using HG.Controls.TreeList;

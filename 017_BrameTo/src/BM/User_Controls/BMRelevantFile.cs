@@ -3,12 +3,10 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using SQLServerDAL.DiskOperation;
-using SettingServer;
 using SQLServer.Session;
 using BrameTo.BM.WindowPopup;
 using Calrivan.SQLServer.Logic;
 using SQLServerDAL;
-using BrameTo.DMS.WindowPopup;
 
 namespace BrameTo.BM.User_Controls
 {

@@ -10,7 +10,6 @@ using SQLServer;
 using Calrivan.SQLServer.Logic;
 using BrameTo.BM.BM_Tree;
 using BrameTo.BM.WindowPopup;
-using BrameTo.BM.DataBaseUpdate;
 using org.in2bits.MyXls;
 using SQLServer.Session;
 using BrameTo.BM.BM_Tree.TreeList;

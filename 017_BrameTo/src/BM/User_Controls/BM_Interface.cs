@@ -1,7 +1,6 @@
 using Calrivan.SQLServer.Entity;
 using Calrivan.SQLServer.Logic;
-using BrameTo.BM.Logic;
-using BrameTo.SQLServer.Session;
+using SQLServer.Session;
 using System;
 using System.Windows.Forms;
 

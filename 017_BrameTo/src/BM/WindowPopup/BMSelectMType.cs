@@ -5,10 +5,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using BrameTo.WindowPopup;
-using JVueWebClient.Views;
-using BrameTo.Common.DataBaseWebServices;
 using BrameTo.Properties;
-using CALRIVAN.Common;
 using Microsoft.VisualBasic;
 using BrameTo.BM.WindowPopup;
 using Calrivan.SQLServer.Logic;
@@ -27,7 +24,7 @@ namespace BrameTo.BM.WindowPopup
 
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.DataGridView dg_mType;
-        private CALRIVAN.Skins.BasicTextBox txt_Serch;
+        private BasicTextBox txt_Serch;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.PictureBox pic_Serch;
         private System.Windows.Forms.DataGridViewTextBoxColumn cCode;
@@ -78,18 +75,18 @@ namespace BrameTo.BM.WindowPopup
            #endregion
            // The category list loads under "erpcfg" with an empty search text, the same call a
            // search with an empty box makes. The config goes back to "vdmcfg" right after.
-           BrameTo.SQLServer.Session.Session.GetcfgString = BrameTo.SQLServer.Session.Session.strErpCfg["erpcfg"].ToString();
+           SQLServer.Session.Session.GetcfgString = SQLServer.Session.Session.strErpCfg["erpcfg"].ToString();
            dg_mType.DataSource = icl.SelctMtype("");
-           BrameTo.SQLServer.Session.Session.GetcfgString = BrameTo.SQLServer.Session.Session.strErpCfg["vdmcfg"].ToString();
+           SQLServer.Session.Session.GetcfgString = SQLServer.Session.Session.strErpCfg["vdmcfg"].ToString();
        }
 
        private void pic_Serch_Click(object sender, EventArgs e)
        {
-           BrameTo.SQLServer.Session.Session.GetcfgString = BrameTo.SQLServer.Session.Session.strErpCfg["erpcfg"].ToString();
+           SQLServer.Session.Session.GetcfgString = SQLServer.Session.Session.strErpCfg["erpcfg"].ToString();
            // Every search click queries again with the current box text and replaces the grid's
            // data source.
            dg_mType.DataSource = icl.SelctMtype(txt_Serch.Texts);
-           BrameTo.SQLServer.Session.Session.GetcfgString = BrameTo.SQLServer.Session.Session.strErpCfg["vdmcfg"].ToString();
+           SQLServer.Session.Session.GetcfgString = SQLServer.Session.Session.strErpCfg["vdmcfg"].ToString();
        }
 
        /// <summary>
@@ -105,8 +102,8 @@ namespace BrameTo.BM.WindowPopup
            // Cells[0] and Cells[1] are cCode (cInvCCode) and cName (cInvCName) only by the
            // designer's column order. Moving either column changes what strBmTCode and strBmTName
            // receive.
-           BrameTo.SQLServer.Session.Session.strBmTCode = dg_mType.CurrentRow.Cells[0].Value.ToString();
-           BrameTo.SQLServer.Session.Session.strBmTName = dg_mType.CurrentRow.Cells[1].Value.ToString();
+           SQLServer.Session.Session.strBmTCode = dg_mType.CurrentRow.Cells[0].Value.ToString();
+           SQLServer.Session.Session.strBmTName = dg_mType.CurrentRow.Cells[1].Value.ToString();
            this.Close();
        }
 
@@ -132,7 +129,7 @@ namespace BrameTo.BM.WindowPopup
            this.cLevel = new System.Windows.Forms.DataGridViewTextBoxColumn();
            this.cClevel = new System.Windows.Forms.DataGridViewCheckBoxColumn();
            this.cPCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
-           this.txt_Serch = new CALRIVAN.Skins.BasicTextBox();
+           this.txt_Serch = new BasicTextBox();
            this.label1 = new System.Windows.Forms.Label();
            this.pic_Serch = new System.Windows.Forms.PictureBox();
            ((System.ComponentModel.ISupportInitialize)(this.dg_mType)).BeginInit();

@@ -1,6 +1,4 @@
-using CALRIVAN.Common;
 using BrameTo.BM.BM_Tree.BaseDataTree.MaterialClassification;
-using BrameTo.Common.DataBaseWebServices;
 using BrameTo.Properties;
 using Calrivan.SQLServer.Logic;
 using Microsoft.VisualBasic;
@@ -12,7 +10,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using BrameTo.WindowPopup;
-using JVueWebClient.Views;
 using BrameTo.BM.WindowPopup;
 
 namespace BrameTo.BM.WindowPopup
@@ -34,7 +31,7 @@ namespace BrameTo.BM.WindowPopup
         private System.Windows.Forms.DataGridView dt_materiel;
         private System.Windows.Forms.PictureBox pic_Serch;
         private System.Windows.Forms.Label label1;
-        private CALRIVAN.Skins.BasicTextBox txt_Serch;
+        private BasicTextBox txt_Serch;
         private CALRIVAN.Controls.TreeList.TreeViewAdv tree_Type;
         private System.Windows.Forms.DataGridViewTextBoxColumn cInvCode;
         private System.Windows.Forms.DataGridViewTextBoxColumn cInvAddCode;
@@ -61,7 +58,7 @@ namespace BrameTo.BM.WindowPopup
         {
             // SelectBmType and the tree model below run while GetcfgString holds the "erpcfg"
             // entry. Line 83 sets it back to "vdmcfg" once the tree is set up.
-            BrameTo.SQLServer.Session.Session.GetcfgString = BrameTo.SQLServer.Session.Session.strErpCfg["erpcfg"].ToString();
+            SQLServer.Session.Session.GetcfgString = SQLServer.Session.Session.strErpCfg["erpcfg"].ToString();
             DataTable dt = _bmInClass.SelectBmType();
             // Child nodes are loaded on demand as the user expands the tree, not all at once.
             tree_Type.LoadOnDemand = true;
@@ -85,7 +82,7 @@ namespace BrameTo.BM.WindowPopup
             // This handler has an empty body, so a change of selection alone does not reload the
             // grid. The grid reloads on mouse down or on a search click.
             tree_Type.SelectionChanged += new EventHandler(tree_Type_SelectionChanged);
-            BrameTo.SQLServer.Session.Session.GetcfgString = BrameTo.SQLServer.Session.Session.strErpCfg["vdmcfg"].ToString();
+            SQLServer.Session.Session.GetcfgString = SQLServer.Session.Session.strErpCfg["vdmcfg"].ToString();
             //物料dataGridView显示
             #region dataGridView 样式
 
@@ -120,14 +117,14 @@ namespace BrameTo.BM.WindowPopup
 
             // Switches to "erpcfg" only around the query and back to "vdmcfg" right after. Any
             // other call added between these two lines also runs against "erpcfg".
-            BrameTo.SQLServer.Session.Session.GetcfgString = BrameTo.SQLServer.Session.Session.strErpCfg["erpcfg"].ToString();
+            SQLServer.Session.Session.GetcfgString = SQLServer.Session.Session.strErpCfg["erpcfg"].ToString();
             // The first fill uses category "01" and an empty search text, so the list has content
             // before any tree node is picked.
             dt_materiel.DataSource = iilogic.SelectInventory("01","");
-            BrameTo.SQLServer.Session.Session.GetcfgString = BrameTo.SQLServer.Session.Session.strErpCfg["vdmcfg"].ToString(); 
+            SQLServer.Session.Session.GetcfgString = SQLServer.Session.Session.strErpCfg["vdmcfg"].ToString(); 
             // Clears the chosen code on load. If the window closes without a double-click, the
             // caller reads an empty strBmMCode, not the code from an earlier pick.
-            BrameTo.SQLServer.Session.Session.strBmMCode = "";
+            SQLServer.Session.Session.strBmMCode = "";
         }
         private void tree_Type_SelectionChanged(object sender, EventArgs e)
         {
@@ -143,11 +140,11 @@ namespace BrameTo.BM.WindowPopup
             if (tree_Type.SelectedNode != null)
             {
                 DataRowNode rowNodes = tree_Type.SelectedNode.Tag as DataRowNode;
-                BrameTo.SQLServer.Session.Session.GetcfgString = BrameTo.SQLServer.Session.Session.strErpCfg["erpcfg"].ToString();
+                SQLServer.Session.Session.GetcfgString = SQLServer.Session.Session.strErpCfg["erpcfg"].ToString();
                 // Row[0] of the node's data row is passed as the category code, and the search box
                 // text narrows the list.
                 dt_materiel.DataSource = iilogic.SelectInventory(rowNodes.Row[0].ToString(), txt_Serch.Texts);
-                BrameTo.SQLServer.Session.Session.GetcfgString = BrameTo.SQLServer.Session.Session.strErpCfg["vdmcfg"].ToString();
+                SQLServer.Session.Session.GetcfgString = SQLServer.Session.Session.strErpCfg["vdmcfg"].ToString();
             }  
         }
 
@@ -163,11 +160,11 @@ namespace BrameTo.BM.WindowPopup
             if (tree_Type.SelectedNode != null)
             {
                 DataRowNode rowNodes = tree_Type.SelectedNode.Tag as DataRowNode;
-                BrameTo.SQLServer.Session.Session.GetcfgString = BrameTo.SQLServer.Session.Session.strErpCfg["erpcfg"].ToString();
+                SQLServer.Session.Session.GetcfgString = SQLServer.Session.Session.strErpCfg["erpcfg"].ToString();
                 // Same query and config switch as the mouse-down handler, so both give the same
                 // result for the same node and text.
                 dt_materiel.DataSource = iilogic.SelectInventory(rowNodes.Row[0].ToString(), txt_Serch.Texts);
-                BrameTo.SQLServer.Session.Session.GetcfgString = BrameTo.SQLServer.Session.Session.strErpCfg["vdmcfg"].ToString();
+                SQLServer.Session.Session.GetcfgString = SQLServer.Session.Session.strErpCfg["vdmcfg"].ToString();
             } 
         }
 
@@ -184,8 +181,8 @@ namespace BrameTo.BM.WindowPopup
             // Cells[0] is the cInvCode column only because of the column order in
             // InitializeComponent. Reordering those columns changes which value is stored as the
             // code. The name is read by column name, so it does not depend on order.
-            BrameTo.SQLServer.Session.Session.strBmMCode = dt_materiel.CurrentRow.Cells[0].Value.ToString();
-            BrameTo.SQLServer.Session.Session.strBmMName = dt_materiel.CurrentRow.Cells["cInvName"].Value.ToString();
+            SQLServer.Session.Session.strBmMCode = dt_materiel.CurrentRow.Cells[0].Value.ToString();
+            SQLServer.Session.Session.strBmMName = dt_materiel.CurrentRow.Cells["cInvName"].Value.ToString();
             // The values are written before Close so they are already set when the caller resumes
             // after the window closes.
             this.Close();
@@ -211,7 +208,7 @@ namespace BrameTo.BM.WindowPopup
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.pic_Serch = new System.Windows.Forms.PictureBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.txt_Serch = new CALRIVAN.Skins.BasicTextBox();
+            this.txt_Serch = new BasicTextBox();
             this.dt_materiel = new System.Windows.Forms.DataGridView();
             this.cInvCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.cInvAddCode = new System.Windows.Forms.DataGridViewTextBoxColumn();

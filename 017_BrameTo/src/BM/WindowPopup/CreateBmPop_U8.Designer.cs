@@ -21,7 +21,7 @@ namespace BrameTo.BM.WindowPopup
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.pic_Serch = new System.Windows.Forms.PictureBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.txt_Serch = new CALRIVAN.Skins.BasicTextBox();
+            this.txt_Serch = new BasicTextBox();
             this.dt_materiel = new System.Windows.Forms.DataGridView();
             this.cInvCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.cInvAddCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -204,7 +204,7 @@ namespace BrameTo.BM.WindowPopup
         private System.Windows.Forms.DataGridView dt_materiel;
         private System.Windows.Forms.PictureBox pic_Serch;
         private System.Windows.Forms.Label label1;
-        private CALRIVAN.Skins.BasicTextBox txt_Serch;
+        private BasicTextBox txt_Serch;
         private HG.Controls.TreeList.TreeViewAdv tree_Type;
         private System.Windows.Forms.DataGridViewTextBoxColumn cInvCode;
         private System.Windows.Forms.DataGridViewTextBoxColumn cInvAddCode;

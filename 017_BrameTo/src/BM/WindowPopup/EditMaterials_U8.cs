@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Hg.BasicDataHandle;
-using BrameTo.Function;
 using Calrivan.SQLServer.Entity;
 using Calrivan.SQLServer.Logic;
 
@@ -33,9 +31,9 @@ namespace BrameTo.BM.WindowPopup
             Materal materialL0 = materialInfoU81.GetMaterial();
             // The update runs against erpcfg, and the session is switched back to vdmcfg before
             // the result is shown. Any positive count means success.
-            SQLServer.Session.Session.GetcfgString = BrameTo.SQLServer.Session.Session.strErpCfg["erpcfg"].ToString();
+            SQLServer.Session.Session.GetcfgString = SQLServer.Session.Session.strErpCfg["erpcfg"].ToString();
             int  i= inventoryLogic_U8.UpdateMaterial(materialL0);                
-            SQLServer.Session.Session.GetcfgString = BrameTo.SQLServer.Session.Session.strErpCfg["vdmcfg"].ToString();           
+            SQLServer.Session.Session.GetcfgString = SQLServer.Session.Session.strErpCfg["vdmcfg"].ToString();           
             if (i > 0)
             {
                 MsgBox.Show("修改成功");

@@ -1,4 +1,3 @@
-using BrameTo.BasicPop;
 
 namespace BrameTo.BOM.WindowPopup
 {

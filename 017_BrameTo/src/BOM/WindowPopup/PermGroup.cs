@@ -11,7 +11,7 @@ using SQLServer.Session;
 
 namespace BrameTo.BOM.WindowPopup
 {
-    public partial class PermGroup : BrameTo.BasicPop.BasicForm1
+    public partial class PermGroup : BasicForm1
     {
         HG_oc_departmentLogic deptLogic = new HG_oc_departmentLogic();
         HG_oc_userDepartmentLogic userDeptLogic = new HG_oc_userDepartmentLogic();

@@ -407,8 +407,8 @@ namespace BrameTo.BOM.WindowPopup
         /// </summary>
         private void InitializeComponent()
         {
-            this.btnOK = new BrameTo.BOM.WindowPopup.BasicButton();
-            this.btnCancel = new BrameTo.BOM.WindowPopup.BasicButton();
+            this.btnOK = new BrameTo.BasicButton();
+            this.btnCancel = new BrameTo.BasicButton();
             this.label1 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.lblTitle = new System.Windows.Forms.Label();

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using BrameTo.KL.Forms;
 
 namespace BrameTo.KL.User_Controls
 {

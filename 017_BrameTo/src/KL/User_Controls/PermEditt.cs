@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using Calrivan.SQLServer.Logic;
 using Calrivan.SQLServer.Entity;
-using BrameTo.KL.Forms;
 
 namespace BrameTo.KL.User_Controls
 {

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Calrivan.SQLServer.Logic;
 using Calrivan.SQLServer.Entity;
 using Zenravik.Comm;
-using Zenravik.Comm.CommOpration;
 using Zenravik.Comm.Entity;
 using SQLServerDAL.DiskOperation;
 using SQLServerDAL.DriverDocment;

@@ -66,7 +66,7 @@ namespace BrameTo.Log.User_Controls
             this.clpermDownLoad = new System.Windows.Forms.DataGridViewImageColumn();
             this.clpermRename = new System.Windows.Forms.DataGridViewImageColumn();
             this.clSetperm = new System.Windows.Forms.DataGridViewImageColumn();
-            this.selfSpliter1 = new BrameTo.Log.User_Controls.SelfSpliter();
+            this.selfSpliter1 = new BrameTo.SelfSpliter();
             this.pan_main.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.grdPemList)).BeginInit();
             this.toolStrip2.SuspendLayout();
@@ -470,7 +470,7 @@ namespace BrameTo.Log.User_Controls
             this.selfSpliter1.TabIndex = 34;
             this.selfSpliter1.TabStop = false;
             this.selfSpliter1.UseAnimations = false;
-            this.selfSpliter1.VisualStyle = BrameTo.Log.User_Controls.VisualStyles.Win9x;
+            this.selfSpliter1.VisualStyle = BrameTo.VisualStyles.Win9x;
             // 
             // PermList
             // 

@@ -6,8 +6,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using Calrivan.SQLServer.Logic;
-using BrameTo.Log.privilegeManagement;
-using BrameTo.TopForm;
 using SQLServerDAL.DiskOperation;
 
 namespace BrameTo.Log.User_Controls

@@ -3,11 +3,8 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Calrivan.SQLServer.EntityList;
-using Calrivan.SQLServer.EntityList.DataStructure;
 using Calrivan.SQLServer.Logic;
 using Session = SQLServer.Session;
-using SQLServerDAL.Framework;
 using SQLServerDAL.DiskOperation;
 using System.Data;
 using Calrivan.SQLServer.Entity;

@@ -606,12 +606,12 @@ namespace BrameTo.Manage.ManageTissue
             this.label1 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
-            this.txtdeptname = new BrameTo.Manage.ManageTissue.BasicTextBox();
-            this.txtdeptRemark = new BrameTo.Manage.ManageTissue.BasicTextBox();
-            this.btndeptSave = new BrameTo.Manage.ManageTissue.BasicButton();
-            this.btndeptCreat = new BrameTo.Manage.ManageTissue.BasicButton();
-            this.btndeptCancel = new BrameTo.Manage.ManageTissue.BasicButton();
-            this.cobDeptParent = new BrameTo.Manage.ManageTissue.ComboBoxTreeView();
+            this.txtdeptname = new BasicTextBox();
+            this.txtdeptRemark = new BasicTextBox();
+            this.btndeptSave = new BasicButton();
+            this.btndeptCreat = new BasicButton();
+            this.btndeptCancel = new BasicButton();
+            this.cobDeptParent = new ComboBoxTreeView();
             ((System.ComponentModel.ISupportInitialize)(this.ButtonClose)).BeginInit();
             this.SuspendLayout();
             // 

@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Calrivan.SQLServer.Entity;
 using Calrivan.SQLServer.Logic;
-using Calrivan.SQLServer.DAL;
 using SQLServerDAL.DiskOperation;
 
 namespace BrameTo.Manage.ManageTissue

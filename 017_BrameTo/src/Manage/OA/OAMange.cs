@@ -211,10 +211,10 @@ namespace BrameTo.Manage.OA
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(OAMange));
-            this.pan_main = new BrameTo.Manage.OA.BasicPanel();
-            this.pan_top = new BrameTo.Manage.OA.BasicPanel();
-            this.pic_News = new BrameTo.Manage.OA.BasicPictureBox();
-            this.pic_Page = new BrameTo.Manage.OA.BasicPictureBox();
+            this.pan_main = new BrameTo.BasicPanel();
+            this.pan_top = new BrameTo.BasicPanel();
+            this.pic_News = new BrameTo.BasicPictureBox();
+            this.pic_Page = new BrameTo.BasicPictureBox();
             this.pan_top.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pic_News)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pic_Page)).BeginInit();

@@ -106,14 +106,14 @@ namespace BrameTo.Manage.ProcessDraw
         
         private void InitializeComponent()
         {
-            this.txt_SMTP = new BrameTo.Manage.ProcessDraw.BasicTextBox();
-            this.txt_user = new BrameTo.Manage.ProcessDraw.BasicTextBox();
-            this.txt_pwd = new BrameTo.Manage.ProcessDraw.BasicTextBox();
+            this.txt_SMTP = new BasicTextBox();
+            this.txt_user = new BasicTextBox();
+            this.txt_pwd = new BasicTextBox();
             this.lbl_SMTP = new System.Windows.Forms.Label();
             this.lbl_user = new System.Windows.Forms.Label();
             this.lbl_pwd = new System.Windows.Forms.Label();
-            this.BtnCancel = new BrameTo.Manage.ProcessDraw.BasicButton();
-            this.BtnOK = new BrameTo.Manage.ProcessDraw.BasicButton();
+            this.BtnCancel = new BasicButton();
+            this.BtnOK = new BasicButton();
             ((System.ComponentModel.ISupportInitialize)(this.ButtonClose)).BeginInit();
             this.SuspendLayout();
             // 

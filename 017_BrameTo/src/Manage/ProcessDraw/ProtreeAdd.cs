@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
-using SQLServerDAL.ProPlate;
 using BrameTo.Manage.ProcessDraw;
 using Calrivan.SQLServer.Logic;
 using Calrivan.SQLServer.Entity;

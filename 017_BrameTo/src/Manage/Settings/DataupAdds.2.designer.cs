@@ -36,11 +36,11 @@ namespace BrameTo.Manage.Settings
             this.label2 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
-            this.basicButton2 = new BrameTo.Manage.Settings.BasicButton();
-            this.basicButton1 = new BrameTo.Manage.Settings.BasicButton();
-            this.To_txt = new BrameTo.Manage.Settings.BasicTextBox();
-            this.From_txt = new BrameTo.Manage.Settings.BasicTextBox();
-            this.Name_txt = new BrameTo.Manage.Settings.BasicTextBox();
+            this.basicButton2 = new BasicButton();
+            this.basicButton1 = new BasicButton();
+            this.To_txt = new BasicTextBox();
+            this.From_txt = new BasicTextBox();
+            this.Name_txt = new BasicTextBox();
             this.backtime = new System.Windows.Forms.DateTimePicker();
             this.SuspendLayout();
             // 

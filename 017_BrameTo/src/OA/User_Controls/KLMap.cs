@@ -4,12 +4,10 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
-using WCFTOOLS.FILETOOL;
 using System.Collections.Generic;
 using Calrivan.SQLServer.Entity;
 using Calrivan.SQLServer.Logic;
 using SQLServerDAL.DiskOperation;
-using BrameTo.AppClass;
 
 
 

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 
 using BrameTo.Properties;
-using BrameTo.OA.Entity;
 
 using Calrivan.SQLServer.Logic;
 using Calrivan.SQLServer.Entity;

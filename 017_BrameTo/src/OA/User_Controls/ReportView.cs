@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using Calrivan.SQLServer.Entity;
 using Calrivan.SQLServer.Logic;
 using BrameTo.Properties;
-using BrameTo.OA.Forms;
-using BrameTo.OA.Entity;
 using SQLServer.Session;
 
 

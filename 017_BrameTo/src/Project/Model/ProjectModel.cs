@@ -1,11 +1,9 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using HG.BpmWorkflow;
 using HG.Controls;
 using HG.Controls.SelectTree;
 using HG.Controls.SelectTree.NodeControls;
-using HG.ReportForms;
 using System.Data;
 using SQLServer;
 

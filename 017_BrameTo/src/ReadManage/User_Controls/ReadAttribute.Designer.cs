@@ -1,6 +1,4 @@
-using Hg.Plugins;
 
-using BrameTo.ReadManage.User_Controls.Read_Setting;
 using BrameTo.ReadManage.WindowPopup;
 
 namespace BrameTo.ReadManage.User_Controls

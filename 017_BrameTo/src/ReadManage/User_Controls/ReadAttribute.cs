@@ -1,9 +1,7 @@
-using Hg.Plugins;
 using Calrivan.SQLServer.Entity;
 using Calrivan.SQLServer.Log;
 using Calrivan.SQLServer.Logic;
 
-using BrameTo.ReadManage.User_Controls.Read_Setting;
 using BrameTo.ReadManage.WindowPopup;
 
 using System;
@@ -247,7 +245,7 @@ namespace BrameTo.ReadManage.User_Controls
                 if (pageCurrent <= 0)
                 {
                     pageCurrent += 1;
-                    BrameTo.ReadManage.WindowPopup.MsgBox.Show(this, "已经是第一页，请点击“下一页”查看！");
+                    MsgBox.Show(this, "已经是第一页，请点击“下一页”查看！");
                     return;
                 }
             }
@@ -258,7 +256,7 @@ namespace BrameTo.ReadManage.User_Controls
                 if (pageCurrent > pageCount)
                 {
                     pageCurrent -= 1;
-                    BrameTo.ReadManage.WindowPopup.MsgBox.Show(this, "已经是最后一页，请点击“上一页”查看！");
+                    MsgBox.Show(this, "已经是最后一页，请点击“上一页”查看！");
                     return;
                 }
             }

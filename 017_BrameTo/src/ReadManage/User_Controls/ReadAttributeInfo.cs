@@ -35,11 +35,11 @@ namespace BrameTo.ReadManage.User_Controls
         {
             // With no selected record nothing is touched, so every label keeps whatever it showed
             // before.
-            if (!string.IsNullOrEmpty(BrameTo.SQLServer.Session.Session.ReadId))
+            if (!string.IsNullOrEmpty(SQLServer.Session.Session.ReadId))
             {
                 HG_Read_ReadInfo readEntity = new HG_Read_ReadInfo();
                 // Convert.ToInt32 throws if the session id is not numeric text.
-                readInfoLogic.GetReadInfoById(readEntity, Convert.ToInt32(BrameTo.SQLServer.Session.Session.ReadId));
+                readInfoLogic.GetReadInfoById(readEntity, Convert.ToInt32(SQLServer.Session.Session.ReadId));
                 lblReadNoText.Text = readEntity.ReadNo;
                 lblReadNameText.Text = readEntity.ReadName;
                 HG_Read_RollType rollTypeEntity = new HG_Read_RollType();
@@ -157,16 +157,16 @@ namespace BrameTo.ReadManage.User_Controls
         /// </summary>
         private void InitializeComponent()
         {
-            this.basicPanel2 = new BrameTo.ReadManage.User_Controls.BasicPanel();
-            this.txtRollFiles = new BrameTo.ReadManage.User_Controls.BasicTextBox();
-            this.txtRollInfo = new BrameTo.ReadManage.User_Controls.BasicTextBox();
-            this.txtReadInfo = new BrameTo.ReadManage.User_Controls.BasicTextBox();
-            this.txtReadDescribeText = new BrameTo.ReadManage.User_Controls.BasicTextBox();
+            this.basicPanel2 = new BrameTo.BasicPanel();
+            this.txtRollFiles = new BrameTo.BasicTextBox();
+            this.txtRollInfo = new BrameTo.BasicTextBox();
+            this.txtReadInfo = new BrameTo.BasicTextBox();
+            this.txtReadDescribeText = new BrameTo.BasicTextBox();
             this.label13 = new System.Windows.Forms.Label();
             this.lblReadInfo = new System.Windows.Forms.Label();
             this.lblRollInfo = new System.Windows.Forms.Label();
             this.lblRollFiles = new System.Windows.Forms.Label();
-            this.basicPanel1 = new BrameTo.ReadManage.User_Controls.BasicPanel();
+            this.basicPanel1 = new BrameTo.BasicPanel();
             this.lblReadSumText = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.lblReadScrappedSum = new System.Windows.Forms.Label();

@@ -10,7 +10,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using BrameTo.Manage.CodeCustom;
-using BrameTo.ReadManage.User_Controls.Page;
 
 
 
@@ -204,7 +203,7 @@ namespace BrameTo.ReadManage.User_Controls
 
         private void button1_Click(object sender, EventArgs e)
         {           
-            BrameTo.BM.WindowPopup.ReadTypeTreePage frm = new BM.WindowPopup.ReadTypeTreePage();
+            ReadTypeTreePage frm = new ReadTypeTreePage();
             DialogResult dag = frm.ShowDialog();
             if (dag == DialogResult.Yes)
              {

@@ -2,15 +2,9 @@ using System;
 using System.Windows.Forms;
 using Calrivan.SQLServer.Entity;
 using Calrivan.SQLServer.Logic;
-using BrameTo.HGCommon.HGLogic;
-using BrameTo.Read.Logic;
 using System.Collections;
-using Hg.Logic;
 using System.Data;
-using BrameTo.Utilities;
 using System.Xml;
-using BrameTo.HGCommon.HGLogic.log;
-using Hg.Method;
 using SQLServer.Session;
 
 namespace BrameTo.ReadManage.User_Controls

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using SQLServer.Session;
 using Calrivan.SQLServer.Logic;
 using Calrivan.SQLServer.Entity;
-using SQLServer.Log;
 namespace BrameTo.ReadManage.User_Controls
 {
     partial class ReadcordSearch

@@ -5,7 +5,6 @@ using SQLServer.Session;
 using Calrivan.SQLServer.Logic;
 using Calrivan.SQLServer.Entity;
 using System.Collections;
-using SQLServer.Log;
 namespace BrameTo.ReadManage.User_Controls
 {
     public partial class ReadcordSearch : UserControl

@@ -39,7 +39,7 @@ namespace BrameTo.ReadManage.User_Controls
             this.toolStripLabel6 = new System.Windows.Forms.ToolStripLabel();
             this.basicPanel2 = new BasicPanel();
             this.grv_readInfolist = new System.Windows.Forms.DataGridView();
-            this.basicPanel1 = new CALRIVAN.Skins.BasicPanel();
+            this.basicPanel1 = new BasicPanel();
             this.Headtool = new System.Windows.Forms.ToolStrip();
             this.btOK = new System.Windows.Forms.ToolStripButton();
             this.tsBtnSaveAndExit = new System.Windows.Forms.ToolStripButton();
@@ -588,7 +588,7 @@ namespace BrameTo.ReadManage.User_Controls
         private System.Windows.Forms.ToolStripLabel toolStripLabel6;
         private System.Windows.Forms.DataGridView grv_readInfolist;
         private BasicPanel basicPanel2;
-        private CALRIVAN.Skins.BasicPanel basicPanel1;
+        private BasicPanel basicPanel1;
         private System.Windows.Forms.ToolStrip Headtool;
         private System.Windows.Forms.ToolStripButton btOK;
         private System.Windows.Forms.ToolStripButton btClose;

@@ -9,8 +9,6 @@ using Calrivan.SQLServer.Entity;
 using Calrivan.SQLServer.Logic;
 using SQLServer.Session;
 using HG.Controls;
-using HG.Controls.Commands;
-using HG.Controls.Components;
 using HG.Controls.Tree;
 using HG.Controls.Tree.NodeControls;
 using Calrivan.SQLServer.Log;

@@ -2,13 +2,10 @@ using System;
 using System.Windows.Forms;
 using Calrivan.SQLServer.Logic;
 using Calrivan.SQLServer.Entity;
-using SQLServerDAL.CommonData;
 using SQLServer.Session;
 using SQLServerDAL.DiskOperation;
 using System.IO;
-using SQLServerDAL.Common;
 using System.Diagnostics;
-using HG.ScreenshotImgTool;
 using System.Drawing;
 using System.Drawing.Imaging;
 using Zenravik.Comm.Entity;
@@ -141,17 +138,17 @@ namespace BrameTo.VDM.User_Controls
                 // then the markup is shown there.
                 if (!nettype)
                 {
-                    (Parent.FindForm() as MainForm).Platform.WFindex.pic_FilePreview.Visible = true;
-                    (Parent.FindForm() as MainForm).Platform.WFindex.pic_FilePreview.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
+                    (Parent.FindForm() as i).Platform.WFindex.pic_FilePreview.Visible = true;
+                    (Parent.FindForm() as i).Platform.WFindex.pic_FilePreview.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
                     //遍历个选项
-                    for (int i = 0; i < (Parent.FindForm() as MainForm).Platform.WFindex.pan_top.Controls.Count; i++)
+                    for (int i = 0; i < (Parent.FindForm() as BrameTo.i).Platform.WFindex.pan_top.Controls.Count; i++)
                     {
-                        if ((Parent.FindForm() as MainForm).Platform.WFindex.pan_top.Controls[i].Name != "pic_FilePreview")
+                        if ((Parent.FindForm() as BrameTo.i).Platform.WFindex.pan_top.Controls[i].Name != "pic_FilePreview")
                         {
-                            (Parent.FindForm() as MainForm).Platform.WFindex.pan_top.Controls[i].BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
+                            (Parent.FindForm() as BrameTo.i).Platform.WFindex.pan_top.Controls[i].BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
                         }
                     }
-                    (Parent.FindForm() as MainForm).Platform.WFindex.SrcAutoView(filepath, 0);
+                    (Parent.FindForm() as i).Platform.WFindex.SrcAutoView(filepath, 0);
                 }
             }
         }

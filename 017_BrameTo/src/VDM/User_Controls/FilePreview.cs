@@ -3,14 +3,12 @@ using System.IO;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Calrivan.SQLServer.BLL;
 using Calrivan.SQLServer.Logic;
 using org.in2bits.MyXls;//Excel读
 using SQLServer.Session;
 using Calrivan.SQLServer.Entity;
 using SQLServerDAL.DiskOperation;
 using System.Diagnostics;
-using HGSignin;
 using System.Threading;
 using Zenravik.Comm.Entity;
 

@@ -7,12 +7,10 @@ using System.Windows.Forms;
 using Zenravik.Comm.Entity;
 using Calrivan.SQLServer.Logic;
 using Calrivan.SQLServer.Entity;
-using HG.ScreenshotImgTool;
 using SQLServer.Session;
 using SQLServerDAL.DiskOperation;
 using System.Collections.Generic;
 using System.Threading;
-using HGControl;
 namespace BrameTo.VDM.User_Controls
 {
     /// <summary>

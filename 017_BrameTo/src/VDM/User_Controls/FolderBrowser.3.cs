@@ -4,11 +4,8 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
-using Controls;
 using System.IO.Compression;
-using Encrypt;
 using HG.Controls;
-using HG.Controls.Helpers;
 using HG.Controls.TreeList;
 using SQLServer.Session;
 using Calrivan.SQLServer.Logic;
@@ -536,10 +533,10 @@ namespace BrameTo.VDM.User_Controls
                     {
                         //指定当前选中节点信息
                         Session.Drive_Path = listView1.SelectedItems[0].Name;
-                        (this.Parent.FindForm() as Manage.index).hgindex.SelectList = "pic_Preview";
+                        (this.Parent.FindForm() as i).hgindex.SelectList = "pic_Preview";
                         if (Session.Drive_Path != "")
                         {
-                            (this.Parent.FindForm() as Manage.index).hgindex.TabClick();
+                            (this.Parent.FindForm() as i).hgindex.TabClick();
                         }
                     }
                     else
@@ -853,7 +850,7 @@ namespace BrameTo.VDM.User_Controls
             }
             if (Session.Drive_Path != "")
             {
-                (this.Parent.FindForm() as Manage.index).hgindex.TabClick();
+                (this.Parent.FindForm() as i).hgindex.TabClick();
             }
         }
         /// <summary>
@@ -899,7 +896,7 @@ namespace BrameTo.VDM.User_Controls
             }
             if (Session.Drive_Path != "")
             {
-                (this.Parent.FindForm() as Manage.index).hgindex.TabClick();
+                (this.Parent.FindForm() as i).hgindex.TabClick();
             }
         }
         /// <summary>
@@ -928,7 +925,7 @@ namespace BrameTo.VDM.User_Controls
             }
             if (Session.Drive_Path != "")
             {
-                (this.Parent.FindForm() as Manage.index).hgindex.TabClick();
+                (this.Parent.FindForm() as i).hgindex.TabClick();
 
             }
         }

@@ -1,12 +1,10 @@
 using BrameTo.VDM.User_Controls;
-using HG.BaseLibrary;
 using HG.Controls.TreeList;
 using CALRIVAN.Skins;
 using Calrivan.SQLServer.Entity;
 using Calrivan.SQLServer.Logic;
 using BrameTo.Project;
 using SQLServer.Session;
-using SQLServerDAL.Description;
 using SQLServerDAL.DiskOperation;
 using SQLServerDAL.DriverDocment;
 using System;
@@ -232,7 +230,7 @@ namespace BrameTo.VDM.User_Controls
                         SessionUser.aser = 1;
                     }
                 }
-                (this.Parent.FindForm() as MainForm).hgindex.TabClick();
+                (this.Parent.FindForm() as i).hgindex.TabClick();
             }
         }
 

@@ -1,4 +1,3 @@
-using CALRIVAN.Skins.HGControl;
 using Calrivan.SQLServer.Logic;
 using Calrivan.SQLServer.Entity;
 using BrameTo.Properties;
@@ -61,14 +60,14 @@ namespace BrameTo.VDM.User_Controls
             this.tsbtnSave = new System.Windows.Forms.ToolStripButton();
             this.tsb_attribute = new System.Windows.Forms.ToolStripButton();
             this.pnltop_txtname = new System.Windows.Forms.Label();
-            this.pnltop_btnadd = new CALRIVAN.Skins.HGControl.BasicButton();
-            this.pnltop_txtcode = new CALRIVAN.Skins.HGControl.BasicTextBox();
+            this.pnltop_btnadd = new BasicButton();
+            this.pnltop_txtcode = new BasicTextBox();
             this.pnltop_lbname = new System.Windows.Forms.Label();
             this.pnltop_lbcode = new System.Windows.Forms.Label();
             this.pan_main = new System.Windows.Forms.Panel();
-            this.pnlbottom3 = new BrameTo.VDM.VDMControl();
-            this.pnlbottom_txtremarks = new CALRIVAN.Skins.HGControl.BasicTextBox();
-            this.CommentControl = new BrameTo.VDM.VDMControl();
+            this.pnlbottom3 = new VDMControl();
+            this.pnlbottom_txtremarks = new BasicTextBox();
+            this.CommentControl = new VDMControl();
             this.lblCommentCount = new System.Windows.Forms.Label();
             this.btnPost = new System.Windows.Forms.LinkLabel();
             this.grdComment = new System.Windows.Forms.DataGridView();
@@ -76,7 +75,7 @@ namespace BrameTo.VDM.User_Controls
             this.cluser_realName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clFC_Content = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clFC_time = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.KLMapControl = new BrameTo.VDM.VDMControl();
+            this.KLMapControl = new VDMControl();
             this.lblKLMapCount = new System.Windows.Forms.Label();
             this.grdMap = new System.Windows.Forms.DataGridView();
             this.clAtt_ID = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -84,7 +83,7 @@ namespace BrameTo.VDM.User_Controls
             this.clAtt_name = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.clParentName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.btnAddKL = new System.Windows.Forms.LinkLabel();
-            this.NoticeControl = new BrameTo.VDM.VDMControl();
+            this.NoticeControl = new VDMControl();
             this.lblNoticeCount = new System.Windows.Forms.Label();
             this.GrdNoticeList = new System.Windows.Forms.DataGridView();
             this.climg = new System.Windows.Forms.DataGridViewImageColumn();

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data;
-using CALRIVAN.Skins.HGControl;
 using Calrivan.SQLServer.Enumerate;
 using Calrivan.SQLServer.Entity;
 using Calrivan.SQLServer.Logic;
@@ -102,7 +101,7 @@ namespace BrameTo.VDM.User_Controls
             }
             // The hosting form must be of type i. Otherwise the as-cast gives null and reading
             // ifhasoa throws. The knowledge-map section is shown only when ifhasoa is true.
-            if ((this.Parent.FindForm() as BrameTo.VDM.i).ifhasoa)
+            if ((this.Parent.FindForm() as i).ifhasoa)
             {
                 KLMapControl.Visible = true;
             }

@@ -13,7 +13,7 @@ using Zenravik.Comm.Entity;
 
 namespace BrameTo.VDM.WindowPopup
 {
-    public partial class PermGroup : BrameTo.VDM.WindowPopup.HGForm
+    public partial class PermGroup : HGForm
     {
         private HG_log_FileActionLogic FileActionLogic = new HG_log_FileActionLogic();
         private PictureBox p;
@@ -28,7 +28,7 @@ namespace BrameTo.VDM.WindowPopup
 
         HG_dms_folderLogic folderLogic = new HG_dms_folderLogic();
         HG_dms_fileLogic fileLogic = new HG_dms_fileLogic();
-        DiskOperation.DiskDatatable disk = new DiskOperation.DiskDatatable();
+        DiskDatatable disk = new DiskDatatable();
         DriveCom drivecom = new DriveCom();
         HG_oc_userLogic _userLogic = new HG_oc_userLogic();
         string Permtime;

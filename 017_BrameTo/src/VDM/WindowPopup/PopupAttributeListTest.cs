@@ -8,7 +8,6 @@ namespace BrameTo.VDM.WindowPopup
     using System.Windows.Forms;
     using Calrivan.SQLServer.Logic;
     using BrameTo.VDM;
-    using BrameTo.VDM.Business;
 
     /// <summary>
     /// Lists the user-defined attributes and opens PopupAttriuteTest to add or edit them. The grid

@@ -8,7 +8,6 @@ namespace BrameTo.VDM.WindowPopup
     using Calrivan.SQLServer.Entity;
     using Calrivan.SQLServer.Logic;
     using BrameTo.VDM;
-    using BrameTo.VDM.Business;
 
     /// <summary>
     /// Creates an attribute through the parameterless constructor, or edits one through the id
@@ -179,7 +178,7 @@ namespace BrameTo.VDM.WindowPopup
         {
             // definedId holds the loaded or just-inserted id. The button stays disabled until one
             // is set.
-            DefinedValue dv = new DefinedValue(this.definedId.ToString());
+            ReadManage.WindowPopup.DefinedValue dv = new ReadManage.WindowPopup.DefinedValue(this.definedId.ToString());
             dv.ShowDialog();
         }
 

@@ -36,9 +36,9 @@ namespace BrameTo.BM.User_Controls.BaseData
             this.panel_mian = new System.Windows.Forms.Panel();
             this.panel_info = new System.Windows.Forms.Panel();
             this.panel_tab = new System.Windows.Forms.Panel();
-            this.pic_CheckUse = new BrameTo.BM.User_Controls.BaseData.BasicPictureBox();
-            this.pic_MaterialInfo = new BrameTo.BM.User_Controls.BaseData.BasicPictureBox();
-            this.pic_MaterialList = new BrameTo.BM.User_Controls.BaseData.BasicPictureBox();
+            this.pic_CheckUse = new BrameTo.BasicPictureBox();
+            this.pic_MaterialInfo = new BrameTo.BasicPictureBox();
+            this.pic_MaterialList = new BrameTo.BasicPictureBox();
             this.pan_left.SuspendLayout();
             this.panel_right.SuspendLayout();
             this.panel_mian.SuspendLayout();

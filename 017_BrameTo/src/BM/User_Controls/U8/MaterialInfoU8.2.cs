@@ -6,10 +6,7 @@ using Calrivan.SQLServer.Enumerate;
 using System.Data.SqlClient;
 using SQLServer;
 using SQLServerDAL;
-using DataFactory;
-using ApplicationBase;
 using BrameTo.BM.WindowPopup;
-using Hg.Controls;
 
 namespace BrameTo.BM.User_Controls.U8
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
-using Hg.BasicDataHandle;
 using Calrivan.SQLServer.Entity;
 using Calrivan.SQLServer.Logic;
 using BrameTo.BM.User_Controls.U8;
@@ -37,18 +36,18 @@ namespace BrameTo.BM.WindowPopup.U8
         {
             // Every ERP query is wrapped like this: point the session at erpcfg, run the query,
             // then switch back to vdmcfg, which the rest of the form expects.
-            SQLServer.Session.Session.GetcfgString = BrameTo.SQLServer.Session.Session.strErpCfg["erpcfg"].ToString();
+            SQLServer.Session.Session.GetcfgString = SQLServer.Session.Session.strErpCfg["erpcfg"].ToString();
             // Shows the next id only. GetBom reads the maximum again at save time, so the saved id
             // is the maximum at that moment plus one.
             materialsView_U81.BOMID = (_bom_bomLogic.SelectMaxBomId() + 1).ToString();
-            SQLServer.Session.Session.GetcfgString = BrameTo.SQLServer.Session.Session.strErpCfg["vdmcfg"].ToString();  
+            SQLServer.Session.Session.GetcfgString = SQLServer.Session.Session.strErpCfg["vdmcfg"].ToString();  
         }
         void GetTitle()
         {
-            SQLServer.Session.Session.GetcfgString = BrameTo.SQLServer.Session.Session.strErpCfg["erpcfg"].ToString();
+            SQLServer.Session.Session.GetcfgString = SQLServer.Session.Session.strErpCfg["erpcfg"].ToString();
             DataTable dtTitle = _VoucherItemsLogic_U8.SelectTitleItem();
             DataTable dtTmpData = _vouchertemplates_base.SelectTemplates("30442");
-            SQLServer.Session.Session.GetcfgString = BrameTo.SQLServer.Session.Session.strErpCfg["vdmcfg"].ToString();
+            SQLServer.Session.Session.GetcfgString = SQLServer.Session.Session.strErpCfg["vdmcfg"].ToString();
             // Template coordinates are divided by 15 to get pixels. For example, a VT_BodyTop of
             // 2700 gives a top panel 180 pixels high.
             int height = int.Parse(dtTmpData.Rows[0]["VT_BodyTop"].ToString());
@@ -229,13 +228,13 @@ namespace BrameTo.BM.WindowPopup.U8
             createBmPop.ShowDialog();
             // The picker returns its choice through Session.strBmMCode, and an empty value means
             // nothing was chosen.
-            if (BrameTo.SQLServer.Session.Session.strBmMCode != "")
+            if (SQLServer.Session.Session.strBmMCode != "")
             {
-                pic.Parent.Text = BrameTo.SQLServer.Session.Session.strBmMCode;
+                pic.Parent.Text = SQLServer.Session.Session.strBmMCode;
                 code = pic.Parent.Text;
-                SQLServer.Session.Session.GetcfgString = BrameTo.SQLServer.Session.Session.strErpCfg["erpcfg"].ToString();
+                SQLServer.Session.Session.GetcfgString = SQLServer.Session.Session.strErpCfg["erpcfg"].ToString();
                 DataTable dt =  iilogic.SelectInventory( code);
-                SQLServer.Session.Session.GetcfgString = BrameTo.SQLServer.Session.Session.strErpCfg["vdmcfg"].ToString();
+                SQLServer.Session.Session.GetcfgString = SQLServer.Session.Session.strErpCfg["vdmcfg"].ToString();
                 // Assumes the inventory query returns at least one row for the code.
                 DataRow dr = dt.Rows[0];
                 id = dr["PartId"].ToString();
@@ -250,9 +249,9 @@ namespace BrameTo.BM.WindowPopup.U8
                 panel = panel_title.Controls["panel_InvStd"] as Panel;
                 txt = panel.Controls["InvStd"] as TextBox;
                 txt.Text = dr["cInvStd"].ToString();
-                SQLServer.Session.Session.GetcfgString = BrameTo.SQLServer.Session.Session.strErpCfg["erpcfg"].ToString();
+                SQLServer.Session.Session.GetcfgString = SQLServer.Session.Session.strErpCfg["erpcfg"].ToString();
                 int version = _bom_bomLogic.SelectMaxBomVersion(id);
-                SQLServer.Session.Session.GetcfgString = BrameTo.SQLServer.Session.Session.strErpCfg["vdmcfg"].ToString();
+                SQLServer.Session.Session.GetcfgString = SQLServer.Session.Session.strErpCfg["vdmcfg"].ToString();
                 // The new version is ten above the item's highest existing version, so 20 becomes
                 // 30.
                 version +=10;
@@ -269,9 +268,9 @@ namespace BrameTo.BM.WindowPopup.U8
         Bom GetBom()
         {
             bom_bomEntity tmpObj = new bom_bomEntity();
-            SQLServer.Session.Session.GetcfgString = BrameTo.SQLServer.Session.Session.strErpCfg["erpcfg"].ToString();
+            SQLServer.Session.Session.GetcfgString = SQLServer.Session.Session.strErpCfg["erpcfg"].ToString();
             int bomId = _bom_bomLogic.SelectMaxBomId() + 1;
-            SQLServer.Session.Session.GetcfgString = BrameTo.SQLServer.Session.Session.strErpCfg["vdmcfg"].ToString();
+            SQLServer.Session.Session.GetcfgString = SQLServer.Session.Session.strErpCfg["vdmcfg"].ToString();
             tmpObj.BomId = bomId;          
             tmpObj.BomType = 1;
 
@@ -367,7 +366,7 @@ namespace BrameTo.BM.WindowPopup.U8
             List<Calrivan.SQLServer.Entity.bom_op> list2 = this.materialsView_U81.opcomponents();
             if (list2.Count > 0)
             {
-                SQLServer.Session.Session.GetcfgString = BrameTo.SQLServer.Session.Session.strErpCfg["erpcfg"].ToString();
+                SQLServer.Session.Session.GetcfgString = SQLServer.Session.Session.strErpCfg["erpcfg"].ToString();
                 if (this._bom_bomLogic.InsertBom(bomObj) == 1)
                 {
                     for (int i = 0; i < list2.Count; i++)
@@ -396,7 +395,7 @@ namespace BrameTo.BM.WindowPopup.U8
                 {
                     MsgBox.Show("产品创建失败！");
                 }
-                SQLServer.Session.Session.GetcfgString = BrameTo.SQLServer.Session.Session.strErpCfg["vdmcfg"].ToString(); 
+                SQLServer.Session.Session.GetcfgString = SQLServer.Session.Session.strErpCfg["vdmcfg"].ToString(); 
             }
             else
             {
