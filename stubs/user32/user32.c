@@ -1,5 +1,6 @@
-/* Stand-in for the two User32.dll calls of 015_CALRIVANRenameRight (FindWindow, SendMessage)
- * under Mono on Linux, where no User32.dll exists. FindWindow looks through the X11 windows of
+/* Stand-in for the User32.dll calls of 015_CALRIVANRenameRight (FindWindow, SendMessage) and of
+ * the client's main window (RegisterHotKey, UnregisterHotKey) under Mono on Linux, where no
+ * User32.dll exists. FindWindow looks through the X11 windows of
  * the display for one whose title (_NET_WM_NAME, else WM_NAME) equals the given caption; the
  * class name is not compared (the caller passes null). SendMessage has no Win32 message queue
  * to deliver to across processes, so it delivers nothing and returns 0, which is what the
@@ -61,5 +62,19 @@ intptr_t FindWindow(const char *className, const char *caption)
 int SendMessage(int hWnd, int msg, int wParam, void *lParam)
 {
     (void)hWnd; (void)msg; (void)wParam; (void)lParam;
+    return 0;
+}
+
+/* The client's main window registers a hot key for its own window; X11 offers no system-wide hot
+ * keys through this path, so registering reports failure (0), as User32 does when a key is taken. */
+int RegisterHotKey(void *hWnd, int id, unsigned int modifiers, int vk)
+{
+    (void)hWnd; (void)id; (void)modifiers; (void)vk;
+    return 0;
+}
+
+int UnregisterHotKey(void *hWnd, int id)
+{
+    (void)hWnd; (void)id;
     return 0;
 }

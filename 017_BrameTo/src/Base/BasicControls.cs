@@ -10,6 +10,12 @@ namespace BrameTo
     /// </summary>
     public class BasicTextBox : TextBox
     {
+        public BasicTextBox()
+        {
+            // 设计器多处给它透明背景色
+            this.SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
+
         [Category("Appearance"), Description("文本")]
         public string Texts { get { return this.Text; } set { this.Text = value; } }
 
