@@ -106,13 +106,13 @@ namespace BrameTo
             Point p = new Point(e.X, e.Y);
             //获得点住的节点
             TreeNodeAdv tn = tree_chkNodes.GetNodeAtRight(p);
-            if (tn != null && tn.Tag.tag != null)
+            if (tn != null && ((BaseItem)tn.Tag).tag != null)
             {
                 // The "null" tag marks a root node; checking it clears the root itself, its
                 // ancestors and all descendants, so a root can never stay selected.
-                if (tn.Tag.tag == "null")//根节点
+                if (((BaseItem)tn.Tag).tag == "null")//根节点
                 {
-                    if (tn.Tag.CheckState == CheckState.Checked)
+                    if (((BaseItem)tn.Tag).CheckState == CheckState.Checked)
                     {
                         tree_chkNodes.SelectedNode = tn;
                         //级联取消父级节点的选择
@@ -122,17 +122,17 @@ namespace BrameTo
                     }
 
                 }
-                else if (tn.Tag.tag == "0")//文件节点 - 不可以选择快捷方式
+                else if (((BaseItem)tn.Tag).tag == "0")//文件节点 - 不可以选择快捷方式
                 {
                     // Only the text after the last '.' is compared, so a name with no dot is
                     // compared whole; a ".lnk" shortcut is never left checked.
-                    if (tn.Tag.Name.Substring(tn.Tag.Name.LastIndexOf('.') + 1) != "lnk")
+                    if (((BaseItem)tn.Tag).Name.Substring(((BaseItem)tn.Tag).Name.LastIndexOf('.') + 1) != "lnk")
                     {
-                        if (tn.Tag.CheckState == CheckState.Checked)
+                        if (((BaseItem)tn.Tag).CheckState == CheckState.Checked)
                         {
                             tree_chkNodes.SelectedNode = tn;
                             //判断是否有权限
-                            DataTable dt = create.GetSonDirInfo(SQLServer.Session.Session.GetUserValue.user_id, 0x10000, -1, tn.Tag.IpPath, 0);
+                            DataTable dt = create.GetSonDirInfo(SQLServer.Session.Session.GetUserValue.user_id, 0x10000, -1, ((BaseItem)tn.Tag).IpPath, 0);
                             if (dt.Rows.Count > 0)
                             {
                                 // The file stays checked only when permBottom is at least 32; a
@@ -152,7 +152,7 @@ namespace BrameTo
                                         DataTable dt1 = TrendLogic.FileIfRecords(fileid, 0, 0);
                                         if (dt1.Rows.Count > 0)
                                         {
-                                            tn.Tag.CheckState = CheckState.Unchecked;
+                                            ((BaseItem)tn.Tag).CheckState = CheckState.Unchecked;
                                         }
                                         else
                                         { //级联取消父级节点的选择
@@ -164,38 +164,38 @@ namespace BrameTo
                                     }
                                     else
                                     {
-                                        tn.Tag.CheckState = CheckState.Unchecked;
+                                        ((BaseItem)tn.Tag).CheckState = CheckState.Unchecked;
                                     }
                                 }
                                 else
                                 {
-                                    tn.Tag.CheckState = CheckState.Unchecked;
+                                    ((BaseItem)tn.Tag).CheckState = CheckState.Unchecked;
                                 }
                             }
                             else
                             {
-                                tn.Tag.CheckState = CheckState.Unchecked;
+                                ((BaseItem)tn.Tag).CheckState = CheckState.Unchecked;
                             }
                         }
                         else
                         {
-                            tn.Tag.CheckState = CheckState.Unchecked;
+                            ((BaseItem)tn.Tag).CheckState = CheckState.Unchecked;
                         }
                     }
                     else
                     {
-                        tn.Tag.CheckState = CheckState.Unchecked;
+                        ((BaseItem)tn.Tag).CheckState = CheckState.Unchecked;
                     }
                 }
                 else
                 {
-                    tn.Tag.CheckState = CheckState.Unchecked;
+                    ((BaseItem)tn.Tag).CheckState = CheckState.Unchecked;
                 }
             }
             //判断当 tag 不等于0时选择框为不可选择状态
-            if (tn != null && tn.Tag.tag != "0")
+            if (tn != null && ((BaseItem)tn.Tag).tag != "0")
             {
-                tn.Tag.CheckState = CheckState.Unchecked;
+                ((BaseItem)tn.Tag).CheckState = CheckState.Unchecked;
             }
         }
 
@@ -209,9 +209,9 @@ namespace BrameTo
             // touched.
             if (tn.Parent.Tag != null)
             {
-                if(tn.Parent.Tag.CheckState == CheckState.Checked)
+                if(((BaseItem)tn.Parent.Tag).CheckState == CheckState.Checked)
                 {
-                    tn.Parent.Tag.CheckState = CheckState.Unchecked;
+                    ((BaseItem)tn.Parent.Tag).CheckState = CheckState.Unchecked;
                 }
 
                 CancelParentCheckd(tn.Parent);//迭代
@@ -229,9 +229,9 @@ namespace BrameTo
             // grandchildren under an unchecked child are still cleared.
             foreach (TreeNodeAdv node in tn.Nodes)
             {
-                if (node.Tag.CheckState == CheckState.Checked)
+                if (((BaseItem)node.Tag).CheckState == CheckState.Checked)
                 {
-                    node.Tag.CheckState = CheckState.Unchecked;//取消选择
+                    ((BaseItem)node.Tag).CheckState = CheckState.Unchecked;//取消选择
                
                 }
                 CancelCheckd(node);//迭代
@@ -290,27 +290,27 @@ namespace BrameTo
         /// </summary>
         private void GetCheckd(TreeNodeAdv tnode)
         {
-            if (tnode.Tag.CheckState == CheckState.Checked)
+            if (((BaseItem)tnode.Tag).CheckState == CheckState.Checked)
             {
                 if (tnode.Tag is FileItem)
                 {
                     // The id from InsertUPloadDocuments is compared with Drive_id; a matching id
                     // is never added to the list.
-                    int fileid = drivecom.InsertUPloadDocuments(tnode.Tag.IpPath, 0, 0);//获取文件的id
+                    int fileid = drivecom.InsertUPloadDocuments(((BaseItem)tnode.Tag).IpPath, 0, 0);//获取文件的id
                     // Entries have the form "id;kind;path", with kind 0 for a file and 1 for a
                     // folder, e.g. "57;0;" followed by the path; the Contains check stops the same
                     // entry being added twice.
-                    if (!list.Contains(fileid.ToString() + ";0;" + tnode.Tag.IpPath))
+                    if (!list.Contains(fileid.ToString() + ";0;" + ((BaseItem)tnode.Tag).IpPath))
                     {
-                        if (fileid != SQLServer.Session.Session.Drive_id) { list.Add(fileid.ToString() + ";0;" + tnode.Tag.IpPath); }//存入数组
+                        if (fileid != SQLServer.Session.Session.Drive_id) { list.Add(fileid.ToString() + ";0;" + ((BaseItem)tnode.Tag).IpPath); }//存入数组
                     }
                 }
                 else
                 {
-                    int folderid = drivecom.InsertUPloadDocuments(tnode.Tag.IpPath, 0, 1);//获取文件夹的id
-                    if (!list.Contains(folderid.ToString() + ";1;" + tnode.Tag.IpPath))
+                    int folderid = drivecom.InsertUPloadDocuments(((BaseItem)tnode.Tag).IpPath, 0, 1);//获取文件夹的id
+                    if (!list.Contains(folderid.ToString() + ";1;" + ((BaseItem)tnode.Tag).IpPath))
                     {
-                        if (folderid != SQLServer.Session.Session.Drive_id) { list.Add(folderid.ToString() + ";1;" + tnode.Tag.IpPath); }//存入数组
+                        if (folderid != SQLServer.Session.Session.Drive_id) { list.Add(folderid.ToString() + ";1;" + ((BaseItem)tnode.Tag).IpPath); }//存入数组
                     }
                 }
             }
@@ -326,7 +326,7 @@ namespace BrameTo
                 if (node.Tag is HG.Controls.RootItem)
                     return null;
                 else
-                    return node.Tag.Name;
+                    return ((BaseItem)node.Tag).Name;
             }
 
             #endregion

@@ -13,10 +13,10 @@ namespace BrameTo . BM . User_Controls . BaseData
 	/// </summary>
 	public partial class Materials : UserControl
 	{
-		Hg.SQLServer.Logic.InventoryLogic inventoryLogic =
-		new Hg.SQLServer.Logic.InventoryLogic();
-		Hg.SQLServer.Logic.InventoryClassLogic _bmInClass =
-		new Hg.SQLServer.Logic.InventoryClassLogic();
+		Calrivan.SQLServer.Logic.InventoryLogic inventoryLogic =
+		new Calrivan.SQLServer.Logic.InventoryLogic();
+		Calrivan.SQLServer.Logic.InventoryClassLogic _bmInClass =
+		new Calrivan.SQLServer.Logic.InventoryClassLogic();
 		string cInvCCode = "";
 		string cInvCode = "";
 

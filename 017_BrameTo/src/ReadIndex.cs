@@ -276,7 +276,7 @@ namespace BrameTo
                 foreach (TreeNodeAdv item in _treeView.Root.Nodes)
                 {
                     item.IsExpanded = true;
-                    _Vdm_treeCreate.SessionDriverInfo(item.Tag.IpPath, 1);
+                    _Vdm_treeCreate.SessionDriverInfo(((BaseItem)item.Tag).IpPath, 1);
                 }
                 _treeView.Root.Nodes[0].IsSelected = true;//默认选定为第一个节点
             }
@@ -1125,7 +1125,7 @@ namespace BrameTo
                 tm_movefz.Enabled = false;
             }
             // Preview is offered only when the node path is an existing file, never for folders.
-            if (System.IO.File.Exists(_treeView.SelectedNode.Tag.IpPath))
+            if (System.IO.File.Exists(((BaseItem)_treeView.SelectedNode.Tag).IpPath))
             {
                 tm_preview.Visible = true;
             }
@@ -1152,11 +1152,11 @@ namespace BrameTo
             }
 
             int treetype = 0;
-            if (_treeView.SelectedNode.Tag.tag != "0") { treetype = 1; }
+            if (((BaseItem)_treeView.SelectedNode.Tag).tag != "0") { treetype = 1; }
             // Replaces the shared PermTb with the selected node's row, and RightTreeMenu and
             // tm_perm_Click read PermTb later. Rows[0] throws here when the lookup returns
             // nothing.
-            this.PermTb = this._Vdm_treeCreate.GetSonDirInfo(SQLServer.Session.Session.GetUserValue.user_id, 65536, -1, _treeView.SelectedNode.Tag.IpPath, treetype);
+            this.PermTb = this._Vdm_treeCreate.GetSonDirInfo(SQLServer.Session.Session.GetUserValue.user_id, 65536, -1, ((BaseItem)_treeView.SelectedNode.Tag).IpPath, treetype);
             string TreeFlag = PermTb.Rows[0]["typeflag"].ToString();
 
             DriveMove moveForm = new DriveMove();
@@ -1181,8 +1181,8 @@ namespace BrameTo
         private void tm_movefz_Click(object sender, EventArgs e)
         {
             int treetype = 0;
-            if (_treeView.SelectedNode.Tag.tag != "0") { treetype = 1; }
-            this.PermTb = this._Vdm_treeCreate.GetSonDirInfo(SQLServer.Session.Session.GetUserValue.user_id, 65536, -1, _treeView.SelectedNode.Tag.IpPath, treetype);
+            if (((BaseItem)_treeView.SelectedNode.Tag).tag != "0") { treetype = 1; }
+            this.PermTb = this._Vdm_treeCreate.GetSonDirInfo(SQLServer.Session.Session.GetUserValue.user_id, 65536, -1, ((BaseItem)_treeView.SelectedNode.Tag).IpPath, treetype);
             string TreeFlag = PermTb.Rows[0]["typeflag"].ToString();
 
             DriveMove moveForm = new DriveMove();
@@ -1519,8 +1519,8 @@ namespace BrameTo
             LnkTb.Columns.Add("path", typeof(string));
             LnkTb.Columns.Add("type", typeof(int));
             LnkTb.Columns.Add("storage", typeof(int));
-            string flag = _treeView.SelectedNode.Tag.tag.ToString();
-            string path = _treeView.SelectedNode.Tag.IpPath;
+            string flag = ((BaseItem)_treeView.SelectedNode.Tag).tag.ToString();
+            string path = ((BaseItem)_treeView.SelectedNode.Tag).IpPath;
             if (flag == "0")
             {
                 HG_dms_fileEntity fileEntity = new HG_dms_fileEntity();
@@ -1674,7 +1674,7 @@ namespace BrameTo
                             BrameTo.VDM.WindowPopup.PermGroup permForm = new BrameTo.VDM.WindowPopup.PermGroup();
                             permForm.strPerms = strPerm;
                             permForm.Text = "权限分配";
-                            permForm.nodetypeflag = _treeView.SelectedNode.Tag.typetag;
+                            permForm.nodetypeflag = ((BaseItem)_treeView.SelectedNode.Tag).typetag;
                             permForm.ShowDialog();
                             FilePermInfo.BindPermGrd();
                         }
@@ -1701,7 +1701,7 @@ namespace BrameTo
             // extensionless file gives "," and matches any list with a comma.
             DataTable dt = setLogic.GetVuebyid(SQLServer.Session.Session.GetUserValue.user_id.ToString());
             int indexnum = -1;
-            string format = Path.GetExtension(_treeView.SelectedNode.Tag.IpPath).Replace(".", "");
+            string format = Path.GetExtension(((BaseItem)_treeView.SelectedNode.Tag).IpPath).Replace(".", "");
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 if (dt.Rows[i]["set_format"].ToString().IndexOf(format + ",") > -1)
@@ -1728,7 +1728,7 @@ namespace BrameTo
                 return;
             }
             string path = dt.Rows[indexnum]["set_path"].ToString();
-            System.Diagnostics.Process.Start(path, "\"" + _treeView.SelectedNode.Tag.IpPath + "\"");
+            System.Diagnostics.Process.Start(path, "\"" + ((BaseItem)_treeView.SelectedNode.Tag).IpPath + "\"");
         }
        
 
@@ -1811,11 +1811,11 @@ namespace BrameTo
             // Only version_flag 1 is handled: state 0 publishes, state 2 opens the check-out
             // dialog, and anything else does nothing.
             HG_dms_fileEntity fileEntity = new HG_dms_fileEntity();
-            _Vdm_FileLogic.SelectCommandReader(fileEntity, _treeView.SelectedNode.Tag.IpPath);
+            _Vdm_FileLogic.SelectCommandReader(fileEntity, ((BaseItem)_treeView.SelectedNode.Tag).IpPath);
             if (fileEntity.file_id == 0)
             {
-                _Vdm_DriverCom.InsertDocuments(_treeView.SelectedNode.Tag.IpPath, 0, 0);
-                _Vdm_FileLogic.SelectCommandReader(fileEntity, _treeView.SelectedNode.Tag.IpPath);
+                _Vdm_DriverCom.InsertDocuments(((BaseItem)_treeView.SelectedNode.Tag).IpPath, 0, 0);
+                _Vdm_FileLogic.SelectCommandReader(fileEntity, ((BaseItem)_treeView.SelectedNode.Tag).IpPath);
             }
             Calrivan.SQLServer.Entity.HG_dms_versionEntity vFileVersion = new Calrivan.SQLServer.Entity.HG_dms_versionEntity();//定义版本实体
             _Vdm_versionLogic.SelectCommandByFileId(vFileVersion, fileEntity.file_id);
@@ -2150,11 +2150,11 @@ namespace BrameTo
             // open workflow records are refused. Only version_flag 1 goes on: state 2 uses the
             // check-out feature and state 0 the publish feature.
             HG_dms_fileEntity fileEntity = new HG_dms_fileEntity();
-            _Vdm_FileLogic.SelectCommandReader(fileEntity, _treeView.SelectedNode.Tag.IpPath);
+            _Vdm_FileLogic.SelectCommandReader(fileEntity, ((BaseItem)_treeView.SelectedNode.Tag).IpPath);
             if (fileEntity.file_id == 0)
             {
-                _Vdm_DriverCom.InsertDocuments(_treeView.SelectedNode.Tag.IpPath, 0, 0);
-                _Vdm_FileLogic.SelectCommandReader(fileEntity, _treeView.SelectedNode.Tag.IpPath);
+                _Vdm_DriverCom.InsertDocuments(((BaseItem)_treeView.SelectedNode.Tag).IpPath, 0, 0);
+                _Vdm_FileLogic.SelectCommandReader(fileEntity, ((BaseItem)_treeView.SelectedNode.Tag).IpPath);
             }
             string FileFeatures = null;
             Calrivan.SQLServer.Entity.HG_dms_fileStateEntity state = new Calrivan.SQLServer.Entity.HG_dms_fileStateEntity();
@@ -2195,7 +2195,7 @@ namespace BrameTo
                     BasicPictureBox linkL = new BasicPictureBox();
                     // The tab and its panel are named after the node path, so each file gets at
                     // most one workflow tab. ListBtn_DoubleClick closes both by that name.
-                    linkL.Name = _treeView.SelectedNode.Tag.IpPath;
+                    linkL.Name = ((BaseItem)_treeView.SelectedNode.Tag).IpPath;
                     linkL.Texts = "发起流程";
                     // When ShowChildrenForm returns true, the existing panel of that name is
                     // brought forward instead of adding a second tab.
@@ -2253,7 +2253,7 @@ namespace BrameTo
                     {
                         BasicPictureBox linkL = new BasicPictureBox();
                         linkL.Texts = "发起流程";
-                        linkL.Name = _treeView.SelectedNode.Tag.IpPath;
+                        linkL.Name = ((BaseItem)_treeView.SelectedNode.Tag).IpPath;
                         if (!se.ShowChildrenForm(pan_Vdm, linkL))
                         {
                             pan_top.Controls.Add(linkL);
@@ -2345,7 +2345,7 @@ namespace BrameTo
             if (dt.Rows.Count > 1)
             {
                 BasicPictureBox linkL = new BasicPictureBox();
-                linkL.Name = _treeView.SelectedNode.Tag.IpPath;
+                linkL.Name = ((BaseItem)_treeView.SelectedNode.Tag).IpPath;
                 linkL.Texts = "发起流程";
                 if (!se.ShowChildrenForm(pan_Vdm, linkL))
                 {
@@ -2399,7 +2399,7 @@ namespace BrameTo
                 {
                     BasicPictureBox linkL = new BasicPictureBox();
                     linkL.Texts = "发起流程";
-                    linkL.Name = _treeView.SelectedNode.Tag.IpPath;
+                    linkL.Name = ((BaseItem)_treeView.SelectedNode.Tag).IpPath;
                     if (!se.ShowChildrenForm(pan_Vdm, linkL))
                     {
                         pan_top.Controls.Add(linkL);
@@ -2477,8 +2477,8 @@ namespace BrameTo
                 List<string> path = new List<string>();//带判断是不是文件夹路径总文件发布
                 // Registers the folder if needed. The publish entry has the form "id;1;path", for
                 // example 42;1;D:\proj.
-                int mainfileid1=this._Vdm_DriverCom.InsertUPloadDocuments(_treeView.SelectedNode.Tag.IpPath, 0, 1);
-                path.Add(mainfileid1+";1;" + _treeView.SelectedNode.Tag.IpPath);//保存文件夹类型和文件类型的
+                int mainfileid1=this._Vdm_DriverCom.InsertUPloadDocuments(((BaseItem)_treeView.SelectedNode.Tag).IpPath, 0, 1);
+                path.Add(mainfileid1+";1;" + ((BaseItem)_treeView.SelectedNode.Tag).IpPath);//保存文件夹类型和文件类型的
 
                 GetPublishedPath GetPath = new GetPublishedPath();
                 GetPath.publist=path;
@@ -2508,7 +2508,7 @@ namespace BrameTo
                 GetPublishedPath GetPath = new GetPublishedPath();
                 GetPath.ifDraft = true;
                 GetPath.pubtype = 1;//大批量保存
-                GetPath.path = _treeView.SelectedNode.Tag.IpPath;
+                GetPath.path = ((BaseItem)_treeView.SelectedNode.Tag).IpPath;
                 GetPath.type = "9";//文件夹发布
                 GetPath.ShowDialog();
             }
@@ -2516,7 +2516,7 @@ namespace BrameTo
             // Setting the tag to "0" makes later code treat this node as a file entry (type 0 in
             // TreeSelect, a file row in GetSelLnkTreeTb) until the node is recreated. The sleep
             // then blocks the UI thread for a second before the refresh.
-            _treeView.SelectedNode.Tag.tag = "0";
+            ((BaseItem)_treeView.SelectedNode.Tag).tag = "0";
             Thread.Sleep(1000);
             DiskTreeParReload();
             TreeLocation(BrameTo.BPM.SessionList.dirpath);//定位树型菜单
@@ -2525,7 +2525,7 @@ namespace BrameTo
         public void Reload()
         {
             // Same marking as in tool_folderpubmax_Click, done before the parent refresh.
-            _treeView.SelectedNode.Tag.tag = "0";
+            ((BaseItem)_treeView.SelectedNode.Tag).tag = "0";
             DiskTreeParReload();
         }
 
@@ -2539,7 +2539,7 @@ namespace BrameTo
                 List<string> path = new List<string>();//带判断是不是文件夹路径总文件发布
                 BatchPublished batchPub = new BatchPublished();
                 // The batch dialog works from the selected node's path.
-                batchPub.rootpath= _treeView.SelectedNode.Tag.IpPath;
+                batchPub.rootpath= ((BaseItem)_treeView.SelectedNode.Tag).IpPath;
                 batchPub.ShowDialog();
                 if (batchPub.Pfileid!=0)
                 {
@@ -2808,12 +2808,12 @@ namespace BrameTo
 
                         case "pic_PageDisk":
                             // The file list is built anew from the selected node on every visit.
-                            this.PageDiskInfo = new BrameTo.VDM.User_Controls.FolderBrowser(_treeView.SelectedNode.Tag.IpPath, _treeView.SelectedNode.Tag.typetag);
-                            if ((_treeView.SelectedNode != null) && (_treeView.SelectedNode.Tag.tag != null))
+                            this.PageDiskInfo = new BrameTo.VDM.User_Controls.FolderBrowser(((BaseItem)_treeView.SelectedNode.Tag).IpPath, ((BaseItem)_treeView.SelectedNode.Tag).typetag);
+                            if ((_treeView.SelectedNode != null) && (((BaseItem)_treeView.SelectedNode.Tag).tag != null))
                             {
-                                if (_treeView.SelectedNode.Tag.tag == "null")
+                                if (((BaseItem)_treeView.SelectedNode.Tag).tag == "null")
                                 {
-                                    this.PageDiskInfo.TopGridMenu(_treeView.SelectedNode.Tag.IpPath, _treeView.SelectedNode.Tag.tag.ToString(), 0, "1");
+                                    this.PageDiskInfo.TopGridMenu(((BaseItem)_treeView.SelectedNode.Tag).IpPath, ((BaseItem)_treeView.SelectedNode.Tag).tag.ToString(), 0, "1");
                                 }
                                 else if (((HG.Controls.BaseItem)_treeView.SelectedNode.Tag).tag == "0")
                                 {
@@ -3985,7 +3985,7 @@ namespace BrameTo
             // A failed send is reported as a lost connection.
             try
             {
-                string path = this._treeView.SelectedNode.Tag.IpPath;
+                string path = ((BaseItem)this._treeView.SelectedNode.Tag).IpPath;
                 SQLServer.Session.Session.udpScocket.SendMsg(disktree.SendKey(15, path + ";" + SQLServer.Session.Session.GetUserValue.user_id), SQLServer.Session.Session.remoteIP);
             }
             catch (System.Exception)
@@ -4028,7 +4028,7 @@ namespace BrameTo
         {
             if (MsgBox.Show(this, "提醒", "是否批量入库？", MessageBoxButtons.OKCancel) == DialogResult.OK)
             {
-                string path = _treeView.SelectedNode.Tag.IpPath;
+                string path = ((BaseItem)_treeView.SelectedNode.Tag).IpPath;
                 // Sends code 88 with "path;user id;0" and leaves the import to the receiver.
                 SQLServer.Session.Session.udpScocket.SendMsg(disktree.SendKey(88, path + ";" + SQLServer.Session.Session.GetUserValue.user_id+";0"), SQLServer.Session.Session.remoteIP);
             }
@@ -4068,8 +4068,8 @@ namespace BrameTo
                 // Move without a movetype. The tree is then located at the folder chosen in the
                 // dialog.
                 int treetype = 0;
-                if (_treeView.SelectedNode.Tag.tag != "0") { treetype = 1; }
-                this.PermTb = this._Vdm_treeCreate.GetSonDirInfo(SQLServer.Session.Session.GetUserValue.user_id, 65536, -1, _treeView.SelectedNode.Tag.IpPath, treetype);
+                if (((BaseItem)_treeView.SelectedNode.Tag).tag != "0") { treetype = 1; }
+                this.PermTb = this._Vdm_treeCreate.GetSonDirInfo(SQLServer.Session.Session.GetUserValue.user_id, 65536, -1, ((BaseItem)_treeView.SelectedNode.Tag).IpPath, treetype);
                 string TreeFlag = PermTb.Rows[0]["typeflag"].ToString();
 
                 DriveMove moveForm = new DriveMove();

@@ -150,7 +150,7 @@ namespace BrameTo
         {
             if (id != "")
             {
-                FileRelevance fileRelevance = new FileRelevance();
+                BOM.WindowPopup.FileRelevance fileRelevance = new BOM.WindowPopup.FileRelevance();
                 fileRelevance.sid = id;
                 fileRelevance.ShowDialog();
                 // Rebinds once the dialog closes, whatever it returned.

@@ -376,19 +376,19 @@ namespace BrameTo.BPM
                 // When ShowChildrenForm returns false, a new tab and step page are created.
                 // Otherwise the tab with the same name is highlighted and its page is brought to
                 // the front.
-                if (!se.ShowChildrenForm(((Platform)this.Parent.FindForm()).WFindex.pan_top, btnTemp))
+                if (!se.ShowChildrenForm(((i)this.Parent.FindForm()).Platform.WFindex.pan_top, btnTemp))
                 {
-                    ((Platform)this.Parent.FindForm()).WFindex.pan_top.Controls.Add(btnTemp);
+                    ((i)this.Parent.FindForm()).Platform.WFindex.pan_top.Controls.Add(btnTemp);
 
-                    btnTemp.MouseDown += new MouseEventHandler(((Platform)this.Parent.FindForm()).WFindex.ListBtn_MouseDown);
-                    btnTemp.MouseEnter += new EventHandler(((Platform)this.Parent.FindForm()).WFindex.ListBtn_MouseEnter);
-                    btnTemp.MouseLeave += new EventHandler(((Platform)this.Parent.FindForm()).WFindex.ListBtn_MouseLeave);
-                    btnTemp.DoubleClick += new EventHandler(((Platform)this.Parent.FindForm()).WFindex.ListBtn_DoubleClick);
+                    btnTemp.MouseDown += new MouseEventHandler(((i)this.Parent.FindForm()).Platform.WFindex.ListBtn_MouseDown);
+                    btnTemp.MouseEnter += new EventHandler(((i)this.Parent.FindForm()).Platform.WFindex.ListBtn_MouseEnter);
+                    btnTemp.MouseLeave += new EventHandler(((i)this.Parent.FindForm()).Platform.WFindex.ListBtn_MouseLeave);
+                    btnTemp.DoubleClick += new EventHandler(((i)this.Parent.FindForm()).Platform.WFindex.ListBtn_DoubleClick);
                     btnTemp.Dock = DockStyle.Left;
                     btnTemp.BringToFront();
-                    ((Platform)this.Parent.FindForm()).WFindex.SelectList = btnTemp.Name;
+                    ((i)this.Parent.FindForm()).Platform.WFindex.SelectList = btnTemp.Name;
                     btnTemp.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
-                    ((Platform)this.Parent.FindForm()).WFindex.pic_tabOrganized.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
+                    ((i)this.Parent.FindForm()).Platform.WFindex.pic_tabOrganized.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
 
                     // The step page is chosen by the first plate-node row's page path. An unknown
                     // path adds the tab with no page.
@@ -403,7 +403,7 @@ namespace BrameTo.BPM
                             runtimetrenar.TrendID = taskid;
                             runtimetrenar.userid = userid;
                             runtimetrenar.Dock = DockStyle.Fill;
-                            runtimetrenar.Parent = ((Platform)this.Parent.FindForm()).WFindex.pan_main;
+                            runtimetrenar.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;
                             runtimetrenar.BringToFront();
                             break;
 
@@ -413,7 +413,7 @@ namespace BrameTo.BPM
                             running.TrendID = taskid;
                             running.userid = userid;
                             running.Dock = DockStyle.Fill;
-                            running.Parent = ((Platform)this.Parent.FindForm()).WFindex.pan_main;
+                            running.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;
                             running.BringToFront();
                             break;
                         case "Audit.aspx":
@@ -422,7 +422,7 @@ namespace BrameTo.BPM
                             running1.TrendID = taskid;
                             running1.userid = userid;
                             running1.Dock = DockStyle.Fill;
-                            running1.Parent = ((Platform)this.Parent.FindForm()).WFindex.pan_main;
+                            running1.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;
                             running1.BringToFront();
                             break;
                         case "Published.aspx":
@@ -431,7 +431,7 @@ namespace BrameTo.BPM
                             running2.TrendID = taskid;
                             running2.userid = userid;
                             running2.Dock = DockStyle.Fill;
-                            running2.Parent = ((Platform)this.Parent.FindForm()).WFindex.pan_main;
+                            running2.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;
                             running2.BringToFront();
                             break;
                         case "CheckoutC.aspx":
@@ -440,7 +440,7 @@ namespace BrameTo.BPM
                             running3.TrendID = taskid;
                             running3.userid = userid;
                             running3.Dock = DockStyle.Fill;
-                            running3.Parent = ((Platform)this.Parent.FindForm()).WFindex.pan_main;
+                            running3.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;
                             running3.BringToFront();
                             break;
 
@@ -450,7 +450,7 @@ namespace BrameTo.BPM
                             running5.TrendID = taskid;
                             running5.userid = userid;
                             running5.Dock = DockStyle.Fill;
-                            running5.Parent = ((Platform)this.Parent.FindForm()).WFindex.pan_main;
+                            running5.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;
                             running5.BringToFront();
                             break;
 
@@ -460,7 +460,7 @@ namespace BrameTo.BPM
                             running6.TrendID = taskid;
                             running6.userid = userid;
                             running6.Dock = DockStyle.Fill;
-                            running6.Parent = ((Platform)this.Parent.FindForm()).WFindex.pan_main;
+                            running6.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;
                             running6.Show();
                             break;
                         case "BOMCheckOut.aspx":
@@ -469,7 +469,7 @@ namespace BrameTo.BPM
                             running7.TrendID = taskid;
                             running7.userid = userid;
                             running7.Dock = DockStyle.Fill;
-                            running7.Parent = ((Platform)this.Parent.FindForm()).WFindex.pan_main;
+                            running7.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;
                             running7.Show();
                             break;
                         case "BOMPublished.aspx":
@@ -478,7 +478,7 @@ namespace BrameTo.BPM
                             running8.TrendID = taskid;
                             running8.userid = userid;
                             running8.Dock = DockStyle.Fill;
-                            running8.Parent = ((Platform)this.Parent.FindForm()).WFindex.pan_main;
+                            running8.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;
                             running8.Show();
                             break;
                         case "BOMReleaseApply.aspx":
@@ -487,7 +487,7 @@ namespace BrameTo.BPM
                             running9.TrendID = taskid;
                             running9.userid = userid;
                             running9.Dock = DockStyle.Fill;
-                            running9.Parent = ((Platform)this.Parent.FindForm()).WFindex.pan_main;
+                            running9.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;
                             running9.Show();
                             break;
                         case "BOMUpdate.aspx":
@@ -496,7 +496,7 @@ namespace BrameTo.BPM
                             running10.TrendID = taskid;
                             running10.userid = userid;
                             running10.Dock = DockStyle.Fill;
-                            running10.Parent = ((Platform)this.Parent.FindForm()).WFindex.pan_main;
+                            running10.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;
                             running10.Show();
                             break;
                         default: break;
@@ -504,20 +504,20 @@ namespace BrameTo.BPM
                 }
                 else
                 {
-                    for (int i = 0; i < ((Platform)this.Parent.FindForm()).WFindex.pan_top.Controls.Count; i++)
+                    for (int i = 0; i < ((i)this.Parent.FindForm()).Platform.WFindex.pan_top.Controls.Count; i++)
                     {
-                        if (((Platform)this.Parent.FindForm()).WFindex.pan_top.Controls[i].Name == btnTemp.Name)
+                        if (((i)this.Parent.FindForm()).Platform.WFindex.pan_top.Controls[i].Name == btnTemp.Name)
                         {
-                            ((Platform)this.Parent.FindForm()).WFindex.pan_top.Controls[i].BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
+                            ((i)this.Parent.FindForm()).Platform.WFindex.pan_top.Controls[i].BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
                             break;
                         }
                     }
-                    ((Platform)this.Parent.FindForm()).WFindex.pic_tabOrganized.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
-                    for (int i = 0; i < ((Platform)this.Parent.FindForm()).WFindex.pan_main.Controls.Count; i++)
+                    ((i)this.Parent.FindForm()).Platform.WFindex.pic_tabOrganized.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
+                    for (int i = 0; i < ((i)this.Parent.FindForm()).Platform.WFindex.pan_main.Controls.Count; i++)
                     {
-                        if (((Platform)this.Parent.FindForm()).WFindex.pan_main.Controls[i].Name == btnTemp.Name)
+                        if (((i)this.Parent.FindForm()).Platform.WFindex.pan_main.Controls[i].Name == btnTemp.Name)
                         {
-                            ((Platform)this.Parent.FindForm()).WFindex.pan_main.Controls[i].BringToFront();
+                            ((i)this.Parent.FindForm()).Platform.WFindex.pan_main.Controls[i].BringToFront();
                             break;
                         }
                     }

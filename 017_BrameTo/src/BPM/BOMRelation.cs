@@ -148,7 +148,7 @@ namespace BrameTo.BPM
         /// </summary>
         private void btnAddRelevance_Click(object sender, EventArgs e)
         {
-            FileRelevance frm = new FileRelevance();
+            BOM.WindowPopup.FileRelevance frm = new BOM.WindowPopup.FileRelevance();
             // The dialog takes the materials ID looked up from Product_id, not Product_id itself.
             frm.sid = ProductLogic.SelectMaterialsID(Product_id).ToString();
             frm.ShowDialog();

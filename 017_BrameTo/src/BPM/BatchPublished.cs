@@ -113,33 +113,33 @@ namespace BrameTo.BPM
             HG.Controls.SelectTree.TreeNodeAdv tn = this.tree_chkNodes.GetNodeAtRight(point);
             // Only nodes whose tag is set are handled; for "null" nodes a tick is undone on them,
             // every ancestor and every descendant.
-            if (tn != null && tn.Tag.tag != null)
+            if (tn != null && ((BaseItem)tn.Tag).tag != null)
             {
-                if (tn.Tag.tag == "null")
+                if (((BaseItem)tn.Tag).tag == "null")
                 {
-                    if (tn.Tag.CheckState == CheckState.Checked)
+                    if (((BaseItem)tn.Tag).CheckState == CheckState.Checked)
                     {
                         tree_chkNodes.SelectedNode = tn;//选择节点--设置为选中状态
                         CancelParentCheckd(tn);
                         CancelCheckd(tn);
                     }
                 }
-                else if (tn.Tag.tag == "0" && tn.Tag.Name.Substring(tn.Tag.Name.LastIndexOf('.') + 1) != "lnk")
+                else if (((BaseItem)tn.Tag).tag == "0" && ((BaseItem)tn.Tag).Name.Substring(((BaseItem)tn.Tag).Name.LastIndexOf('.') + 1) != "lnk")
                 {
                     #region file
-                    if (tn.Tag.CheckState == CheckState.Checked)
+                    if (((BaseItem)tn.Tag).CheckState == CheckState.Checked)
                     {
                         tree_chkNodes.SelectedNode = tn;
                         // Looks up the clicked path for the current user; with no row back, the
                         // tick is removed.
-                        DataTable dt = create.GetSonDirInfo(SQLServer.Session.Session.GetUserValue.user_id, 0x10000, -1, tn.Tag.IpPath, 0);
+                        DataTable dt = create.GetSonDirInfo(SQLServer.Session.Session.GetUserValue.user_id, 0x10000, -1, ((BaseItem)tn.Tag).IpPath, 0);
                         if (dt.Rows.Count > 0)
                         {
                             // A permBottom value below 32 clears the tick; int.Parse throws if the
                             // column is not an integer.
                             if (int.Parse(dt.Rows[0]["permBottom"].ToString()) >= 32)
                             {
-                                int fileid = fileLogic.GetfileIdByPath(tn.Tag.IpPath);
+                                int fileid = fileLogic.GetfileIdByPath(((BaseItem)tn.Tag).IpPath);
                                 Calrivan.SQLServer.Entity.HG_dms_fileStateEntity fileStateEntity = new Calrivan.SQLServer.Entity.HG_dms_fileStateEntity();
                                 fileStateLogic.SelectCommandReaderbyId(fileStateEntity, fileid, 0);
                                 // Only state_cycle 0 may stay ticked, and then only while
@@ -148,35 +148,35 @@ namespace BrameTo.BPM
                                 {
                                     if (TrendLogic.FileIfRecords(fileid, 0, 0).Rows.Count > 0)
                                     {
-                                        tn.Tag.CheckState = CheckState.Unchecked;
+                                        ((BaseItem)tn.Tag).CheckState = CheckState.Unchecked;
                                     }
                                     else
                                         CancelParentCheckd(tn);
                                 }
                                 else
                                 {
-                                    tn.Tag.CheckState = CheckState.Unchecked;
+                                    ((BaseItem)tn.Tag).CheckState = CheckState.Unchecked;
                                 }
                             }
                             else
                             {
-                                tn.Tag.CheckState = CheckState.Unchecked;
+                                ((BaseItem)tn.Tag).CheckState = CheckState.Unchecked;
                             }
                         }
                         else
                         {
-                            tn.Tag.CheckState = CheckState.Unchecked;
+                            ((BaseItem)tn.Tag).CheckState = CheckState.Unchecked;
                         }
                     }
                     else
                     {
-                        tn.Tag.CheckState = CheckState.Unchecked;
+                        ((BaseItem)tn.Tag).CheckState = CheckState.Unchecked;
                     }
                     #endregion
                 }
                 else
                 {
-                    tn.Tag.CheckState = CheckState.Unchecked;
+                    ((BaseItem)tn.Tag).CheckState = CheckState.Unchecked;
                 }
             }
         }
@@ -188,9 +188,9 @@ namespace BrameTo.BPM
         {
             if (tn.Parent.Tag != null)
             {
-                if (tn.Parent.Tag.CheckState == CheckState.Checked)
+                if (((BaseItem)tn.Parent.Tag).CheckState == CheckState.Checked)
                 {
-                    tn.Parent.Tag.CheckState = CheckState.Unchecked;
+                    ((BaseItem)tn.Parent.Tag).CheckState = CheckState.Unchecked;
                 }
                 CancelParentCheckd(tn.Parent);
             }
@@ -203,9 +203,9 @@ namespace BrameTo.BPM
         {
             foreach (HG.Controls.SelectTree.TreeNodeAdv t in tn.Nodes)
             {
-                if (t.Tag.CheckState == CheckState.Checked)
+                if (((BaseItem)t.Tag).CheckState == CheckState.Checked)
                 {
-                    t.Tag.CheckState = CheckState.Unchecked;
+                    ((BaseItem)t.Tag).CheckState = CheckState.Unchecked;
                 }
                 CancelCheckd(t);
             }
@@ -252,24 +252,24 @@ namespace BrameTo.BPM
         /// </summary>
         private void GetCheckd(HG.Controls.SelectTree.TreeNodeAdv tnode)
         {
-            if (tnode.Tag.CheckState == CheckState.Checked)
+            if (((BaseItem)tnode.Tag).CheckState == CheckState.Checked)
             {
                 if (tnode.Tag is FileItem)
                 {
-                    int id = (int)drivecom.InsertUPloadDocuments(tnode.Tag.IpPath, 0, 0);
+                    int id = (int)drivecom.InsertUPloadDocuments(((BaseItem)tnode.Tag).IpPath, 0, 0);
                     // Skips duplicates and any id equal to Session.Drive_id. The file is
                     // registered before this check, so a skipped entry has still been registered.
-                    if (!list.Contains(id.ToString() + ";" + 0 + ";" + tnode.Tag.IpPath) && id != SQLServer.Session.Session.Drive_id)
+                    if (!list.Contains(id.ToString() + ";" + 0 + ";" + ((BaseItem)tnode.Tag).IpPath) && id != SQLServer.Session.Session.Drive_id)
                     {
-                        list.Add(id.ToString() + ";0" + ";" + tnode.Tag.IpPath);
+                        list.Add(id.ToString() + ";0" + ";" + ((BaseItem)tnode.Tag).IpPath);
                     }
                 }
                 else
                 {
-                    int id = (int)drivecom.InsertUPloadDocuments(tnode.Tag.IpPath, 0, 1);
-                    if (!list.Contains(id.ToString() + ";" + 1 + ";" + tnode.Tag.IpPath) && id != SQLServer.Session.Session.Drive_id)
+                    int id = (int)drivecom.InsertUPloadDocuments(((BaseItem)tnode.Tag).IpPath, 0, 1);
+                    if (!list.Contains(id.ToString() + ";" + 1 + ";" + ((BaseItem)tnode.Tag).IpPath) && id != SQLServer.Session.Session.Drive_id)
                     {
-                        list.Add(id.ToString() + ";1" + ";" + tnode.Tag.IpPath);
+                        list.Add(id.ToString() + ";1" + ";" + ((BaseItem)tnode.Tag).IpPath);
                     }
                 }
             }
@@ -290,7 +290,7 @@ namespace BrameTo.BPM
                 if (node.Tag is RootItem)
                     return null;
                 else
-                    return node.Tag.Name;
+                    return ((BaseItem)node.Tag).Name;
             }
 
             #endregion

@@ -841,7 +841,7 @@ namespace BrameTo.BPM
             this.pic_tabOrganized = new BasicPictureBox();
             this.pic_tabPending = new BasicPictureBox();
             this.pic_tabdone = new BasicPictureBox();
-            this.selfSpliter1 = new HG.Controls.SelfSpliter();
+            this.selfSpliter1 = new SelfSpliter();
             this.Treepanel.SuspendLayout();
             this.toolStrip1.SuspendLayout();
             this.pan_top.SuspendLayout();

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 
 using BrameTo.Manage.Settings;
 using BrameTo.Manage.Cluster;
+using BrameTo.WindowPopup;
 
 namespace BrameTo.Manage
 {
@@ -477,7 +478,7 @@ namespace BrameTo.Manage
                     case "pic_tbAuthorizedManagement":
                         {
                             if (this.about == null)
-                                this.about = new About();
+                                this.about = new About { TopLevel = false, Visible = true };
                             if (!se.ShowChildrenForm(this.pan_main, this.about))
                             {
 

@@ -13,6 +13,7 @@ using SQLServer.Session;
 using HG.Controls;
 using HG.Controls.SelectTree;
 using HG.Controls.SelectTree.NodeControls;
+using BrameTo.Project.Model;
 
 namespace BrameTo.Project
 {
@@ -471,7 +472,7 @@ namespace BrameTo.Project
         {
             if (tree_Select.SelectedNode != null)
             {
-                new AddProject { pid = ((BaseItem)tree_Select.SelectedNode.Tag).BOMID.Substring(1) }.ShowDialog();
+                new AddeProject { pid = ((BaseItem)tree_Select.SelectedNode.Tag).BOMID.Substring(1) }.ShowDialog();
                 treeBomRefresh();
             }
             else
@@ -1064,7 +1065,7 @@ namespace BrameTo.Project
         {
             if (tree_Select.SelectedNode != null)
             {
-                new AddProjectAsModel { pid = ((BaseItem)tree_Select.SelectedNode.Tag).BOMID.Substring(1) }.ShowDialog();
+                new AddModel { pid = ((BaseItem)tree_Select.SelectedNode.Tag).BOMID.Substring(1) }.ShowDialog();
                 treeBomRefresh();
             }
             else

@@ -69,7 +69,7 @@ namespace BrameTo.ReadManage
         private NodeStateIcon _icon;
         private BasicPanel pan_fill;
         public BasicPanel pan_content;
-        private BrameTo.OperaControls.SelfSpliter selfSpliter1;
+        private BrameTo.SelfSpliter selfSpliter1;
         private ContextMenuStrip cm_tree;//树右键菜单
         private ToolStripMenuItem tm_create;//菜单
         private ToolStripMenuItem tm_upload;
@@ -839,7 +839,7 @@ namespace BrameTo.ReadManage
             this._name = new HG.Controls.Tree.NodeControls.NodeTextBox();
             this.pan_fill = new BrameTo.BasicPanel();
             this.pan_content = new BrameTo.BasicPanel();
-            this.selfSpliter1 = new BrameTo.OperaControls.SelfSpliter();
+            this.selfSpliter1 = new BrameTo.SelfSpliter();
             this.pan_left = new BrameTo.BasicPanel();
             this._treeView = new HG.Controls.Tree.TreeViewAdv();
             this.Documenttool = new System.Windows.Forms.ToolStrip();

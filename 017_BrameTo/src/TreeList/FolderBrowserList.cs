@@ -6,6 +6,7 @@ using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using HG.Controls.TreeList;
+using HG.Controls;
 using Calrivan.SQLServer.Entity;
 using Calrivan.SQLServer.Logic;
 using SQLServerDAL.DiskOperation;
@@ -36,7 +37,7 @@ namespace BrameTo.TreeList
         /// <summary>
         /// 在线选择文件的FolderBrowserList 搜索
         /// </summary>
-        public FolderBrowserList(string strpath, string strtype, int index, int pages, int cbb_s, string serch)
+        public FolderBrowserList(string strpath, string strtype, int index, int pages, int cbb_s = 0, string serch = "")
         {
             strPath = strpath;
             strType = strtype;

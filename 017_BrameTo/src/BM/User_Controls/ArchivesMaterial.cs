@@ -652,7 +652,7 @@ namespace BrameTo.BM.User_Controls
             // refreshes use this material.
             BaseItem tag = this.tree_List.SelectedNode.Tag as BaseItem;
             strCode = tag.StrCode;
-            MaterialsView2 materialsView = new MaterialsView2(this,strCode);
+            MiroRen.MaterialsView materialsView = new MiroRen.MaterialsView(this,strCode);
             materialsView.csocodeid = tag.StrCsocode;
             try
             {

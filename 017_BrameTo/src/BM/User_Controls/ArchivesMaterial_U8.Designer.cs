@@ -80,7 +80,7 @@ namespace BrameTo.BM.User_Controls
             this.Modify = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
             this.BOMRefresh = new System.Windows.Forms.ToolStripMenuItem();
-            this.selfSpliter1 = new BrameTo.BM.User_Controls.SelfSpliter();
+            this.selfSpliter1 = new BrameTo.SelfSpliter();
             this.pan_right.SuspendLayout();
             this.pan_top.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pic_diagram)).BeginInit();

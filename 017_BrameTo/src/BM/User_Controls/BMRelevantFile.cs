@@ -169,12 +169,12 @@ namespace BrameTo.BM.User_Controls
             {
                 path = folderLogic.SelectFolderPathbyId(int.Parse(grdBomfile.Rows[grdBomfile.CurrentCell.RowIndex].Cells["filefile_id"].Value.ToString()));
             }
-            ((BMView)(this.Parent).FindForm()).SelectModel = "doc";
-            ((BMView)(this.Parent).FindForm()).pic_bpmimg.BackgroundImage = (System.Drawing.Image)ResClass.GetResObj("MainPanel_MainImage_paddingDraw");
-            ((BMView)(this.Parent).FindForm()).pic_bomimg.BackgroundImage = null;
+            ((i)(this.Parent).FindForm()).SelectModel = "doc";
+            ((i)(this.Parent).FindForm()).pic_bpmimg.BackgroundImage = (System.Drawing.Image)ResClass.GetResObj("MainPanel_MainImage_paddingDraw");
+            ((i)(this.Parent).FindForm()).pic_bomimg.BackgroundImage = null;
 
-            ((BMView)(this.Parent).FindForm()).main.BringToFront();
-            ((BMView)(this.Parent).FindForm()).hgindex.TreeLocation(path);
+            ((i)(this.Parent).FindForm()).main.BringToFront();
+            ((i)(this.Parent).FindForm()).hgindex.TreeLocation(path);
         }
 
         /// <summary>

@@ -191,7 +191,7 @@ namespace BrameTo.KL.User_Controls
         {
             int intuserid = SQLServer.Session.Session.GetUserValue.user_id;
             int Count = userinGrp.SelectAdminUser(intuserid);
-            int m_tree_drive_already_nodeID = SQLServer.Session.Session.Drive_Path;
+            int m_tree_drive_already_nodeID = SQLServer.Session.Session.Drive_id;
             int Drive_Type = SQLServer.Session.Session.Drive_Type;
             // Only when SelectAdminUser returns 0 are the ten flags split out, one character each.
             if (Count == 0)//系统管理员

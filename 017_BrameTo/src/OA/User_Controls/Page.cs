@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Data;
 using Calrivan.SQLServer.Logic;
 using Calrivan.SQLServer.Entity;
+using BrameTo.Manage.OA;
 
 namespace BrameTo.OA.User_Controls
 {

@@ -719,7 +719,7 @@ namespace BrameTo.ReadManage.User_Controls
         #region 图文关联操作
         private void ts_InfoPageReadInfoFileAdd_Click(object sender, EventArgs e)
         {
-            BrameTo.BM.WindowPopup.FileRelevance relevance = new BM.WindowPopup.FileRelevance();
+            BrameTo.FileRelevance relevance = new FileRelevance();
             relevance.opearType = "select";
             relevance.ShowDialog();
             if (relevance.DialogResult == DialogResult.OK)

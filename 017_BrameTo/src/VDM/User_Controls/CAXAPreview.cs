@@ -11,6 +11,7 @@ using System.Drawing.Imaging;
 using Zenravik.Comm.Entity;
 using System.Collections.Generic;
 using System.Threading;
+using HG.ScreenshotImgTool;
 
 namespace BrameTo.VDM.User_Controls
 {

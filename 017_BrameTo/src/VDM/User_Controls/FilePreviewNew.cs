@@ -11,6 +11,7 @@ using SQLServer.Session;
 using SQLServerDAL.DiskOperation;
 using System.Collections.Generic;
 using System.Threading;
+using HG.ScreenshotImgTool;
 namespace BrameTo.VDM.User_Controls
 {
     /// <summary>

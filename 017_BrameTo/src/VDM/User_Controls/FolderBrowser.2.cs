@@ -8,6 +8,7 @@ using Calrivan.SQLServer.Logic;
 using System.Collections.Generic;
 using System.Drawing;
 using CALRIVAN.Controls;
+using HG.Controls;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms.VisualStyles;

@@ -1,5 +1,6 @@
 using BrameTo.VDM.User_Controls;
 using HG.Controls.TreeList;
+using HG.Controls;
 using CALRIVAN.Skins;
 using Calrivan.SQLServer.Entity;
 using Calrivan.SQLServer.Logic;

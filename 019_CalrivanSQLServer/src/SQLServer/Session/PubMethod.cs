@@ -28,16 +28,17 @@ namespace SQLServer.Session
         HG_log_FileActionLogic fileActionLogic = new HG_log_FileActionLogic();
 
         /// <summary>
-        /// 子窗体已在容器中则显示到最前并返回true，否则返回false(由调用方添加)
+        /// 子窗体或同名(Name)子窗体已在容器中则显示到最前并返回true，否则返回false(由调用方添加)
         /// </summary>
         public bool ShowChildrenForm(Control parent, Control child)
         {
-            if (child == null || !parent.Controls.Contains(child))
+            Control shown = child == null || parent.Controls.Contains(child) ? child : parent.Controls[child.Name];
+            if (shown == null)
             {
                 return false;
             }
-            child.Show();
-            child.BringToFront();
+            shown.Show();
+            shown.BringToFront();
             return true;
         }
 

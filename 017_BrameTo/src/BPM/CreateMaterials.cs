@@ -1,0 +1,127 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using Calrivan.SQLServer.Entity;
+using Calrivan.SQLServer.Logic;
+using Session = SQLServer.Session.Session;
+
+namespace BrameTo
+{
+    /// <summary>
+    /// 新建物料，并作为子件加到 BOM 节点 id 下（与 MaterialsView 添加已有物料相同）
+    /// </summary>
+    public class CreateMaterials : BasicForm1
+    {
+        RENTANEX_MaterialsLogic MaterialsLogic = new RENTANEX_MaterialsLogic();
+        RENTANEX_MaterialsTypeLogic MaterialsTypeLogic = new RENTANEX_MaterialsTypeLogic();
+        RENTANEX_versionrecordLogic versionLogic = new RENTANEX_versionrecordLogic();
+        /// <summary>
+        /// 上级 BOM 节点ID，由调用方设置
+        /// </summary>
+        public string id = "";
+        private BasicTextBox txtcode;
+        private BasicTextBox txtname;
+        private BasicTextBox txtspecification;
+        private BasicTextBox txtunits;
+        private ComboBox cobType;
+        private BasicButton BtnOK;
+        private BasicButton BtnCancel;
+
+        public CreateMaterials()
+        {
+            InitializeComponent();
+        }
+
+        private void CreateMaterials_Load(object sender, EventArgs e)
+        {
+            cobType.DataSource = MaterialsTypeLogic.SelectCommand(0);
+            cobType.DisplayMember = "MaterialsType_name";
+            cobType.ValueMember = "MaterialsType_id";
+        }
+
+        private void BtnOK_Click(object sender, EventArgs e)
+        {
+            if (id == "" || txtcode.Texts.Trim() == "" || txtname.Texts.Trim() == "" || cobType.SelectedValue == null)
+            {
+                MessageBox.Show("编码、名称和类型不能为空", "提示");
+                return;
+            }
+            if (MaterialsLogic.SelectMaterialsCode(txtcode.Texts.Trim()).Rows.Count > 0)
+            {
+                MessageBox.Show("物料编码已存在", "提示");
+                return;
+            }
+            RENTANEX_MaterialsEntity MaterialsEntity = new RENTANEX_MaterialsEntity();
+            MaterialsEntity.user_id = Session.GetUserValue.user_id;
+            MaterialsEntity.Materials_code = txtcode.Texts.Trim();
+            MaterialsEntity.Materials_name = txtname.Texts.Trim();
+            MaterialsEntity.Materials_specification = txtspecification.Texts;
+            MaterialsEntity.Materials_units = txtunits.Texts;
+            MaterialsEntity.MaterialsType_id = Convert.ToInt32(cobType.SelectedValue);
+            MaterialsEntity.Materials_starttime = DateTime.Now;
+            int Materials_id = MaterialsLogic.InsertCommand(MaterialsEntity);
+            versionLogic.InsertToBaseSubparts(Materials_id.ToString(), 1, int.Parse(id), 1, 1, "");
+            MessageBox.Show("添加成功", "提示");
+            this.Close();
+        }
+
+        private void BtnCancel_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        private void InitializeComponent()
+        {
+            this.txtcode = new BasicTextBox();
+            this.txtname = new BasicTextBox();
+            this.txtspecification = new BasicTextBox();
+            this.txtunits = new BasicTextBox();
+            this.cobType = new ComboBox();
+            this.BtnOK = new BasicButton();
+            this.BtnCancel = new BasicButton();
+            this.SuspendLayout();
+            string[] labels = { "物料编码", "物料名称", "规格型号", "计量单位", "物料类型" };
+            Control[] inputs = { this.txtcode, this.txtname, this.txtspecification, this.txtunits, this.cobType };
+            for (int i = 0; i < labels.Length; i++)
+            {
+                Label label = new Label();
+                label.Text = labels[i];
+                label.Location = new System.Drawing.Point(12, 43 + i * 30);
+                label.Size = new System.Drawing.Size(70, 20);
+                this.Controls.Add(label);
+                inputs[i].Location = new System.Drawing.Point(88, 40 + i * 30);
+                inputs[i].Size = new System.Drawing.Size(220, 21);
+                inputs[i].TabIndex = i;
+                this.Controls.Add(inputs[i]);
+            }
+            this.cobType.DropDownStyle = ComboBoxStyle.DropDownList;
+            // 
+            // BtnOK
+            // 
+            this.BtnOK.Location = new System.Drawing.Point(152, 195);
+            this.BtnOK.Name = "BtnOK";
+            this.BtnOK.Size = new System.Drawing.Size(75, 25);
+            this.BtnOK.Texts = "确定";
+            this.BtnOK.Click += new System.EventHandler(this.BtnOK_Click);
+            // 
+            // BtnCancel
+            // 
+            this.BtnCancel.Location = new System.Drawing.Point(233, 195);
+            this.BtnCancel.Name = "BtnCancel";
+            this.BtnCancel.Size = new System.Drawing.Size(75, 25);
+            this.BtnCancel.Texts = "取消";
+            this.BtnCancel.Click += new System.EventHandler(this.BtnCancel_Click);
+            // 
+            // CreateMaterials
+            // 
+            this.ClientSize = new System.Drawing.Size(320, 232);
+            this.Controls.Add(this.BtnOK);
+            this.Controls.Add(this.BtnCancel);
+            this.Name = "CreateMaterials";
+            this.StartPosition = FormStartPosition.CenterParent;
+            this.Text = "新建物料";
+            this.Load += new System.EventHandler(this.CreateMaterials_Load);
+            this.ResumeLayout(false);
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace BrameTo.Manage.ManageInfo
+{
+    /// <summary>
+    /// 文件服务器（系统管理 ManIndex 的标签页面板；调用处只创建、停靠并显示本面板）
+    /// </summary>
+    public class Fileserver : UserControl
+    {
+    }
+}
