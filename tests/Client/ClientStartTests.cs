@@ -51,9 +51,23 @@ namespace Tests.Client
             form.Controls.Find(box, true)[0].Text = text;
         }
 
-        static void LogIn()
+        // A right log-in opens the main window, which stops at its licence check: the seed's instance
+        // has no licence. The jobs below begin behind that check, with the session it filled.
+        static void LogIn(string password = "admin")
         {
-            Assert.True(new HGSignin().Login("admin", DESEncrypt.Encrypt("admin")));
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "user"));
+            Exception stop = null;
+            System.Threading.ThreadExceptionEventHandler caught = (s, e) => stop = e.Exception;
+            Application.ThreadException += caught;
+            try
+            {
+                Assert.True(new HGSignin().Login("admin", DESEncrypt.Encrypt(password)));
+            }
+            finally
+            {
+                Application.ThreadException -= caught;
+            }
+            Assert.IsType<System.Security.Cryptography.CryptographicException>(stop);
         }
 
         [Fact]
@@ -78,7 +92,7 @@ namespace Tests.Client
             Answering(() => Click(f, "btnOK"));
             try
             {
-                Assert.True(new HGSignin().Login("admin", DESEncrypt.Encrypt("secret")));
+                LogIn("secret");
             }
             finally
             {

@@ -8,7 +8,7 @@ using Session = SQLServer.Session.Session;
 namespace BrameTo
 {
     /// <summary>
-    /// 新建物料，并作为子件加到 BOM 节点 id 下（与 MaterialsView 添加已有物料相同）
+    /// 新建物料，并作为子件加到 BOM 节点 id 下（与 MaterialsView 添加已有物料相同），或放入物料类别
     /// </summary>
     public class CreateMaterials : BasicForm1
     {
@@ -19,6 +19,10 @@ namespace BrameTo
         /// 上级 BOM 节点ID，由调用方设置
         /// </summary>
         public string id = "";
+        /// <summary>
+        /// 为真时 id 为物料类别（"C"+类别ID），新物料放入该类别而不加到 BOM
+        /// </summary>
+        public bool IfMaterials;
         private BasicTextBox txtcode;
         private BasicTextBox txtname;
         private BasicTextBox txtspecification;
@@ -60,7 +64,17 @@ namespace BrameTo
             MaterialsEntity.MaterialsType_id = Convert.ToInt32(cobType.SelectedValue);
             MaterialsEntity.Materials_starttime = DateTime.Now;
             int Materials_id = MaterialsLogic.InsertCommand(MaterialsEntity);
-            versionLogic.InsertToBaseSubparts(Materials_id.ToString(), 1, int.Parse(id), 1, 1, "");
+            if (IfMaterials)
+            {
+                RENTANEX_MCategoryEntity MCategoryEntity = new RENTANEX_MCategoryEntity();
+                MCategoryEntity.Category_id = int.Parse(id.Substring(1));
+                MCategoryEntity.Materials_id = Materials_id;
+                new RENTANEX_MCategoryLogic().InsertCommand(MCategoryEntity);
+            }
+            else
+            {
+                versionLogic.InsertToBaseSubparts(Materials_id.ToString(), 1, int.Parse(id), 1, 1, "");
+            }
             MessageBox.Show("添加成功", "提示");
             this.Close();
         }

@@ -99,7 +99,7 @@ namespace BrameTo.BM.User_Controls
         /// <param name="e"></param>
         private void btnBomfileAdd_Click(object sender, EventArgs e)
         {
-            FileRelevance frm = new FileRelevance();
+            BM.WindowPopup.FileRelevance frm = new BM.WindowPopup.FileRelevance();
             frm.strMcode = this.strCode;
             frm.ShowDialog();
 
