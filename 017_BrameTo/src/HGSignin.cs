@@ -1,5 +1,4 @@
-// 客户端登录窗体 HGSignin，兼作启动后各窗体共用的入口（HGSignin.logins、formlist 等，按调用处所用成员编写）。
-// 主界面 i 与消息提示 OpenMsg 的部分在 HGSignin.Main.cs。
+// 客户端登录窗体 HGSignin，兼作启动后各窗体共用的入口（HGSignin.logins、main、formlist 等，按调用处所用成员编写）。
 namespace BrameTo
 {
     using Calrivan.SQLServer.DESEncrypt;
@@ -20,6 +19,14 @@ namespace BrameTo
         /// 登录窗体
         /// </summary>
         public static HGSignin logins;
+        /// <summary>
+        /// 主界面
+        /// </summary>
+        public static i main;
+        /// <summary>
+        /// 消息提示窗体
+        /// </summary>
+        public static UserOption.OpenMsg openMsg = new UserOption.OpenMsg();
         /// <summary>
         /// 即时通窗体
         /// </summary>
@@ -106,29 +113,30 @@ namespace BrameTo
             this.txtPwd.Texts = "";
             base.Hide();
             this.noti.Visible = true;
-            this.OpenMain();
+            main = new i();
+            main.Show();
             return true;
         }
-
-        partial void OpenMain();
-
-        partial void CloseMain();
-
-        partial void ShowMain();
 
         /// <summary>
         /// 注销：关闭主界面，回到登录窗体
         /// </summary>
         public void LoginOUT()
         {
-            this.CloseMain();
+            if (main != null)
+            {
+                main.LoginOUT();
+            }
             this.noti.Visible = false;
             base.Show();
         }
 
         private void noti_DoubleClick(object sender, EventArgs e)
         {
-            this.ShowMain();
+            if (main != null)
+            {
+                main.show();
+            }
         }
 
         /// <summary>

@@ -179,5 +179,21 @@ namespace Tests.Client
             Assert.Equal("drawings", grid.Rows.Cast<DataGridViewRow>().Single().Cells["up_name"].Value);
             f.Close();
         }
+
+        [Fact]
+        public void LogModuleListsTheLoggedActions()
+        {
+            LogIn();
+            new HG_log_FunctionLogic().InsertInfo(Session.GetUserValue.user_id, "UserLogin");
+            BrameTo.Log.LogIndex page = new BrameTo.Log.LogIndex();
+            Form host = new Form();
+            host.Controls.Add(page);
+            host.Show();
+            TreeNode node = ((TreeView)page.Controls.Find("Tree", true)[0]).Nodes.Find("function", true)[0];
+            typeof(BrameTo.Log.LogIndex).GetMethod("BindGrd", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(page, new object[] { node });
+            DataTable rows = (DataTable)((DataGridView)page.Controls.Find("grdfunction", true)[0]).DataSource;
+            Assert.Contains(rows.Rows.Cast<DataRow>(), r => r["FU_Action"].ToString() == "用户登录");
+            host.Close();
+        }
     }
 }
