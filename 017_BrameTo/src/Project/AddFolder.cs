@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using Calrivan.SQLServer.Entity;
 using Calrivan.SQLServer.Logic;
 
-namespace BrameTo
+namespace BrameTo.Project
 {
     /// <summary>
     /// 新建类别（HG_PJ_ProductType；节点 BOMID 为 "T"+类别ID，根为 "0"）

@@ -1,0 +1,139 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BrameTo;
+using Calrivan.SQLServer.Dal;
+using Calrivan.SQLServer.DESEncrypt;
+using Calrivan.SQLServer.Entity;
+using Calrivan.SQLServer.Logic;
+using Xunit;
+
+namespace Tests.Client
+{
+    /// <summary>
+    /// Jobs of the document modules (VDM, ReadManage, KL, OA) as their pages open their dialogs,
+    /// behind the licence check, on the seeded database.
+    /// </summary>
+    [Collection("Database")]
+    public class DocumentModuleTests
+    {
+        // As ClientStartTests.LogIn: the log-in stops at the main window's licence check, leaving Session filled.
+        static void LogIn()
+        {
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "user"));
+            Exception stop = null;
+            System.Threading.ThreadExceptionEventHandler caught = (s, e) => stop = e.Exception;
+            Application.ThreadException += caught;
+            try
+            {
+                Assert.True(new HGSignin().Login("admin", DESEncrypt.Encrypt("admin")));
+            }
+            finally
+            {
+                Application.ThreadException -= caught;
+            }
+            Assert.IsType<System.Security.Cryptography.CryptographicException>(stop);
+        }
+
+        // The dialogs keep their boxes and buttons in private fields without control names.
+        static T Part<T>(Form form, string field)
+        {
+            return (T)form.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        static void Press(Form form, string typeInto, string text, string button)
+        {
+            form.Show();
+            Part<TextBox>(form, typeInto).Text = text;
+            Part<Button>(form, button).PerformClick();
+        }
+
+        static DataRow Row(string sql, object key)
+        {
+            DataTable dt = new BaseDal().SelectCommand(sql, new Hashtable { { "key", key } });
+            return dt.Rows.Cast<DataRow>().Single();
+        }
+
+        [Fact]
+        public void FileRemarkIsStoredForTheFile()
+        {
+            LogIn();
+            int file = new HG_dms_fileLogic().InsertCommand(new HG_dms_fileEntity { file_name = "a.txt", file_path = "/tmp/a.txt", file_state = 1 });
+            BrameTo.VDM.WindowPopup.FileMark mark = new BrameTo.VDM.WindowPopup.FileMark { fileid = file.ToString() };
+            Press(mark, "txtmark", "审核后发布", "BtnOK");
+            Assert.Equal("审核后发布", Row("select comment_content from HG_dms_fileComment where file_id=@key", file)[0]);
+            mark.Close();
+        }
+
+        [Fact]
+        public void RenameMovesTheFileAndItsRecord()
+        {
+            LogIn();
+            string dir = Path.Combine(Path.GetTempPath(), "rename-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                string old = Path.Combine(dir, "plan.txt");
+                File.WriteAllText(old, "x");
+                int file = new HG_dms_fileLogic().InsertCommand(new HG_dms_fileEntity { file_name = "plan.txt", file_path = old, file_state = 1 });
+                // As FolderBrowser's rename menu: the chosen item's path, type 0 for a file.
+                BrameTo.Project.SessionUser.Renamepath = old;
+                BrameTo.Project.SessionUser.RenameType = 0;
+                BrameTo.VDM.User_Controls.Rename f = new BrameTo.VDM.User_Controls.Rename();
+                Press(f, "txtname", "plan2.txt", "BtnOK");
+                f.Close();
+                string moved = Path.Combine(dir, "plan2.txt");
+                Assert.True(File.Exists(moved) && !File.Exists(old));
+                DataRow row = Row("select file_path, file_name from HG_dms_file where file_id=@key", file);
+                Assert.Equal(new object[] { moved, "plan2.txt" }, row.ItemArray);
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void DestroyRequestIsFiledPending()
+        {
+            LogIn();
+            int read = new HG_Read_ReadInfoLogic().AddReadInfo(new HG_Read_ReadInfo
+            {
+                ReadNo = "R-1", ReadName = "合同", RollType = 0, ReadType = "", ReadSum = 3, ReadLendSum = 0, ReadScrappedSum = 0,
+                ReadState = 0, InserAuthor = 1, InsertTime = DateTime.Now, UpdateTime = DateTime.Now
+            });
+            // As ReadAttribute's "apply for destruction" button.
+            BrameTo.ReadManage.User_Controls.ReadDeleteRequests f = new BrameTo.ReadManage.User_Controls.ReadDeleteRequests { id = read, opearType = "apply" };
+            Press(f, "txtApplyContent", "过期", "btnSave");
+            Assert.Equal(DialogResult.Yes, f.DialogResult);
+            DataRow row = Row("select OState, ApplyTitle from HG_Read_DeleteRead where ReadId=@key", read);
+            Assert.Equal(new object[] { 0, "销毁申请" }, row.ItemArray);
+        }
+
+        [Fact]
+        public void AddedViewIsATopLevelKnowledgeFolder()
+        {
+            LogIn();
+            // As KLindex's add button on the root node.
+            BrameTo.KL.MapFolder f = new BrameTo.KL.MapFolder { ifmodify = false, id = "0" };
+            Press(f, "txt_name", "标准件", "btnOK");
+            DataRow row = Row("select Att_parentID, Att_name from HG_KL_Att where Att_ID=@key", f.returnid);
+            Assert.Equal(new object[] { 0, "标准件" }, row.ItemArray);
+        }
+
+        [Fact]
+        public void NewCompanyPageIsStoredAsType0()
+        {
+            LogIn();
+            // As OAindex's new-page button on the company portal.
+            BrameTo.OA.AddPage f = new BrameTo.OA.AddPage { ifcompany = true };
+            Press(f, "txt_name", "公告", "btnOK");
+            DataRow row = Row("select Page_Type, Page_Text from HG_OA_Page where PageGuid=@key", f.id);
+            Assert.Equal(new object[] { 0, "公告" }, row.ItemArray);
+        }
+    }
+}

@@ -1,0 +1,122 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BrameTo;
+using Calrivan.SQLServer.DESEncrypt;
+using Calrivan.SQLServer.Entity;
+using Calrivan.SQLServer.Logic;
+using HG.Controls;
+using HG.Controls.SelectTree;
+using SQLServer.Session;
+using Xunit;
+
+namespace Tests.Client
+{
+    /// <summary>
+    /// Jobs of the product and material modules (materials page, product/BOM tree, project categories),
+    /// behind the licence check, on the seeded database.
+    /// </summary>
+    [Collection("Database")]
+    public class ProductModuleTests
+    {
+        // As ClientStartTests.LogIn: a right log-in stops at the main window's licence check.
+        static void LogIn()
+        {
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "user"));
+            Exception stop = null;
+            System.Threading.ThreadExceptionEventHandler caught = (s, e) => stop = e.Exception;
+            Application.ThreadException += caught;
+            try { Assert.True(new HGSignin().Login("admin", DESEncrypt.Encrypt("admin"))); }
+            finally { Application.ThreadException -= caught; }
+            Assert.IsType<System.Security.Cryptography.CryptographicException>(stop);
+        }
+
+        // Clicks OK while a timer closes the message box it shows (the dialog itself is shown modeless).
+        static void PressOK(Form f, string button, params string[] boxesAndTexts)
+        {
+            f.Show();
+            Application.DoEvents();
+            for (int n = 0; n < boxesAndTexts.Length; n += 2)
+                ((Control)Field(f, boxesAndTexts[n])).Text = boxesAndTexts[n + 1];
+            Timer t = new Timer { Interval = 200 };
+            t.Tick += delegate
+            {
+                foreach (Form m in Application.OpenForms.Cast<Form>().Where(m => m.Modal).ToList())
+                    m.Close();
+            };
+            t.Start();
+            try { ((Button)Field(f, button)).PerformClick(); }
+            finally { t.Stop(); }
+        }
+
+        static object Field(object o, string name)
+        {
+            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        static void MaterialsType()
+        {
+            if (new RENTANEX_MaterialsTypeLogic().SelectCommand(0).Rows.Count == 0)
+                new RENTANEX_MaterialsTypeLogic().InsertCommand(new RENTANEX_MaterialsTypeEntity { MaterialsType_name = "零件", MaterialsType_type = 3 });
+        }
+
+        [Fact]
+        public void NewMaterialGoesIntoTheChosenCategory()
+        {
+            LogIn();
+            MaterialsType();
+            int category = new RENTANEX_CategoryLogic().InsertCommand(new RENTANEX_CategoryEntity { Category_name = "标准件" });
+            // As MaterialsPage.AddMaterials_Click opens it on a category node.
+            CreateMaterials f = new CreateMaterials { IfMaterials = true, id = "C" + category };
+            PressOK(f, "BtnOK", "txtcode", "M-100", "txtname", "螺栓");
+            DataTable rows = new RENTANEX_MaterialsLogic().SelectMaterialsCode("M-100");
+            Assert.Equal("螺栓", rows.Rows.Cast<DataRow>().Single()["Materials_name"]);
+            Assert.Equal(category, new RENTANEX_MCategoryLogic().SelectCategoryid(rows.Rows[0]["Materials_id"].ToString()));
+            Assert.False(f.Visible);
+        }
+
+        [Fact]
+        public void NewMaterialIsAddedAsSubPartOfTheBomNode()
+        {
+            LogIn();
+            MaterialsType();
+            int product = new RENTANEX_ProductLogic().InsertCommand(new RENTANEX_ProductEntity { Materials_level = 1, Pversion_num = 1 });
+            // As ProductPage.AddMaterialsItems_Click opens it on a product node (BOMID = Product_id).
+            CreateMaterials f = new CreateMaterials { id = product.ToString() };
+            PressOK(f, "BtnOK", "txtcode", "M-200", "txtname", "垫圈");
+            DataRow part = new RENTANEX_versionrecordLogic().SelectBOMView(product.ToString()).Rows.Cast<DataRow>().Single();
+            Assert.Equal("M-200", part["Materials_code"]);
+            Assert.Equal(new RENTANEX_MaterialsLogic().SelectMaterialsCode("M-200").Rows[0]["Materials_id"].ToString(), part["Materials_sonid"].ToString());
+        }
+
+        [Fact]
+        public void ProductTreeListsTheRootAndItsProductTypes()
+        {
+            LogIn();
+            // As ProductPage.AddfolderItems_Click on the root: the new category shows in the tree.
+            PressOK(new AddFolder { id = "0" }, "btn_ok", "txt_name", "泵");
+            BOMTree tree = new BOMTree();
+            BaseItem root = tree.GetChildren(TreePath.Empty).Cast<BaseItem>().Single();
+            Assert.Equal("0", root.BOMID);
+            BaseItem item = tree.GetChildren(new TreePath(root)).Cast<BaseItem>().Single(i => i.Name == "泵");
+            Assert.StartsWith("T", item.BOMID);
+            Assert.Equal(@"0\" + item.BOMID, item.IpPath);
+        }
+
+        [Fact]
+        public void AddFolderAddsACategoryUnderTheChosenNode()
+        {
+            LogIn();
+            // As Project.AddfolderItems_Click: id is the node's BOMID.
+            PressOK(new BrameTo.Project.AddFolder { id = "0" }, "btnOK", "txt_name", "阀门");
+            HG_PJ_ProductTypeLogic logic = new HG_PJ_ProductTypeLogic();
+            int user = Session.GetUserValue.user_id;
+            int parent = Convert.ToInt32(logic.SelectCommand(user, 0).Rows.Cast<DataRow>().Single(r => r["ProductType_name"].ToString() == "阀门")["ProductType_id"]);
+            PressOK(new BrameTo.Project.AddFolder { id = "T" + parent }, "btnOK", "txt_name", "球阀");
+            Assert.Equal("球阀", logic.SelectCommand(user, parent).Rows.Cast<DataRow>().Single()["ProductType_name"]);
+        }
+    }
+}
