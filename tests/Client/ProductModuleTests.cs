@@ -93,6 +93,17 @@ namespace Tests.Client
         }
 
         [Fact]
+        public void NewMaterialOnAProductCategoryBecomesAProductOfIt()
+        {
+            LogIn();
+            MaterialsType();
+            int type = new RENTANEX_ProductTypeLogic().InsertCommand(new RENTANEX_ProductTypeEntity { ProductType_name = "阀", ProductType_parentid = 0 });
+            // As ProductPage.AddMaterialsItems_Click opens it on a category node (BOMID = "T" + id).
+            PressOK(new CreateMaterials { id = "T" + type }, "BtnOK", "txtcode", "M-300", "txtname", "闸阀");
+            Assert.Equal(1, new RENTANEX_ProductCateLogic().SelectInfo(type.ToString()));
+        }
+
+        [Fact]
         public void ProductTreeListsTheRootAndItsProductTypes()
         {
             LogIn();

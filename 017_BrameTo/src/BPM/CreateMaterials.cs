@@ -8,7 +8,7 @@ using Session = SQLServer.Session.Session;
 namespace BrameTo
 {
     /// <summary>
-    /// 新建物料，并作为子件加到 BOM 节点 id 下（与 MaterialsView 添加已有物料相同），或放入物料类别
+    /// 新建物料，并作为子件加到 BOM 节点 id 下（与 MaterialsView 添加已有物料相同），或作为产品类别（"T"+ID）下的产品，或放入物料类别
     /// </summary>
     public class CreateMaterials : BasicForm1
     {
@@ -70,6 +70,18 @@ namespace BrameTo
                 MCategoryEntity.Category_id = int.Parse(id.Substring(1));
                 MCategoryEntity.Materials_id = Materials_id;
                 new RENTANEX_MCategoryLogic().InsertCommand(MCategoryEntity);
+            }
+            else if (id.StartsWith("T"))
+            {
+                // 产品类别节点：新物料作为该类别下的产品
+                RENTANEX_ProductEntity ProductEntity = new RENTANEX_ProductEntity();
+                ProductEntity.Materials_sonid = Materials_id;
+                ProductEntity.Materials_num = 1;
+                ProductEntity.Materials_level = 1;
+                RENTANEX_ProductCateEntity ProductCateEntity = new RENTANEX_ProductCateEntity();
+                ProductCateEntity.ProductType_id = int.Parse(id.Substring(1));
+                ProductCateEntity.Product_id = new RENTANEX_ProductLogic().InsertCommand(ProductEntity);
+                new RENTANEX_ProductCateLogic().InsertCommand(ProductCateEntity);
             }
             else
             {
