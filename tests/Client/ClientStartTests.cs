@@ -53,7 +53,7 @@ namespace Tests.Client
 
         // A right log-in opens the main window, which stops at its licence check: the seed's instance
         // has no licence. The jobs below begin behind that check, with the session it filled.
-        static void LogIn(string password = "admin")
+        internal static void LogIn(string password = "admin")
         {
             Directory.CreateDirectory(Path.Combine(Application.StartupPath, "user"));
             Exception stop = null;

@@ -21,23 +21,6 @@ namespace Tests.Client
     [Collection("Database")]
     public class DocumentModuleTests
     {
-        // As ClientStartTests.LogIn: the log-in stops at the main window's licence check, leaving Session filled.
-        static void LogIn()
-        {
-            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "user"));
-            Exception stop = null;
-            System.Threading.ThreadExceptionEventHandler caught = (s, e) => stop = e.Exception;
-            Application.ThreadException += caught;
-            try
-            {
-                Assert.True(new HGSignin().Login("admin", DESEncrypt.Encrypt("admin")));
-            }
-            finally
-            {
-                Application.ThreadException -= caught;
-            }
-            Assert.IsType<System.Security.Cryptography.CryptographicException>(stop);
-        }
 
         // The dialogs keep their boxes and buttons in private fields without control names.
         static T Part<T>(Form form, string field)
@@ -61,7 +44,7 @@ namespace Tests.Client
         [Fact]
         public void FileRemarkIsStoredForTheFile()
         {
-            LogIn();
+            ClientStartTests.LogIn();
             int file = new HG_dms_fileLogic().InsertCommand(new HG_dms_fileEntity { file_name = "a.txt", file_path = "/tmp/a.txt", file_state = 1 });
             BrameTo.VDM.WindowPopup.FileMark mark = new BrameTo.VDM.WindowPopup.FileMark { fileid = file.ToString() };
             Press(mark, "txtmark", "审核后发布", "BtnOK");
@@ -72,7 +55,7 @@ namespace Tests.Client
         [Fact]
         public void RenameMovesTheFileAndItsRecord()
         {
-            LogIn();
+            ClientStartTests.LogIn();
             string dir = Path.Combine(Path.GetTempPath(), "rename-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             try
@@ -100,7 +83,7 @@ namespace Tests.Client
         [Fact]
         public void DestroyRequestIsFiledPending()
         {
-            LogIn();
+            ClientStartTests.LogIn();
             int read = new HG_Read_ReadInfoLogic().AddReadInfo(new HG_Read_ReadInfo
             {
                 ReadNo = "R-1", ReadName = "合同", RollType = 0, ReadType = "", ReadSum = 3, ReadLendSum = 0, ReadScrappedSum = 0,
@@ -117,7 +100,7 @@ namespace Tests.Client
         [Fact]
         public void AddedViewIsATopLevelKnowledgeFolder()
         {
-            LogIn();
+            ClientStartTests.LogIn();
             // As KLindex's add button on the root node.
             BrameTo.KL.MapFolder f = new BrameTo.KL.MapFolder { ifmodify = false, id = "0" };
             Press(f, "txt_name", "标准件", "btnOK");
@@ -128,7 +111,7 @@ namespace Tests.Client
         [Fact]
         public void NewCompanyPageIsStoredAsType0()
         {
-            LogIn();
+            ClientStartTests.LogIn();
             // As OAindex's new-page button on the company portal.
             BrameTo.OA.AddPage f = new BrameTo.OA.AddPage { ifcompany = true };
             Press(f, "txt_name", "公告", "btnOK");

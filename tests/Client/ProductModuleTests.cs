@@ -22,17 +22,6 @@ namespace Tests.Client
     [Collection("Database")]
     public class ProductModuleTests
     {
-        // As ClientStartTests.LogIn: a right log-in stops at the main window's licence check.
-        static void LogIn()
-        {
-            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "user"));
-            Exception stop = null;
-            System.Threading.ThreadExceptionEventHandler caught = (s, e) => stop = e.Exception;
-            Application.ThreadException += caught;
-            try { Assert.True(new HGSignin().Login("admin", DESEncrypt.Encrypt("admin"))); }
-            finally { Application.ThreadException -= caught; }
-            Assert.IsType<System.Security.Cryptography.CryptographicException>(stop);
-        }
 
         // Clicks OK while a timer closes the message box it shows (the dialog itself is shown modeless).
         static void PressOK(Form f, string button, params string[] boxesAndTexts)
@@ -66,7 +55,7 @@ namespace Tests.Client
         [Fact]
         public void NewMaterialGoesIntoTheChosenCategory()
         {
-            LogIn();
+            ClientStartTests.LogIn();
             MaterialsType();
             int category = new RENTANEX_CategoryLogic().InsertCommand(new RENTANEX_CategoryEntity { Category_name = "标准件" });
             // As MaterialsPage.AddMaterials_Click opens it on a category node.
@@ -81,7 +70,7 @@ namespace Tests.Client
         [Fact]
         public void NewMaterialIsAddedAsSubPartOfTheBomNode()
         {
-            LogIn();
+            ClientStartTests.LogIn();
             MaterialsType();
             int product = new RENTANEX_ProductLogic().InsertCommand(new RENTANEX_ProductEntity { Materials_level = 1, Pversion_num = 1 });
             // As ProductPage.AddMaterialsItems_Click opens it on a product node (BOMID = Product_id).
@@ -95,7 +84,7 @@ namespace Tests.Client
         [Fact]
         public void NewMaterialOnAProductCategoryBecomesAProductOfIt()
         {
-            LogIn();
+            ClientStartTests.LogIn();
             MaterialsType();
             int type = new RENTANEX_ProductTypeLogic().InsertCommand(new RENTANEX_ProductTypeEntity { ProductType_name = "阀", ProductType_parentid = 0 });
             // As ProductPage.AddMaterialsItems_Click opens it on a category node (BOMID = "T" + id).
@@ -106,7 +95,7 @@ namespace Tests.Client
         [Fact]
         public void ProductTreeListsTheRootAndItsProductTypes()
         {
-            LogIn();
+            ClientStartTests.LogIn();
             // As ProductPage.AddfolderItems_Click on the root: the new category shows in the tree.
             PressOK(new AddFolder { id = "0" }, "btn_ok", "txt_name", "泵");
             BOMTree tree = new BOMTree();
@@ -120,7 +109,7 @@ namespace Tests.Client
         [Fact]
         public void AddFolderAddsACategoryUnderTheChosenNode()
         {
-            LogIn();
+            ClientStartTests.LogIn();
             // As Project.AddfolderItems_Click: id is the node's BOMID.
             PressOK(new BrameTo.Project.AddFolder { id = "0" }, "btnOK", "txt_name", "阀门");
             HG_PJ_ProductTypeLogic logic = new HG_PJ_ProductTypeLogic();

@@ -5,9 +5,13 @@ namespace BrameTo.BPM
     /// </summary>
     public class AuditEDG : Audit
     {
-        public AuditEDG()
+        protected override string Approve(bool finished)
         {
-            ifedit = true;
+            if (finished)
+            {
+                NextNodes(true);
+            }
+            return "审核成功";
         }
     }
 }

@@ -12,7 +12,7 @@ using SQLServerDAL.DiskOperation;
 namespace BrameTo.BPM
 {
     /// <summary>
-    /// 文件流程节点页面（发布、校对、整改共用），BOM页面的文件版本
+    /// 文件流程节点页面（编制、审核、发布、校对、整改共用），BOM页面的文件版本
     /// </summary>
     public class FileFlowPage : UserControl
     {
@@ -25,6 +25,8 @@ namespace BrameTo.BPM
         protected HG_PR_ConditionLogic ConditionLogic = new HG_PR_ConditionLogic();
         protected HG_PR_BystanderLogic BystanderLogic = new HG_PR_BystanderLogic();
         protected HG_dms_fileStateLogic fileStateLogic = new HG_dms_fileStateLogic();
+        private HG_WF_PfileLogic PfileLogic = new HG_WF_PfileLogic();
+        private HG_dms_fileLogic fileLogic = new HG_dms_fileLogic();
         private SystemLogger Logger = new SystemLogger();
         private DiskDatatable disktada = new DiskDatatable();
         private PubMethod se = new PubMethod();
@@ -37,7 +39,10 @@ namespace BrameTo.BPM
         /// </summary>
         public int userid;
         protected string platenodeid = "";
-        protected string plateid = "";
+        //flag为"1"时由文件启动流程：fileid、plateid由调用者给出
+        public string fileid = "";
+        public string flag = "";
+        public string plateid = "";
         protected int adminid;                            //系统管理员
         public bool iffinished;                           //已完成
         public bool ifBystander;                          //查看留言
@@ -61,6 +66,7 @@ namespace BrameTo.BPM
         private void FileFlowPage_Load(object sender, EventArgs e)
         {
             pic_mes.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
+            adminid = userLogic.CheckUserLogin("admin");
             if (TrendID != "")
             {
                 InfoTable = TrendLogic.Selectfileinfo(TrendID);
@@ -68,8 +74,10 @@ namespace BrameTo.BPM
                 iffinished = recordLogic.SelfFinished(InfoTable.Rows[0]["taskid"].ToString(), InfoTable.Rows[0]["steps_GUID"].ToString(), userid);
                 platenodeid = InfoTable.Rows[0]["PlateNodeGUID"].ToString();
                 plateid = InfoTable.Rows[0]["PlateGUID"].ToString();
-                adminid = userLogic.CheckUserLogin("admin");
-                btCancel.Visible = true;
+                // 开始节点没有可退回的步骤
+                btCancel.Visible = platenodeLogic.GetPlatenodeID(plateid, "Start") != platenodeid;
+                txtTaskcode.ReadOnly = true;
+                txttopics.ReadOnly = true;
                 grdFile.AutoGenerateColumns = false;
                 grdFile.DataSource = InfoTable;
                 if (!iffinished)
@@ -89,6 +97,23 @@ namespace BrameTo.BPM
                     btOK.Enabled = false;
                 }
                 TabClick();
+            }
+            else if (flag == "1")
+            {
+                // 由文件发起：在流程的开始节点记录，流程的文件即该文件
+                platenodeid = platenodeLogic.GetPlatenodeID(plateid, "Start");
+                HG_dms_fileEntity file = new HG_dms_fileEntity();
+                fileLogic.SelectCommandReader(file, int.Parse(fileid));
+                foreach (string column in new string[] { "file_id", "file_type", "file_path", "file_name", "file_curVerNumStr", "taskid", "steps_GUID" })
+                {
+                    InfoTable.Columns.Add(column);
+                }
+                InfoTable.Rows.Add(fileid, "0", file.file_path, file.file_name, file.file_curVerNumStr, "", "");
+                grdFile.AutoGenerateColumns = false;
+                grdFile.DataSource = InfoTable;
+                lbname.Text = userLogic.GetUserName(Session.GetUserValue.user_id);
+                lbtime.Text = DateTime.Now.ToString();
+                btCancel.Visible = false;
             }
             if (ifBystander)
             {
@@ -263,6 +288,20 @@ namespace BrameTo.BPM
         /// </summary>
         private void btClose_Click(object sender, EventArgs e)
         {
+            if (TrendID == "")
+            {
+                // 由文件发起时，标签在本页容器旁的面板中（hgindex.pan_top，在pan_Vdm旁）
+                foreach (Control c in this.Parent.Parent.Controls)
+                {
+                    if (c != this.Parent && c.Controls.ContainsKey(this.Name))
+                    {
+                        c.Controls.RemoveByKey(this.Name);
+                        break;
+                    }
+                }
+                this.Parent.Controls.Remove(this);
+                return;
+            }
             (this.Parent.FindForm() as i).Platform.WFindex.RefreshTreeNode();
             for (int i = 0; i < (this.Parent.FindForm() as BrameTo.i).Platform.WFindex.pan_top.Controls.Count; i++)
             {
@@ -311,26 +350,41 @@ namespace BrameTo.BPM
         {
             try
             {
-                if (TrendLogic.SelectStatus(TrendID) == 0)
+                if (TrendID == "")
                 {
-                    if (platenodeid != "")
+                    if (txtTaskcode.Text == "" || txttopics.Text == "")
                     {
-                        string msg = Approve(AddRecord());
-                        try
-                        {
-                            Session.udpScocket.SendMsg(disktada.SendKey(12, "0"), Session.remoteIP);
-                        }
-                        catch
-                        {
-                        }
-                        MsgBox.Show(this, "提示", msg);
-                        this.btClose_Click(null, null);
+                        MsgBox.Show(this, "提示", "编码或主题不能为空");
+                        return;
                     }
+                    if (!recordLogic.QueryPrecordstaskid(txtTaskcode.Text))
+                    {
+                        MsgBox.Show(this, "提示", "编码" + "已存在");
+                        return;
+                    }
+                    InfoTable.Rows[0]["taskid"] = Guid.NewGuid().ToString("D");
+                    InfoTable.Rows[0]["steps_GUID"] = Guid.NewGuid().ToString("D");
                 }
-                else
+                else if (TrendLogic.SelectStatus(TrendID) != 0)
                 {
                     MsgBox.Show(this, "提示", "此步骤已完成或废除");
+                    return;
                 }
+                if (platenodeid == "")
+                {
+                    MsgBox.Show(this, "提示", "提交错误");
+                    return;
+                }
+                string msg = Approve(AddRecord());
+                try
+                {
+                    Session.udpScocket.SendMsg(disktada.SendKey(12, "0"), Session.remoteIP);
+                }
+                catch
+                {
+                }
+                MsgBox.Show(this, "提示", msg);
+                this.btClose_Click(null, null);
             }
             catch (Exception ex)
             {
@@ -367,15 +421,25 @@ namespace BrameTo.BPM
             recordinfo.Precords_ifbox = 1;
             recordinfo.steps_GUID = InfoTable.Rows[0]["steps_GUID"].ToString();
             recordLogic.InsertCommand(recordinfo);
-            int reply = recordLogic.ReplyCount(recordinfo.taskid, recordinfo.steps_GUID, platenodeid);
-            if (reply != platenodeLogic.MinReplies(platenodeid))
+            if (TrendID == "")
+            {
+                // 新申请：文件关联到任务并置为流程中，开始节点不计回复数
+                HG_WF_PfileEntity pfile = new HG_WF_PfileEntity();
+                pfile.file_id = int.Parse(fileid);
+                pfile.file_type = 0;
+                pfile.taskid = recordinfo.taskid;
+                PfileLogic.InsertCommand(pfile);
+                SetFileCycle(1);
+            }
+            else if (recordLogic.ReplyCount(recordinfo.taskid, recordinfo.steps_GUID, platenodeid) != platenodeLogic.MinReplies(platenodeid))
             {
                 return false;
             }
             HG_PR_TrendEntity trendinfos = new HG_PR_TrendEntity();
             trendinfos.PlateNodeGUID = platenodeid;
             trendinfos.Trend_status = 1;
-            DataRow[] rows = TrendTable.Select("PlateNodeGUID='" + platenodeid + "' and steps_GUID='" + recordinfo.steps_GUID + "'");
+            // 新申请还没有阶段：开始节点的阶段直接插入为完成
+            DataRow[] rows = TrendID == "" ? new DataRow[0] : TrendTable.Select("PlateNodeGUID='" + platenodeid + "' and steps_GUID='" + recordinfo.steps_GUID + "'");
             if (rows.Length > 0)
             {
                 trendinfos.Trend_ID = int.Parse(rows[0]["Trend_ID"].ToString());
@@ -416,11 +480,50 @@ namespace BrameTo.BPM
             {
                 if (ifeditor)
                 {
-                    recordLogic.InserPermEdit(nodeid, adminid, int.Parse(item["file_id"].ToString()), true, null, userid);
+                    recordLogic.InserPermEdit(nodeid, adminid, int.Parse(item["file_id"].ToString()), true, null, Session.GetUserValue.user_id);
                 }
                 else
                 {
-                    recordLogic.InserPerm(nodeid, adminid, int.Parse(item["file_id"].ToString()), false, null, userid);
+                    recordLogic.InserPerm(nodeid, adminid, int.Parse(item["file_id"].ToString()), false, null, Session.GetUserValue.user_id);
+                }
+            }
+        }
+
+        /// <summary>
+        /// 按条件（同意）或流程连线产生下一节点（连线的前面节点都已完成才产生）
+        /// </summary>
+        /// <param name="ifeditor">下一节点人员得到编辑权限</param>
+        protected void NextNodes(bool ifeditor)
+        {
+            bool iftrend = false;                                   //是否存在通过条件
+            DataTable dt = ConditionLogic.SelectCondition(platenodeid);
+            for (int i = 0; i < dt.Rows.Count; i++)
+            {
+                if (dt.Rows[i]["symbolname"].ToString() == "=" && dt.Rows[i]["requiredname"].ToString() == "同意")
+                {
+                    OpenNode(dt.Rows[i]["Cd_PlateNodeGUID"].ToString(), ifeditor);
+                    iftrend = true;
+                }
+            }
+            if (iftrend == false)
+            {
+                DataTable dt2 = PlateLineLogic.SelectTrend(platenodeid);
+                TrendTable = TrendLogic.SelectAllTrend(InfoTable.Rows[0]["taskid"].ToString());
+                for (int lint = 0; lint < dt2.Rows.Count; lint++)
+                {
+                    bool iftrends = true;
+                    DataTable dt22 = PlateLineLogic.SelectBackLine(dt2.Rows[lint]["StopNodeGUID"].ToString());
+                    for (int m = 0; m < dt22.Rows.Count; m++)
+                    {
+                        if (TrendTable.Select("PlateNodeGUID='" + dt22.Rows[m]["StartNodeGUID"].ToString() + "' and Trend_status='1'").Length <= 0)
+                        {
+                            iftrends = false;
+                        }
+                    }
+                    if (iftrends)
+                    {
+                        OpenNode(dt2.Rows[lint]["StopNodeGUID"].ToString(), ifeditor);
+                    }
                 }
             }
         }
