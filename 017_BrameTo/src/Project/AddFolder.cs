@@ -16,9 +16,9 @@ namespace BrameTo.Project
         /// </summary>
         public string id = "";
 
-        private HG_PJ_ProductTypeLogic ProductTypeLogic = new HG_PJ_ProductTypeLogic();
+        protected HG_PJ_ProductTypeLogic ProductTypeLogic = new HG_PJ_ProductTypeLogic();
         private Label lbl_name;
-        private BasicTextBox txt_name;
+        protected BasicTextBox txt_name;
         private BasicButton btnOK;
         private BasicButton btnCancel;
 
@@ -34,13 +34,21 @@ namespace BrameTo.Project
                 MsgBox.Show(this, "提示", "请输入类别名称");
                 return;
             }
-            HG_PJ_ProductTypeEntity entity = new HG_PJ_ProductTypeEntity();
-            entity.ProductType_parentid = id == "0" ? 0 : int.Parse(id.Substring(1));
-            entity.ProductType_name = txt_name.Texts.Trim();
-            entity.user_id = SQLServer.Session.Session.GetUserValue.user_id;
-            ProductTypeLogic.InsertCommand(entity);
+            Save(txt_name.Texts.Trim());
             this.DialogResult = DialogResult.OK;
             this.Close();
+        }
+
+        /// <summary>
+        /// 保存类别名称：在 id 下新建
+        /// </summary>
+        protected virtual void Save(string name)
+        {
+            HG_PJ_ProductTypeEntity entity = new HG_PJ_ProductTypeEntity();
+            entity.ProductType_parentid = id == "0" ? 0 : int.Parse(id.Substring(1));
+            entity.ProductType_name = name;
+            entity.user_id = SQLServer.Session.Session.GetUserValue.user_id;
+            ProductTypeLogic.InsertCommand(entity);
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
