@@ -1,0 +1,139 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Calrivan.SQLServer.Dal;
+using Calrivan.SQLServer.Entity;
+using Calrivan.SQLServer.Logic;
+using SQLServer.Session;
+using Xunit;
+
+namespace Tests.Client
+{
+    /// <summary>
+    /// Document jobs that hand their file work to the suite's programs beside ELLEVEL.exe
+    /// (stubs/SuitePrograms), as the client starts them, on the seeded database.
+    /// </summary>
+    [Collection("Database")]
+    public class SuiteProgramTests
+    {
+        // Runs act while a timer closes the message boxes it shows (MsgBox.Show is modal).
+        static void Answering(Action act)
+        {
+            Timer t = new Timer { Interval = 200 };
+            t.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    f.Close();
+            };
+            t.Start();
+            try { act(); }
+            finally { t.Stop(); }
+        }
+
+        static object Scalar(string sql, object key)
+        {
+            return new BaseDal().SelectCommand(sql, new Hashtable { { "key", key } }).Rows[0][0];
+        }
+
+        // A released file as the client registers it: its record, version 1.00 applied, and its
+        // state row with the given cycle.
+        static int Registered(string path, int folder, int cycle, int reset, string num, int fromfile)
+        {
+            File.WriteAllText(path, "v" + num);
+            string name = path.Substring(path.LastIndexOfAny(new[] { '/', '\\' }) + 1);
+            int id = new HG_dms_fileLogic().InsertCommand(new HG_dms_fileEntity
+            {
+                file_name = name, file_path = path, folder_id = folder, file_state = 1, file_dirverPath = "D:\\docs\\" + name
+            });
+            new HG_dms_versionLogic().InsertCommand(new HG_dms_versionEntity
+            {
+                appfile_id = id, file_id = id, version_num = num, version_flag = 1, version_fromfile = fromfile.ToString()
+            });
+            new HG_dms_fileStateLogic().InsertCommand(new HG_dms_fileStateEntity
+            {
+                state_memberId = id, state_membertype = 0, state_cycle = cycle, state_reset = reset
+            });
+            return id;
+        }
+
+        // 快速签出 in place (CheckOutType, PlacePath): PlaceOUT.exe archives the released file under
+        // its version and leaves a working copy at its path, which becomes the new file, reset.
+        // The client starts it from Application.StartupPath, under the test host the host's folder:
+        // it is put there for the run and finds its libraries in the tests' folder.
+        [Fact]
+        public void CheckOutInPlaceArchivesTheReleasedFileAndRegistersTheCopy()
+        {
+            ClientStartTests.LogIn();
+            string dir = Path.Combine(Path.GetTempPath(), "co" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string program = Path.Combine(Application.StartupPath, "PlaceOUT.exe");
+            File.Copy(Path.Combine(Environment.CurrentDirectory, "PlaceOUT.exe"), program, true);
+            Environment.SetEnvironmentVariable("MONO_PATH", Environment.CurrentDirectory);
+            try
+            {
+                string path = Path.Combine(dir, "part.txt");
+                int old = Registered(path, 0, 2, 0, "1.00", 0);
+                BrameTo.CheckOutType f = new BrameTo.CheckOutType { versionid = new HG_dms_versionLogic().GetVerIdByfileID(old).ToString() };
+                f.Show();
+                ((RadioButton)f.Controls.Find("PlacePath", true)[0]).Checked = true;
+                Answering(() => ((Button)f.Controls.Find("BtnOK", true)[0]).PerformClick());
+
+                string archive = Path.Combine(dir, "part[HG][1-00].txt");
+                Assert.Equal("v1.00", File.ReadAllText(archive));
+                Assert.Equal("v1.00", File.ReadAllText(path));
+                Assert.Equal(archive, Scalar("select file_path from HG_dms_file where file_id=@key", old));
+                int copy = f.Pfileid;
+                Assert.Equal(path, Scalar("select file_path from HG_dms_file where file_id=@key", copy));
+                Assert.Equal(1, Scalar("select state_reset from HG_dms_fileState where state_memberId=@key and state_membertype=0", copy));
+                Assert.Equal("2.00", Scalar("select version_num from HG_dms_version where file_id=@key", copy));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("MONO_PATH", null);
+                File.Delete(program);
+                Directory.Delete(dir, true);
+            }
+        }
+
+        // 快速发布 of a new version kept in another folder (VDM Version): REPLACE.exe archives the
+        // released file and moves the new one onto its path; the records follow. The client writes
+        // the file's name after the last '\' of its path, as it composes paths.
+        [Fact]
+        public void PublishedVersionReplacesTheReleasedFile()
+        {
+            ClientStartTests.LogIn();
+            string dir = Path.Combine(Path.GetTempPath(), "vr" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(dir, "new"));
+            try
+            {
+                string released = dir + "\\part.txt", draft = dir + "/new\\part.txt";
+                int old = Registered(released, 1, 2, 0, "1.00", 0);
+                int next = Registered(draft, 2, 0, 1, "2.00", old);
+                Session.Drive_Type = 0;
+                Session.Drive_id = next;
+                Session.Drive_Path = draft;
+                BrameTo.VDM.User_Controls.Version page = new BrameTo.VDM.User_Controls.Version();
+                new Form().Controls.Add(page);
+                page.VersionBind();
+                DataGridView grid = (DataGridView)page.Controls.Find("VersionGrd", true)[0];
+                grid.CurrentCell = grid.Rows[0].Cells["clfileid"];
+                MethodInfo click = page.GetType().GetMethod("btnRapidRelease_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+                Answering(() => click.Invoke(page, new object[] { null, EventArgs.Empty }));
+
+                Assert.Equal("v2.00", File.ReadAllText(released));
+                Assert.Equal("v1.00", File.ReadAllText(dir + "\\part[HG][1-00].txt"));
+                Assert.False(File.Exists(draft));
+                Assert.Equal(dir + "\\part[HG][1-00].txt", Scalar("select file_path from HG_dms_file where file_id=@key", old));
+                Assert.Equal(released, Scalar("select file_path from HG_dms_file where file_id=@key", next));
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+    }
+}
