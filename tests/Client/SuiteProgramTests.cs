@@ -101,7 +101,8 @@ namespace Tests.Client
 
         // 快速发布 of a new version kept in another folder (VDM Version): REPLACE.exe archives the
         // released file and moves the new one onto its path; the records follow. The client writes
-        // the file's name after the last '\' of its path, as it composes paths.
+        // the file's name after the last '\' of its path, as it composes paths. The tree reload that
+        // ends the job needs the main window i, which stops at its licence check.
         [Fact]
         public void PublishedVersionReplacesTheReleasedFile()
         {
