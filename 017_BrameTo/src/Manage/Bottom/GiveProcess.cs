@@ -132,6 +132,8 @@ namespace BrameTo.Manage.Bottom
             {
                 grdPerm.DataSource = catemenu.SelectCommanddept(CateTree.SelectedNode.Name, id);
             }
+            // 绑定会选中第一行；清除后，授予或取消只作用于用户选中的权限
+            grdPerm.ClearSelection();
         }
 
         /// <summary>

@@ -114,6 +114,8 @@ namespace BrameTo.Manage.ManageTissue
             if (DepartTree.SelectedNode != null)
             {
                 grdUser.DataSource = userDeptLogic.SelectCommandUserInfo(int.Parse(DepartTree.SelectedNode.Name), "", "", 0);
+                // 绑定会选中第一行；清除后，用户操作只作用于用户选中的行
+                grdUser.ClearSelection();
             }
         }
 
@@ -372,6 +374,7 @@ namespace BrameTo.Manage.ManageTissue
         {
             grdUser.AutoGenerateColumns = false;
             grdUser.DataSource = userGroupLogic.SelectCommandUserInfo(int.Parse(e.Node.Name));
+            grdUser.ClearSelection();
         }
 
         private void tsbtnAddGroup_Click(object sender, EventArgs e)
