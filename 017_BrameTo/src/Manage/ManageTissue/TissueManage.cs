@@ -260,8 +260,12 @@ namespace BrameTo.Manage.ManageTissue
             }
             foreach (string uid in users)
             {
-                // 有文档、权限或流程记录的用户不能删除，管理员不能删除
-                if (uid == userLogic.CheckUserLogin("admin").ToString() || !userLogic.SelDelUser(int.Parse(uid)))
+                // 管理员不能删除；有文档、权限或流程记录的用户不能删除
+                if (uid == userLogic.CheckUserLogin("admin").ToString())
+                {
+                    MsgBox.Show(this, "提示", "不能删除管理员");
+                }
+                else if (!userLogic.SelDelUser(int.Parse(uid)))
                 {
                     MsgBox.Show(this, "提示", "用户(" + userLogic.GetUserName(int.Parse(uid)) + ")已有文档或流程记录，不能删除");
                 }
