@@ -22,7 +22,7 @@ namespace Tests.Client
     [Collection("Database")]
     public class WorkflowTests
     {
-        static DataTable Rows(string sql, params object[] values)
+        internal static DataTable Rows(string sql, params object[] values)
         {
             Hashtable list = new Hashtable();
             for (int k = 0; k < values.Length; k++)
@@ -30,7 +30,7 @@ namespace Tests.Client
             return new BaseDal().SelectCommand(sql, list);
         }
 
-        static void Run(string sql, params object[] values)
+        internal static void Run(string sql, params object[] values)
         {
             Hashtable list = new Hashtable();
             for (int k = 0; k < values.Length; k++)
@@ -38,7 +38,7 @@ namespace Tests.Client
             new BaseDal().UpdateCommand(sql, list);
         }
 
-        static int Id(string sequence)
+        internal static int Id(string sequence)
         {
             return Convert.ToInt32(Rows("select gen_id(" + sequence + ", 1) from rdb$database").Rows[0][0]);
         }
@@ -60,7 +60,7 @@ namespace Tests.Client
         }
 
         // Opens the page as its callers do, in a panel with the tab header (same Name) beside it.
-        static T Open<T>(T page) where T : FileFlowPage
+        internal static T Open<T>(T page) where T : FileFlowPage
         {
             Form host = new Form();
             Panel main = new Panel { Dock = DockStyle.Fill }, tabs = new Panel { Dock = DockStyle.Top };
@@ -76,7 +76,7 @@ namespace Tests.Client
         }
 
         // The open step of a task, as WFindex opens it for its handler.
-        static T OnStep<T>(T page, string task) where T : FileFlowPage
+        internal static T OnStep<T>(T page, string task) where T : FileFlowPage
         {
             page.TrendID = Rows("select Trend_ID from HG_PR_Trend where taskid=@p0 and Trend_status=0", task).Rows[0][0].ToString();
             page.userid = Session.GetUserValue.user_id;
@@ -90,7 +90,7 @@ namespace Tests.Client
 
         // Presses a button while a timer closes the message boxes. On an open step the close path needs
         // the main window i (this.Parent.FindForm() as i): what it does before closing is checked.
-        static void Press(FileFlowPage page, string button)
+        internal static void Press(FileFlowPage page, string button)
         {
             ToolStripButton b = (ToolStripButton)typeof(FileFlowPage).GetField(button, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
             Assert.True(b.Visible && b.Enabled, button);
@@ -117,13 +117,13 @@ namespace Tests.Client
                 .Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1]));
         }
 
-        static int Cycle(int file)
+        internal static int Cycle(int file)
         {
             return Convert.ToInt32(Rows("select state_cycle from HG_dms_fileState where state_memberId=@p0", file).Rows[0][0]);
         }
 
         // Started from a file (SelectProcess): records at the Start node, links the file, closes its tab.
-        static string Submit(int file, string plate, string code)
+        internal static string Submit(int file, string plate, string code)
         {
             Filapply apply = Open(new Filapply { fileid = file.ToString(), flag = "1", plateid = plate });
             Type(apply, "txtTaskcode", code);

@@ -511,11 +511,11 @@ namespace BrameTo.BPM
                 TrendTable = TrendLogic.SelectAllTrend(InfoTable.Rows[0]["taskid"].ToString());
                 for (int lint = 0; lint < dt2.Rows.Count; lint++)
                 {
-                    bool iftrends = true;
+                    bool iftrends = dt2.Rows[lint]["IFBack"].ToString() != "1";   //退回线只在退回时走
                     DataTable dt22 = PlateLineLogic.SelectBackLine(dt2.Rows[lint]["StopNodeGUID"].ToString());
                     for (int m = 0; m < dt22.Rows.Count; m++)
                     {
-                        if (TrendTable.Select("PlateNodeGUID='" + dt22.Rows[m]["StartNodeGUID"].ToString() + "' and Trend_status='1'").Length <= 0)
+                        if (dt22.Rows[m]["IFBack"].ToString() != "1" && TrendTable.Select("PlateNodeGUID='" + dt22.Rows[m]["StartNodeGUID"].ToString() + "' and Trend_status='1'").Length <= 0)
                         {
                             iftrends = false;
                         }

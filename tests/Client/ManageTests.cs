@@ -1,0 +1,121 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BrameTo.BPM;
+using BrameTo.Manage.ProcessDraw;
+using SQLServer.Session;
+using Xunit;
+using W = Tests.Client.WorkflowTests;
+
+namespace Tests.Client
+{
+    /// <summary>
+    /// The administration panels of 系统管理 (ManIndex), created, docked and shown as its TabClick does,
+    /// driven through their tool bars and mouse.
+    /// </summary>
+    [Collection("Database")]
+    public class ManageTests
+    {
+        static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        static T Show<T>(T panel) where T : Control
+        {
+            Form host = new Form();
+            panel.Dock = DockStyle.Fill;
+            host.Controls.Add(panel);
+            host.Show();
+            Application.DoEvents();
+            return panel;
+        }
+
+        // Presses a tool-strip button by its text while a timer closes the message boxes it shows.
+        static void Press(ToolStrip strip, string text)
+        {
+            Timer t = new Timer { Interval = 200 };
+            t.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    f.Close();
+            };
+            t.Start();
+            try { strip.Items.Cast<ToolStripItem>().First(i => i.Text == text).PerformClick(); }
+            finally { t.Stop(); }
+        }
+
+        static void Mouse(Control c, string on, int x, int y)
+        {
+            typeof(Control).GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(c, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+        }
+
+        // A node tool, then a click on the canvas.
+        static void Place(ProcessManDraw draw, string tool, int x, int y)
+        {
+            Press(Field<ToolStrip>(draw, "tsDraw"), tool);
+            Mouse(Field<PaintPanel>(draw, "paintPanel"), "OnMouseDown", x, y);
+            Mouse(Field<PaintPanel>(draw, "paintPanel"), "OnMouseUp", x, y);
+        }
+
+        // A line tool, pressed on one node and let go on another.
+        static void Link(ProcessManDraw draw, string tool, int y1, int y2)
+        {
+            Press(Field<ToolStrip>(draw, "tsDraw"), tool);
+            Mouse(Field<PaintPanel>(draw, "paintPanel"), "OnMouseDown", 50, y1);
+            Mouse(Field<PaintPanel>(draw, "paintPanel"), "OnMouseUp", 50, y2);
+        }
+
+        [Fact]
+        public void ProcessDrawnInTheDesignerTakesAFileThroughItsThreeSteps()
+        {
+            ClientStartTests.LogIn();
+            string[] pages = { "Filapply.aspx", "Audit.aspx", "Filepublished.aspx" };
+            int[] ids = pages.Select(p => W.Id("NODE_PNODE_ID")).ToArray();
+            for (int k = 0; k < 3; k++)
+                W.Run("insert into HG_PR_Node (Pnode_id, Pnode_name, Pnode_pagepath, Pnode_type) values (@p0, @p1, @p1, 'check')", ids[k], pages[k]);
+            W.Run("insert into HG_PR_Plate (PlateGUID, PlateparentGUID, Plate_name, Plate_type, Plate_status, Plate_Del) values ('DRAW', '0', 'drawn', 1, 0, 0)");
+            int file = W.Id("FILE_FILE_ID");
+            W.Run("insert into HG_dms_file (file_id, folder_id, file_name, file_path, file_flag) values (@p0, 1, 'd.dwg', '/tmp/d.dwg', 0)", file);
+            W.Run("insert into HG_dms_fileState (state_id, state_memberId, state_membertype, state_cycle, state_apply, state_reset) values (@p0, @p1, 0, 0, 0, 0)", W.Id("FILESTATE_STATE_ID"), file);
+
+            ProcessManDraw draw = Show(new ProcessManDraw());
+            TreeView tree = Field<TreeView>(draw, "tvPlate");
+            tree.SelectedNode = tree.Nodes.Find("DRAW", true)[0];
+            Place(draw, "开始", 40, 40);
+            Place(draw, "审核人", 40, 140);
+            Place(draw, "审核人", 40, 240);
+            Place(draw, "结束", 40, 340);
+            Link(draw, "连线", 50, 150);
+            Link(draw, "连线", 150, 250);
+            Link(draw, "连线", 250, 350);
+            Link(draw, "退回线", 150, 50);
+            // What WinProperty's OK leaves on each node: its form and its handler.
+            List<PaintUnit> units = Field<PaintPanel>(draw, "paintPanel").PaintItems.OfType<PaintUnit>().ToList();
+            Assert.Equal(new[] { "开始", "步骤", "步骤1", "结束" }, units.Select(u => u.ItemName));
+            for (int k = 0; k < 3; k++)
+            {
+                units[k].NodePage = ids[k].ToString();
+                units[k].userlist.Add(new NodeUserList { user_id = Session.GetUserValue.user_id.ToString(), user_realName = "admin" });
+            }
+            Press(Field<ToolStrip>(draw, "tsDraw"), "保存");
+            Press(Field<ToolStrip>(draw, "tsTree"), "发布");
+            Assert.Equal("1", W.Rows("select Plate_status from HG_PR_Plate where PlateGUID='DRAW'").Rows[0][0].ToString());
+            Assert.Equal("40,140", W.Rows("select NodePoint from HG_PR_PlateNode where NodeName='步骤'").Rows[0][0]);
+
+            Func<string, string> trends = task => string.Join(" ", W.Rows("select n.NodeName, t.Trend_status from HG_PR_Trend t join HG_PR_PlateNode n on n.PlateNodeGUID=t.PlateNodeGUID where t.taskid=@p0 order by t.Trend_ID", task)
+                .Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1]));
+            string taskid = W.Submit(file, "DRAW", "DRAW-1");
+            Assert.Equal("开始:1 步骤:0", trends(taskid));
+            W.Press(W.OnStep(new Audit(), taskid), "btOK");
+            Assert.Equal("开始:1 步骤:1 步骤1:0", trends(taskid));
+            W.Press(W.OnStep(new Filepublished(), taskid), "btOK");
+            Assert.Equal(2, W.Cycle(file));
+        }
+    }
+}
