@@ -35,14 +35,14 @@ namespace Tests.Client
             return panel;
         }
 
-        // Presses a tool-strip button by its text while a timer closes the message boxes it shows.
+        // Presses a tool-strip button by its text while a timer answers "yes" to the message boxes it shows.
         static void Press(ToolStrip strip, string text)
         {
             Timer t = new Timer { Interval = 200 };
             t.Tick += delegate
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                    f.Close();
+                    f.DialogResult = DialogResult.Yes;
             };
             t.Start();
             try { strip.Items.Cast<ToolStripItem>().First(i => i.Text == text).PerformClick(); }
@@ -116,6 +116,44 @@ namespace Tests.Client
             Assert.Equal("开始:1 步骤:1 步骤1:0", trends(taskid));
             W.Press(W.OnStep(new Filepublished(), taskid), "btOK");
             Assert.Equal(2, W.Cycle(file));
+        }
+            [Fact]
+        public void FileServerGetsASpaceThatTheDocumentsModuleFindsThenLosesBoth()
+        {
+            ClientStartTests.LogIn();
+            string root = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "fs-" + Guid.NewGuid().ToString("N"));
+            W.Run("insert into HG_M_FolderType (FolderID, FolderTypeID, FolderTypeName) values (@p0, 1, 'space')", W.Id("FOLDERTYPE_FOLDERID"));
+            BrameTo.Manage.ManageInfo.Fileserver fs = Show(new BrameTo.Manage.ManageInfo.Fileserver());
+            ToolStrip bar = Field<ToolStrip>(fs, "tsTop");
+            Press(bar, "添加服务器");
+            Field<TextBox>(fs, "txtTreeName").Text = "files";
+            Field<TextBox>(fs, "txtIP").Text = root;
+            Field<TextBox>(fs, "txtMark").Text = "H";
+            Press(bar, "保存");
+            TreeView tree = Field<TreeView>(fs, "treeServer");
+            TreeNode server = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "files");
+            tree.SelectedNode = server;
+            Press(bar, "添加空间");
+            Field<TextBox>(fs, "txtFolderName").Text = "plans";
+            Press(bar, "保存");
+
+            string path = System.IO.Path.Combine(root, "plans");
+            Assert.True(System.IO.Directory.Exists(path));
+            Assert.Equal("plans", W.Rows("select FolderName from HG_M_Folder where SpacePath=@p0", path).Rows[0][0]);
+            Assert.Equal(1, W.Rows("select folder_id from HG_dms_folder where folder_path=@p0", path).Rows.Count);
+            Assert.Equal(root, new Calrivan.SQLServer.Logic.HG_MappingInfoLogic().HG_DriveReturn().Rows.Cast<DataRow>().Last()["HG_M_IP"]);
+
+            server = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "files");
+            tree.SelectedNode = server;
+            Press(bar, "删除");
+            Assert.Equal(1, tree.Nodes[0].Nodes.Cast<TreeNode>().Count(n => n.Text == "files"));
+            tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "files").Nodes[0];
+            Press(bar, "删除");
+            Assert.Equal(0, W.Rows("select FolderID from HG_M_Folder where SpacePath=@p0", path).Rows.Count);
+            tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "files");
+            Press(bar, "删除");
+            Assert.Empty(tree.Nodes[0].Nodes.Cast<TreeNode>().Where(n => n.Text == "files"));
+            System.IO.Directory.Delete(root, true);
         }
     }
 }
