@@ -35,14 +35,19 @@ namespace Tests.Client
             return panel;
         }
 
-        // Presses a tool-strip button by its text while a timer answers "yes" to the message boxes it shows.
-        static void Press(ToolStrip strip, string text)
+        // Presses a tool-strip button by its text while a timer answers "yes" to the message boxes it shows;
+        // a dialog is first filled in by fill (once) when given.
+        static void Press(ToolStrip strip, string text, Func<Form, bool> fill = null)
         {
             Timer t = new Timer { Interval = 200 };
+            List<Form> filled = new List<Form>();
             t.Tick += delegate
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                    f.DialogResult = DialogResult.Yes;
+                    if (fill == null || filled.Contains(f) || !fill(f))
+                        f.DialogResult = DialogResult.Yes;
+                    else
+                        filled.Add(f);
             };
             t.Start();
             try { strip.Items.Cast<ToolStripItem>().First(i => i.Text == text).PerformClick(); }
@@ -154,6 +159,36 @@ namespace Tests.Client
             Press(bar, "删除");
             Assert.Empty(tree.Nodes[0].Nodes.Cast<TreeNode>().Where(n => n.Text == "files"));
             System.IO.Directory.Delete(root, true);
+        }
+            [Fact]
+        public void ProcessIsDefinedUnderAKindAndAUserGetsAnOpenPath()
+        {
+            ClientStartTests.LogIn();
+            BrameTo.Manage.Bottom.AddProcess page = Show(new BrameTo.Manage.Bottom.AddProcess());
+            ToolStrip bar = Field<ToolStrip>(page, "tsTop");
+            Field<ToolStripTextBox>(page, "txtKind").Text = "CAD";
+            Press(bar, "添加类别");
+            TreeView tree = Field<TreeView>(page, "treeProcess");
+            tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "CAD");
+            Press(bar, "添加进程");
+            Field<TextBox>(page, "txtName").Text = "AutoCAD";
+            Field<TextBox>(page, "txtPName").Text = "acad.exe";
+            Field<TextBox>(page, "txtSuffixName").Text = "dwg";
+            Press(bar, "保存");
+            Assert.Equal("AutoCAD", tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "CAD").Nodes[0].Text);
+            Assert.Contains(new Calrivan.SQLServer.Logic.HG_bt_UserApplicationLogic().SelectProcess().Rows.Cast<DataRow>(),
+                r => r["pc_Name"].ToString() == "AutoCAD" && r["pc_SuffixName"].ToString() == "dwg");
+
+            ComboBox user = Field<ComboBox>(page, "cbbUser");
+            user.SelectedValue = Session.GetUserValue.user_id;
+            Press(Field<ToolStrip>(page, "tsLocal"), "添加路径", f =>
+            {
+                if (!(f is BrameTo.Manage.Bottom.LocaldiskSet)) return false;
+                Field<TextBox>(f, "textBox1").Text = "/tmp/open";
+                f.BeginInvoke((Action)Field<Button>(f, "btnSpaceSave").PerformClick);
+                return true;
+            });
+            Assert.Equal("/tmp/open", ((DataTable)Field<DataGridView>(page, "grdLocal").DataSource).Rows.Cast<DataRow>().Last()["local_path"]);
         }
     }
 }
