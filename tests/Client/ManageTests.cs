@@ -84,14 +84,23 @@ namespace Tests.Client
             int[] ids = pages.Select(p => W.Id("NODE_PNODE_ID")).ToArray();
             for (int k = 0; k < 3; k++)
                 W.Run("insert into HG_PR_Node (Pnode_id, Pnode_name, Pnode_pagepath, Pnode_type) values (@p0, @p1, @p1, 'check')", ids[k], pages[k]);
-            W.Run("insert into HG_PR_Plate (PlateGUID, PlateparentGUID, Plate_name, Plate_type, Plate_status, Plate_Del) values ('DRAW', '0', 'drawn', 1, 0, 0)");
             int file = W.Id("FILE_FILE_ID");
             W.Run("insert into HG_dms_file (file_id, folder_id, file_name, file_path, file_flag) values (@p0, 1, 'd.dwg', '/tmp/d.dwg', 0)", file);
             W.Run("insert into HG_dms_fileState (state_id, state_memberId, state_membertype, state_cycle, state_apply, state_reset) values (@p0, @p1, 0, 0, 0, 0)", W.Id("FILESTATE_STATE_ID"), file);
 
             ProcessManDraw draw = Show(new ProcessManDraw());
+            Press(Field<ToolStrip>(draw, "tsTree"), "添加", f =>
+            {
+                if (!(f is ProtreeAdd)) return false;
+                Field<ComboBox>(f, "cbtype").SelectedValue = 1;
+                Field<ComboBox>(f, "cbPatentId").SelectedValue = "0";
+                ((BrameTo.BasicTextBox)Field<Control>(f, "ProName")).Texts = "drawn";
+                f.BeginInvoke((Action)Field<Button>(f, "BtnOK").PerformClick);
+                return true;
+            });
             TreeView tree = Field<TreeView>(draw, "tvPlate");
-            tree.SelectedNode = tree.Nodes.Find("DRAW", true)[0];
+            tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "drawn");
+            string plate = tree.SelectedNode.Name;
             Place(draw, "开始", 40, 40);
             Place(draw, "审核人", 40, 140);
             Place(draw, "审核人", 40, 240);
@@ -110,12 +119,12 @@ namespace Tests.Client
             }
             Press(Field<ToolStrip>(draw, "tsDraw"), "保存");
             Press(Field<ToolStrip>(draw, "tsTree"), "发布");
-            Assert.Equal("1", W.Rows("select Plate_status from HG_PR_Plate where PlateGUID='DRAW'").Rows[0][0].ToString());
+            Assert.Equal("1", W.Rows("select Plate_status from HG_PR_Plate where PlateGUID=@p0", plate).Rows[0][0].ToString());
             Assert.Equal("40,140", W.Rows("select NodePoint from HG_PR_PlateNode where NodeName='步骤'").Rows[0][0]);
 
             Func<string, string> trends = task => string.Join(" ", W.Rows("select n.NodeName, t.Trend_status from HG_PR_Trend t join HG_PR_PlateNode n on n.PlateNodeGUID=t.PlateNodeGUID where t.taskid=@p0 order by t.Trend_ID", task)
                 .Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1]));
-            string taskid = W.Submit(file, "DRAW", "DRAW-1");
+            string taskid = W.Submit(file, plate, "DRAW-1");
             Assert.Equal("开始:1 步骤:0", trends(taskid));
             W.Press(W.OnStep(new Audit(), taskid), "btOK");
             Assert.Equal("开始:1 步骤:1 步骤1:0", trends(taskid));
