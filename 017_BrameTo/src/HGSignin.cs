@@ -110,6 +110,14 @@ namespace BrameTo
             Session.struserPwd = password;
             Session.strErpCfg["vdmcfg"] = Session.GetcfgString;
             Session.IFLogin = true;
+            try
+            {
+                // 告知服务器本客户端已登录（登录名与姓名），服务器回复在线用户
+                Session.udpScocket.SendMsg(new HG.Comm.SocketTable.Serialization().SendKey((byte)(int)VDM.Message.ChatMessageBody.Command.TalkUpdataonline, entity.user_loginName + "HGOO7877" + entity.user_realName), Session.remoteIP);
+            }
+            catch
+            {
+            }
             this.txtPwd.Texts = "";
             base.Hide();
             this.noti.Visible = true;

@@ -17,6 +17,7 @@ namespace BrameTo
             Session.SerIP = ConfigurationManager.AppSettings["ServerIP"];
             Session.remoteIP = new IPEndPoint(IPAddress.Parse(Session.SerIP), int.Parse(ConfigurationManager.AppSettings["ServerPort"]));
             Session.udpScocket = new CALRIVAN.Comm.UdpReceiveFile();
+            Session.udpScocket.Start(UserOption.ReceiveMsg.Receive);
             Application.EnableVisualStyles();
             Application.Run(new HGSignin());
         }

@@ -15,3 +15,7 @@ dir=$(dirname "$db")
 rm -f "$db"
 { echo "CREATE DATABASE 'localhost:$db' DEFAULT CHARACTER SET UTF8;"; cat "$here/schema.sql" "$here/seed.sql"; } |
   isql-fb -q -b -ch UTF8
+# The folder sync's receiver (instance setting Syncurl): $SYNCURL, by default the suite server stand-in's
+# (stubs/server) on this machine.
+echo "INSERT INTO HG_dms_instanceCfg (instance_id, cfg_name, cfg_value) SELECT Id, 'Syncurl', '${SYNCURL:-http://localhost:8090/}' FROM HG_dms_instance; COMMIT;" |
+  isql-fb -q -b -ch UTF8 "localhost:$db"

@@ -160,7 +160,10 @@ namespace Tests.Client
                 Type(f, "txt_msg", "你好");
                 Click(f, "btn_send");
                 IPEndPoint from = null;
-                byte[] got = server.Receive(ref from);
+                byte[] got;
+                do
+                    got = server.Receive(ref from);
+                while (got[0] == 96);
                 Assert.Equal(97, got[0]);
                 Assert.Equal("zhangHGOO7877adminHGOO7877Administrator" + "HGOO7877你好", Encoding.UTF8.GetString(got, 1, got.Length - 1));
                 f.Close();

@@ -29,6 +29,7 @@ namespace BrameTo.UserOption
         {
             onlineuser = this;
             Session.OlineOpen = true;
+            ObtainOnlineUser();
             SetTreeOnline(null);
             ReadHistak();
         }

@@ -1,0 +1,344 @@
+// Stand-in for the suite's server, the host the client commands over UDP (settings ServerIP/ServerPort),
+// and for its web server that receives the folder sync's uploads (instance setting Syncurl). Written from
+// the messages the client sends (first byte the type, then UTF-8 text): it does each file operation on the
+// file server's folder of this machine, keeps the logged-in clients, answers the online-user request and
+// relays talk messages and shakes; the messages whose work is the database's are only logged.
+// Usage: mono SuiteServer.exe FILEROOT [UDPPORT] [SYNCPREFIX]
+//   FILEROOT   the file server's folder (the drive mapping's HG_M_Mark); drive-letter and relative paths
+//              in messages are taken under it, backslashes as '/'
+//   UDPPORT    the client's ServerPort (default 8800), on all addresses of this machine
+//   SYNCPREFIX HttpListener prefix of the sync receiver, e.g. http://localhost:8090/ (none: no receiver)
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+
+namespace SuiteServer
+{
+    public class Server : IDisposable
+    {
+        const string Sep = "HGOO7877";
+
+        class Client
+        {
+            public string Login;
+            public string Name;
+            public IPEndPoint Address;
+        }
+
+        readonly string root;
+        readonly UdpClient udp;
+        readonly HttpListener http;
+        readonly List<Client> online = new List<Client>();
+
+        public Server(string root, int port, string syncPrefix)
+        {
+            this.root = Path.GetFullPath(root);
+            udp = new UdpClient(new IPEndPoint(IPAddress.Any, port));
+            if (!string.IsNullOrEmpty(syncPrefix))
+            {
+                http = new HttpListener();
+                http.Prefixes.Add(syncPrefix);
+            }
+        }
+
+        /// <summary>The UDP port listened on.</summary>
+        public int Port { get { return ((IPEndPoint)udp.Client.LocalEndPoint).Port; } }
+
+        public void Start()
+        {
+            Directory.CreateDirectory(root);
+            new Thread(ReceiveLoop) { IsBackground = true }.Start();
+            if (http != null)
+            {
+                http.Start();
+                new Thread(HttpLoop) { IsBackground = true }.Start();
+            }
+        }
+
+        public void Dispose()
+        {
+            udp.Close();
+            if (http != null)
+                http.Close();
+        }
+
+        static void Main(string[] args)
+        {
+            if (args.Length < 1)
+            {
+                Console.Error.WriteLine("usage: SuiteServer.exe FILEROOT [UDPPORT] [SYNCPREFIX]");
+                Environment.Exit(2);
+            }
+            Server s = new Server(args[0], args.Length > 1 ? int.Parse(args[1]) : 8800, args.Length > 2 ? args[2] : null);
+            s.Start();
+            Console.WriteLine("suite server: folder " + s.root + ", UDP port " + s.Port + (args.Length > 2 ? ", sync " + args[2] : ""));
+            Thread.Sleep(Timeout.Infinite);
+        }
+
+        /// <summary>A path named in a message, on this machine.</summary>
+        string Local(string path)
+        {
+            path = path.Trim().Replace('\\', '/');
+            if (path.Length > 1 && path[1] == ':')
+                return Path.Combine(root, path.Substring(2).TrimStart('/'));
+            return Path.Combine(root, path);
+        }
+
+        void ReceiveLoop()
+        {
+            while (true)
+            {
+                IPEndPoint from = null;
+                byte[] msg;
+                try
+                {
+                    msg = udp.Receive(ref from);
+                }
+                catch (SocketException)
+                {
+                    continue;
+                }
+                catch (ObjectDisposedException)
+                {
+                    return;
+                }
+                if (msg.Length == 0)
+                    continue;
+                string text = Encoding.UTF8.GetString(msg, 1, msg.Length - 1);
+                try
+                {
+                    Handle(msg, text, from);
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine(msg[0] + " " + text + ": " + ex.Message);
+                }
+            }
+        }
+
+        void Handle(byte[] msg, string text, IPEndPoint from)
+        {
+            string[] f = text.Split(';');
+            switch (msg[0])
+            {
+                case 0: // 注销、退出："登录名"
+                    lock (online)
+                        online.RemoveAll(c => c.Login == text);
+                    Console.WriteLine("log-out " + text);
+                    SendOnline(null);
+                    break;
+                case 1: // 登录与在线刷新："登录名[HGOO7877姓名]"
+                    LogIn(text, from);
+                    break;
+                case 96: // 获取在线用户
+                    SendOnline(from);
+                    break;
+                case 97: // 对话消息
+                case 2: // 抖动
+                    Relay(msg, text, from);
+                    break;
+                case 105: // 新建文件夹："路径"
+                    Directory.CreateDirectory(Local(text));
+                    Console.WriteLine("created " + Local(text));
+                    break;
+                case 106: // 移动（删除到回收站、还原）："原路径;新路径;..."
+                    for (int k = 0; k + 1 < f.Length; k += 2)
+                        Move(f[k], f[k + 1]);
+                    break;
+                case 109: // 复制："原路径;目标文件夹;..."
+                    for (int k = 0; k + 1 < f.Length; k += 2)
+                        Copy(Local(f[k]), Local(f[k + 1]));
+                    break;
+                case 107: // 彻底删除："路径"
+                case 108: // 删除："路径;"
+                    foreach (string p in f)
+                        if (p.Trim() != "")
+                            Delete(Local(p));
+                    break;
+                case 7: // 永久删除："路径;0文件|1文件夹;用户ID"
+                    Delete(Local(f[0]));
+                    break;
+                case 5: // 删除版本文件："0;原路径;新路径;用户ID"
+                    Move(f[1], f[2]);
+                    break;
+                case 13: // 还原："类型;回收站路径;原路径;记录ID"
+                    Move(f[1], f[2]);
+                    break;
+                case 15: // 清空回收站："回收站路径;用户ID"
+                    DirectoryInfo recycle = new DirectoryInfo(Local(f[0]));
+                    if (recycle.Exists)
+                        foreach (FileSystemInfo item in recycle.GetFileSystemInfos())
+                            Delete(item.FullName);
+                    break;
+                default: // 数据库的工作（98 属性、12 数据更新、88 刷新树……）：客户端不等回复
+                    Console.WriteLine("ack " + msg[0] + " " + text);
+                    break;
+            }
+        }
+
+        void LogIn(string text, IPEndPoint from)
+        {
+            string[] f = text.Split(new[] { Sep }, StringSplitOptions.None);
+            bool added = false;
+            lock (online)
+            {
+                Client c = online.Find(x => x.Login == f[0]);
+                if (c == null)
+                {
+                    c = new Client { Login = f[0], Name = f[0] };
+                    online.Add(c);
+                    added = true;
+                }
+                if (f.Length > 1)
+                    c.Name = f[1];
+                c.Address = from;
+            }
+            if (added)
+                Console.WriteLine("log-in " + f[0] + " from " + from);
+            SendOnline(added ? null : from);
+        }
+
+        /// <summary>The online list (96) to one client, or with to null to every logged-in client.</summary>
+        void SendOnline(IPEndPoint to)
+        {
+            StringBuilder list = new StringBuilder();
+            List<IPEndPoint> all = new List<IPEndPoint>();
+            lock (online)
+                foreach (Client c in online)
+                {
+                    if (list.Length > 0)
+                        list.Append(Sep);
+                    list.Append(c.Login).Append(Sep).Append(c.Name);
+                    all.Add(c.Address);
+                }
+            byte[] body = Encoding.UTF8.GetBytes(list.ToString());
+            byte[] reply = new byte[body.Length + 1];
+            reply[0] = 96;
+            body.CopyTo(reply, 1);
+            foreach (IPEndPoint e in to != null ? new List<IPEndPoint> { to } : all)
+                udp.Send(reply, reply.Length, e);
+        }
+
+        /// <summary>"接收者HGOO7877发送者登录名HGOO7877姓名HGOO7877内容" to the named user, or to all others for "0".</summary>
+        void Relay(byte[] msg, string text, IPEndPoint from)
+        {
+            string to = text.Split(new[] { Sep }, StringSplitOptions.None)[0];
+            List<IPEndPoint> targets = new List<IPEndPoint>();
+            lock (online)
+                foreach (Client c in online)
+                    if ((to == "0" && !c.Address.Equals(from)) || c.Login == to)
+                        targets.Add(c.Address);
+            foreach (IPEndPoint e in targets)
+                udp.Send(msg, msg.Length, e);
+            Console.WriteLine("relayed " + msg[0] + " to " + to + " (" + targets.Count + ")");
+        }
+
+        void Move(string source, string target)
+        {
+            source = Local(source);
+            target = Local(target);
+            Directory.CreateDirectory(Path.GetDirectoryName(target));
+            if (Directory.Exists(source))
+                Directory.Move(source, target);
+            else if (File.Exists(source))
+                File.Move(source, target);
+            Console.WriteLine("moved " + source + " to " + target);
+        }
+
+        static void Copy(string source, string folder)
+        {
+            string target = Path.Combine(folder, Path.GetFileName(source.TrimEnd('/')));
+            if (File.Exists(source))
+            {
+                Directory.CreateDirectory(folder);
+                File.Copy(source, target, true);
+            }
+            else if (Directory.Exists(source))
+            {
+                Directory.CreateDirectory(target);
+                foreach (FileSystemInfo item in new DirectoryInfo(source).GetFileSystemInfos())
+                    Copy(item.FullName, target);
+            }
+            Console.WriteLine("copied " + source + " to " + folder);
+        }
+
+        static void Delete(string path)
+        {
+            if (Directory.Exists(path))
+                Directory.Delete(path, true);
+            else if (File.Exists(path))
+                File.Delete(path);
+            Console.WriteLine("deleted " + path);
+        }
+
+        /// <summary>
+        /// The sync receiver: each upload (WebClient.UploadFile, multipart/form-data) is stored at the path
+        /// of its "path" query value.
+        /// </summary>
+        void HttpLoop()
+        {
+            while (true)
+            {
+                HttpListenerContext ctx;
+                try
+                {
+                    ctx = http.GetContext();
+                }
+                catch (Exception)
+                {
+                    return;
+                }
+                try
+                {
+                    string raw = ctx.Request.RawUrl;
+                    int q = raw.IndexOf("path=");
+                    string path = Local(Uri.UnescapeDataString(raw.Substring(q + 5).Split('&')[0]));
+                    MemoryStream body = new MemoryStream();
+                    ctx.Request.InputStream.CopyTo(body);
+                    byte[] content = FilePart(body.ToArray(), ctx.Request.ContentType);
+                    Directory.CreateDirectory(Path.GetDirectoryName(path));
+                    File.WriteAllBytes(path, content);
+                    Console.WriteLine("synced " + path + " (" + content.Length + " bytes)");
+                    ctx.Response.StatusCode = 200;
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine("sync " + ctx.Request.RawUrl + ": " + ex.Message);
+                    ctx.Response.StatusCode = 500;
+                }
+                ctx.Response.Close();
+            }
+        }
+
+        /// <summary>The file's bytes: the first part of a multipart body, or the whole body.</summary>
+        static byte[] FilePart(byte[] body, string contentType)
+        {
+            int b = contentType == null ? -1 : contentType.IndexOf("boundary=");
+            if (b < 0)
+                return body;
+            byte[] end = Encoding.ASCII.GetBytes("\r\n--" + contentType.Substring(b + 9).Trim('"'));
+            int start = IndexOf(body, Encoding.ASCII.GetBytes("\r\n\r\n"), 0) + 4;
+            int stop = IndexOf(body, end, start);
+            byte[] part = new byte[stop - start];
+            Array.Copy(body, start, part, 0, part.Length);
+            return part;
+        }
+
+        static int IndexOf(byte[] data, byte[] what, int from)
+        {
+            for (int i = from; i <= data.Length - what.Length; i++)
+            {
+                int k = 0;
+                while (k < what.Length && data[i + k] == what[k])
+                    k++;
+                if (k == what.Length)
+                    return i;
+            }
+            throw new InvalidDataException("multipart body without its parts");
+        }
+    }
+}

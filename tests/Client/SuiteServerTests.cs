@@ -1,0 +1,155 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using BrameTo;
+using BrameTo.UserOption;
+using Calrivan.SQLServer.Entity;
+using Calrivan.SQLServer.Logic;
+using SQLServer.Session;
+using UpFolder.Logic;
+using Xunit;
+
+namespace Tests.Client
+{
+    /// <summary>
+    /// The jobs the client hands to the suite's server, with the stand-in (stubs/server) running on this
+    /// machine and the client receiving as Program.Main starts it.
+    /// </summary>
+    [Collection("Database")]
+    public class SuiteServerTests : IDisposable
+    {
+        readonly string dir = Path.Combine(Path.GetTempPath(), "suite-" + Guid.NewGuid().ToString("N"));
+        readonly SuiteServer.Server server;
+        readonly int httpPort;
+
+        public SuiteServerTests()
+        {
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            httpPort = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            server = new SuiteServer.Server(dir, 0, "http://localhost:" + httpPort + "/");
+            server.Start();
+            Session.remoteIP = new IPEndPoint(IPAddress.Loopback, server.Port);
+            Session.udpScocket = new CALRIVAN.Comm.UdpReceiveFile();
+            Session.udpScocket.Start(ReceiveMsg.Receive);
+        }
+
+        public void Dispose()
+        {
+            server.Dispose();
+            if (Directory.Exists(dir))
+                Directory.Delete(dir, true);
+        }
+
+        static void Until(Func<bool> done)
+        {
+            for (int k = 0; k < 100 && !done(); k++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+        }
+
+        static byte[] Message(byte key, string text)
+        {
+            return new HG.Comm.SocketTable.Serialization().SendKey(key, text);
+        }
+
+        [Fact]
+        public void ANewFolderIsCreatedByTheServer()
+        {
+            ClientStartTests.LogIn();
+            string root = Path.Combine(dir, "files");
+            Directory.CreateDirectory(root);
+            HG_MappingInfoLogic mapping = new HG_MappingInfoLogic();
+            int id = mapping.InsertCommand(new HG_MappingInfoEntity { HG_M_IP = root, HG_M_Mark = root, HG_M_Name = "Y:" });
+            try
+            {
+                Session.Drive_Path = root;
+                var f = new BrameTo.VDM.User_Controls.CreateFolder();
+                f.Show();
+                f.Controls.Find("txtfoldername", true)[0].Text = "图纸";
+                ((Button)f.Controls.Find("BtnOK", true)[0]).PerformClick();
+                Until(() => Directory.Exists(Path.Combine(root, "图纸")));
+                Assert.True(Directory.Exists(Path.Combine(root, "图纸")));
+            }
+            finally
+            {
+                mapping.HG_DriveDelete(id);
+            }
+        }
+
+        // 通讯录 lists the logged-in users, and a message another client sends shows in its talk window.
+        [Fact]
+        public void TalkWindowListsTheOnlineUsersAndShowsAMessageFromAnother()
+        {
+            ClientStartTests.LogIn();
+            Until(() => Session.dt != null && Session.dt.Rows.Cast<DataRow>().Any(r => r["login"].ToString() == "admin"));
+            using (UdpClient other = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            {
+                FormList f = new FormList();
+                f.Show();
+                byte[] login = Message(1, "zhangHGOO7877张三");
+                other.Send(login, login.Length, Session.remoteIP);
+                Until(() => f.tree_msg.Nodes.Count > 0 && f.tree_msg.Nodes[0].Nodes.Count == 2);
+                Assert.Equal(new[] { "Administrator", "张三" }, f.tree_msg.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+                byte[] talk = Message(97, "adminHGOO7877zhangHGOO7877张三HGOO7877晚上开会");
+                other.Send(talk, talk.Length, Session.remoteIP);
+                RichTextBox shown = (RichTextBox)f.Controls.Find("txtShow", true)[0];
+                Until(() => shown.Text.Contains("晚上开会"));
+                Assert.Contains("张三(zhang)", shown.Text);
+                Assert.Contains("晚上开会", shown.Text);
+                f.Close();
+                byte[] logout = Message(0, "zhang");
+                other.Send(logout, logout.Length, Session.remoteIP);
+            }
+        }
+
+        // The main window's timed sync uploads a sync folder's files, sub-folders included, to Syncurl,
+        // which the stand-in stores under the drive mapping's folder.
+        [Fact]
+        public void TheSyncUploadsAFolderToTheServer()
+        {
+            ClientStartTests.LogIn();
+            new HG_dms_instanceCfgLogic().UpdateCommand("Syncurl", "http://localhost:" + httpPort + "/");
+            HG_MappingInfoLogic mapping = new HG_MappingInfoLogic();
+            int added = mapping.HG_DriveReturn().Rows.Count == 0 ? mapping.InsertCommand(new HG_MappingInfoEntity { HG_M_IP = dir, HG_M_Mark = dir, HG_M_Name = "Y:" }) : 0;
+            string mark = mapping.HG_DriveReturn().Rows[0]["HG_M_Mark"].ToString();
+            string local = Path.Combine(dir, "local");
+            Directory.CreateDirectory(Path.Combine(local, "sub"));
+            File.WriteAllText(Path.Combine(local, "a.txt"), "A");
+            File.WriteAllText(Path.Combine(local, "sub", "b.txt"), "B");
+            string folder = "sync" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            int folderId = new HG_dms_folderLogic().InsertCommand(new HG_dms_folderEntity { folder_name = folder, folder_dirverPath = "Y:\\" + folder });
+            HG_Up_FolderLogic plans = new HG_Up_FolderLogic();
+            foreach (DataRow r in plans.Getdatable(Session.GetUserValue.user_id.ToString()).Rows)
+                plans.DelDataback(r["Datab_ID"].ToString());
+            plans.InsertCommand(new HG_Up_Folder.Entity.HG_Up_FolderEntity { up_name = "sync", user_id = Session.GetUserValue.user_id, folder_id = folderId, up_user_path = local, up_time = "1", up_true = 1, updatetime = DateTime.Now });
+            string target = Path.Combine(mark.Replace('\\', '/'), folder);
+            try
+            {
+                i main = HGSignin.main;
+                typeof(i).GetField("tbsj", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, "1");
+                typeof(i).GetField("dlsj", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, DateTime.Now.AddMinutes(-1).ToString());
+                typeof(i).GetMethod("up_folder_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, EventArgs.Empty });
+                Assert.Equal("A", File.ReadAllText(Path.Combine(target, "a.txt")));
+                Assert.Equal("B", File.ReadAllText(Path.Combine(target, "sub", "b.txt")));
+            }
+            finally
+            {
+                if (Directory.Exists(target))
+                    Directory.Delete(target, true);
+                if (added != 0)
+                    mapping.HG_DriveDelete(added);
+            }
+        }
+    }
+}
