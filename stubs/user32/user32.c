@@ -1,5 +1,6 @@
 /* Stand-in for the User32.dll calls of 015_CALRIVANRenameRight (FindWindow, SendMessage) and of
- * the client's main window (RegisterHotKey, UnregisterHotKey) under Mono on Linux, where no
+ * the client's main window (RegisterHotKey, UnregisterHotKey) and message pop-ups (SetWindowPos,
+ * AnimateWindow) under Mono on Linux, where no
  * User32.dll exists. FindWindow looks through the X11 windows of
  * the display for one whose title (_NET_WM_NAME, else WM_NAME) equals the given caption; the
  * class name is not compared (the caller passes null). SendMessage has no Win32 message queue
@@ -77,4 +78,20 @@ int UnregisterHotKey(void *hWnd, int id)
 {
     (void)hWnd; (void)id;
     return 0;
+}
+
+/* The client's message pop-ups (OpenMsg, Msg) place themselves with Location at the bottom right of
+ * the working area, then call SetWindowPos with the same position (flag SWP_NOSIZE) and AnimateWindow
+ * to roll in. Mono's window handles are its own, not X11 frames, and the form is already placed and
+ * shown, so both report success (nonzero) as User32 does, without an animation. */
+int SetWindowPos(void *hWnd, int hWndInsertAfter, int x, int y, int cx, int cy, unsigned int flags)
+{
+    (void)hWnd; (void)hWndInsertAfter; (void)x; (void)y; (void)cx; (void)cy; (void)flags;
+    return 1;
+}
+
+int AnimateWindow(void *hWnd, unsigned int time, unsigned int flags)
+{
+    (void)hWnd; (void)time; (void)flags;
+    return 1;
 }

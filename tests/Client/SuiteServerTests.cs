@@ -91,6 +91,7 @@ namespace Tests.Client
         [Fact]
         public void TalkWindowListsTheOnlineUsersAndShowsAMessageFromAnother()
         {
+            Session.dt = null;
             ClientStartTests.LogIn();
             Until(() => Session.dt != null && Session.dt.Rows.Cast<DataRow>().Any(r => r["login"].ToString() == "admin"));
             using (UdpClient other = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
@@ -110,6 +111,25 @@ namespace Tests.Client
                 f.Close();
                 byte[] logout = Message(0, "zhang");
                 other.Send(logout, logout.Length, Session.remoteIP);
+            }
+        }
+
+        // With the talk window closed, a message comes up in the message pop-up.
+        [Fact]
+        public void AMessageWhileTheTalkWindowIsClosedPopsUp()
+        {
+            Session.OlineOpen = false;
+            ClientStartTests.LogIn();
+            Until(() => Session.dt != null && Session.dt.Rows.Cast<DataRow>().Any(r => r["login"].ToString() == "admin"));
+            using (UdpClient other = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            {
+                byte[] talk = Message(97, "adminHGOO7877zhangHGOO7877张三HGOO7877请回电");
+                other.Send(talk, talk.Length, Session.remoteIP);
+                Func<string> shown = () => HGSignin.openMsg.Controls.Find("lbl_msg", true)[0].Text;
+                Until(() => shown() == "请回电");
+                Assert.Equal("请回电", shown());
+                Assert.Equal(1, Session.OpenMsgType);
+                HGSignin.openMsg.Close();
             }
         }
 
