@@ -33,6 +33,7 @@ namespace SuiteServer
         readonly UdpClient udp;
         readonly HttpListener http;
         readonly List<Client> online = new List<Client>();
+        volatile bool closed;
 
         public Server(string root, int port, string syncPrefix)
         {
@@ -61,6 +62,7 @@ namespace SuiteServer
 
         public void Dispose()
         {
+            closed = true;
             udp.Close();
             if (http != null)
                 http.Close();
@@ -100,6 +102,8 @@ namespace SuiteServer
                 }
                 catch (SocketException)
                 {
+                    if (closed)
+                        return;
                     continue;
                 }
                 catch (ObjectDisposedException)
