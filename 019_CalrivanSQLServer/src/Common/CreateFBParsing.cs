@@ -34,7 +34,7 @@ namespace Calrivan.SQLServer.Common
 
             StringBuilder sb = new StringBuilder();
             StringBuilder sbParameter = new StringBuilder();
-            sb.Append("insert into ").Append(tableName).Append(" (");
+            sb.Append("insert into ").Append(Name(tableName)).Append(" (");
             sbParameter.Append("(");
             int count = 0;
             string name = "";
@@ -49,7 +49,7 @@ namespace Calrivan.SQLServer.Common
                         sb.Append(",");
                         sbParameter.Append(",");
                     }
-                    sb.Append(infos[i].Name);
+                    sb.Append(Name(infos[i].Name));
                     string sequenceName = "";
                     // The sequence name is the text after the last '_' in the table name, except
                     // for the one named table. Example: "HG_dms_file" with key "id" gives
@@ -87,7 +87,7 @@ namespace Calrivan.SQLServer.Common
                         sb.Append(",");
                         sbParameter.Append(",");
                     }
-                    sb.Append(infos[i].Name);
+                    sb.Append(Name(infos[i].Name));
                     sbParameter.Append("@").Append(infos[i].Name);
                     db.AddInParameter(cmd, "@" + infos[i].Name, this.GetFbDBType(infos[i].GetValue(obj, null)), infos[i].GetValue(obj, null));
                     count++;
@@ -133,7 +133,7 @@ namespace Calrivan.SQLServer.Common
             
             StringBuilder sb = new StringBuilder();
             StringBuilder sbParameter = new StringBuilder();
-            sb.Append("insert into ").Append(tableName).Append(" (");
+            sb.Append("insert into ").Append(Name(tableName)).Append(" (");
             sbParameter.Append("(");
             int count = 0;
             for (int i = 0; i < infos.Length; i++)
@@ -145,7 +145,7 @@ namespace Calrivan.SQLServer.Common
                         sb.Append(",");
                         sbParameter.Append(",");
                     }
-                    sb.Append(infos[i].Name);
+                    sb.Append(Name(infos[i].Name));
                     sbParameter.Append("@").Append(infos[i].Name);
                     db.AddInParameter(cmd, "@" + infos[i].Name, this.GetFbDBType(infos[i].GetValue(obj, null)), infos[i].GetValue(obj, null));
                     count++;
@@ -174,7 +174,7 @@ namespace Calrivan.SQLServer.Common
             
             StringBuilder sb = new StringBuilder();
             StringBuilder sbParameter = new StringBuilder();
-            sb.Append("insert into ").Append(tableName).Append(" (");
+            sb.Append("insert into ").Append(Name(tableName)).Append(" (");
             sbParameter.Append("(");
             int count = 0;
             for (int i = 0; i < infos.Length; i++)
@@ -186,7 +186,7 @@ namespace Calrivan.SQLServer.Common
                         sb.Append(",");
                         sbParameter.Append(",");
                     }
-                    sb.Append(infos[i].Name);
+                    sb.Append(Name(infos[i].Name));
                     sbParameter.Append("@").Append(infos[i].Name);
                     if (infos[i].Name == outName)
                     {
@@ -225,7 +225,7 @@ namespace Calrivan.SQLServer.Common
 
             StringBuilder sb = new StringBuilder();
             PropertyInfo infoWhere = null;
-            sb.Append("Update ").Append(tableName).Append(" set ");
+            sb.Append("Update ").Append(Name(tableName)).Append(" set ");
             int count = 0;
             for (int i = 0; i < infos.Length; i++)
             {
@@ -237,7 +237,7 @@ namespace Calrivan.SQLServer.Common
                         {
                             sb.Append(",");
                         }
-                        sb.Append(infos[i].Name);
+                        sb.Append(Name(infos[i].Name));
                         sb.Append(" = @").Append(infos[i].Name);
                         db.AddInParameter(cmd, "@" + infos[i].Name, this.GetFbDBType(infos[i].GetValue(obj, null)), infos[i].GetValue(obj, null));
                         count++;
@@ -282,7 +282,7 @@ namespace Calrivan.SQLServer.Common
 
             StringBuilder sb = new StringBuilder();
             PropertyInfo infoWhere = null;
-            sb.Append("Update ").Append(tableName).Append(" set ");
+            sb.Append("Update ").Append(Name(tableName)).Append(" set ");
             int count = 0;
             for (int i = 0; i < infos.Length; i++)
             {
@@ -294,7 +294,7 @@ namespace Calrivan.SQLServer.Common
                         {
                             sb.Append(",");
                         }
-                        sb.Append(infos[i].Name);
+                        sb.Append(Name(infos[i].Name));
                         sb.Append(" = @").Append(infos[i].Name);
                         db.AddInParameter(cmd, "@" + infos[i].Name, this.GetFbDBType(infos[i].GetValue(obj, null)), infos[i].GetValue(obj, null));
                         count++;
@@ -336,7 +336,7 @@ namespace Calrivan.SQLServer.Common
             #region Update的Sql语句
 
             StringBuilder sb = new StringBuilder();
-            sb.Append("Update ").Append(tableName).Append(" set ");
+            sb.Append("Update ").Append(Name(tableName)).Append(" set ");
             int count = 0;
             for (int i = 0; i < infos.Length; i++)
             {
@@ -348,7 +348,7 @@ namespace Calrivan.SQLServer.Common
                         {
                             sb.Append(",");
                         }
-                        sb.Append(infos[i].Name);
+                        sb.Append(Name(infos[i].Name));
                         sb.Append(" = @").Append(infos[i].Name);
                         db.AddInParameter(cmd, "@" + infos[i].Name, this.GetFbDBType(infos[i].GetValue(obj, null)), infos[i].GetValue(obj, null));
                         count++;
@@ -372,7 +372,7 @@ namespace Calrivan.SQLServer.Common
                         {
                             sb.Append(" and ");
                         }
-                        sb.Append(infos[i].Name);
+                        sb.Append(Name(infos[i].Name));
                         sb.Append(" = @").Append(infos[i].Name);
                         db.AddInParameter(cmd, "@" + infos[i].Name, this.GetFbDBType(infos[i].GetValue(obj, null)), infos[i].GetValue(obj, null));
                         count++;
@@ -411,6 +411,22 @@ namespace Calrivan.SQLServer.Common
         }
 
         #endregion
+
+        /// <summary>
+        /// Firebird 的保留字（Position、Value、Offset）作表名或列名时加双引号，与建表时一致
+        /// </summary>
+        private static string Name(string name)
+        {
+            switch (name.ToUpperInvariant())
+            {
+                case "POSITION":
+                case "VALUE":
+                case "OFFSET":
+                    return "\"" + name + "\"";
+                default:
+                    return name;
+            }
+        }
 
         /// <summary>
         /// 判断属性是否是自动增长
@@ -488,7 +504,7 @@ namespace Calrivan.SQLServer.Common
 
             StringBuilder sb = new StringBuilder();
             StringBuilder sbParameter = new StringBuilder();
-            sb.Append("insert into ").Append(tableName).Append(" (");
+            sb.Append("insert into ").Append(Name(tableName)).Append(" (");
             sbParameter.Append("(");
             int count = 0;
             string name = "";
@@ -503,7 +519,7 @@ namespace Calrivan.SQLServer.Common
                             sb.Append(",");
                             sbParameter.Append(",");
                         }
-                        sb.Append(infos[i].Name);
+                        sb.Append(Name(infos[i].Name));
                         sbParameter.Append("@").Append(infos[i].Name);
                         db.AddInParameter(cmd, "@" + infos[i].Name, this.GetFbDBType(infos[i].GetValue(obj, null)), infos[i].GetValue(obj, null));
                         count++;
@@ -516,7 +532,7 @@ namespace Calrivan.SQLServer.Common
                         sb.Append(",");
                         sbParameter.Append(",");
                     }
-                    sb.Append(infos[i].Name);
+                    sb.Append(Name(infos[i].Name));
                     string sequenceName = "";
                     if (tableName == "HG_WF_platespecified")
                     {

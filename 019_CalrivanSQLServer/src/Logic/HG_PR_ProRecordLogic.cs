@@ -120,7 +120,12 @@ namespace Calrivan.SQLServer.Logic
         /// <returns></returns>
         public HG_PR_ProRecordEntity SelectCommandReader(HG_PR_ProRecordEntity hg_pr_prorecord)
         {
-            DbDataReader dataReader = dal.SelectCommandReader("select Top 1 * from HG_PR_ProRecord order by Precords_id desc", null);
+            string strSql = "select Top 1 * from HG_PR_ProRecord order by Precords_id desc";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                strSql = "select first 1 * from HG_PR_ProRecord order by Precords_id desc";
+            }
+            DbDataReader dataReader = dal.SelectCommandReader(strSql, null);
             if (dataReader.Read())
             {
                 try
@@ -1270,7 +1275,7 @@ namespace Calrivan.SQLServer.Logic
             // The first part covers nodes with sponsor 0, where users are assigned to the node.
             // The second part covers sponsor >= 2, where the trend row itself must name the user.
             // In both parts, users who already have a record for the step are excluded.
-            dt = dal.SelectCommand(@"select distinct a.Trend_ID,a.Trend_status,d.user_id,b.Precords_taskid ,
+            string strSql = @"select distinct a.Trend_ID,a.Trend_status,d.user_id,b.Precords_taskid ,
                                     b.Precords_topics,c.NodeName,f.Plate_name,e.user_realName,a.Trend_starttime
                                     from HG_PR_Trend a
                                     left join HG_PR_ProRecord b on a.taskid=b.taskid 
@@ -1304,7 +1309,13 @@ namespace Calrivan.SQLServer.Logic
                                     and d.user_id not in (select user_id from HG_PR_ProRecord where taskid=a.taskid and steps_GUID=a.steps_GUID)
                                     and (b.Precords_taskid like @word or b.Precords_topics like @word or e.user_realName like @word )                              
                                     and b.PlateNodeGUID in (select PlateNodeGUID from HG_PR_PlateNode where sponsor >=2)       
-                                    order by a.Trend_starttime desc", ht);
+                                    order by a.Trend_starttime desc";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                // Firebird 的 UNION 只能按列序号排序
+                strSql = strSql.Replace("order by a.Trend_starttime desc", "order by 9 desc");
+            }
+            dt = dal.SelectCommand(strSql, ht);
             // The sponsor part always uses the session user rather than the userid parameter.
             DataTable speficyDataTable = ProcessSpecified(global::SQLServer.Session.Session.GetUserValue.user_id, 1, "",0);
             dt.Merge(speficyDataTable);
@@ -1330,6 +1341,10 @@ namespace Calrivan.SQLServer.Logic
             DataTable table1 = new DataTable();
             string str = @"select * from HG_PR_WorkUser where Precords_id=@Tasik and PlateNodeGUID=(
 select TOP 1 b.PlateNodeGUID from hg_pr_ProRecord a,hg_pR_trend b where a.taskid=b.taskid and b.Trend_status=0 and  a.Precords_taskid=@Tasik) and user_id=@user_id";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                str = str.Replace("select TOP 1 b.PlateNodeGUID", "select first 1 b.PlateNodeGUID");
+            }
             table1 = dal.SelectCommand(str, ht);
 
             if (table1.Rows.Count > 0)
@@ -1351,7 +1366,7 @@ select TOP 1 b.PlateNodeGUID from hg_pr_ProRecord a,hg_pR_trend b where a.taskid
             ht["status"] = status;
             ht["word"] = "%" + word + "%";
             DataTable dt = new DataTable();
-            dt = dal.SelectCommand(@"select distinct a.Trend_ID,a.Trend_status,d.user_id,b.Precords_taskid ,
+            string strSql = @"select distinct a.Trend_ID,a.Trend_status,d.user_id,b.Precords_taskid ,
                                     b.Precords_topics,c.NodeName,f.Plate_name,e.user_realName,a.Trend_starttime
                                     from HG_PR_Trend a
                                     left join HG_PR_ProRecord b on a.taskid=b.taskid 
@@ -1385,7 +1400,13 @@ select TOP 1 b.PlateNodeGUID from hg_pr_ProRecord a,hg_pR_trend b where a.taskid
                                     and d.user_id not in (select user_id from HG_PR_ProRecord where taskid=a.taskid and steps_GUID=a.steps_GUID)
                                     and (b.Precords_taskid like @word or b.Precords_topics like @word or e.user_realName like @word )                                  
                                     and b.PlateNodeGUID in (select PlateNodeGUID from HG_PR_PlateNode where sponsor >=2) 
-                                     order by a.Trend_starttime desc", ht);
+                                     order by a.Trend_starttime desc";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                // Firebird 的 UNION 只能按列序号排序
+                strSql = strSql.Replace("order by a.Trend_starttime desc", "order by 9 desc");
+            }
+            dt = dal.SelectCommand(strSql, ht);
             DataTable speficyDataTable = ProcessSpecified(0, 0, "",0);
             if (speficyDataTable.Rows.Count > 0)
             {
@@ -1402,7 +1423,7 @@ select TOP 1 b.PlateNodeGUID from hg_pr_ProRecord a,hg_pR_trend b where a.taskid
             DataTable dt = new DataTable();
             // Same as the per-user SelectRecord, but limited to one plate and without a keyword
             // filter or the WorkUser check.
-            dt = dal.SelectCommand(@"select distinct a.Trend_ID,a.Trend_status,d.user_id,b.Precords_taskid ,
+            string strSql = @"select distinct a.Trend_ID,a.Trend_status,d.user_id,b.Precords_taskid ,
                                     b.Precords_topics,c.NodeName,f.Plate_name,e.user_realName,a.Trend_starttime
                                     from HG_PR_Trend a
                                     left join HG_PR_ProRecord b on a.taskid=b.taskid 
@@ -1434,7 +1455,13 @@ select TOP 1 b.PlateNodeGUID from hg_pr_ProRecord a,hg_pR_trend b where a.taskid
                                     where a.Trend_status=@status and d.user_id=@userid and a.user_id=@userid and a.PlateGUID=@plateid
                                     and d.user_id not in (select user_id from HG_PR_ProRecord where taskid=a.taskid and steps_GUID=a.steps_GUID)
                                     and b.PlateNodeGUID in (select PlateNodeGUID from HG_PR_PlateNode where sponsor >=2) 
-                                     order by a.Trend_starttime desc", ht);
+                                     order by a.Trend_starttime desc";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                // Firebird 的 UNION 只能按列序号排序
+                strSql = strSql.Replace("order by a.Trend_starttime desc", "order by 9 desc");
+            }
+            dt = dal.SelectCommand(strSql, ht);
 
             DataTable speficyDataTable = ProcessSpecified(global::SQLServer.Session.Session.GetUserValue.user_id, 1, plateid,1);
 
@@ -1522,7 +1549,7 @@ select TOP 1 b.PlateNodeGUID from hg_pr_ProRecord a,hg_pR_trend b where a.taskid
             ht["status"] = status;
             ht["word"] = "%" + word + "%";
             DataTable dt = new DataTable();
-            dt = dal.SelectCommand(@"select  distinct  a.taskid,a.Trend_ID,a.Trend_status,d.user_id,b.Precords_taskid ,
+            string strSql = @"select  distinct  a.taskid,a.Trend_ID,a.Trend_status,d.user_id,b.Precords_taskid ,
                                     b.Precords_topics,c.NodeName,f.Plate_name,e.user_realName,a.Trend_starttime,
                                     b.Precords_starttime,b.Precords_stoptime,b.Precords_status,b.Precords_through
                                     from HG_PR_Trend a
@@ -1549,7 +1576,13 @@ select TOP 1 b.PlateNodeGUID from hg_pr_ProRecord a,hg_pR_trend b where a.taskid
                                     and d.user_id  in (select user_id from HG_PR_ProRecord where taskid=a.taskid and steps_GUID=a.steps_GUID) 
                                     and (b.Precords_taskid like @word or b.Precords_topics like @word
                                     or e.user_realName like @word ) 
-                                    order by b.Precords_stoptime desc", ht);
+                                    order by b.Precords_stoptime desc";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                // Firebird 的 UNION 只能按列序号排序
+                strSql = strSql.Replace("order by b.Precords_stoptime desc", "order by 12 desc");
+            }
+            dt = dal.SelectCommand(strSql, ht);
             OrganSpecified(userid, 1, "", 0);
             dt = DtSelectTop(100, dt);
             return dt;
@@ -1582,7 +1615,7 @@ select TOP 1 b.PlateNodeGUID from hg_pr_ProRecord a,hg_pR_trend b where a.taskid
             ht["status"] = status;
             ht["word"] = "%" + word + "%";
             DataTable dt = new DataTable();
-            dt = dal.SelectCommand(@"select distinct  a.taskid,a.Trend_ID,a.Trend_status,d.user_id,b.Precords_taskid ,
+            string strSql = @"select distinct  a.taskid,a.Trend_ID,a.Trend_status,d.user_id,b.Precords_taskid ,
                                     b.Precords_topics,c.NodeName,f.Plate_name,e.user_realName,a.Trend_starttime,
                                     b.Precords_starttime,b.Precords_stoptime,b.Precords_status,b.Precords_through
                                     from HG_PR_Trend a
@@ -1609,7 +1642,13 @@ select TOP 1 b.PlateNodeGUID from hg_pr_ProRecord a,hg_pR_trend b where a.taskid
                                     and d.user_id  in (select user_id from HG_PR_ProRecord where taskid=a.taskid and steps_GUID=a.steps_GUID) 
                                     and (b.Precords_taskid like @word or b.Precords_topics like @word
                                     or e.user_realName like @word ) 
-                                    order by b.Precords_stoptime desc", ht);
+                                    order by b.Precords_stoptime desc";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                // Firebird 的 UNION 只能按列序号排序
+                strSql = strSql.Replace("order by b.Precords_stoptime desc", "order by 12 desc");
+            }
+            dt = dal.SelectCommand(strSql, ht);
             DataTable speficyDataTable = OrganSpecified(userid, 1, "", 0);
             dt.Merge(speficyDataTable);
             return dt;
@@ -1647,7 +1686,7 @@ select TOP 1 b.PlateNodeGUID from hg_pr_ProRecord a,hg_pR_trend b where a.taskid
             ht["status"] = status;
             ht["plateid"] = plateid;
             DataTable dt = new DataTable();
-            dt = dal.SelectCommand(@"select distinct  a.taskid,a.Trend_ID,a.Trend_status,d.user_id,b.Precords_taskid ,
+            string strSql = @"select distinct  a.taskid,a.Trend_ID,a.Trend_status,d.user_id,b.Precords_taskid ,
                                     b.Precords_topics,c.NodeName,f.Plate_name,e.user_realName,a.Trend_starttime,
                                     b.Precords_starttime,b.Precords_stoptime,b.Precords_status,b.Precords_through
                                     from HG_PR_Trend a
@@ -1670,7 +1709,13 @@ select TOP 1 b.PlateNodeGUID from hg_pr_ProRecord a,hg_pR_trend b where a.taskid
                                     inner join HG_PR_Plate f on a.PlateGUID=f.PlateGUID
                                     where b.Precords_status=@status and d.user_id=@userid and a.user_id=@userid and a.PlateGUID=@plateid
                                     and d.user_id  in (select user_id from HG_PR_ProRecord where taskid=a.taskid and steps_GUID=a.steps_GUID)
-                                     order by b.Precords_stoptime desc", ht);
+                                     order by b.Precords_stoptime desc";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                // Firebird 的 UNION 只能按列序号排序
+                strSql = strSql.Replace("order by b.Precords_stoptime desc", "order by 12 desc");
+            }
+            dt = dal.SelectCommand(strSql, ht);
             DataTable speficyDataTable = OrganSpecified(userid, 1, plateid, 1);
             dt.Merge(speficyDataTable);
             return dt;
@@ -1682,7 +1727,7 @@ select TOP 1 b.PlateNodeGUID from hg_pr_ProRecord a,hg_pR_trend b where a.taskid
             ht["status"] = status;
             ht["plateid"] = plateid;
             DataTable dt = new DataTable();
-            dt = dal.SelectCommand(@"select distinct  a.taskid,a.Trend_ID,a.Trend_status,d.user_id,b.Precords_taskid ,
+            string strSql = @"select distinct  a.taskid,a.Trend_ID,a.Trend_status,d.user_id,b.Precords_taskid ,
                                     b.Precords_topics,c.NodeName,f.Plate_name,e.user_realName,a.Trend_starttime,
                                     b.Precords_starttime,b.Precords_stoptime,b.Precords_status,b.Precords_through
                                     from HG_PR_Trend a
@@ -1705,7 +1750,13 @@ select TOP 1 b.PlateNodeGUID from hg_pr_ProRecord a,hg_pR_trend b where a.taskid
                                     inner join HG_PR_Plate f on a.PlateGUID=f.PlateGUID
                                     where b.Precords_status=@status and d.user_id=@userid and a.user_id=@userid and a.PlateGUID=@plateid
                                     and d.user_id  in (select user_id from HG_PR_ProRecord where taskid=a.taskid and steps_GUID=a.steps_GUID)
-                                     order by b.Precords_stoptime desc", ht);
+                                     order by b.Precords_stoptime desc";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                // Firebird 的 UNION 只能按列序号排序
+                strSql = strSql.Replace("order by b.Precords_stoptime desc", "order by 12 desc");
+            }
+            dt = dal.SelectCommand(strSql, ht);
             DataTable speficyDataTable = OrganSpecified(userid, 1, plateid, 1);
             dt.Merge(speficyDataTable);
             return dt;
@@ -1871,6 +1922,10 @@ select TOP 1 b.PlateNodeGUID from hg_pr_ProRecord a,hg_pR_trend b where a.taskid
                         left join HG_PR_ProRecord c on a.taskid=c.taskid 
                         where Trend_status=@status order by c.Precords_taskid
                         )order by c.Precords_taskid";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                str = str.Replace("distinct top (@pagesize)", "first (@pagesize) distinct").Replace("distinct top (@pagenum)", "first (@pagenum) distinct");
+            }
             dt = dal.SelectCommand(str, ht);
             return dt;
         }

@@ -77,6 +77,10 @@ namespace Calrivan.SQLServer.Logic
             // The nested CASE turns type 1 and type 2 into display text. Any other type value
             // comes back as NULL in the [type] column.
             string sql = "select id,definedName,case  when [type]=1 then '手动输入' else case when [type]=2 then '建档' end end [type] from  HG_Read_userDefined";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                sql = "select id,definedName,case when type=1 then cast('手动输入' as varchar(20)) when type=2 then cast('建档' as varchar(20)) end type from HG_Read_userDefined";
+            }
             return dal.SelectCommand(sql, null);
         }
         public DataTable SelectUserDefinedByID(string Id)

@@ -46,6 +46,10 @@ namespace Calrivan.SQLServer.Logic
             Hashtable ht = new Hashtable();
             ht["position"] = where;
             string sql = "select * from HG_SET_Image where Position=@position";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                sql = "select * from HG_SET_Image where \"Position\"=@position";
+            }
             System.Data.Common.DbDataReader reader = dal.SelectCommandReader(sql, ht);
             if (reader.Read())
             {
@@ -88,6 +92,10 @@ namespace Calrivan.SQLServer.Logic
             Hashtable ht = new Hashtable();
             ht["position"] = position;
             string sql = "delete from HG_SET_Image where Position=@position";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                sql = "delete from HG_SET_Image where \"Position\"=@position";
+            }
             return dal.DeleteCommand(sql, ht, null, null);
         }
 
@@ -96,6 +104,10 @@ namespace Calrivan.SQLServer.Logic
             Hashtable ht = new Hashtable();
             ht["position"] = position;
             string sql = "select * from HG_SET_Image where Position=@position";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                sql = "select * from HG_SET_Image where \"Position\"=@position";
+            }
             return dal.SelectCommand(sql, ht);
         }
         public DataTable SelectImg()
@@ -118,6 +130,11 @@ namespace Calrivan.SQLServer.Logic
             ht["height"] = _ImageEntity.height;
             string sql = @"update HG_SET_Image set ImgTitle=@ImgTitle,ImgType=@ImgType,ImgData=@ImgData
                                   ,width=@width,height=@height where Position=@Position";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                sql = @"update HG_SET_Image set ImgTitle=@ImgTitle,ImgType=@ImgType,ImgData=@ImgData
+                                  ,width=@width,height=@height where ""Position""=@Position";
+            }
             return dal.UpdateCommand(sql, ht, null, null);
         }
 

@@ -128,6 +128,10 @@ namespace Calrivan.SQLServer.Logic
                                   where ProductType_id=@nodeID and a.Product_id in
                                   ((select MP_id from  RENTANEX_Permissions where MP_type=1 and Permissions_memberid=@uID and
                                   substring(Permissions_code,3 ,1)=1))";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                strCommandText = strCommandText.Replace("substring(Permissions_code,3 ,1)=1", "substring(Permissions_code from 3 for 1)='1'");
+            }
             dataTable = this.dal.SelectCommand(strCommandText, paramHashtable);
             return dataTable;
         }

@@ -520,6 +520,16 @@ namespace Calrivan.SQLServer.Logic
             // "not in" check stops a cycle from looping forever. The start row comes first, then
             // each ancestor, ending at the node whose parent is 0.
             string sele = "declare @t table(pid nvarchar(50),id nvarchar(50),Materialsid nvarchar(50))\r\n                                  insert @t SELECT Product_parentid,Product_id,Materials_sonid FROM RENTANEX_Product WHERE Product_id=@id   \r\n                                  while @@rowcount > 0\r\n                                  begin\r\n                                    insert @t  select Product_parentid,Product_id,Materials_sonid FROM RENTANEX_Product a\r\n                                    inner join @t b on a.Product_id=b.pid WHERE a.Product_id not in (select id from @t)\t\r\n                                end\r\n                                select * from @t";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                // 递归 CTE 逐级取父节点，与上面的循环同序
+                sele = @"with recursive t (pid, id, Materialsid) as (
+                         select cast(Product_parentid as varchar(50)), cast(Product_id as varchar(50)), cast(Materials_sonid as varchar(50)) from RENTANEX_Product where Product_id=@id
+                         union all
+                         select cast(a.Product_parentid as varchar(50)), cast(a.Product_id as varchar(50)), cast(a.Materials_sonid as varchar(50)) from RENTANEX_Product a
+                         inner join t b on cast(a.Product_id as varchar(50))=b.pid)
+                         select * from t";
+            }
             
             return dal.SelectCommand(sele, ht);
         }
@@ -795,6 +805,16 @@ namespace Calrivan.SQLServer.Logic
             // loop. The loop ends when no new parent is added. The "not in" check stops a repeated
             // parent from being inserted again.
             string sele = "declare @t table(pid nvarchar(50),id nvarchar(50))\r\n                                  insert @t select ProductType_id,Product_id FROM RENTANEX_ProductCate WHERE Product_id=@Product_id\r\n                                  while @@rowcount > 0\r\n                                  begin        \r\n                                  insert @t  select ProductType_parentid,ProductType_id  from RENTANEX_ProductType\r\n                                  where ProductType_id in (select pid from @t) and ProductType_parentid  not in (select pid from @t)\t\r\n                                 end\r\n                                 select * from @t";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                // 递归 CTE 从产品所在类型逐级取上级类型，与上面的循环同序
+                sele = @"with recursive t (pid, id) as (
+                         select cast(ProductType_id as varchar(50)), cast(Product_id as varchar(50)) from RENTANEX_ProductCate where Product_id=@Product_id
+                         union all
+                         select cast(a.ProductType_parentid as varchar(50)), cast(a.ProductType_id as varchar(50)) from RENTANEX_ProductType a
+                         inner join t b on cast(a.ProductType_id as varchar(50))=b.pid)
+                         select * from t";
+            }
 
             return dal.SelectCommand(sele, ht);
         }
