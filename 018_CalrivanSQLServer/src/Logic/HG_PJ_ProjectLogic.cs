@@ -410,6 +410,10 @@ namespace Calrivan.SQLServer.Logic
                 // The search text is bound as a parameter and wrapped in % on the server. Any % or
                 // _ the user types still acts as a wildcard.
                 sql = "select a.*,b.Type_name,c.dept_name,d.user_realName from (select * from HG_PJ_Project where ProjectName like '%' + @id + '%' and Project_IF=0)a,HG_PJ_Type b,HG_oc_department c,HG_oc_user d  where a.ProjectDepart=c.dept_id and a.ProjectTypeID=b.Type_id and a.Project_userid=d.user_id   order  by a.Project_Space ASC";
+                if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+                {
+                    sql = "select a.*,b.Type_name,c.dept_name,d.user_realName from (select * from HG_PJ_Project where ProjectName like '%' || @id || '%' and Project_IF=0)a,HG_PJ_Type b,HG_oc_department c,HG_oc_user d  where a.ProjectDepart=c.dept_id and a.ProjectTypeID=b.Type_id and a.Project_userid=d.user_id   order  by a.Project_Space ASC";
+                }
             }
 
 

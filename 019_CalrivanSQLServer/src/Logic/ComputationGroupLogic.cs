@@ -72,6 +72,12 @@ namespace Calrivan.SQLServer.Logic
             string SqlStr = @"SELECT cGroupCode,cGroupName
                                   ,case when iGroupType=0 then '无换算' else (case when iGroupType=1 then '固定' else '浮动' end) end as iGroupName,iGroupType,pubufts 
                                   FROM ComputationGroup WHERE cGroupCode like '%'+@cGroupCode+'%' ";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                SqlStr = @"SELECT cGroupCode,cGroupName
+                                  ,case when iGroupType=0 then cast('无换算' as varchar(20)) else (case when iGroupType=1 then cast('固定' as varchar(20)) else cast('浮动' as varchar(20)) end) end as iGroupName,iGroupType,pubufts
+                                  FROM ComputationGroup WHERE cGroupCode like '%' || @cGroupCode || '%'";
+            }
             return dal.SelectCommand(SqlStr, ht);
         }
         ///// <summary>

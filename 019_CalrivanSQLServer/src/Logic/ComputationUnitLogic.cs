@@ -88,6 +88,10 @@ namespace Calrivan.SQLServer.Logic
             // Group codes match by prefix, so a group code also matches its child groups. An empty
             // search key matches every row, and an empty group code matches every group.
             string sql = " select Count(*) from  ComputationUnit WHERE cGroupCode like @cGroupCode+'%' \r\n                                   and (cComunitCode like '%'+@searchKey+'%' or cComUnitName like '%'+@searchKey+'%') ";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                sql = "select Count(*) from ComputationUnit WHERE cGroupCode like @cGroupCode || '%' and (cComunitCode like '%' || @searchKey || '%' or cComUnitName like '%' || @searchKey || '%')";
+            }
             DataTable dt = this.dal.SelectCommand(sql,ht);
             // Count(*) always returns exactly one row, so reading row 0, column 0 is safe even
             // when nothing matches.

@@ -96,6 +96,10 @@ namespace Calrivan.SQLServer.Logic
             // A row matches on the exact code or on a name containing the text. An empty value
             // therefore matches every department through the name test.
             string sql = "SELECT * FROM Department WHERE cDepCode=@DepInfor or cDepName like '%'+@DepInfor+'%'";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                sql = "SELECT * FROM Department WHERE cDepCode=@DepInfor or cDepName like '%' || @DepInfor || '%'";
+            }
             DataTable dt = this.dal.SelectCommand(sql,ht);
             return dt;
         }

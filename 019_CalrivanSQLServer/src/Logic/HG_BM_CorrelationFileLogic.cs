@@ -181,6 +181,10 @@ namespace Calrivan.SQLServer.Logic
             ht["searchKey"]=searchKey;
             // An empty search key matches every link, because the pattern becomes '%%'.
             string sql = "select * from HG_BM_CorrelationFile where cInvCode like '%'+@searchKey+'%'";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                sql = "select * from HG_BM_CorrelationFile where cInvCode like '%' || @searchKey || '%'";
+            }
             return dal.SelectCommand(sql,ht);
         }
 

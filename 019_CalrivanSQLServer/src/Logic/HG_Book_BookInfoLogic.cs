@@ -190,6 +190,20 @@ namespace Calrivan.SQLServer.Logic
                                  and ( a.ISBN like '%'+@searchKey+'%'
                                  or a.Name like '%'+@searchKey+'%'
                                  or a.Author like '%'+@searchKey+'%') ";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                // 递归 CTE 取全部下级分类
+                sql = @"with recursive t (id, IsLast) as (
+                                  select ID, IsLast from HG_Book_BookClass where ParentId=@ID
+                                  union all
+                                  select c.ID, c.IsLast from HG_Book_BookClass c inner join t on c.ParentId=t.id)
+                                  select c.BookNum,a.ID,a.Name,a.ISBN,a.Price,a.Author,a.Publishing,a.publicationTime,a.PageNum
+                                  ,a.Paper,a.Language,a.Size,a.Impression,a.PrintTime,a.Binding,b.Name as ClassName from HG_Book_BookInfo a
+                                  left join HG_Book_BookClass b on a.ClassID=b.ID
+                                  left join (select ISBN,COUNT(*) BookNum from HG_Book_EPC group by ISBN) c on c.ISBN=a.ISBN
+                                  where ClassID in(select id from t where IsLast=1 union all select cast(@ID as integer) from rdb$database)
+                                  and (a.ISBN like '%' || @searchKey || '%' or a.Name like '%' || @searchKey || '%' or a.Author like '%' || @searchKey || '%')";
+            }
             return dal.SelectCommand(sql, ht);
         }
        

@@ -96,6 +96,21 @@ namespace Calrivan.SQLServer.Logic
                                  or a.Author like '%'+@searchKey+'%'
                                  or c.BookCode like '%'+@searchKey+'%' 
                                  or c.Comment like '%'+@searchKey+'%') ";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                // 递归 CTE 取全部下级分类
+                sqlstr = @"with recursive t (id, IsLast) as (
+                                  select ID, IsLast from HG_Book_BookClass where ParentId=@ID
+                                  union all
+                                  select c.ID, c.IsLast from HG_Book_BookClass c inner join t on c.ParentId=t.id)
+                                  select c.BookCode,c.ID,c.EPC,(case when c.State=1 then cast('未借出' as varchar(20)) else cast('借出' as varchar(20)) end) as State,c.Comment,a.Name,a.ISBN,a.Price,a.Author,a.Publishing,a.publicationTime,a.PageNum
+                                  ,a.Paper,a.Language,a.Size,a.Impression,a.PrintTime,a.Binding,b.Name as ClassName
+                                  from HG_Book_EPC c
+                                  left join HG_Book_BookInfo a on c.ISBN=a.ISBN
+                                  left join HG_Book_BookClass b on a.ClassID=b.ID
+                                  where a.ClassID in(select id from t where IsLast=1 union all select cast(@ID as integer) from rdb$database)
+                                  and (a.Name like '%' || @searchKey || '%' or a.ISBN like '%' || @searchKey || '%' or a.Author like '%' || @searchKey || '%' or c.BookCode like '%' || @searchKey || '%' or c.Comment like '%' || @searchKey || '%')";
+            }
             return dal.SelectCommand(sqlstr,hs);
         }
         public DataTable SelectEpc(string epc)
@@ -152,6 +167,20 @@ namespace Calrivan.SQLServer.Logic
                                  or a.AutoName like '%'+@searchKey+'%'
                                  or a.UserName like '%'+@searchKey+'%'                                                                
                                  )";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                // 递归 CTE 取全部下级分类
+                sqlstr = @"with recursive t (id, IsLast) as (
+                                  select ID, IsLast from HG_Book_BookClass where ParentId=@ClassID
+                                  union all
+                                  select c.ID, c.IsLast from HG_Book_BookClass c inner join t on c.ParentId=t.id)
+                                  select c.BookCode,a.ID,a.EPC,a.AutoName,a.UserName,a.SatrtTime,a.StopTime,a.UseDay,a.OutDay,case when a.Sate=0 then cast('未归还' as varchar(20)) else cast('归还' as varchar(20)) end as Sate,b.ISBN,b.Name
+                                  from HG_Book_Log a
+                                  left join HG_Book_EPC c on a.EPC=c.EPC
+                                  left join HG_Book_BookInfo b on c.ISBN=b.ISBN
+                                  where ClassID in(select id from t where IsLast=1 union all select cast(@ClassID as integer) from rdb$database)
+                                  and (b.Name like '%' || @searchKey || '%' or b.ISBN like '%' || @searchKey || '%' or a.AutoName like '%' || @searchKey || '%' or a.UserName like '%' || @searchKey || '%')";
+            }
             return dal.SelectCommand(sqlstr, hs);
         }
         /// <summary>

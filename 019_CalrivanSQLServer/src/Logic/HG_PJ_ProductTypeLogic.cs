@@ -215,14 +215,25 @@ namespace Calrivan.SQLServer.Logic
             System.Data.DataTable dataTable = new System.Data.DataTable();
             // The check "parent not in (select pid from @t)" keeps a cycle from looping forever.
             // It also ends the walk at a node whose parent already appears as a pid.
-            dataTable = dal.SelectCommand(@"declare @t table(pid nvarchar(50),id nvarchar(50))
+            string strSql = @"declare @t table(pid nvarchar(50),id nvarchar(50))
                                   insert @t select Project_parentid,ProjectID FROM HG_PJ_Project WHERE ProjectID=@ProductTypeid
                                   while @@rowcount > 0
                                   begin        
                                   insert @t  select ProductType_parentid,ProductType_id  from HG_PJ_ProductType
                                   where ProductType_id in (select pid from @t) and ProductType_parentid  not in (select pid from @t)	
                                  end
-                                 select * from @t", ht);
+                                 select * from @t";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                // 递归 CTE 逐级取上级，与上面的循环同序
+                strSql = @"with recursive t (pid, id) as (
+                                  select cast(Project_parentid as varchar(50)), cast(ProjectID as varchar(50)) from HG_PJ_Project where ProjectID=@ProductTypeid
+                                  union all
+                                  select cast(a.ProductType_parentid as varchar(50)), cast(a.ProductType_id as varchar(50)) from HG_PJ_ProductType a
+                                  inner join t b on cast(a.ProductType_id as varchar(50))=b.pid)
+                                  select * from t";
+            }
+            dataTable = dal.SelectCommand(strSql, ht);
             return dataTable;
         }
     }

@@ -291,6 +291,19 @@ namespace Calrivan.SQLServer.Logic
                                   or [Model]   like '%'+@searchKey+'%'
                                   or [Address] like '%'+@searchKey+'%'                           
 								  )	";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                // 递归 CTE 取全部下级分类
+                sql = @"with recursive t (id, IsLast) as (
+                                  select ID, IsLast from HG_asset_AssetClass where ParentId=@ID
+                                  union all
+                                  select c.ID, c.IsLast from HG_asset_AssetClass c inner join t on c.ParentId=t.id)
+                                  select case when(select COUNT(*) from HG_asset_Log where EPC=EpcCode and Sate=0)=1
+                                  then cast('借出' as varchar(20)) else cast('未借出' as varchar(20)) end as state
+                                  ,HG_asset_AssetInfo.* from HG_asset_AssetInfo
+                                  where ClassID in(select id from t where IsLast=1 union all select cast(@ID as integer) from rdb$database)
+                                  and(Code like '%' || @searchKey || '%' or Location like '%' || @searchKey || '%' or IpAddress like '%' || @searchKey || '%' or Model like '%' || @searchKey || '%' or Address like '%' || @searchKey || '%')";
+            }
             return dal.SelectCommand(sql, ht);
         }
        

@@ -142,6 +142,10 @@ namespace Calrivan.SQLServer.Logic
             ht["value"] = value;
             //sql
             string sql = " select * from HG_dms_fileDefined where value like '%'+@value+'%'";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                sql = "select * from HG_dms_fileDefined where \"value\" like '%' || @value || '%'";
+            }
             return dal.SelectCommand(sql, ht);
         }
 

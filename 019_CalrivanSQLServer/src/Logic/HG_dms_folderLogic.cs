@@ -1834,6 +1834,11 @@ namespace Calrivan.SQLServer.Logic
             hash["user_id"] = user_id;
             string sql = @"select * from hg_dms_folder where folder_parentFolderid in(select SpacePath from hg_m_folder where foldertypeid=3)
 and folder_name in(select user_realName+'('+user_loginName+')' from hg_oc_user where user_id=@user_id) ";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                sql = @"select * from hg_dms_folder where folder_parentFolderid in(select SpacePath from hg_m_folder where foldertypeid=3)
+and folder_name in(select user_realName || '(' || user_loginName || ')' from hg_oc_user where user_id=@user_id)";
+            }
             return dal.SelectCommand(sql, hash);
 
         }

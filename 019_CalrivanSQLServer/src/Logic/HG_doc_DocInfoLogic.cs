@@ -195,6 +195,19 @@ namespace Calrivan.SQLServer.Logic
 		                                  or projectLeader like '%'+@searchKey+'%'
 		                                  or Department like '%'+@searchKey+'%'
 		                                  )";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                // 递归 CTE 取全部下级分类
+                SqlStr = @"with recursive t (id, IsLast) as (
+                                  select ID, IsLast from HG_doc_DocClass where ParentId=@ID
+                                  union all
+                                  select c.ID, c.IsLast from HG_doc_DocClass c inner join t on c.ParentId=t.id)
+                                  select case when(select COUNT(*) from HG_doc_Log where EPC=EpcCode and Sate=0)=1
+                                  then cast('借出' as varchar(20)) else cast('未借出' as varchar(20)) end as state
+                                  ,HG_doc_DocInfo.* from HG_doc_DocInfo
+                                  where ClassID in(select id from t where IsLast=1 union all select cast(@ID as integer) from rdb$database)
+                                  and(Code like '%' || @searchKey || '%' or ProjectCode like '%' || @searchKey || '%' or Location like '%' || @searchKey || '%' or ProjectName like '%' || @searchKey || '%' or projectLeader like '%' || @searchKey || '%' or Department like '%' || @searchKey || '%')";
+            }
             return dal.SelectCommand(SqlStr, ht);
         }
         /// <summary>

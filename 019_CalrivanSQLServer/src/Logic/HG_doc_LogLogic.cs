@@ -100,6 +100,18 @@ namespace Calrivan.SQLServer.Logic
                                   where b.ClassID in(select id from @t where IsLast=1 union all select @ClassID)
                                  and(b.Code like '%'+@searchKey+'%'                                  
 		                                  or b.ProjectCode like '%'+@searchKey+'%')";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                // 递归 CTE 取全部下级分类
+                SqlStr = @"with recursive t (id, IsLast) as (
+                                  select ID, IsLast from HG_doc_DocClass where ParentId=@ClassID
+                                  union all
+                                  select c.ID, c.IsLast from HG_doc_DocClass c inner join t on c.ParentId=t.id)
+                                  select (case when a.Sate=1 then cast('未借出' as varchar(20)) else cast('借出' as varchar(20)) end) as State,a.*,b.Code from HG_doc_Log a
+                                  left join HG_doc_DocInfo b on a.EPC=b.EpcCode
+                                  where b.ClassID in(select id from t where IsLast=1 union all select cast(@ClassID as integer) from rdb$database)
+                                  and(b.Code like '%' || @searchKey || '%' or b.ProjectCode like '%' || @searchKey || '%')";
+            }
             return dal.SelectCommand(SqlStr, ht);
         }
        

@@ -174,6 +174,16 @@ namespace Calrivan.SQLServer.Logic
                                   insert into @t select SCL_ID,SCL_ParentId from HG_s_SelectCustomList where SCL_ID in(select parentid from @t)and SCL_ID not in(select id from @t)
                                   end 
                                   select id from @t";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                // 递归 CTE 逐级取上级，与上面的循环同序
+                sql = @"with recursive t (id, parentid) as (
+                                  select cast(SCL_ID as varchar(255)), cast(SCL_ParentId as varchar(255)) from HG_s_SelectCustomList where SCL_ID=@SCL_ID
+                                  union all
+                                  select cast(a.SCL_ID as varchar(255)), cast(a.SCL_ParentId as varchar(255)) from HG_s_SelectCustomList a
+                                  inner join t on cast(a.SCL_ID as varchar(255))=t.parentid)
+                                  select id from t";
+            }
             return dal.SelectCommand(sql, ht);
         }
 

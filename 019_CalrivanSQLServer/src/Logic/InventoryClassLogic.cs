@@ -101,6 +101,10 @@ namespace Calrivan.SQLServer.Logic
             hst["strStr"] = strStr;
             //条件查询
             string sqlkey = "select * from InventoryClass where cInvCName like '%'+@strStr+'%'";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                sqlkey = "select * from InventoryClass where cInvCName like '%' || @strStr || '%'";
+            }
             DataTable dt = dal.SelectCommand(sqlkey, hst);
             return dt;
         }

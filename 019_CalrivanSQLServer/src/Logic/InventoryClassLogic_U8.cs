@@ -79,6 +79,10 @@ namespace Calrivan.SQLServer.Logic
             // The key is passed as a parameter and wrapped in wildcards, so any code or name
             // containing it matches.
             string sql = "select * from InventoryClass where cInvCCode like '%'+@key+'%' or cInvCName like '%'+@key+'%' and bInvCEnd='1'";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                sql = "select * from InventoryClass where cInvCCode like '%' || @key || '%' or cInvCName like '%' || @key || '%' and bInvCEnd='1'";
+            }
             return dal.SelectCommand(sql, ht);
         }
         /// <summary>

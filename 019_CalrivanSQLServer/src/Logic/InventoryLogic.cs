@@ -704,6 +704,11 @@ namespace Calrivan.SQLServer.Logic
             ht["cName"] = strName;
             string strsql = @"select cInvCode,cInvAddCode,cInvName,cInvStd,cInvCCode,dSDate,dEDate from Inventory
             where cInvCCode like @ccode+'%' and (cInvName like '%'+@cName+'%' or cInvCode like '%'+@cName+'%' or cInvCCode like  '%'+@cName+'%' )";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                strsql = @"select cInvCode,cInvAddCode,cInvName,cInvStd,cInvCCode,dSDate,dEDate from Inventory
+            where cInvCCode like @ccode || '%' and (cInvName like '%' || @cName || '%' or cInvCode like '%' || @cName || '%' or cInvCCode like '%' || @cName || '%')";
+            }
             return this.dal.SelectCommand(strsql, ht);
         }
 
@@ -738,6 +743,21 @@ namespace Calrivan.SQLServer.Logic
             and  (cInvCode NOT IN  (SELECT TOP " + (count) * (pageNum - 1) + @" cInvCode  FROM Inventory 
              where  cInvCCode like @cInvCCode+'%' and (cInvName like '%'+@cName+'%' or cInvCode like '%'+@cName+'%' or cInvCCode like  '%'+@cName+'%' )
             ORDER BY cInvCode))  ORDER BY cInvCode";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                // Firebird 的保留字 Position 加引号；* 与其他列同选时逐表写出
+                strsql = @"select first (cast(@count as integer)) a.cVenCode, a.*, b.*, c.*, d.*, e.*, f.*, g.* from Inventory a
+                                  left join InventoryClass b on a.cInvCCode=b.cInvCCode
+                                  left join ""Position"" c on a.cPosition=c.cPosCode
+                                  left join Vendor d on a.cVenCode=d.cVenCode
+                                  left join ComputationUnit e on a.cComUnitCode=e.cComunitCode
+                                  left join ComputationGroup f on e.cGroupCode=f.cGroupCode
+                                  left join Warehouse g on a.cDefWareHouse=g.cWhCode
+            where a.cInvCCode like @cInvCCode || '%' and (a.cInvName like '%' || @cName || '%' or a.cInvCode like '%' || @cName || '%' or a.cInvCCode like '%' || @cName || '%')
+            and (a.cInvCode not in (select first (cast(@pageNum as integer) - cast(@count as integer)) cInvCode from Inventory
+             where cInvCCode like @cInvCCode || '%' and (cInvName like '%' || @cName || '%' or cInvCode like '%' || @cName || '%' or cInvCCode like '%' || @cName || '%')
+            order by cInvCode)) order by a.cInvCode";
+            }
             return this.dal.SelectCommand(strsql, ht);
         }
 
@@ -762,6 +782,15 @@ namespace Calrivan.SQLServer.Logic
 				                  left join Department d on b.cDepCode=d.cDepCode 
 				                  where cPSCode =@cInvCode
                                   and (c.cInvCode like '%'+@SearchKey+'%' or c.cInvName like '%'+@SearchKey+'%' or c.cInvStd like '%'+@SearchKey+'%' or a.csocode like '%'+@SearchKey+'%' or d.cDepName like '%'+@SearchKey+'%')";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                strsql = @"select c.cInvCode,c.cInvName,c.cInvStd,a.csocode,d.cDepName,b.iAutoId,c.cInvCCode from ProductStructures a
+                                  left join ProductStructure b on a.iPId=b.iAutoId
+                                  left join Inventory c on b.cPSPCode=c.cInvCode
+                                  left join Department d on b.cDepCode=d.cDepCode
+                                  where cPSCode =@cInvCode
+                                  and (c.cInvCode like '%' || @SearchKey || '%' or c.cInvName like '%' || @SearchKey || '%' or c.cInvStd like '%' || @SearchKey || '%' or a.csocode like '%' || @SearchKey || '%' or d.cDepName like '%' || @SearchKey || '%')";
+            }
             return this.dal.SelectCommand(strsql, ht);
         }
 
@@ -786,6 +815,18 @@ namespace Calrivan.SQLServer.Logic
                                   left join ComputationGroup f on e.cGroupCode=f.cGroupCode
                                   left join Warehouse g on a.cDefWareHouse=g.cWhCode
             where  a.cInvCCode like @cInvCCode+'%' and (a.cInvName like '%'+@cName+'%' or a.cInvCode like '%'+@cName+'%' or a.cInvCCode like  '%'+@cName+'%' )";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                // Firebird 的保留字 Position 加引号
+                strsql = @"select COUNT(*) from Inventory a
+                                  left join InventoryClass b on a.cInvCCode=b.cInvCCode
+                                  left join ""Position"" c on a.cPosition=c.cPosCode
+                                  left join Vendor d on a.cVenCode=d.cVenCode
+                                  left join ComputationUnit e on a.cComUnitCode=e.cComunitCode
+                                  left join ComputationGroup f on e.cGroupCode=f.cGroupCode
+                                  left join Warehouse g on a.cDefWareHouse=g.cWhCode
+            where a.cInvCCode like @cInvCCode || '%' and (a.cInvName like '%' || @cName || '%' or a.cInvCode like '%' || @cName || '%' or a.cInvCCode like '%' || @cName || '%')";
+            }
             DataTable dt = this.dal.SelectCommand(strsql, ht);
             // COUNT(*) always yields exactly one row, so Rows[0] is always present.
             return int.Parse(dt.Rows[0][0].ToString());
@@ -854,6 +895,21 @@ namespace Calrivan.SQLServer.Logic
                                  LEFT JOIN Warehouse c ON a.cDefWareHouse=c.cWhCode 
                                  WHERE cInvCode<>@cInvCode  and cInvCCode like @ccode+'%'  and (cInvName like '%'+@cName+'%' or cInvCode like '%'+@cName+'%')
                                  AND cInvCode NOT IN (select pid from @t)";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                // 递归 CTE 逐级取上级存货
+                strsql = @"with recursive t (pid, id) as (
+                                  select cPSPCode, cPSCode from ProductStructures where cPSCode=@cInvCode
+                                  union all
+                                  select a.cPSPCode, a.cPSCode from ProductStructures a inner join t b on a.cPSCode=b.pid)
+                                  select a.cInvCode as cpscode,a.cInvName as cinvname,a.cInvStd as cinvstd,b.cComUnitName,
+                                  '1' as ipsquantity,'1' as tdqtyd,c.cWhName as cwhname,a.*
+                                  from Inventory a
+                                  left join ComputationUnit b on a.cComUnitCode=b.cComunitCode
+                                  left join Warehouse c on a.cDefWareHouse=c.cWhCode
+                                  where a.cInvCode<>@cInvCode and a.cInvCCode like @ccode || '%' and (a.cInvName like '%' || @cName || '%' or a.cInvCode like '%' || @cName || '%')
+                                  and a.cInvCode not in (select pid from t)";
+            }
             DataTable dt = this.dal.SelectCommand(strsql, ht);
              return dt;
         }
@@ -869,6 +925,11 @@ namespace Calrivan.SQLServer.Logic
             ht["cName"] = strName;
             string strsql = @"select cInvCode,cInvAddCode,cInvName,cInvStd,cInvCCode,dSDate,dEDate from Inventory
             where cInvCCode like @ccode+'%' and (cInvName like '%'+@cName+'%' or cInvCode like '%'+@cName+'%') AND (bSelf='1' OR bProxyForeign='1')";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                strsql = @"select cInvCode,cInvAddCode,cInvName,cInvStd,cInvCCode,dSDate,dEDate from Inventory
+            where cInvCCode like @ccode || '%' and (cInvName like '%' || @cName || '%' or cInvCode like '%' || @cName || '%') AND (bSelf='1' OR bProxyForeign='1')";
+            }
             return this.dal.SelectCommand(strsql, ht);
         }
 

@@ -1392,6 +1392,11 @@ namespace Calrivan.SQLServer.Logic
 
             string sql = @"select cInvCode,cInvAddCode,cInvName,cInvStd,cInvCCode,dSDate,dEDate from Inventory
             where cInvCCode like @ccode+'%' and (cInvName like '%'+@cName+'%' or cInvCode like '%'+@cName+'%') AND bBomMain ='1'";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                sql = @"select cInvCode,cInvAddCode,cInvName,cInvStd,cInvCCode,dSDate,dEDate from Inventory
+            where cInvCCode like @ccode || '%' and (cInvName like '%' || @cName || '%' or cInvCode like '%' || @cName || '%') AND bBomMain ='1'";
+            }
             return dal.SelectCommand(sql, hashTable);
         }
 

@@ -139,6 +139,10 @@ namespace Calrivan.SQLServer.Logic
             // The match is a substring match on either the code or the name. For example, "12"
             // matches code "A120" and any name containing "12". An empty string matches every row.
             string sql = "SELECT * FROM Person WHERE cPersonCode like '%'+@pertsonInfo+'%' or cPersonName like '%'+@pertsonInfo+'%'";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                sql = "SELECT * FROM Person WHERE cPersonCode like '%' || @pertsonInfo || '%' or cPersonName like '%' || @pertsonInfo || '%'";
+            }
             return dal.SelectCommand(sql, param);
         }
     }

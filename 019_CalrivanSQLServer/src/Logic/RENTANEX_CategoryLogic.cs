@@ -140,6 +140,16 @@ namespace Calrivan.SQLServer.Logic
                                     where Category_id in (select pid from @t) and Category_parentid  not in (select pid from @t)	
                                   end
                                  select * from @t ";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                // 递归 CTE 从物料所在分类逐级取上级，与上面的循环同序
+                sql = @"with recursive t (pid, id) as (
+                                  select cast(Category_id as varchar(50)), cast(Materials_id as varchar(50)) from RENTANEX_MCategory where Materials_id=@Materials_id
+                                  union all
+                                  select cast(a.Category_parentid as varchar(50)), cast(a.Category_id as varchar(50)) from RENTANEX_Category a
+                                  inner join t b on cast(a.Category_id as varchar(50))=b.pid)
+                                  select * from t";
+            }
             return dal.SelectCommand(sql, pars);
 
         }

@@ -179,6 +179,11 @@ namespace Calrivan.SQLServer.Logic
             // behaves like an inner join.
             string sql = @"select * from bas_part a left join Inventory b on a.InvCode =b.cInvCode
                                   where b.cInvCCode like @cInvCCode+'%' and(b.cInvCode like '%'+@searchKey+'%' or b.cInvStd like '%'+@searchKey+'%' or b.cInvName like '%'+@searchKey+'%')";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                sql = @"select * from bas_part a left join Inventory b on a.InvCode =b.cInvCode
+                                  where b.cInvCCode like @cInvCCode || '%' and(b.cInvCode like '%' || @searchKey || '%' or b.cInvStd like '%' || @searchKey || '%' or b.cInvName like '%' || @searchKey || '%')";
+            }
             return dal.SelectCommand(sql, ht);
         }
 

@@ -105,6 +105,10 @@ namespace Calrivan.SQLServer.Logic
         public int SelectMaxID()
         {
             string sql = @"select top(1)OpComponentId from bom_opcomponent order by OpComponentId desc";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                sql = "select first 1 OpComponentId from bom_opcomponent order by OpComponentId desc";
+            }
             DataTable dt = dal.SelectCommand(sql, null);
             if (dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "")
             {
