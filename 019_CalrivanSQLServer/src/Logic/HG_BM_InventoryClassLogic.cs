@@ -98,6 +98,11 @@ namespace Calrivan.SQLServer.Logic
             string strSql = @"select *,case when iInvCGrade=5 then SUBSTRING(cInvCCode,1,8) else
                             (case when iInvCGrade=1 then '0' else SUBSTRING(cInvCCode,1,(iInvCGrade-1)*2) end) end as pid
                             from InventoryClass";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                strSql = @"select InventoryClass.*,case when iInvCGrade=5 then SUBSTRING(cInvCCode FROM 1 FOR 8) else (case when iInvCGrade=1 then '0' else SUBSTRING(cInvCCode FROM 1 FOR (iInvCGrade-1)*2) end) end as pid
+                            from InventoryClass";
+            }
 
             return dal.SelectCommand(strSql, null);
         }
@@ -125,6 +130,12 @@ namespace Calrivan.SQLServer.Logic
                 where 
                 (case when iInvCGrade=5 then SUBSTRING(cInvCCode,1,8) else
                 (case when iInvCGrade=1 then '0' else SUBSTRING(cInvCCode,1,(iInvCGrade-1)*2) end) end)=@strPid";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                strSql = @"select InventoryClass.*,case when iInvCGrade=5 then SUBSTRING(cInvCCode FROM 1 FOR 8) else (case when iInvCGrade=1 then '0' else SUBSTRING(cInvCCode FROM 1 FOR (iInvCGrade-1)*2) end) end as pid
+                from InventoryClass
+                where (case when iInvCGrade=5 then SUBSTRING(cInvCCode FROM 1 FOR 8) else (case when iInvCGrade=1 then '0' else SUBSTRING(cInvCCode FROM 1 FOR (iInvCGrade-1)*2) end) end)=@strPid";
+            }
 
             return dal.SelectCommand(strSql, parameterTable);
         }

@@ -128,6 +128,10 @@ namespace Calrivan.SQLServer.Logic
             Hashtable hs = new Hashtable();
             hs["epc"] = epc;
             string sqlstr = "delete HG_Book_EPC where EPC=@epc";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                sqlstr = "delete from HG_Book_EPC where EPC=@epc";
+            }
             return dal.DeleteCommand(sqlstr, hs);
         }
         /// <summary>

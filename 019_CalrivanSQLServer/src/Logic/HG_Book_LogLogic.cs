@@ -235,6 +235,15 @@ namespace Calrivan.SQLServer.Logic
                                   left join HG_Book_BookInfo c on b.ISBN=c.ISBN
                                   where a.UserName=@userName and a.Sate=@state
                                   and a.UseDay-DATEDIFF(DD,SatrtTime,getdate())<=5";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                // 按日期相减得天数，与 DATEDIFF(DD) 相同
+                sqlstr = @"select a.*,b.*,c.*,a.UseDay-(current_date-cast(a.SatrtTime as date)) shelfDay from HG_Book_Log a
+                                  left join HG_Book_EPC b on a.EPC=b.EPC
+                                  left join HG_Book_BookInfo c on b.ISBN=c.ISBN
+                                  where a.UserName=@userName and a.Sate=@state
+                                  and a.UseDay-(current_date-cast(a.SatrtTime as date))<=5";
+            }
             return dal.SelectCommand(sqlstr,hs);
         }
     }

@@ -205,6 +205,10 @@ namespace Calrivan.SQLServer.Logic
                 sqlStr = @"select * from  RENTANEX_ProductType where ProductType_parentid=@nodeID and ProductType_id in
                             (select MP_id from RENTANEX_Permissions where Permissions_memberid=@uID and
                             substring(Permissions_code,3 ,1)=1) ";
+                if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+                {
+                    sqlStr = sqlStr.Replace("substring(Permissions_code,3 ,1)=1", "substring(Permissions_code from 3 for 1)='1'");
+                }
             }
             DataTable dTable = new DataTable();
             dTable = dal.SelectCommand(sqlStr, sqlParam);
@@ -234,6 +238,10 @@ namespace Calrivan.SQLServer.Logic
                 sqlStr = @"select * from  RENTANEX_ProductType where ProductType_parentid=@nodeID and ProductType_id in
                             (select MP_id from RENTANEX_Permissions where Permissions_memberid=@uID and
                             substring(Permissions_code,3 ,1)=1) ";
+                if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+                {
+                    sqlStr = sqlStr.Replace("substring(Permissions_code,3 ,1)=1", "substring(Permissions_code from 3 for 1)='1'");
+                }
             }
             DataTable dTable = new DataTable();
             dTable = dal.SelectCommand(sqlStr, sqlParam);

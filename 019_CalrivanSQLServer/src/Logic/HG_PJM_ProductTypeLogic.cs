@@ -104,6 +104,10 @@ namespace Calrivan.SQLServer.Logic
                 sqlSelect = @"select * from  RENTANEX_ProductType where ProductType_parentid=@nodeID and ProductType_id in
                             (select MP_id from RENTANEX_Permissions where Permissions_memberid=@uID and
                             substring(Permissions_code,3 ,1)=1) ";
+                if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+                {
+                    sqlSelect = sqlSelect.Replace("substring(Permissions_code,3 ,1)=1", "substring(Permissions_code from 3 for 1)='1'");
+                }
             }
 
             System.Data.DataTable dataTable = new System.Data.DataTable();

@@ -355,6 +355,17 @@ left join HG_dms_file f on e.file_id=f.file_id and e.file_type=0
 where a.taskid=@taskid and a.Trend_status=0
 and d.Precords_id = (select max(Precords_id) from HG_PR_ProRecord where taskid=@taskid)
 ";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                sql = @"select a.*,b.*,c.*,d.*,e.*,f.*,a.user_id as op_user,d.user_id as send_user from HG_PR_Trend a
+left join HG_PR_Plate b on a.PlateGUID=b.PlateGUID
+left join HG_PR_PlateNode c on a.PlateNodeGUID=c.PlateNodeGUID
+left join HG_PR_ProRecord d on a.taskid=d.taskid
+left join HG_WF_Pfile e on a.taskid=e.taskid
+left join HG_dms_file f on e.file_id=f.file_id and e.file_type=0
+where a.taskid=@taskid and a.Trend_status=0
+and d.Precords_id = (select max(Precords_id) from HG_PR_ProRecord where taskid=@taskid)";
+            }
             DataTable reader = dal.SelectCommand( sql, prams);
             return reader;
         }

@@ -315,6 +315,10 @@ namespace Calrivan.SQLServer.Logic
             Hashtable ht = new Hashtable();
             ht["ID"] = DocID;
             string sql = @"delete HG_asset_AssetInfo where ID=@ID";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                sql = "delete from HG_asset_AssetInfo where ID=@ID";
+            }
             return dal.DeleteCommand(sql, ht);
         }
     }

@@ -277,6 +277,10 @@ namespace Calrivan.SQLServer.Logic
             table["HG_M_ID"] = id;
 
             string strsql = "delete HG_dms_Perm where HG_M_ID=@HG_M_ID";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                strsql = "delete from HG_dms_Perm where HG_M_ID=@HG_M_ID";
+            }
             return dal.DeleteCommand(strsql, table);
 
         }

@@ -218,6 +218,10 @@ namespace Calrivan.SQLServer.Logic
             Hashtable ht = new Hashtable();
             ht["ID"] = DocID;
             string SqlStr = @"delete HG_doc_DocInfo where ID=@ID";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                SqlStr = "delete from HG_doc_DocInfo where ID=@ID";
+            }
             return dal.DeleteCommand(SqlStr,ht,null,null);
         }
     }

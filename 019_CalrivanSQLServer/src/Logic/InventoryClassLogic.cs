@@ -229,6 +229,12 @@ namespace Calrivan.SQLServer.Logic
                 where 
                 (case when iInvCGrade=5 then SUBSTRING(cInvCCode,1,8) else
                 (case when iInvCGrade=1 then '0' else SUBSTRING(cInvCCode,1,(iInvCGrade-1)*2) end) end)=@strPid";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                sql = @"select InventoryClass.*,case when iInvCGrade=5 then SUBSTRING(cInvCCode FROM 1 FOR 8) else (case when iInvCGrade=1 then '0' else SUBSTRING(cInvCCode FROM 1 FOR (iInvCGrade-1)*2) end) end as pid
+                from InventoryClass
+                where (case when iInvCGrade=5 then SUBSTRING(cInvCCode FROM 1 FOR 8) else (case when iInvCGrade=1 then '0' else SUBSTRING(cInvCCode FROM 1 FOR (iInvCGrade-1)*2) end) end)=@strPid";
+            }
             return dal.SelectCommand(sql, hst);
         }
         /// <summary>
@@ -299,6 +305,10 @@ namespace Calrivan.SQLServer.Logic
             // Deletes only the exact code. Child classes that share this code as a prefix are not
             // removed.
             string sql = "DELETE InventoryClass WHERE cInvCCode=@cInvCCode ";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                sql = "DELETE FROM InventoryClass WHERE cInvCCode=@cInvCCode";
+            }
             return dal.DeleteCommand(sql, ht, null, null);
         }
     }

@@ -688,6 +688,10 @@ namespace Calrivan.SQLServer.Logic
             Hashtable ht = new Hashtable();
             ht["cCode"] = strPCode;
             string strsql = "select cPosName from Position where cPosCode=@cCode";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                strsql = "select cPosName from \"Position\" where cPosCode=@cCode";
+            }
             return this.dal.SelectCommandScalar(strsql, ht);
         }
 
@@ -864,6 +868,17 @@ namespace Calrivan.SQLServer.Logic
                                   left join ComputationUnit e on a.cComUnitCode=e.cComunitCode
                                   left join ComputationGroup f on e.cGroupCode=f.cGroupCode
                                   left join Warehouse g on a.cDefWareHouse=g.cWhCode where cInvCode=@cName";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                // Firebird 的保留字 Position 加引号；* 与其他列同选时逐表写出
+                strsql = @"select case when f.iGroupType=0 then cast('无换算' as varchar(20)) else (case when f.iGroupType=1 then cast('固定' as varchar(20)) else cast('浮动' as varchar(20)) end) end as iGroupName, a.*, b.*, c.*, d.*, e.*, f.*, g.* from Inventory a
+                                  left join InventoryClass b on a.cInvCCode=b.cInvCCode
+                                  left join ""Position"" c on a.cPosition=c.cPosCode
+                                  left join Vendor d on a.cVenCode=d.cVenCode
+                                  left join ComputationUnit e on a.cComUnitCode=e.cComunitCode
+                                  left join ComputationGroup f on e.cGroupCode=f.cGroupCode
+                                  left join Warehouse g on a.cDefWareHouse=g.cWhCode where a.cInvCode=@cName";
+            }
             return this.dal.SelectCommand(strsql, ht);
         }
 

@@ -285,6 +285,10 @@ namespace Calrivan.SQLServer.Logic
             System.Collections.Hashtable ht = new System.Collections.Hashtable();
             ht["autoId"] = autoId;
             string strSql = "delete ProductStructures where AutoID=@autoId";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                strSql = "delete from ProductStructures where AutoID=@autoId";
+            }
             return dal.DeleteCommand(strSql, ht, null, null);
         }
         /// <summary>

@@ -181,7 +181,7 @@ namespace Calrivan.SQLServer.Logic
                             result = (dal.DeleteCommand("delete from RENTANEX_MCategory where Materials_id=@id", hash,null, trans));
                             if (result > 0)
                             {
-                                int result1 = (dal.DeleteCommand("delete  RENTANEX_bomfile where  Materials_id=@id", hash, null, trans));
+                                int result1 = (dal.DeleteCommand("delete from RENTANEX_bomfile where  Materials_id=@id", hash, null, trans));
                                 if (result1 > 0)
                                 {
                                     int result2 = (dal.DeleteCommand("delete from RENTANEX_Materials where Materials_id=@id", hash, null, trans));
@@ -340,6 +340,10 @@ namespace Calrivan.SQLServer.Logic
                         and substring(Permissions_code,3 ,1)=1
                         )
                         ) order by c.MaterialsType_id";
+                if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+                {
+                    sql = sql.Replace("substring(Permissions_code,3 ,1)=1", "substring(Permissions_code from 3 for 1)='1'");
+                }
             }
 
             dt = dal.SelectCommand(sql, hash);
@@ -387,6 +391,21 @@ namespace Calrivan.SQLServer.Logic
                         or a.Materials_name like '%'+@word+'%' 
                         or a.Materials_specification  like '%'+@word+'%'
                         or b.MaterialsType_name  like '%'+@word+'%')";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                sql = @"select d.*,a.*,c.*,b.*,e.* from RENTANEX_Product  d left join RENTANEX_Materials a  on d.Materials_sonid=a.Materials_id
+                        left join HG_oc_user c on a.user_id=c.user_id
+                        left join RENTANEX_MaterialsType b on b.MaterialsType_id=a.MaterialsType_id
+                        left join RENTANEX_Permissions e on e.MP_id=d.Product_id
+                        where substring(e.Permissions_code from 3 for 1)='1'
+                        and e.Permissions_memberid=@id
+                        and d.Product_parentid=0
+                        and e.Permissions_id in(select MAX(Permissions_id) from RENTANEX_Permissions where Permissions_memberid=@id group by MP_id)
+                        and(a.Materials_code like '%' || @word || '%'
+                        or a.Materials_name like '%' || @word || '%'
+                        or a.Materials_specification like '%' || @word || '%'
+                        or b.MaterialsType_name like '%' || @word || '%')";
+            }
 
                 dt = dal.SelectCommand(sql, hash);
                 DataColumn imgcol = new DataColumn("imageicon",typeof(System.Drawing.Image));
@@ -558,6 +577,10 @@ namespace Calrivan.SQLServer.Logic
                         ) ";
             }
             dt = (dal.SelectCommand(sql, hash));
+                if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+                {
+                    sql = sql.Replace("substring(Permissions_code,3 ,1)=1", "substring(Permissions_code from 3 for 1)='1'");
+                }
 
             DataColumn imgcol = new DataColumn("imageicon", typeof(System.Drawing.Image));
             dt.Columns.Add(imgcol);

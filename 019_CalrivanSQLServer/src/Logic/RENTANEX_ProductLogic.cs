@@ -488,6 +488,10 @@ namespace Calrivan.SQLServer.Logic
             // member, and the third character (1-based SUBSTRING) of Permissions_code is '1'. For
             // example, code "XX1..." passes and "XX0..." is hidden.
             string sele = "select * from RENTANEX_Product a\r\n                                  left join RENTANEX_Materials b on a.Materials_sonid=b.Materials_id\r\n                                  left join RENTANEX_MaterialsType c on b.MaterialsType_id=c.MaterialsType_id\r\n                                  where a.Product_parentid=@parentid and a.Product_id in \r\n                                  (select MP_id from  RENTANEX_Permissions where MP_type=1 and Permissions_memberid=@uID and\r\n                                  substring(Permissions_code,3 ,1)=1) ";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                sele = sele.Replace("substring(Permissions_code,3 ,1)=1", "substring(Permissions_code from 3 for 1)='1'");
+            }
             dt = dal.SelectCommand(sele, ht);
             return dt;
         }

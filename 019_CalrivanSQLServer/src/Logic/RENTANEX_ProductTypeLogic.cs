@@ -116,6 +116,10 @@ namespace Calrivan.SQLServer.Logic
             else
             {
                 sele = "select * from  RENTANEX_ProductType where ProductType_parentid=@nodeID and ProductType_id in\r\n                            (select MP_id from RENTANEX_Permissions where Permissions_memberid=@uID and\r\n                            substring(Permissions_code,3 ,1)=1) ";
+                if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+                {
+                    sele = sele.Replace("substring(Permissions_code,3 ,1)=1", "substring(Permissions_code from 3 for 1)='1'");
+                }
             }
             DataTable dt = new DataTable();
 

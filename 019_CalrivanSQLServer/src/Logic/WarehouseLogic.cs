@@ -105,6 +105,10 @@ namespace Calrivan.SQLServer.Logic
             string wareHouse = @"SELECT *, case when iWHProperty=0 then '普通仓'   
                                       else (case when iWHProperty=1 then '现场仓'   
                                       else '委外仓' end) end as  typeName  FROM Warehouse";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                wareHouse = "SELECT Warehouse.*, case when iWHProperty=0 then '普通仓' else (case when iWHProperty=1 then '现场仓' else '委外仓' end) end as typeName FROM Warehouse";
+            }
             DataTable dt = dal.SelectCommand(wareHouse, sqlParam);
             return dt;
         }

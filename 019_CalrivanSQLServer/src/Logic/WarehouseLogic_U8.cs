@@ -205,6 +205,10 @@ namespace Calrivan.SQLServer.Logic
             // gives outsourced. The \r\n sequences only split the SQL text over several lines and
             // have no effect on the result.
             string sql = "SELECT *, case when iWHProperty=0 then '普通仓'   \r\n                                      else (case when iWHProperty=1 then '现场仓'   \r\n                                      else '委外仓' end) end as  typeName  FROM Warehouse";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                sql = "SELECT Warehouse.*, case when iWHProperty=0 then '普通仓' else (case when iWHProperty=1 then '现场仓' else '委外仓' end) end as typeName FROM Warehouse";
+            }
             return dal.SelectCommand(sql, parameter);
         }
     }

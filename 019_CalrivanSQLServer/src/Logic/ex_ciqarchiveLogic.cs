@@ -138,6 +138,10 @@ namespace Calrivan.SQLServer.Logic
             // into a DataTable, the second copy gets a different column name. The LEFT JOIN keeps
             // archive rows whose unit code has no match, with a null unit name.
             string sql = "select *,b.cComUnitName from ex_ciqarchive a left join ComputationUnit b on a.ccomunitcode=b.cComunitCode";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                sql = "select a.*,b.*,b.cComUnitName from ex_ciqarchive a left join ComputationUnit b on a.ccomunitcode=b.cComunitCode";
+            }
 
             return dal.SelectCommand(sql, null);
         }
@@ -156,6 +160,10 @@ namespace Calrivan.SQLServer.Logic
             // This uses the same join and duplicated column as the overload above, limited to one
             // classification code. A code with no match returns an empty table.
             string sql = "select *,b.cComUnitName from ex_ciqarchive a left join ComputationUnit b on a.ccomunitcode=b.cComunitCode where a.cciqcode=@cciqcode";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                sql = "select a.*,b.*,b.cComUnitName from ex_ciqarchive a left join ComputationUnit b on a.ccomunitcode=b.cComunitCode where a.cciqcode=@cciqcode";
+            }
 
             return dal.SelectCommand(sql, ht);
         }
