@@ -159,6 +159,10 @@ namespace Calrivan.SQLServer.Logic
             // searched.
             string sql = @"select * from HG_Book_BookInfo 
                                   where ClassID in(select ID from HG_Book_BookClass where ParentId=@ClassID union all select @ClassID)";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                sql = "select * from HG_Book_BookInfo where ClassID in(select ID from HG_Book_BookClass where ParentId=@ClassID union all select cast(@ClassID as integer) from rdb$database)";
+            }
             return dal.SelectCommand(sql, ht);
         }
 

@@ -66,6 +66,11 @@ namespace Calrivan.SQLServer.Logic
             // join keeps tag rows that have no matching book info.
             string sqlstr = @"select a.ID,EPC,a.ISBN,(case when [State]=1 then '未借出' else '借出' end) as [State],Comment,b.* from HG_Book_EPC a
                                   left join HG_Book_BookInfo b on a.ISBN=b.ISBN  where a.ISBN=@ISBN";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                sqlstr = @"select a.ID,EPC,a.ISBN,(case when a.State=1 then cast('未借出' as varchar(20)) else cast('借出' as varchar(20)) end) as State,Comment,b.* from HG_Book_EPC a
+                                  left join HG_Book_BookInfo b on a.ISBN=b.ISBN  where a.ISBN=@ISBN";
+            }
             return dal.SelectCommand(sqlstr,hs);
         }
         public DataTable SelectEpc(int ClassID,string searchKey)

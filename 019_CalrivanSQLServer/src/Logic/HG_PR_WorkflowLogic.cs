@@ -44,12 +44,22 @@ namespace Calrivan.SQLServer.Logic
                 // Type 0 matches only the exact date of Time, compared as yyyy-mm-dd, so the day
                 // grouping returns a single day. With no usable GUIDs, ting stays empty and the
                 // SQL "and ()" fails. Only trends with status 0 or 1 are counted.
-                table = dal.SelectCommand("select count(*) co,day(Trend_starttime) day from HG_PR_Trend where convert(varchar,Trend_starttime,23)=convert(varchar,@Time,23) and (" + ting + ") and Trend_status<2 group by day(Trend_starttime)", ht);
+                string strSql = "select count(*) co,day(Trend_starttime) day from HG_PR_Trend where convert(varchar,Trend_starttime,23)=convert(varchar,@Time,23) and (" + ting + ") and Trend_status<2 group by day(Trend_starttime)";
+                if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+                {
+                    strSql = "select count(*) co,extract(day from Trend_starttime) \"day\" from HG_PR_Trend where cast(Trend_starttime as date)=cast(cast(@Time as varchar(30)) as date) and (" + ting + ") and Trend_status<2 group by extract(day from Trend_starttime)";
+                }
+                table = dal.SelectCommand(strSql, ht);
                 
             }
             if (Type == 1)
             {
-                table = dal.SelectCommand("select count(*) co,month(Trend_starttime) month from HG_PR_Trend where year(Trend_starttime)  =year(@Time) and (" + ting + ") and Trend_status<2 group by month(Trend_starttime)", ht);
+                string strSql = "select count(*) co,month(Trend_starttime) month from HG_PR_Trend where year(Trend_starttime)  =year(@Time) and (" + ting + ") and Trend_status<2 group by month(Trend_starttime)";
+                if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+                {
+                    strSql = "select count(*) co,extract(month from Trend_starttime) \"month\" from HG_PR_Trend where extract(year from Trend_starttime)=extract(year from cast(cast(@Time as varchar(30)) as timestamp)) and (" + ting + ") and Trend_status<2 group by extract(month from Trend_starttime)";
+                }
+                table = dal.SelectCommand(strSql, ht);
             }
             return table;
         }

@@ -86,6 +86,10 @@ namespace Calrivan.SQLServer.Logic
             // Equality on value is left to the database collation, so whether case or trailing
             // spaces count as different follows the column settings.
             string sql = @"select * from HG_Read_definedValue where userDefinedId=@definedId and value=@value";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                sql = "select * from HG_Read_definedValue where userDefinedId=@definedId and \"value\"=@value";
+            }
             DataTable dt = dal.SelectCommand(sql, prams);   
             // true as soon as any row matches; duplicates already stored do not change the result.
             if(dt.Rows.Count>0)
@@ -114,6 +118,10 @@ namespace Calrivan.SQLServer.Logic
             // The table is schema-qualified with dbo here but not in the other statements, which
             // ties this update to SQL Server.
             string sql = @"update dbo.HG_Read_definedValue set value=@value where id=@Id";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                sql = "update HG_Read_definedValue set \"value\"=@value where id=@Id";
+            }
             return dal.UpdateCommand(sql, prams);
         }
 

@@ -27,6 +27,11 @@ namespace Calrivan.SQLServer.Logic
             hs["attr"] = attr;
             hs["value"] = value;
             string sqlstr = "insert into HG_book_EpcCfg(Attr,Value) values(@attr,@value)";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                // Firebird 无自增列，主键取自序列
+                sqlstr = "insert into HG_book_EpcCfg(ID,Attr,\"Value\") values(gen_id(EpcCfg_ID,1),@attr,@value)";
+            }
             DataTable dt = dal.SelectCommand(sqlstr, hs);
             return dt.Rows.Count;
         }
@@ -44,6 +49,10 @@ namespace Calrivan.SQLServer.Logic
             hs["attr"] = attr;
             hs["value"] = value;
             string sqlstr = "update hg_book_EpcCfg set Value=@value where Attr=@attr";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                sqlstr = "update hg_book_EpcCfg set \"Value\"=@value where Attr=@attr";
+            }
             return dal.UpdateCommand(sqlstr, hs);
         }
         /// <summary>

@@ -104,6 +104,10 @@ namespace Calrivan.SQLServer.Logic
             ht["value"] = value;
             //sql
             string sql = "select * from HG_dms_definedValue where userDefinedId=@definedId and value=@value";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                sql = "select * from HG_dms_definedValue where userDefinedId=@definedId and \"value\"=@value";
+            }
             System.Data.DataTable dt = dal.SelectCommand(sql, ht);
             // Any matching row counts as present, so duplicate values also give true.
             if (dt.Rows.Count > 0)
@@ -127,6 +131,10 @@ namespace Calrivan.SQLServer.Logic
             ht["value"] = value;
             //sql
             string sql = "update dbo.HG_dms_definedValue set value=@value where id=@Id";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                sql = "update HG_dms_definedValue set \"value\"=@value where id=@Id";
+            }
             return dal.UpdateCommand(sql, ht);
         }
 

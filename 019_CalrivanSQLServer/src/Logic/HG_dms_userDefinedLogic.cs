@@ -80,6 +80,10 @@ namespace Calrivan.SQLServer.Logic
             // Type 1 shows as manual input and type 2 as 建档. Any other value gives NULL in the
             // type column.
             string sql = "select id,definedName,case  when [type]=1 then '手动输入' else case when [type]=2 then '建档' end end [type] from  HG_dms_userDefined";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                sql = "select id,definedName,case when type=1 then cast('手动输入' as varchar(20)) when type=2 then cast('建档' as varchar(20)) end type from HG_dms_userDefined";
+            }
             return this.dal.SelectCommand(sql,null);
         }
 

@@ -168,6 +168,10 @@ namespace Calrivan.SQLServer.Logic
             ht["ClassID"] = ClassID;
             string SqlStr = @"select * from HG_doc_DocInfo 
                                   where ClassID in(select ID from HG_doc_DocClass where ParentId=@ClassID union all select @ClassID)";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                SqlStr = "select * from HG_doc_DocInfo where ClassID in(select ID from HG_doc_DocClass where ParentId=@ClassID union all select cast(@ClassID as integer) from rdb$database)";
+            }
             return dal.SelectCommand(SqlStr, ht);
         }
         public DataTable SelectAllDoc(int ClassID,string searchKey)

@@ -267,10 +267,15 @@ namespace Calrivan.SQLServer.Logic
                     if (deptID == 1)
                     {
                         //sa正常显示
-                        dt = dal.SelectCommand(@"select U.*,UD.*,(case when U.user_state=0 then '禁止' else '正常' end) userstate   
+                        string strSqlAll = @"select U.*,UD.*,(case when U.user_state=0 then '禁止' else '正常' end) userstate   
                                             from HG_oc_user U inner join HG_oc_userDepartment UD on U.user_id=UD.user_id
                                             where  U.user_id in (select isnull(a.user_id,b.user_id) as user_id from (select user_id from HG_PJ_User where ProjectID=@ProjectID) a
-                                                FULL OUTER JOIN (select Project_userid as user_id from HG_PJ_Project where ProjectID=@ProjectID) b on a.user_id=b.user_id  ) or U.user_id=1", ht);
+                                                FULL OUTER JOIN (select Project_userid as user_id from HG_PJ_Project where ProjectID=@ProjectID) b on a.user_id=b.user_id  ) or U.user_id=1";
+                        if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+                        {
+                            strSqlAll = strSqlAll.Replace("isnull(", "coalesce(");
+                        }
+                        dt = dal.SelectCommand(strSqlAll, ht);
                     
                     
                        
@@ -283,6 +288,10 @@ namespace Calrivan.SQLServer.Logic
 			                                and (user_loginName like @loginName
 			                                or user_realName like @userName) and U.user_id in ( select isnull(a.user_id,b.user_id) as user_id from (select user_id from HG_PJ_User where ProjectID=@ProjectID) a
                                                 FULL OUTER JOIN (select Project_userid as user_id from HG_PJ_Project where ProjectID=@ProjectID) b on a.user_id=b.user_id )  ";
+                        if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+                        {
+                            strSql = strSql.Replace("isnull(", "coalesce(");
+                        }
                         dt = dal.SelectCommand(strSql, ht);
                     }
                 }

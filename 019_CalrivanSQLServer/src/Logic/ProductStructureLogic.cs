@@ -589,6 +589,13 @@ namespace Calrivan.SQLServer.Logic
                                   left join dbo.Inventory b on a.cPSPCode=b.cInvCode
                                   left join dbo.Department c on c.cDepCode=a.cDepCode
                                   where iAutoId=@Guid";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                sql = @"select * from ProductStructure a
+                                  left join Inventory b on a.cPSPCode=b.cInvCode
+                                  left join Department c on c.cDepCode=a.cDepCode
+                                  where iAutoId=@Guid";
+            }
             // The Guid argument is bound to @Guid and compared against iAutoId.
             return dal.SelectCommand(sql, param);
         }
