@@ -474,6 +474,23 @@ namespace Calrivan.SQLServer.Logic
                                 SELECT * FROM @t a
                                 left join dbo.Inventory b on a.cpscode=b.cInvCode
                                 left join dbo.ProductStructures c on a.cpscode=c.cpscode and a.iguid=c.iPId";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                // 递归 CTE 逐级展开；级次号为上级号加本级序号，与上面的循环相同
+                strSql = @"with recursive r (lvl, autoid, pautoid, cpspcode, cpscode, childguid, iguid) as (
+                                  select 1, AutoID, cast(null as integer), cPSPCode, cPSCode, ChildGUID, iPId from ProductStructures where iPId=@Guid
+                                  union all
+                                  select r.lvl+1, p.AutoID, r.autoid, p.cPSPCode, p.cPSCode, p.ChildGUID, p.iPId from ProductStructures p inner join r on p.iPId=r.childguid),
+                                  n as (select r.*, (select count(*) from r r2 where r2.lvl=r.lvl and r2.autoid<=r.autoid) num from r),
+                                  t (id, lvl, num, autoid, cpspcode, cpscode, childguid, iguid) as (
+                                  select cast(num as varchar(50)), lvl, num, autoid, cpspcode, cpscode, childguid, iguid from n where lvl=1
+                                  union all
+                                  select cast(t.id || '.' || n.num as varchar(50)), n.lvl, n.num, n.autoid, n.cpspcode, n.cpscode, n.childguid, n.iguid from n inner join t on n.pautoid=t.autoid)
+                                  select a.id, a.cpspcode, a.cpscode, a.childguid, a.iguid, b.*, c.* from t a
+                                  left join Inventory b on a.cpscode=b.cInvCode
+                                  left join ProductStructures c on a.cpscode=c.cpscode and a.iguid=c.iPId
+                                  order by a.lvl, a.num";
+            }
             return dal.SelectCommand(strSql, ht);
         }
         #endregion

@@ -1051,6 +1051,12 @@ namespace BrameTo.VDM.User_Controls
                 string c = "insert into HG_dms_fileDefined values(@fileId,@userDefinedId,@value)";
 
                string  y = "UPDATE HG_dms_fileDefined set value=@value where fileId=@fileId and userDefinedId=@userDefinedId ";
+                if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+                {
+                    // Firebird 无自增列，主键取自序列；value 是保留字
+                    c = "insert into HG_dms_fileDefined (id, fileId, userDefinedId, \"value\") values(gen_id(fileDefined_id, 1), @fileId, @userDefinedId, @value)";
+                    y = "UPDATE HG_dms_fileDefined set \"value\"=@value where fileId=@fileId and userDefinedId=@userDefinedId";
+                }
                 Hashtable param = new Hashtable();
 
                 switch (SQLServer.Session.Session.Drive_Type)
