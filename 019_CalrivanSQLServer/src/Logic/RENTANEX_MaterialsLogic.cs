@@ -575,12 +575,12 @@ namespace Calrivan.SQLServer.Logic
                         and substring(Permissions_code,3 ,1)=1
                         )
                         ) ";
-            }
-            dt = (dal.SelectCommand(sql, hash));
                 if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
                 {
                     sql = sql.Replace("substring(Permissions_code,3 ,1)=1", "substring(Permissions_code from 3 for 1)='1'");
                 }
+            }
+            dt = (dal.SelectCommand(sql, hash));
 
             DataColumn imgcol = new DataColumn("imageicon", typeof(System.Drawing.Image));
             dt.Columns.Add(imgcol);
