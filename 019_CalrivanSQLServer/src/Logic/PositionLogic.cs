@@ -43,7 +43,13 @@ namespace Calrivan.SQLServer.Logic
         {
             // The reader is opened on the table name alone with no parameters, and only its first
             // row is used.
-            DbDataReader dr = dal.SelectCommandReader("Position", null);
+            string strSql = "Position";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                // Firebird 的保留字 Position 作表名须加引号
+                strSql = "select * from \"Position\"";
+            }
+            DbDataReader dr = dal.SelectCommandReader(strSql, null);
             if (dr.Read())
             {
                 try
@@ -118,6 +124,10 @@ namespace Calrivan.SQLServer.Logic
             // This returns every location row with no filter, so the result size grows with the
             // Position table.
             string sql = @"select * from Position";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                sql = "select * from \"Position\"";
+            }
             return dal.SelectCommand(sql, null);
         }
     }

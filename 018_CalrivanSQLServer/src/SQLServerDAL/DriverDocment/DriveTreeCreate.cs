@@ -612,6 +612,44 @@ namespace SQLServerDAL.DriverDocment
                                              left  join HG_oc_user ue on ue.user_id=perm.perm_authorId 
                                              left  join @p		on perm_ID=permid
 		                                     where perm_ID in (select permid from @p)";            
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                // 递归 CTE 逐级取上级文件夹；每个成员只取最近一级可继承的权限，与上面的循环相同
+                sql = @"with recursive anc (fid, depth) as (
+                              select folder_id, 0 from HG_dms_file where file_id=@id and file_perm=1 and cast(@type as integer)=0
+                              union all
+                              select folder_id, 0 from HG_dms_folder where folder_id=@id and folder_perm=1 and cast(@type as integer)=1
+                              union all
+                              select f.folder_parentID, a.depth+1 from HG_dms_folder f inner join anc a on f.folder_id=a.fid),
+                            c (permid, p_mt, p_mid, Inherit, depth) as (
+                              select p.perm_ID, p.perm_memberType, p.perm_memberId, 0, -1 from HG_dms_Perm p
+                              where p.file_id=@id and p.file_type=@type and p.perm_ifinherit=1
+                              and ((cast(@type as integer)=0 and exists(select 1 from HG_dms_file where file_id=@id)) or (cast(@type as integer)=1 and exists(select 1 from HG_dms_folder where folder_id=@id)))
+                              union all
+                              select p.perm_ID, p.perm_memberType, p.perm_memberId, 1, a.depth from anc a
+                              inner join HG_dms_Perm p on p.file_id=a.fid and p.file_type=1 and p.perm_ifinherit=1),
+                            pl as (select * from c where not exists(select 1 from c c2 where c2.p_mid=c.p_mid and c2.p_mt=c.p_mt and c2.depth<c.depth))
+                            select perm.*
+                              ,substring(perm_code from 2 for 1) as ExternalPreview
+                              ,substring(perm_code from 3 for 1) as InternalPreview
+                              ,substring(perm_code from 4 for 1) as DownLoad
+                              ,substring(perm_code from 5 for 1) as upload
+                              ,substring(perm_code from 6 for 1) as del
+                              ,substring(perm_code from 7 for 1) as Write
+                              ,substring(perm_code from 8 for 1) as Rad
+                              ,substring(perm_code from 9 for 1) as ""Only""
+                              ,substring(perm_code from 1 for 1) as Rename
+                              ,(case when perm_memberType=0 then (select user_realName from HG_oc_user where user_id=perm.perm_memberId)
+                              when perm_memberType=1 then (select group_name from HG_oc_userGroup where group_id=perm.perm_memberId)
+                              when perm_memberType=2 then (select position_name from HG_oc_position where position_id=perm.perm_memberId)
+                              else (select dept_name from HG_oc_department where dept_id=perm.perm_memberId)
+                              end) permName
+                              ,ue.user_realName, pl.Inherit ifdel, cast(@id as integer) feid, cast(@type as integer) fety
+                            from HG_dms_Perm perm
+                            left join HG_oc_user ue on ue.user_id=perm.perm_authorId
+                            left join pl on perm.perm_ID=pl.permid
+                            where perm.perm_ID in (select permid from pl)";
+            }
             return dal.SelectCommand(sql, ht);
       
         }
