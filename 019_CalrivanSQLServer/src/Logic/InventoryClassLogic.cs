@@ -101,6 +101,10 @@ namespace Calrivan.SQLServer.Logic
             hst["strStr"] = strStr;
             //条件查询
             string sqlkey = "select * from InventoryClass where cInvCName like '%'+@strStr+'%'";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                sqlkey = "select * from InventoryClass where cInvCName like '%' || @strStr || '%'";
+            }
             DataTable dt = dal.SelectCommand(sqlkey, hst);
             return dt;
         }
@@ -225,6 +229,12 @@ namespace Calrivan.SQLServer.Logic
                 where 
                 (case when iInvCGrade=5 then SUBSTRING(cInvCCode,1,8) else
                 (case when iInvCGrade=1 then '0' else SUBSTRING(cInvCCode,1,(iInvCGrade-1)*2) end) end)=@strPid";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                sql = @"select InventoryClass.*,case when iInvCGrade=5 then SUBSTRING(cInvCCode FROM 1 FOR 8) else (case when iInvCGrade=1 then '0' else SUBSTRING(cInvCCode FROM 1 FOR (iInvCGrade-1)*2) end) end as pid
+                from InventoryClass
+                where (case when iInvCGrade=5 then SUBSTRING(cInvCCode FROM 1 FOR 8) else (case when iInvCGrade=1 then '0' else SUBSTRING(cInvCCode FROM 1 FOR (iInvCGrade-1)*2) end) end)=@strPid";
+            }
             return dal.SelectCommand(sql, hst);
         }
         /// <summary>
@@ -295,6 +305,10 @@ namespace Calrivan.SQLServer.Logic
             // Deletes only the exact code. Child classes that share this code as a prefix are not
             // removed.
             string sql = "DELETE InventoryClass WHERE cInvCCode=@cInvCCode ";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                sql = "DELETE FROM InventoryClass WHERE cInvCCode=@cInvCCode";
+            }
             return dal.DeleteCommand(sql, ht, null, null);
         }
     }
