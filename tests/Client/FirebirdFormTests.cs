@@ -62,9 +62,10 @@ namespace Tests.Client
             Sql.Run("insert into HG_PR_WorkUser (ID, Precords_id, PlateNodeGUID, user_id) values (gen_id(WorkUser_ID, 1), 'LST-1', 'LSTB', @p0)", user);
 
             HG_PR_ProRecordLogic logic = new HG_PR_ProRecordLogic();
-            // Pending (tabPending), done (tabDone), initiated and organised (tabOrganized), all and by plate.
+            // Pending (tabPending, and its search for a user with Monitoring), done (tabDone), initiated and
+            // organised (tabOrganized), all and by plate.
             foreach (DataTable list in new[] {
-                logic.SelectRecord(user, 0, "LST"), logic.SelectRecordPending(user, 0, "LST"),
+                logic.SelectRecord(user, 0, "LST"), logic.SelectRecord(0, "LST"), logic.SelectRecordPending(user, 0, "LST"),
                 logic.SelectRecordAllOrgan(user, 1, "LST"), logic.SelectRecordAllfq(user, 1, "LST"),
                 logic.SelectRecordOrganized(user, 1, "LST"), logic.SelectRecordfq(user, 1, "LST") })
             {

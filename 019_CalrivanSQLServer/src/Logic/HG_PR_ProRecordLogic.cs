@@ -1365,6 +1365,7 @@ select TOP 1 b.PlateNodeGUID from hg_pr_ProRecord a,hg_pR_trend b where a.taskid
             Hashtable ht = new Hashtable();
             ht["status"] = status;
             ht["word"] = "%" + word + "%";
+            ht["userid"] = global::SQLServer.Session.Session.GetUserValue.user_id;
             DataTable dt = new DataTable();
             string strSql = @"select distinct a.Trend_ID,a.Trend_status,d.user_id,b.Precords_taskid ,
                                     b.Precords_topics,c.NodeName,f.Plate_name,e.user_realName,a.Trend_starttime
