@@ -136,5 +136,34 @@ namespace Tests.Client
                 Directory.Delete(dir, true);
             }
         }
+
+        // 退回 to the start of a checked-out copy in the workflow (StepBack): the copy and its record
+        // are dropped and MOVE.exe moves the released file back from its archive name onto the
+        // copy's path; its record follows.
+        [Fact]
+        public void ReturnedCopyIsRolledBackOntoItsPath()
+        {
+            ClientStartTests.LogIn();
+            string dir = Path.Combine(Path.GetTempPath(), "rb" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                string path = Path.Combine(dir, "part.txt"), archive = Path.Combine(dir, "part[HG][1-00].txt");
+                int old = Registered(archive, 1, 2, 0, "1.00", 0);
+                int copy = Registered(path, 1, 0, 1, "2.00", old);
+                WorkflowTests.Plate("WFM", "Audit.aspx");
+                string task = WorkflowTests.Submit(copy, "WFM", "WF-4");
+                WorkflowTests.Press(WorkflowTests.OnStep(new BrameTo.BPM.Audit(), task), "btCancel");
+
+                Assert.Equal("v1.00", File.ReadAllText(path));
+                Assert.False(File.Exists(archive));
+                Assert.Equal(path, Scalar("select file_path from HG_dms_file where file_id=@key", old));
+                Assert.Equal(0L, Scalar("select count(*) from HG_dms_file where file_id=@key", copy));
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
     }
 }

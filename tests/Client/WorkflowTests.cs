@@ -45,7 +45,7 @@ namespace Tests.Client
 
 
         // A plate Start (Filapply.aspx) -> step (page), and a free file; returns the file's id.
-        static int Plate(string plate, string page)
+        internal static int Plate(string plate, string page)
         {
             int apply = Id("NODE_PNODE_ID"), step = Id("NODE_PNODE_ID"), file = Id("FILE_FILE_ID");
             Run("insert into HG_PR_Node (Pnode_id, Pnode_name, Pnode_pagepath) values (@p0, 'apply', 'Filapply.aspx')", apply);
@@ -76,7 +76,7 @@ namespace Tests.Client
         }
 
         // The open step of a task, as WFindex opens it for its handler.
-        static T OnStep<T>(T page, string task) where T : FileFlowPage
+        internal static T OnStep<T>(T page, string task) where T : FileFlowPage
         {
             page.TrendID = Rows("select Trend_ID from HG_PR_Trend where taskid=@p0 and Trend_status=0", task).Rows[0][0].ToString();
             page.userid = Session.GetUserValue.user_id;
@@ -90,7 +90,7 @@ namespace Tests.Client
 
         // Presses a button while a timer closes the message boxes. On an open step the close path needs
         // the main window i (this.Parent.FindForm() as i): what it does before closing is checked.
-        static void Press(FileFlowPage page, string button)
+        internal static void Press(FileFlowPage page, string button)
         {
             ToolStripButton b = (ToolStripButton)typeof(FileFlowPage).GetField(button, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
             Assert.True(b.Visible && b.Enabled, button);
@@ -123,7 +123,7 @@ namespace Tests.Client
         }
 
         // Started from a file (SelectProcess): records at the Start node, links the file, closes its tab.
-        static string Submit(int file, string plate, string code)
+        internal static string Submit(int file, string plate, string code)
         {
             Filapply apply = Open(new Filapply { fileid = file.ToString(), flag = "1", plateid = plate });
             Type(apply, "txtTaskcode", code);
