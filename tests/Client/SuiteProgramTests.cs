@@ -20,14 +20,15 @@ namespace Tests.Client
     [Collection("Database")]
     public class SuiteProgramTests
     {
-        // Runs act while a timer closes the message boxes it shows (MsgBox.Show is modal).
+        // Runs act while a timer answers the message boxes it shows (MsgBox.Show is modal) with their
+        // default button, as Enter does.
         static void Answering(Action act)
         {
             Timer t = new Timer { Interval = 200 };
             t.Tick += delegate
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                    f.Close();
+                    if (f.AcceptButton != null) f.AcceptButton.PerformClick(); else f.Close();
             };
             t.Start();
             try { act(); }
@@ -130,6 +131,40 @@ namespace Tests.Client
                 Assert.False(File.Exists(draft));
                 Assert.Equal(dir + "\\part[HG][1-00].txt", Scalar("select file_path from HG_dms_file where file_id=@key", old));
                 Assert.Equal(released, Scalar("select file_path from HG_dms_file where file_id=@key", next));
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
+        // 还原 of a process version (VDM ProcessVersion): SaveRed.exe copies it back over its file.
+        [Fact]
+        public void ProcessVersionIsRestoredOverItsFile()
+        {
+            ClientStartTests.LogIn();
+            string dir = Path.Combine(Path.GetTempPath(), "rs" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                string path = Path.Combine(dir, "part.txt");
+                int file = Registered(path, 1, 0, 0, "1.00", 0);
+                int saved = Registered(Path.Combine(dir, "part[HG][1-01].txt"), 1, 0, 0, "1.01", file);
+                HG_dms_versionLogic versions = new HG_dms_versionLogic();
+                versions.UpdateCommand(versions.GetVerIdByfileID(saved), file, "1.01", 0, file);
+                versions.UpdateCommandFlag(saved, 0);
+                Session.Drive_Type = 0;
+                Session.Drive_id = file;
+                Session.Drive_Path = path;
+                BrameTo.VDM.User_Controls.ProcessVersion page = new BrameTo.VDM.User_Controls.ProcessVersion();
+                new Form().Controls.Add(page);
+                page.VersionBind();
+                DataGridView grid = (DataGridView)page.Controls.Find("ProcessVersionGrd", true)[0];
+                grid.CurrentCell = grid.Rows[0].Cells[1];
+                MethodInfo click = page.GetType().GetMethod("btnReduction_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+                Answering(() => click.Invoke(page, new object[] { null, EventArgs.Empty }));
+
+                Assert.Equal("v1.01", File.ReadAllText(path));
             }
             finally
             {
