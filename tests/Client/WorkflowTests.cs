@@ -45,7 +45,7 @@ namespace Tests.Client
 
 
         // A plate Start (Filapply.aspx) -> step (page), and a free file; returns the file's id.
-        static int Plate(string plate, string page)
+        internal static int Plate(string plate, string page)
         {
             int apply = Id("NODE_PNODE_ID"), step = Id("NODE_PNODE_ID"), file = Id("FILE_FILE_ID");
             Run("insert into HG_PR_Node (Pnode_id, Pnode_name, Pnode_pagepath) values (@p0, 'apply', 'Filapply.aspx')", apply);
