@@ -1,11 +1,14 @@
 #!/bin/bash
-# createdb.sh DBPATH: starts Firebird 3 if it is not running, creates a fresh database at DBPATH
-# (replacing one there) and loads schema.sql and seed.sql. Connect as localhost:DBPATH, user SYSDBA,
-# password from /etc/firebird/3.0/SYSDBA.password, Charset=UTF8.
+# createdb.sh DBPATH [FILEROOT]: starts Firebird 3 if it is not running, creates a fresh database at
+# DBPATH (replacing one there) and loads schema.sql and seed.sql. Connect as localhost:DBPATH, user
+# SYSDBA, password from /etc/firebird/3.0/SYSDBA.password, Charset=UTF8. FILEROOT (default: the
+# folder "files" beside DBPATH) is the directory of the seeded document root; it is created
+# writable for all and put into seed.sql's @FILEROOT@.
 set -e
-[ -n "$1" ] || { echo "usage: $0 DBPATH" >&2; exit 2; }
+[ -n "$1" ] || { echo "usage: $0 DBPATH [FILEROOT]" >&2; exit 2; }
 here=$(dirname "$(readlink -f "$0")")
 db=$(readlink -m "$1")
+root=$(readlink -m "${2:-$(dirname "$db")/files}")
 pgrep -x fbguard >/dev/null || /usr/sbin/fbguard -daemon -forever
 for i in $(seq 50); do (exec 3<>/dev/tcp/127.0.0.1/3050) 2>/dev/null && break; sleep 0.2; done
 eval "$(grep '^ISC_' /etc/firebird/3.0/SYSDBA.password)"
@@ -13,5 +16,6 @@ export ISC_USER ISC_PASSWORD
 dir=$(dirname "$db")
 [ -d "$dir" ] || { mkdir -p "$dir"; chown firebird:firebird "$dir"; }
 rm -f "$db"
-{ echo "CREATE DATABASE 'localhost:$db' DEFAULT CHARACTER SET UTF8;"; cat "$here/schema.sql" "$here/seed.sql"; } |
+mkdir -p "$root" && chmod a+rwx "$root"
+{ echo "CREATE DATABASE 'localhost:$db' DEFAULT CHARACTER SET UTF8;"; cat "$here/schema.sql"; sed "s#@FILEROOT@#$root#g" "$here/seed.sql"; } |
   isql-fb -q -b -ch UTF8
