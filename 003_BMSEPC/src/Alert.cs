@@ -111,7 +111,7 @@ namespace BMS_EPC
         public bool CheckEpcLoad(string epcCode)
         {
             dt = _EPCLogic.SelectEpc(epcCode);
-            return dt.Rows.Count <= 0 || !(bool)dt.Rows[0]["State"];
+            return dt.Rows.Count <= 0 || !Convert.ToBoolean(dt.Rows[0]["State"]);
         }
     }
 }

@@ -138,7 +138,7 @@ namespace BrameTo
                     lbCateuserid.Text = dt.Rows[0]["user_realName"].ToString();
                     txtCatename.Texts = dt.Rows[0]["Materials_name"].ToString();
                     txtCatespecification.Texts = dt.Rows[0]["Materials_specification"].ToString();
-                    cbCatetypename.SelectedValue = dt.Rows[0]["MaterialsType_id"].ToString();
+                    cbCatetypename.SelectedValue = dt.Rows[0]["MaterialsType_id"];
                     txtCatecolor.Texts = dt.Rows[0]["Materials_color"].ToString();
                     txtCatetexture.Texts = dt.Rows[0]["Materials_texture"].ToString();
                     txtCateweight.Texts = dt.Rows[0]["Materials_weight"].ToString();
@@ -148,7 +148,7 @@ namespace BrameTo
                     DataTable dtMc = MCategoryLogic.SelectCategory(dt.Rows[0]["Materials_id"].ToString());
                     // This expects at least one category row for the material. Rows[0] throws on
                     // an empty table.
-                    cbCategory.SelectedValue = dtMc.Rows[0]["Category_id"].ToString();
+                    cbCategory.SelectedValue = dtMc.Rows[0]["Category_id"];
                 }
                 else
                 {

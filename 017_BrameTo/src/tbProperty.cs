@@ -146,7 +146,7 @@ namespace BrameTo
                         this.txtstage.SelectedValue = dt.Rows[0]["Materials_stage"].ToString();
                         this.txtname.Texts = dt.Rows[0]["Materials_name"].ToString();
                         this.txtspecification.Texts = dt.Rows[0]["Materials_specification"].ToString();
-                        this.cbtypename.SelectedValue = dt.Rows[0]["MaterialsType_id"].ToString();
+                        this.cbtypename.SelectedValue = dt.Rows[0]["MaterialsType_id"];
                         this.txtcolor.Texts = dt.Rows[0]["Materials_color"].ToString();
                         this.txttexture.Texts = dt.Rows[0]["Materials_texture"].ToString();
                         this.txtweight.Texts = dt.Rows[0]["Materials_weight"].ToString();
@@ -156,7 +156,7 @@ namespace BrameTo
                         // The category link is looked up by Materials_id. At least one row must
                         // come back, or Rows[0] throws.
                         DataTable dtMCategiry = MCategoryLogic.SelectCategory(dt.Rows[0]["Materials_id"].ToString());
-                        this.cbCategory.SelectedValue = dtMCategiry.Rows[0]["Category_id"].ToString();
+                        this.cbCategory.SelectedValue = dtMCategiry.Rows[0]["Category_id"];
                     }
                     /*-----设置是否可用---*/
                     if (dt.Rows[0]["Product_status"].ToString() == "0")

@@ -303,7 +303,7 @@ namespace BrameTo.BPM
                     this.txtstage.SelectedValue = addCount.Rows[0]["Materials_stage"].ToString();
                     this.txtname.Text = addCount.Rows[0]["Materials_name"].ToString();
                     this.txtspecification.Text = addCount.Rows[0]["Materials_specification"].ToString();
-                    this.cbtypename.SelectedValue = addCount.Rows[0]["MaterialsType_id"].ToString();
+                    this.cbtypename.SelectedValue = addCount.Rows[0]["MaterialsType_id"];
                     this.txtcolor.Text = addCount.Rows[0]["Materials_color"].ToString();
                     this.txttexture.Text = addCount.Rows[0]["Materials_texture"].ToString();
                     this.txtweight.Text = addCount.Rows[0]["Materials_weight"].ToString();

@@ -63,6 +63,8 @@ namespace BrameTo
             MaterialsEntity.Materials_units = txtunits.Texts;
             MaterialsEntity.MaterialsType_id = Convert.ToInt32(cobType.SelectedValue);
             MaterialsEntity.Materials_starttime = DateTime.Now;
+            // 新物料处于第一个阶段"设计"（物料属性页按整数阶段选中）
+            MaterialsEntity.Materials_stage = 1;
             int Materials_id = MaterialsLogic.InsertCommand(MaterialsEntity);
             if (IfMaterials)
             {
@@ -82,6 +84,19 @@ namespace BrameTo
                 ProductCateEntity.ProductType_id = int.Parse(id.Substring(1));
                 ProductCateEntity.Product_id = new RENTANEX_ProductLogic().InsertCommand(ProductEntity);
                 new RENTANEX_ProductCateLogic().InsertCommand(ProductCateEntity);
+                // 与 MaterialsView 新建条目相同：当前用户对新产品有全部权限
+                RENTANEX_PermissionsEntity PermEntity = new RENTANEX_PermissionsEntity();
+                PermEntity.Permissions_memberid = Session.GetUserValue.user_id;
+                PermEntity.Permissions_membertype = 0;
+                PermEntity.MP_id = ProductCateEntity.Product_id;
+                PermEntity.MP_type = 1;
+                PermEntity.Permissions_authorId = Session.GetUserValue.user_id;
+                PermEntity.Permissions_All = 7;
+                PermEntity.Permissions_bottom = 7;
+                PermEntity.Permissions_code = "111";
+                PermEntity.Permissions_ifinherit = 1;
+                PermEntity.Permissions_inherit = ProductCateEntity.Product_id;
+                new RENTANEX_PermissionsLogic().InsertCommand(PermEntity);
             }
             else
             {

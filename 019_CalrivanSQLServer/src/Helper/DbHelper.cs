@@ -11,10 +11,12 @@ namespace SQLServerDAL.Helper
     public class DbHelper
     {
         /// <summary>
-        /// 创建连接，连接字符串取自 Session.GetcfgString
+        /// 创建连接，连接字符串取自 Session.GetcfgString；配置为 Firebird 时为 Firebird 连接
         /// </summary>
         public static DbConnection CreateConnection()
         {
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+                return FbHelper.CreateConnection();
             return CreateConnection(global::SQLServer.Session.Session.GetcfgString);
         }
 

@@ -19,7 +19,8 @@ namespace SQLServerDAL.Helper
                     trans.Commit();
                     break;
                 case "Firebird":
-                    ftrans.Commit();
+                    // 只开了 Trans 的调用方(其连接已是 Firebird 连接)传入 null 的 FbTrans
+                    if (ftrans == null) trans.Commit(); else ftrans.Commit();
                     break;
             }
         }
@@ -37,7 +38,8 @@ namespace SQLServerDAL.Helper
                     trans.RollBack();
                     break;
                 case "Firebird":
-                    ftrans.RollBack();
+                    // 只开了 Trans 的调用方(其连接已是 Firebird 连接)传入 null 的 FbTrans
+                    if (ftrans == null) trans.RollBack(); else ftrans.RollBack();
                     break;
             }
         }

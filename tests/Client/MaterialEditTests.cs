@@ -1,0 +1,75 @@
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BrameTo;
+using BrameTo.BM.User_Controls;
+using Calrivan.SQLServer.Entity;
+using Calrivan.SQLServer.Logic;
+using Xunit;
+
+namespace Tests.Client
+{
+    /// <summary>
+    /// A material made with CreateMaterials in a category, selected in the materials page of the
+    /// main window (as i.Tab_click, BM_Index and BomIndex open it) and edited in its property panel.
+    /// </summary>
+    [Collection("Database")]
+    public class MaterialEditTests
+    {
+        static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        // Clicks while a timer closes the message boxes the click shows.
+        static void Answering(System.Action act)
+        {
+            Timer t = new Timer { Interval = 200 };
+            t.Tick += delegate
+            {
+                foreach (Form m in Application.OpenForms.Cast<Form>().Where(m => m.Modal).ToList())
+                    m.Close();
+            };
+            t.Start();
+            try { act(); }
+            finally { t.Stop(); }
+        }
+
+        [Fact]
+        public void NewMaterialIsShownWithItsTypeStageAndCategoryAndItsEditIsSaved()
+        {
+            ClientStartTests.LogIn();
+            int category = new RENTANEX_CategoryLogic().InsertCommand(new RENTANEX_CategoryEntity { Category_name = "紧固件", Category_parentid = 0 });
+            CreateMaterials f = new CreateMaterials { IfMaterials = true, id = "C" + category };
+            f.Show();
+            Field<Control>(f, "txtcode").Text = "M-700";
+            Field<Control>(f, "txtname").Text = "螺母";
+            int type = (int)Field<ComboBox>(f, "cobType").SelectedValue;
+            Answering(() => Field<Button>(f, "BtnOK").PerformClick());
+            string id = new RENTANEX_MaterialsLogic().SelectMaterialsCode("M-700").Rows[0]["Materials_id"].ToString();
+
+            i main = Application.OpenForms.OfType<i>().Last();
+            main.BmIndex = new BM_Index { Dock = DockStyle.Fill };
+            main.pan_main.Controls.Add(main.BmIndex);
+            main.BmIndex.ErpTab();
+            main.BmIndex.bomIndex.SelectList = "pic_MaterialsPage";
+            main.BmIndex.bomIndex.TabClick();
+            MaterialsPage page = main.BmIndex.bomIndex.MaterialsPage;
+            page.treeMaterials.Nodes[0].Expand();
+            TreeNode node = page.treeMaterials.Nodes[0].Nodes["C" + category];
+            node.Expand();
+            page.treeMaterials.SelectedNode = node.Nodes[id];
+
+            MaterialsProperty panel = Field<MaterialsProperty>(page, "MaterialsProperty");
+            Assert.Equal(type, Field<ComboBox>(panel, "cbCatetypename").SelectedValue);
+            Assert.Equal(category, Field<ComboBox>(panel, "cbCategory").SelectedValue);
+            Assert.Equal(1, Field<ComboBox>(panel, "txtCatestage").SelectedValue);
+
+            Field<ToolStripButton>(panel, "btnCateupdate").PerformClick();
+            Field<Control>(panel, "txtCatename").Text = "六角螺母";
+            Answering(() => Field<ToolStripButton>(panel, "btnCatesave").PerformClick());
+            Assert.Equal("六角螺母", new RENTANEX_MaterialsLogic().SelectMaterialsCode("M-700").Rows[0]["Materials_name"]);
+        }
+    }
+}
