@@ -106,6 +106,7 @@ namespace BrameTo
                 return false;
             }
             Session.GetUserValue = entity;
+            Session.GetMachineCode = new HG_dms_instanceLogic().GetMachineCode();
             Session.struserName = loginName;
             Session.struserPwd = password;
             Session.strErpCfg["vdmcfg"] = Session.GetcfgString;

@@ -85,8 +85,6 @@ INSERT INTO HG_dms_folder (folder_id, area_id, folder_parentID, folder_parentFol
     999, 0, 1, 0, gen_id(MAPPINGINFO_HG_M_ID, 0), 0, 1, '', ''
   FROM HG_oc_user u WHERE u.user_loginName = 'admin';
 UPDATE HG_dms_folder SET folder_mainFolder = folder_id WHERE folder_id = gen_id(FOLDER_FOLDER_ID, 0);
-INSERT INTO HG_dms_fileState (state_id, state_memberId, state_membertype, state_cycle, state_apply, state_reset)
-  VALUES (gen_id(fileState_state_id, 1), gen_id(FOLDER_FOLDER_ID, 0), 1, 0, 0, 0);
 INSERT INTO HG_M_FolderType (FolderID, FolderTypeID, FolderTypeName) VALUES (gen_id(FOLDERTYPE_FOLDERID, 1), 1, '草稿箱');
 INSERT INTO HG_M_Folder (FolderID, HG_M_ID, FolderName, FolderTypeID, P_Enable, FolderEnable, SpacePath, Folder_ID, Space_Num)
   VALUES (gen_id(FOLDER_FOLDERID, 1), gen_id(MAPPINGINFO_HG_M_ID, 0), '草稿箱', 1, 1, 1, '@FILEROOT@',

@@ -169,5 +169,22 @@ namespace Tests.Client
             Assert.Equal("WFRS:1 WFRB:1", Trends(task));
             Assert.Equal(2, Cycle(file));
         }
+
+        // With a second branch still open, publishing finishes the whole task (as Filepublished does).
+        [Fact]
+        public void PublishedFinishesTheTask()
+        {
+            ClientStartTests.LogIn();
+            int file = Plate("WFQ", "Published.aspx");
+            Run("insert into HG_PR_PlateNode (PlateNodeGUID, PlateGUID, NodeName, NodeImgName, NodePage, MinReplies, Sponsor) values ('WFQC', 'WFQ', 'copy', 'Task', '0', 1, 0)");
+            Run("insert into HG_PR_PlateLine (PlateLineGUID, PlateGUID, StartNodeGUID, StopNodeGUID, IFBack) values ('WFQM', 'WFQ', 'WFQS', 'WFQC', 0)");
+            string task = Submit(file, "WFQ", "WF-4");
+            Assert.Equal(2, Convert.ToInt32(Rows("select count(*) from HG_PR_Trend where taskid=@p0 and Trend_status=0", task).Rows[0][0]));
+            Published page = new Published();
+            page.TrendID = Rows("select Trend_ID from HG_PR_Trend where taskid=@p0 and PlateNodeGUID='WFQB'", task).Rows[0][0].ToString();
+            page.userid = Session.GetUserValue.user_id;
+            Press(Open(page), "btOK");
+            Assert.Equal(0, Convert.ToInt32(Rows("select count(*) from HG_PR_Trend where taskid=@p0 and Trend_status=0", task).Rows[0][0]));
+        }
     }
 }

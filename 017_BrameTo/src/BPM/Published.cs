@@ -14,6 +14,7 @@ namespace BrameTo.BPM
         {
             if (finished)
             {
+                TrendLogic.UpdateTrenOK(InfoTable.Rows[0]["taskid"].ToString());
                 SetFileCycle(2);
             }
             return "发布成功";

@@ -59,7 +59,7 @@ namespace Calrivan.SQLServer.Logic
                     }
                     if (!string.IsNullOrEmpty(reader["IsLast"].ToString()))
                     {
-                        hg_book_bookclass.IsLast = (bool)reader["IsLast"]?1:0;
+                        hg_book_bookclass.IsLast = Convert.ToBoolean(reader["IsLast"])?1:0;
                     }
                     if (!string.IsNullOrEmpty(reader["ParentId"].ToString()))
                     {

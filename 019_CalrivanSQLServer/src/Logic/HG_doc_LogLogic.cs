@@ -52,11 +52,9 @@ namespace Calrivan.SQLServer.Logic
                     if (!string.IsNullOrEmpty(sdr["OutDay"].ToString()))
                         hg_doc_log.OutDay = Convert.ToInt32(sdr["OutDay"].ToString());
                    
-                    // Sate is cast straight to bool, so this relies on the column coming back as a
-                    // boolean type. Any other type throws InvalidCastException, which is rethrown
-                    // below.
+                    // Sate is read as a boolean value, whether the column is a bit or an integer.
                     if (!string.IsNullOrEmpty(sdr["Sate"].ToString()))
-                        hg_doc_log.Sate = (bool)((bool)sdr["Sate"])?1:0;
+                        hg_doc_log.Sate = (bool)(Convert.ToBoolean(sdr["Sate"]))?1:0;
 
                 }
                 catch (Exception ex)
