@@ -178,7 +178,7 @@ namespace Tests.Client
             int file = Plate("WFQ", "Published.aspx");
             Run("insert into HG_PR_PlateNode (PlateNodeGUID, PlateGUID, NodeName, NodeImgName, NodePage, MinReplies, Sponsor) values ('WFQC', 'WFQ', 'copy', 'Task', '0', 1, 0)");
             Run("insert into HG_PR_PlateLine (PlateLineGUID, PlateGUID, StartNodeGUID, StopNodeGUID, IFBack) values ('WFQM', 'WFQ', 'WFQS', 'WFQC', 0)");
-            string task = Submit(file, "WFQ", "WF-4");
+            string task = Submit(file, "WFQ", "WF-5");
             Assert.Equal(2, Convert.ToInt32(Rows("select count(*) from HG_PR_Trend where taskid=@p0 and Trend_status=0", task).Rows[0][0]));
             Published page = new Published();
             page.TrendID = Rows("select Trend_ID from HG_PR_Trend where taskid=@p0 and PlateNodeGUID='WFQB'", task).Rows[0][0].ToString();
