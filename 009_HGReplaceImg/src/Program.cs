@@ -30,7 +30,7 @@ namespace HGReplaceImg
                 while (myReader.Read())
                 {
                     System.Drawing.Bitmap S = new System.Drawing.Bitmap(System.Drawing.Image.FromStream(new MemoryStream((byte[])myReader["ImgData"])));
-                    physicalFilePath = @"Resources\";
+                    physicalFilePath = "Resources" + Path.DirectorySeparatorChar;
                     physicalFilePath += myReader["Position"].ToString() + ".img";
                     // Picture.Save is called again until it reports true, so a row is only left
                     // once its file is written.
@@ -68,7 +68,7 @@ namespace HGReplaceImg
             {
                 existFlag = false;
                 // The path is relative to the working directory, as in Main.
-                physicalFilePath = @"Resources\" + item + ".img";
+                physicalFilePath = Path.Combine("Resources", item + ".img");
                 if (File.Exists(physicalFilePath))
                 {
                     // The delete is retried until it succeeds, for example while the file is still

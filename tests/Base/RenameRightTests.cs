@@ -26,6 +26,8 @@ namespace Tests.Base
 
             ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.Combine(dir, Path.GetFileName(exe)) + "\" " + argument);
             start.UseShellExecute = false;
+            start.WorkingDirectory = dir;
+            File.WriteAllText(Path.Combine(Directory.CreateDirectory(Path.Combine(dir, "D:", "docs")).FullName, "a.txt"), "");
             start.EnvironmentVariables["MONO_IOMAP"] = "all";
             using (Process process = Process.Start(start))
             {
@@ -39,7 +41,7 @@ namespace Tests.Base
         [Fact]
         public void DrivePathIsMappedThroughDriveLogAndHandedToRename()
         {
-            Assert.Equal("prefix|/srv/share/docs/a.txt|", Run("D:/docs/a.txt", true));
+            Assert.Equal("prefix|/srv/share/docs/a.txt|0|", Run("D:/docs/a.txt", true));
         }
 
         [Fact]

@@ -80,11 +80,10 @@ namespace Tests.ReplaceImg
             }
         }
 
-        // Files under dir, named as on Windows: libgdiplus writes "Resources\x.img" as one name, Mono's
-        // File.Create under MONO_IOMAP into the folder.
+        // Files under dir, by their real relative paths.
         string[] Files()
         {
-            return Directory.GetFiles(dir, "*", SearchOption.AllDirectories).Select(f => f.Substring(dir.Length + 1).Replace('/', '\\')).ToArray();
+            return Directory.GetFiles(dir, "*", SearchOption.AllDirectories).Select(f => f.Substring(dir.Length + 1)).ToArray();
         }
 
         [Fact]
@@ -92,12 +91,13 @@ namespace Tests.ReplaceImg
         {
             AddRow(1, "logo", "png");
             AddRow(2, "title", "png");
+            File.WriteAllText(Path.Combine(Directory.CreateDirectory(Path.Combine(dir, "Resources")).FullName, "login.img"), "stale");
             Run();
-            Assert.Equal(new[] { "Resources\\logo.img", "Resources\\title.img" }, Files().OrderBy(f => f));
+            Assert.Equal(new[] { "Resources/logo.img", "Resources/title.img" }, Files().OrderBy(f => f));
 
             Sql("DELETE FROM HG_SET_Image WHERE id = 2");
             Run();
-            Assert.Equal(new[] { "Resources\\logo.img" }, Files());
+            Assert.Equal(new[] { "Resources/logo.img" }, Files());
         }
 
         [Fact]
@@ -105,7 +105,7 @@ namespace Tests.ReplaceImg
         {
             AddRow(1, "title", "ico");
             Run();
-            Assert.Equal(new[] { "Resources\\title.img" }, Files());
+            Assert.Equal(new[] { "Resources/title.img" }, Files());
         }
     }
 }
