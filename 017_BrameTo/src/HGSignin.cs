@@ -109,6 +109,10 @@ namespace BrameTo
             Session.struserName = loginName;
             Session.struserPwd = password;
             Session.strErpCfg["vdmcfg"] = Session.GetcfgString;
+            // ERP 连接：与 BM_Interface.Load_Data 读取相同的配置项
+            Session.strErpCfg["erpcfg"] = "server=" + ErpCfg("erpip") + ";" + "database=" + ErpCfg("erpdata") + ";"
+              + "uid=" + ErpCfg("erpsa") + ";" + "pwd=" + ErpCfg("erppwd") + ";";
+            Session.strErpName = ErpCfg("erpname");
             Session.IFLogin = true;
             this.txtPwd.Texts = "";
             base.Hide();
@@ -116,6 +120,13 @@ namespace BrameTo
             main = new i();
             main.Show();
             return true;
+        }
+
+        private static string ErpCfg(string name)
+        {
+            HG_dms_instanceCfgEntity cfg = new HG_dms_instanceCfgEntity();
+            new HG_dms_instanceCfgLogic().SelectCommandReader(cfg, name);
+            return cfg.cfg_value;
         }
 
         /// <summary>

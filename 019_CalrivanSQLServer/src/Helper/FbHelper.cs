@@ -24,6 +24,9 @@ namespace SQLServerDAL.Helper
         /// </summary>
         public static FbConnection CreateConnection(string connectionString)
         {
+            // ERP 连接串按 SQL Server 写作 uid/pwd（BM_Interface、登录时拼成），Firebird 客户端称 user/password
+            connectionString = System.Text.RegularExpressions.Regex.Replace(connectionString, @"(^|;)\s*uid\s*=", "$1user=", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            connectionString = System.Text.RegularExpressions.Regex.Replace(connectionString, @"(^|;)\s*pwd\s*=", "$1password=", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
             return new FbConnection(connectionString);
         }
 

@@ -146,6 +146,14 @@ namespace Calrivan.SQLServer.Logic
                          inner join Inventory iv on ps.cPSPCode=iv.cInvCode 
                          inner join InventoryClass ic on ic.cInvCCode=iv.cInvCCode
                          where SUBSTRING(iv.cInvCCode,1," + k + ")=@ParentClassId )";
+                if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+                {
+                    strSql = @"select * from InventoryClass where cInvCCode in (
+                         select distinct SUBSTRING(iv.cInvCCode FROM 1 FOR " + i + @") StrId from ProductStructure ps 
+                         inner join Inventory iv on ps.cPSPCode=iv.cInvCode 
+                         inner join InventoryClass ic on ic.cInvCCode=iv.cInvCCode
+                         where SUBSTRING(iv.cInvCCode FROM 1 FOR " + k + ")=@ParentClassId )";
+                }
             }
             else
             {
@@ -153,6 +161,13 @@ namespace Calrivan.SQLServer.Logic
                          select distinct SUBSTRING(iv.cInvCCode,1," + i + @") StrId from ProductStructure ps 
                          inner join Inventory iv on ps.cPSPCode=iv.cInvCode 
                          inner join InventoryClass ic on ic.cInvCCode=iv.cInvCCode )";
+                if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+                {
+                    strSql = @"select * from InventoryClass where cInvCCode in (
+                         select distinct SUBSTRING(iv.cInvCCode FROM 1 FOR " + i + @") StrId from ProductStructure ps 
+                         inner join Inventory iv on ps.cPSPCode=iv.cInvCode 
+                         inner join InventoryClass ic on ic.cInvCCode=iv.cInvCCode )";
+                }
             }
             dt = dal.SelectCommand(strSql, hst);
             return dt;

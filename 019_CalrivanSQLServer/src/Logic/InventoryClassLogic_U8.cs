@@ -125,12 +125,27 @@ namespace Calrivan.SQLServer.Logic
                          inner join Inventory iv on a.InvCode=iv.cInvCode 
                          inner join InventoryClass ic on ic.cInvCCode=iv.cInvCCode
                          where SUBSTRING(iv.cInvCCode,1," + upCount + @")=@ParentClassId )";
+                if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+                {
+                    sql = @"select * from InventoryClass where cInvCCode in (
+                         select distinct SUBSTRING(iv.cInvCCode FROM 1 FOR " + strCount + @") StrId from v_BOM_BomParent a 
+                         inner join Inventory iv on a.InvCode=iv.cInvCode 
+                         inner join InventoryClass ic on ic.cInvCCode=iv.cInvCCode
+                         where SUBSTRING(iv.cInvCCode FROM 1 FOR " + upCount + @")=@ParentClassId )";
+                }
             }
             else {
                 sql = @"select * from InventoryClass where cInvCCode in (
                          select distinct SUBSTRING(iv.cInvCCode,1," + strCount + @") StrId from v_BOM_BomParent a
                          inner join Inventory iv on a.InvCode=iv.cInvCode 
                          inner join InventoryClass ic on ic.cInvCCode=iv.cInvCCode )";
+                if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+                {
+                    sql = @"select * from InventoryClass where cInvCCode in (
+                         select distinct SUBSTRING(iv.cInvCCode FROM 1 FOR " + strCount + @") StrId from v_BOM_BomParent a
+                         inner join Inventory iv on a.InvCode=iv.cInvCode 
+                         inner join InventoryClass ic on ic.cInvCCode=iv.cInvCCode )";
+                }
             }
             return dal.SelectCommand(sql, ht);
         }

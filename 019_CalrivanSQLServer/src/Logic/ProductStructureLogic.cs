@@ -589,6 +589,10 @@ namespace Calrivan.SQLServer.Logic
                                   left join dbo.Inventory b on a.cPSPCode=b.cInvCode
                                   left join dbo.Department c on c.cDepCode=a.cDepCode
                                   where iAutoId=@Guid";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                sql = sql.Replace("dbo.", "");
+            }
             // The Guid argument is bound to @Guid and compared against iAutoId.
             return dal.SelectCommand(sql, param);
         }

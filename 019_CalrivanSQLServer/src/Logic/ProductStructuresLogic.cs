@@ -470,6 +470,19 @@ namespace Calrivan.SQLServer.Logic
                                 SELECT * FROM @t a
                                 left join dbo.Inventory b on a.cpscode=b.cInvCode
                                 left join dbo.ProductStructures c on a.cpscode=c.cpscode and a.iguid=c.iPId";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                // Firebird：递归 CTE 逐级展开，级次为上级级次加同级序号
+                strSql = @"WITH RECURSIVE t (id, cpspcode, cpscode, childguid, iguid) AS (
+                                  SELECT CAST((SELECT COUNT(*) FROM ProductStructures x WHERE x.iPId = ps.iPId AND x.AutoID <= ps.AutoID) AS VARCHAR(50)),
+                                  ps.cPSPCode, ps.cPSCode, ps.ChildGUID, ps.iPId FROM ProductStructures ps WHERE ps.iPId = @Guid
+                                  UNION ALL
+                                  SELECT CAST(t.id || '.' || (SELECT COUNT(*) FROM ProductStructures x WHERE x.iPId = ps.iPId AND x.AutoID <= ps.AutoID) AS VARCHAR(50)),
+                                  ps.cPSPCode, ps.cPSCode, ps.ChildGUID, ps.iPId FROM ProductStructures ps JOIN t ON ps.iPId = t.childguid)
+                                SELECT * FROM t a
+                                left join Inventory b on a.cpscode=b.cInvCode
+                                left join ProductStructures c on a.cpscode=c.cpscode and a.iguid=c.iPId";
+            }
             return dal.SelectCommand(strSql, ht);
         }
         #endregion

@@ -69,6 +69,11 @@ namespace Calrivan.SQLServer.Logic
                                   left join Department l on l.cDepCode=j.DrawDeptCode
                                   left join bas_part s on s.InvCode=b.cInvCode 
                                   where h.BomId=@BomId";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                // Firebird 不认方括号
+                sql = sql.Replace("d.[Description]", "d.Description");
+            }
 
 
             return dal.SelectCommand(sql, tbs);
@@ -165,6 +170,15 @@ namespace Calrivan.SQLServer.Logic
                                   left join Inventory b on a.InvCode=b.cInvCode     
                                   left join bom_parent d on a.BomId=d.BomId                           
                                   where a.VersionEffDate<= @date and  d.ParentId=@par_id order by a.VersionEffDate DESC";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                // Firebird：first 1，日期按日期参数比较
+                tbs["date"] = date.ToString("yyyy-MM-dd");
+                sql = @"select first 1 b.*,a.*,d.AutoId from v_BOM_BomParent a 
+                                  left join Inventory b on a.InvCode=b.cInvCode     
+                                  left join bom_parent d on a.BomId=d.BomId                           
+                                  where a.VersionEffDate<= @date and  d.ParentId=@par_id order by a.VersionEffDate DESC";
+            }
 
             return dal.SelectCommand(sql, tbs);
         }

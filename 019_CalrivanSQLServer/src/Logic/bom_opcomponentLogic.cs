@@ -105,6 +105,10 @@ namespace Calrivan.SQLServer.Logic
         public int SelectMaxID()
         {
             string sql = @"select top(1)OpComponentId from bom_opcomponent order by OpComponentId desc";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                sql = @"select first 1 OpComponentId from bom_opcomponent order by OpComponentId desc";
+            }
             DataTable dt = dal.SelectCommand(sql, null);
             if (dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "")
             {
@@ -124,6 +128,20 @@ namespace Calrivan.SQLServer.Logic
         {
 
             int count = 0;
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                // 同一事务：Firebird 事务放在第四个参数
+                using (FbTrans fbTran = new FbTrans())
+                {
+                    if (dal.InsertCommandByGuid(op, "bom_opcomponent", null, fbTran) > 0 && dal.InsertCommandByGuid(opop, "bom_opcomponentopt", null, fbTran) > 0)
+                    {
+                        fbTran.Commit();
+                        return 1;
+                    }
+                    fbTran.RollBack();
+                    return 0;
+                }
+            }
             using (Trans tran = new Trans())
             {
                 count = dal.InsertCommandByGuid(op,"bom_opcomponent", tran);

@@ -58,7 +58,7 @@ namespace BrameTo.BM.BM_Tree.BaseDataTree
                         if (parent.Strbm == "1")
                         {
                             item.Strbm = "2";
-                            item.OnlyTag = r["iAutoId"].ToString();
+                            item.OnlyTag = item.ChildGUID = r["iAutoId"].ToString();
                             item.StrCsocode = r["csocode"].ToString();
                         }
                         else

@@ -1,0 +1,202 @@
+using System;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using BrameTo.BM.BomToExcel;
+using BrameTo.BM.User_Controls;
+using Calrivan.SQLServer.Logic;
+using HG.Controls.TreeList;
+using org.in2bits.MyXls;
+using SQLServer.Session;
+using Xunit;
+
+namespace Tests.Client
+{
+    /// <summary>
+    /// The BOM module's ERP jobs (制造BOM, ERP接口) on the U8 database stand-in made by
+    /// stubs/u8/createu8.sh, a fresh one per test.
+    /// </summary>
+    [Collection("Database")]
+    public class ErpModuleTests : IDisposable
+    {
+        static readonly string[] Keys = { "erpip", "erpdata", "erpsa", "erppwd", "erpname" };
+        readonly string u8 = Path.Combine(Path.GetTempPath(), "u8-" + Guid.NewGuid().ToString("N"), "u8.fdb");
+        readonly string pw = File.ReadAllLines("/etc/firebird/3.0/SYSDBA.password").First(l => l.StartsWith("ISC_PASSWORD=")).Substring(13).Trim('"');
+
+        static string Source([CallerFilePath] string path = null) { return path; }
+
+        public ErpModuleTests()
+        {
+            Process p = Process.Start(new ProcessStartInfo("bash", "\"" + Path.Combine(Path.GetDirectoryName(Source()), "..", "..", "stubs", "u8", "createu8.sh") + "\" \"" + u8 + "\"")
+                { UseShellExecute = false, RedirectStandardError = true });
+            string err = p.StandardError.ReadToEnd();
+            p.WaitForExit();
+            Assert.True(p.ExitCode == 0, "createu8.sh failed: " + err);
+        }
+
+        public void Dispose()
+        {
+            FirebirdSql.Data.FirebirdClient.FbConnection.ClearAllPools();
+            Directory.Delete(Path.GetDirectoryName(u8), true);
+        }
+
+        static object Field(object o, string name)
+        {
+            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
+        }
+
+        static void Call(object o, string method, params object[] args)
+        {
+            o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+        }
+
+        // Runs act while a timer hands each modal form that opens to answer (default: closes it).
+        static void Answering(Action act, Action<Form> answer = null)
+        {
+            Timer t = new Timer { Interval = 200 };
+            t.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    (answer ?? (m => m.Close()))(f);
+            };
+            t.Start();
+            try { act(); }
+            finally { t.Stop(); }
+        }
+
+        // The ERP settings on this U8 stand-in as BM_Interface stores them, then a log-in.
+        void LogInWithErp(string erpName)
+        {
+            SaveErpAndLogIn("localhost", u8, "SYSDBA", pw, erpName);
+        }
+
+        static void SaveErpAndLogIn(params string[] values)
+        {
+            ClientStartTests.LogIn();
+            HG_dms_instanceCfgLogic cfg = new HG_dms_instanceCfgLogic();
+            for (int k = 0; k < Keys.Length; k++)
+            {
+                if (cfg.HaveCfg(Keys[k])) cfg.UpdateCommand(Keys[k], values[k]);
+                else cfg.InsertCommand(0, Keys[k], values[k]);
+            }
+            ClientStartTests.LogIn();
+        }
+
+        // The BOM module as i.Tab_click opens it, then its 制造BOM tab: the page that tab shows.
+        static Control ManufacturingBom(out BM_BillOfMaterialInfo info)
+        {
+            BM_Index index = new BM_Index();
+            Form host = new Form();
+            host.Controls.Add(index);
+            host.Show();
+            Application.DoEvents();
+            Answering(() => { Call(index, "pic_DesignPage_MouseDown", index.pic_DesignPage, null); Application.DoEvents(); });
+            info = index.binfo;
+            return ((Panel)Field(info, "pan_main")).Controls.Cast<Control>().Single();
+        }
+
+        // A node under the expanded first level, by its text.
+        static TreeNodeAdv Node(TreeViewAdv tree, string text)
+        {
+            return tree.Root.Nodes.SelectMany(c => c.Nodes).First(n => ((BrameTo.BM.BM_Tree.BaseDataTree.BaseItem)n.Tag).Text == text);
+        }
+
+        // Clicks a node of the U8 page's tree and returns the component codes and names of its BOM page.
+        static string[] ClickAndList(ArchivesMaterial_U8 page, TreeNodeAdv node)
+        {
+            TreeViewAdv tree = (TreeViewAdv)Field(page, "tree_List");
+            tree.SelectedNode = node;
+            Call(page, "tree_List_MouseDown", tree, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            TreeViewAdv list = ((BM_BillOfMaterial_U8)Field(page, "bommaterial"))._treeView;
+            return list.Root.Nodes.Select(n => (BrameTo.BM.BM_Tree.TreeList.U8.MaterialItem)n.Tag).Select(m => m.InvCode + " " + m.InvName).ToArray();
+        }
+
+        [Fact]
+        public void ErpSettingsAreSavedAndTheirDatabaseOpensOnManufacturingBom()
+        {
+            SaveErpAndLogIn("", "", "", "", "");
+            BM_BillOfMaterialInfo info;
+            BM_Interface settings = Assert.IsType<BM_Interface>(ManufacturingBom(out info));
+            ((BrameTo.BasicTextBox)Field(settings, "txt_Service")).Texts = "localhost";
+            ((BrameTo.BasicTextBox)Field(settings, "txt_table")).Texts = u8;
+            ((BrameTo.BasicTextBox)Field(settings, "txt_username")).Texts = "SYSDBA";
+            ((BrameTo.BasicTextBox)Field(settings, "txt_pwd")).Texts = pw;
+            ((ComboBox)Field(settings, "cob_erpType")).SelectedItem = "用友U8-ERP";
+            Answering(() => ((Button)Field(settings, "btn_save")).PerformClick());
+            Assert.Equal(u8, new HG_dms_instanceCfgLogic().SetDiskValue("erpdata"));
+
+            // The tab now connects to the saved database and shows its U8 material archive.
+            Answering(() => Call(info, "pic_DesignPage_MouseDown", info.pic_DesignPage, null));
+            ArchivesMaterial_U8 page = Assert.IsType<ArchivesMaterial_U8>(((Panel)Field(info, "pan_main")).Controls.Cast<Control>().Single());
+            Assert.Equal("(01)成品", ((BrameTo.BM.BM_Tree.BaseDataTree.BaseItem)((TreeViewAdv)Field(page, "tree_List")).Root.Nodes[0].Tag).Text);
+        }
+
+        [Fact]
+        public void ManufacturingBomListsAU8BomWithItsComponents()
+        {
+            LogInWithErp("用友U8-ERP");
+            BM_BillOfMaterialInfo info;
+            ArchivesMaterial_U8 page = Assert.IsType<ArchivesMaterial_U8>(ManufacturingBom(out info));
+            TreeNodeAdv bom = Node((TreeViewAdv)Field(page, "tree_List"), "(0101)减速机");
+            Assert.Equal(new[] { "0201 钢板" }, ClickAndList(page, bom));
+        }
+
+        [Fact]
+        public void AU8MaterialIsTakenIntoTheBom()
+        {
+            LogInWithErp("用友U8-ERP");
+            BM_BillOfMaterialInfo info;
+            ArchivesMaterial_U8 page = Assert.IsType<ArchivesMaterial_U8>(ManufacturingBom(out info));
+            TreeNodeAdv bom = Node((TreeViewAdv)Field(page, "tree_List"), "(0101)减速机");
+            ((TreeViewAdv)Field(page, "tree_List")).SelectedNode = bom;
+            // 增加子件 on the BOM: the U8 part 3 (螺栓), 4 per 1.
+            Answering(() => Call(page, "AddBOMItems_Click_1", null, EventArgs.Empty), f =>
+            {
+                DataGridView grid = f.Controls.OfType<UserControl>().Single().Controls.OfType<DataGridView>().Single();
+                if (grid.Rows.Count == 1) grid.Rows.Add("3", "4", "1");
+                f.Controls.OfType<Button>().Single().PerformClick();
+            });
+            Assert.Equal(new[] { "0201 钢板", "0202 螺栓" }, ClickAndList(page, bom).OrderBy(s => s));
+        }
+
+        [Fact]
+        public void BomExportWritesTheTemplateFilledWithTheBom()
+        {
+            LogInWithErp("畅捷通T6-ERP");
+            BM_BillOfMaterialInfo info;
+            ArchivesMaterial page = Assert.IsType<ArchivesMaterial>(ManufacturingBom(out info));
+            TreeViewAdv tree = (TreeViewAdv)Field(page, "tree_List");
+            tree.SelectedNode = Node(tree, "(0101)减速机");
+
+            string dir = Path.GetDirectoryName(u8), template = Path.Combine(dir, "template.xls"), file = Path.Combine(dir, "bom.xls");
+            XlsDocument t = new XlsDocument { FileName = template };
+            Worksheet ts = t.Workbook.Worksheets.Add("BOM");
+            ts.Cells.Add(1, 1, "row=bom.CINVCODE");
+            ts.Cells.Add(1, 2, "row=bom.CINVNAME");
+            ts.Cells.Add(2, 1, "col=ID");
+            ts.Cells.Add(2, 2, "col=CPSCODE");
+            ts.Cells.Add(2, 3, "col=IPSQUANTITY");
+            ts.Cells.Add(3, 1, "");
+            t.Save();
+            if (!File.Exists(Path.Combine(Application.StartupPath, "ELLEVEL.exe.config")))
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ELLEVEL.exe.config"), Path.Combine(Application.StartupPath, "ELLEVEL.exe.config"));
+            // 导出Excel opens ToExcel; its OK writes what DatatableToExcel makes of the template.
+            Answering(() => Call(page, "cms_ToExcel_Click", null, EventArgs.Empty), f =>
+            {
+                new DatatableToExcel().SaveBom((DataTable)Field(f, "dt_Bom"), (DataTable)Field(f, "dt_Son"), file, template);
+                f.Close();
+            });
+
+            Worksheet sheet = new XlsDocument(file).Workbook.Worksheets[0];
+            Func<int, int, object> cell = (r, c) => sheet.Rows[(ushort)r].GetCell((ushort)c).Value;
+            Assert.Equal("0101", cell(1, 1));
+            Assert.Equal("减速机", cell(1, 2));
+            Assert.Equal(new object[] { "1", "0201", "2" }, new[] { cell(2, 1), cell(2, 2), cell(2, 3) });
+            Assert.Equal(new object[] { "2", "0202", "4" }, new[] { cell(3, 1), cell(3, 2), cell(3, 3) });
+        }
+    }
+}
