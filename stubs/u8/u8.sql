@@ -2,6 +2,7 @@
 -- and a few rows (loaded by createu8.sh after the entity tables).
 CREATE TABLE GradeDef (KEYWORD VARCHAR(50), CODINGRULE VARCHAR(50));
 CREATE TABLE bom_opcomponentsub (AutoId INTEGER, OpComponentId INTEGER, Sequence INTEGER, PartId INTEGER, Factor DECIMAL(18,4));
+CREATE TABLE CurrentStock (cWhCode VARCHAR(30), cInvCode VARCHAR(100), iQuantity DECIMAL(18,4));
 CREATE TABLE sfc_workcenter (WcId INTEGER, WcCode VARCHAR(30), Description VARCHAR(255));
 CREATE TABLE sfc_operation (OperationId INTEGER, OpCode VARCHAR(30), Description VARCHAR(255), WcId INTEGER);
 CREATE VIEW v_sfc_operation_rpt AS
@@ -29,6 +30,7 @@ INSERT INTO Inventory (I_id, cInvCode, cInvName, cInvStd, cInvCCode, cComUnitCod
 INSERT INTO bas_part (PartId, InvCode) VALUES (1, '0101');
 INSERT INTO bas_part (PartId, InvCode) VALUES (2, '0201');
 INSERT INTO bas_part (PartId, InvCode) VALUES (3, '0202');
+INSERT INTO CurrentStock VALUES ('01', '0201', 120);
 INSERT INTO sfc_workcenter VALUES (1, 'WC01', '装配中心');
 INSERT INTO sfc_operation VALUES (1, '0010', '装配', 1);
 -- U8 BOM 1000: 减速机 = 2 钢板
