@@ -172,7 +172,7 @@ namespace Calrivan.SQLServer.Logic
                                   where a.VersionEffDate<= @date and  d.ParentId=@par_id order by a.VersionEffDate DESC";
             if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
             {
-                // Firebird：first 1，日期按日期参数比较
+                // Firebird：first 1，日期写作 yyyy-MM-dd
                 tbs["date"] = date.ToString("yyyy-MM-dd");
                 sql = @"select first 1 b.*,a.*,d.AutoId from v_BOM_BomParent a 
                                   left join Inventory b on a.InvCode=b.cInvCode     
