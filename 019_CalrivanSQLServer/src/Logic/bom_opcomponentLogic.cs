@@ -128,6 +128,20 @@ namespace Calrivan.SQLServer.Logic
         {
 
             int count = 0;
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                // 同一事务：Firebird 事务放在第四个参数
+                using (FbTrans fbTran = new FbTrans())
+                {
+                    if (dal.InsertCommandByGuid(op, "bom_opcomponent", null, fbTran) > 0 && dal.InsertCommandByGuid(opop, "bom_opcomponentopt", null, fbTran) > 0)
+                    {
+                        fbTran.Commit();
+                        return 1;
+                    }
+                    fbTran.RollBack();
+                    return 0;
+                }
+            }
             using (Trans tran = new Trans())
             {
                 count = dal.InsertCommandByGuid(op,"bom_opcomponent", tran);
