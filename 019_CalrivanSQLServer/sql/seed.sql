@@ -56,6 +56,29 @@ INSERT INTO HG_dms_UserPerm (up_id, user_id, perm_index, up_ifhandle)
   SELECT gen_id(USERPERM_UP_ID, 1), u.user_id, p.perm_index, '1' FROM HG_dms_permission p, HG_oc_user u
   WHERE u.user_loginName = 'admin';
 
+/* The function categories the Manage tab 权限管理 (GiveProcess) lists the rights by
+   (HG_dms_FunctionCate, parent_id 0 at the top; HG_dms_CateMenu ties each right to its category):
+   one for each module of the main window that checks the rights, every right in one of them. */
+INSERT INTO HG_dms_FunctionCate (fc_id, parent_id, fc_lvvel, fc_name) VALUES (gen_id(FUNCTIONCATE_FC_ID, 1), 0, 1, '系统管理');
+INSERT INTO HG_dms_CateMenu (cm_id, fc_id, perm_index)
+  SELECT gen_id(CATEMENU_CM_ID, 1), gen_id(FUNCTIONCATE_FC_ID, 0), perm_index FROM HG_dms_permission WHERE perm_index IN (1,2,3,4,5,6,7,8);
+INSERT INTO HG_dms_FunctionCate (fc_id, parent_id, fc_lvvel, fc_name) VALUES (gen_id(FUNCTIONCATE_FC_ID, 1), 0, 1, '文档管理');
+INSERT INTO HG_dms_CateMenu (cm_id, fc_id, perm_index)
+  SELECT gen_id(CATEMENU_CM_ID, 1), gen_id(FUNCTIONCATE_FC_ID, 0), perm_index FROM HG_dms_permission WHERE perm_index IN (10,11,12,13,17,42);
+INSERT INTO HG_dms_FunctionCate (fc_id, parent_id, fc_lvvel, fc_name) VALUES (gen_id(FUNCTIONCATE_FC_ID, 1), 0, 1, '流程管理');
+INSERT INTO HG_dms_CateMenu (cm_id, fc_id, perm_index)
+  SELECT gen_id(CATEMENU_CM_ID, 1), gen_id(FUNCTIONCATE_FC_ID, 0), perm_index FROM HG_dms_permission WHERE perm_index IN (9);
+INSERT INTO HG_dms_FunctionCate (fc_id, parent_id, fc_lvvel, fc_name) VALUES (gen_id(FUNCTIONCATE_FC_ID, 1), 0, 1, '知识地图');
+INSERT INTO HG_dms_CateMenu (cm_id, fc_id, perm_index)
+  SELECT gen_id(CATEMENU_CM_ID, 1), gen_id(FUNCTIONCATE_FC_ID, 0), perm_index FROM HG_dms_permission WHERE perm_index IN (14,15);
+INSERT INTO HG_dms_FunctionCate (fc_id, parent_id, fc_lvvel, fc_name) VALUES (gen_id(FUNCTIONCATE_FC_ID, 1), 0, 1, 'BOM管理');
+INSERT INTO HG_dms_CateMenu (cm_id, fc_id, perm_index)
+  SELECT gen_id(CATEMENU_CM_ID, 1), gen_id(FUNCTIONCATE_FC_ID, 0), perm_index FROM HG_dms_permission WHERE perm_index IN (16,40);
+INSERT INTO HG_dms_FunctionCate (fc_id, parent_id, fc_lvvel, fc_name) VALUES (gen_id(FUNCTIONCATE_FC_ID, 1), 0, 1, '档案管理');
+INSERT INTO HG_dms_CateMenu (cm_id, fc_id, perm_index)
+  SELECT gen_id(CATEMENU_CM_ID, 1), gen_id(FUNCTIONCATE_FC_ID, 0), perm_index FROM HG_dms_permission WHERE perm_index IN (18,19,20,21,22,23,24,41);
+COMMIT;
+
 /* The document root. createdb.sh replaces @FILEROOT@ by the root directory on this machine
    (createdb.sh DBPATH [FILEROOT], FILEROOT by default the folder "files" beside DBPATH).
    Drive mapping (HG_MappingInfo), as the client reads it:

@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Data;
 using System.Linq;
 using System.Reflection;
@@ -25,14 +24,6 @@ namespace Tests.Client
     [Collection("Database")]
     public class ManageModuleTests
     {
-        static void Run(string sql, params object[] values)
-        {
-            Hashtable list = new Hashtable();
-            for (int k = 0; k < values.Length; k++)
-                list["p" + k] = values[k];
-            new BaseDal().UpdateCommand(sql, list);
-        }
-
         static int Next(string table, string key)
         {
             return Convert.ToInt32(new BaseDal().SelectCommand("select coalesce(max(" + key + "), 0) + 1 from " + table, null).Rows[0][0]);
@@ -125,27 +116,24 @@ namespace Tests.Client
             Assert.Equal(added, new HG_oc_userDepartmentLogic().GetDepartID(Session.GetUserValue.user_id).ToString());
         }
 
-        // A right of a function category given to a user: it is the row (perm_Ename, up_ifhandle)
-        // that ManIndex's tab strip reads to show that tab to him.
+        // A right of a seeded function category given to a user: it is the row (perm_Ename,
+        // up_ifhandle) that ManIndex's tab strip reads to show that tab to him.
         [Fact]
         public void RightGivenToAUserOpensItsTab()
         {
             ClientStartTests.LogIn();
-            int perm = Next("HG_dms_permission", "perm_index"), cate = Next("HG_dms_FunctionCate", "fc_id");
-            Run("insert into HG_dms_permission (perm_index, perm_name, perm_Ename) values (@p0, '组织管理', 'OrganizationManagement')", perm);
-            Run("insert into HG_dms_FunctionCate (fc_id, parent_id, fc_name) values (@p0, 0, '系统管理')", cate);
-            Run("insert into HG_dms_CateMenu (cm_id, fc_id, perm_index) values (@p0, @p1, @p2)", Next("HG_dms_CateMenu", "cm_id"), cate, perm);
             string dept = new HG_oc_userDepartmentLogic().GetDepartID(Session.GetUserValue.user_id).ToString();
-            int user = new HG_oc_userLogic().InsertUser(new HG_oc_userEntity { user_loginName = "r" + perm, user_realName = "李四", user_password = DESEncrypt.Encrypt("x") }, dept);
+            int user = new HG_oc_userLogic().InsertUser(new HG_oc_userEntity { user_loginName = "r" + Next("HG_oc_user", "user_id"), user_realName = "李四", user_password = DESEncrypt.Encrypt("x") }, dept);
 
             GiveProcess page = Show(new GiveProcess());
             TreeView members = Field<TreeView>(page, "MemberTree"), cates = Field<TreeView>(page, "CateTree");
             TreeNode deptNode = members.Nodes.Find("D" + dept, true)[0];
             deptNode.Expand();
             members.SelectedNode = deptNode.Nodes["U" + user];
-            cates.SelectedNode = cates.Nodes.Find(cate.ToString(), true)[0];
+            // the seeded category of the Manage tabs' rights
+            cates.SelectedNode = cates.Nodes.Cast<TreeNode>().Single(n => n.Text == "系统管理");
             DataGridView grid = Field<DataGridView>(page, "grdPerm");
-            Func<DataGridViewRow> row = () => grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["clperm_index"].Value.ToString() == perm.ToString());
+            Func<DataGridViewRow> row = () => grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["clperm_name"].Value == "组织管理");
             Assert.Equal("否", row().Cells["clifhandle"].Value);
             grid.ClearSelection();
             row().Selected = true;
