@@ -143,7 +143,7 @@ namespace BrameTo
                         dt = MaterialsLogic.SelectMaterialsProperties(int.Parse(((HG.Controls.BaseItem)((i)this.Parent.FindForm()).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID));
                         this.lbcode.Text = dt.Rows[0]["Materials_code"].ToString();
                         this.lbuserid.Text = dt.Rows[0]["user_realName"].ToString();
-                        this.txtstage.SelectedValue = dt.Rows[0]["Materials_stage"].ToString();
+                        this.txtstage.SelectedValue = dt.Rows[0]["Materials_stage"];
                         this.txtname.Texts = dt.Rows[0]["Materials_name"].ToString();
                         this.txtspecification.Texts = dt.Rows[0]["Materials_specification"].ToString();
                         this.cbtypename.SelectedValue = dt.Rows[0]["MaterialsType_id"];

@@ -300,7 +300,7 @@ namespace BrameTo.BPM
                     }
                     this.lbcode.Text = addCount.Rows[0]["Materials_code"].ToString();
                     this.lbuserid.Text = addCount.Rows[0]["user_realName"].ToString();
-                    this.txtstage.SelectedValue = addCount.Rows[0]["Materials_stage"].ToString();
+                    this.txtstage.SelectedValue = addCount.Rows[0]["Materials_stage"];
                     this.txtname.Text = addCount.Rows[0]["Materials_name"].ToString();
                     this.txtspecification.Text = addCount.Rows[0]["Materials_specification"].ToString();
                     this.cbtypename.SelectedValue = addCount.Rows[0]["MaterialsType_id"];

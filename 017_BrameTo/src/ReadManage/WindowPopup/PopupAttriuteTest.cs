@@ -46,7 +46,7 @@ namespace BrameTo.ReadManage.WindowPopup
         {
             DataTable dt = _userDefinedLogic.SelectUserDefinedByID(definedId);
             this.txt_definedName.Texts = dt.Rows[0]["definedName"].ToString();
-            this.cmb_type.SelectedValue = dt.Rows[0]["type"].ToString();
+            this.cmb_type.SelectedValue = dt.Rows[0]["type"];
 
             if (dt.Rows[0]["type"].ToString() == "2")
             {

@@ -70,7 +70,7 @@ namespace BrameTo.VDM.WindowPopup
             DataTable dt = this._userDefinedLogic.SelectUserDefinedByID(this.definedId);
             // Assumes the id matches a row. Rows[0] throws when the table is empty.
             this.txt_definedName.Texts = dt.Rows[0]["definedName"].ToString();
-            this.cmb_type.SelectedValue = dt.Rows[0]["type"].ToString();
+            this.cmb_type.SelectedValue = dt.Rows[0]["type"];
             // The value editor is enabled only for type 2.
             if (dt.Rows[0]["type"].ToString() == "2")
             {
