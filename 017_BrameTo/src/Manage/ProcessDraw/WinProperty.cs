@@ -230,7 +230,7 @@ namespace BrameTo.Manage.ProcessDraw
                 DataRow[] dr = dt.Select("Pnode_id='" + renodepage + "'");
                 if (dr.Length > 0)
                 {
-                    cbPage.SelectedValue = renodepage;
+                    cbPage.SelectedValue = dr[0]["Pnode_id"];
                 }
                 else
                 {
@@ -273,7 +273,7 @@ namespace BrameTo.Manage.ProcessDraw
             {
                 // This overrides the -1 selection that BindPage made while renodepage was still
                 // empty.
-                cbPage.SelectedValue = formitem.NodePage;
+                cbPage.SelectedValue = int.Parse(formitem.NodePage);
             }
         }
 
