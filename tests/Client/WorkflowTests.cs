@@ -119,7 +119,7 @@ namespace Tests.Client
 
         internal static int Cycle(int file)
         {
-            return Convert.ToInt32(Rows("select state_cycle from HG_dms_fileState where state_memberId=@p0", file).Rows[0][0]);
+            return Convert.ToInt32(Rows("select state_cycle from HG_dms_fileState where state_memberId=@p0 and state_membertype=0", file).Rows[0][0]);
         }
 
         // Started from a file (SelectProcess): records at the Start node, links the file, closes its tab.
