@@ -18,6 +18,7 @@ namespace BrameTo
             Session.remoteIP = new IPEndPoint(IPAddress.Parse(Session.SerIP), int.Parse(ConfigurationManager.AppSettings["ServerPort"]));
             Session.udpScocket = new CALRIVAN.Comm.UdpReceiveFile();
             Application.EnableVisualStyles();
+            TORLEZA.Win32.IconImageConverter.Register();
             Application.Run(new HGSignin());
         }
     }

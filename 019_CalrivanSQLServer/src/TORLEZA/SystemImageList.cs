@@ -16,6 +16,11 @@ namespace TORLEZA.Win32
         private List<Icon> icons = new List<Icon>();
         private Dictionary<string, int> indexes = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
 
+        static SystemImageList()
+        {
+            IconImageConverter.Register();
+        }
+
         /// <summary>
         /// 创建指定大小的图标列表
         /// </summary>
@@ -53,6 +58,30 @@ namespace TORLEZA.Win32
         public Icon Icon(int index)
         {
             return icons[index];
+        }
+    }
+
+    /// <summary>
+    /// Icon 转 Image：表格的图片列（DataGridViewImageColumn）显示 Icon 值时用；.NET 的 IconConverter
+    /// 能转成 Image，Mono 的不能
+    /// </summary>
+    public class IconImageConverter : IconConverter
+    {
+        public static void Register()
+        {
+            System.ComponentModel.TypeDescriptor.AddAttributes(typeof(Icon), new System.ComponentModel.TypeConverterAttribute(typeof(IconImageConverter)));
+        }
+
+        public override bool CanConvertTo(System.ComponentModel.ITypeDescriptorContext context, Type destinationType)
+        {
+            return destinationType == typeof(Image) || base.CanConvertTo(context, destinationType);
+        }
+
+        public override object ConvertTo(System.ComponentModel.ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value, Type destinationType)
+        {
+            if (destinationType != typeof(Image))
+                return base.ConvertTo(context, culture, value, destinationType);
+            return value is Icon ? ((Icon)value).ToBitmap() : null;
         }
     }
 

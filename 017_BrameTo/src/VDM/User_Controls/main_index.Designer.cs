@@ -35,10 +35,6 @@ namespace BrameTo.VDM.User_Controls
             this.pan_main.Name = "pan_main";
             this.pan_main.Size = new System.Drawing.Size(870, 528);
             this.pan_main.TabIndex = 5;
-            this.pan_main.Click += new System.EventHandler(this.ListBtn_Click);
-            this.pan_main.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ListBtn_MouseDown);
-            this.pan_main.MouseEnter += new System.EventHandler(this.ListBtn_MouseEnter);
-            this.pan_main.MouseLeave += new System.EventHandler(this.ListBtn_MouseLeave);
             // 
             // pan_top
             // 
