@@ -605,6 +605,12 @@ namespace BrameTo
 
         public void pic_ReadImg_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
+            // 右键打开档案管理
+            if (e.Button == MouseButtons.Right)
+            {
+                GotoRead("pic_BPM");
+                return;
+            }
             SelectModel = "read";
             TabClick();
         }
@@ -790,6 +796,22 @@ namespace BrameTo
                         break;
                     case "read":
                         pic_ReadImg.BackgroundImage = ResClass.GetResObj("MainPanel_MainImage_paddingDraw") as System.Drawing.Image;
+                        // GotoRead 打开档案管理（借阅），页签由 locationRead 指定
+                        if (locationRead != "")
+                        {
+                            if (readPanlform == null)
+                                readPanlform = new ReadPanlform();
+                            if (!se.ShowChildrenForm(pan_main, readPanlform))
+                            {
+                                pan_main.Controls.Add(readPanlform);
+                                readPanlform.Dock = DockStyle.Fill;
+                            }
+                            readPanlform.SelectList = locationRead;
+                            readPanlform.TabClick();
+                            readPanlform.BringToFront();
+                            locationRead = "";
+                            break;
+                        }
                         if (proindex == null)
                             proindex = new BrameTo.Project.PJindex();
                         if (!se.ShowChildrenForm(pan_main, proindex))

@@ -47,6 +47,9 @@ namespace BrameTo.Project
         public void load()
         {
             grdMX.Rows.Clear();
+            // 类别（tag "1"）与根（"99"）不是项目
+            if (tag != "2" && tag != "3")
+                return;
             DataTable dt = PjLogic.GetProject(pid);
             if (dt.Rows.Count == 0)
                 return;
