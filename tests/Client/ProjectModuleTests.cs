@@ -44,32 +44,27 @@ namespace Tests.Client
             o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
         }
 
-        // Runs open while a timer answers its dialogs: each T shown gets act once (and is closed if
-        // it stays open); message boxes are closed.
+        // Runs open while a timer answers its dialogs: each T shown gets act once, run outside the
+        // tick (Mono ticks no timer again while a tick runs); other modal forms (message boxes) and
+        // a T still open after act are closed.
         static void Answer<T>(Action open, Action<T> act) where T : Form
         {
-            HashSet<Form> done = new HashSet<Form>();
-            bool busy = false;
+            HashSet<Form> done = new HashSet<Form>(), acting = new HashSet<Form>();
             Timer t = new Timer { Interval = 200 };
             t.Tick += delegate
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
                 {
-                    if (!(f is T))
-                        f.Close();
-                    else if (busy)
-                        continue;
-                    else if (done.Add(f))
+                    if (f is T && done.Add(f))
                     {
-                        // Run outside the tick: Mono ticks no timer again while a tick runs.
-                        busy = true;
+                        acting.Add(f);
                         f.BeginInvoke((MethodInvoker)delegate
                         {
                             try { act((T)f); }
-                            finally { busy = false; }
+                            finally { acting.Remove(f); }
                         });
                     }
-                    else
+                    else if (!acting.Contains(f))
                         f.Close();
                 }
             };
@@ -78,14 +73,16 @@ namespace Tests.Client
             finally { t.Stop(); }
         }
 
-        // The main window opens the module of its button (SelectModel) as its worker does.
-        static i Open(string module)
+        // Clicks a button of the main window; its Load stopped at the licence check before setting
+        // up the worker that calls Tab_click after the click, so Tab_click is called here.
+        static i Open(MouseButtons button)
         {
             ClientStartTests.LogIn();
             i main = HGSignin.main;
             // Its online ping needs the suite's server, which no test has.
             ((Timer)Field(main, "timer_online")).Stop();
-            main.SelectModel = module;
+            main.pic_ReadImg_MouseClick(main.pic_ReadImg, new MouseEventArgs(button, 1, 0, 0, 0));
+            ((Timer)Field(main, "timer_load")).Stop();
             main.Tab_click();
             Application.DoEvents();
             return main;
@@ -102,7 +99,7 @@ namespace Tests.Client
         [Fact]
         public void CategoryAndProjectNodeMadeThroughTheDialogsShowInTheTree()
         {
-            BrameTo.Project.Project page = Open("read").proindex.pj;
+            BrameTo.Project.Project page = Open(MouseButtons.Left).proindex.pj;
             TreeNodeAdv root = page.tree_Select.Root.Children.Single();
             string name = "plant-" + Guid.NewGuid().ToString("N");
             page.tree_Select.SelectedNode = root;
@@ -134,6 +131,71 @@ namespace Tests.Client
             BaseItem stage = (BaseItem)node.Children.Single().Tag;
             Assert.Equal("P-1：stage", stage.Name);
             Assert.Equal("3", stage.tag);
+        }
+
+        // 任务分配 on a project node opens feedback; its save lists the work under the node's
+        // 项目任务 tab.
+        [Fact]
+        public void WorkAssignedToAProjectNodeIsListedUnderIt()
+        {
+            BrameTo.Project.Project page = Open(MouseButtons.Left).proindex.pj;
+            int user = Session.GetUserValue.user_id, type = Id("TYPE_TYPE_ID"), category = Id("PRODUCTTYPE_PRODUCTTYPE_ID"), project = Id("PROJECT_PROJECTID"), stage = Id("PROJECT_PROJECTID");
+            int dept = Convert.ToInt32(new BaseDal().SelectCommand("select dept_id from HG_oc_userDepartment", null).Rows[0][0]);
+            Run("insert into HG_PJ_Type (Type_id, Type_name) values (@p0, 'civil')", type);
+            Run("insert into HG_PJ_ProductType (ProductType_id, ProductType_parentid, ProductType_name, user_id) values (@p0, 0, 'works', @p1)", category, user);
+            string insert = "insert into HG_PJ_Project (ProjectID, Project_parentid, ProjectName, ProjectNumer, ProjectTypeID, ProjectDepart, Project_userid, Project_IF, Project_prece, Project_Level, Project_Space) values (@p0, @p1, @p2, 'P-2', @p3, @p4, @p5, @p6, 2, '未启动', 1)";
+            Run(insert, project, category, "dam", type, dept, user, 0);
+            Run(insert, stage, project, "survey", type, dept, user, 1);
+            TreeNodeAdv root = page.tree_Select.Root.Children.Single();
+            root.IsExpandedOnce = false;
+            page.tree_Select.SelectedNode = Child(Child(Child(root, "T" + category), project.ToString()), stage.ToString());
+            Call(page, "toolStripMenuItem1_Click");
+            BrameTo.Project.feedback work = page.pan_main.Controls.OfType<BrameTo.Project.feedback>().Single();
+            Application.DoEvents();
+            string name = "levelling-" + Guid.NewGuid().ToString("N");
+            ((BasicTextBox)Field(work, "WorksName")).Texts = name;
+            ((BasicTextBox)Field(work, "worksload")).Texts = "3";
+            ((BasicTextBox)Field(work, "respon")).Texts = Session.GetUserValue.user_realName;
+            BrameTo.Project.SessionUser.responuser_id = user;
+            ((BasicTextBox)Field(work, "P_about")).Texts = "survey the site";
+            Answer<Form>(() => Call(work, "btOK_Click"), f => { });
+            DataTable works = (DataTable)((DataGridView)Field(Field(page, "Works"), "grdWorks")).DataSource;
+            Assert.Equal(name, works.Rows.Cast<DataRow>().Single()["WorksName"]);
+        }
+
+        // Right-click on the projects button opens the reading room; a borrowing request registered
+        // for an archive is listed under 档案借阅 / 我的借阅申请.
+        [Fact]
+        public void ReadingRequestIsRegisteredAndListedInTheReadingRoom()
+        {
+            i main = Open(MouseButtons.Right);
+            int archive = Id("READINFO_ID");
+            string title = "req-" + Guid.NewGuid().ToString("N");
+            Run("insert into HG_Read_ReadInfo (ID, ReadNo, ReadName, RollType, ReadSum, ReadLendSum, ReadScrappedSum, ReadState, InserAuthor, UpdateTime, InsertTime) values (@p0, 'A-1', 'survey maps', 0, 2, 0, 0, 0, @p1, current_timestamp, current_timestamp)", archive, Session.GetUserValue.user_id);
+            DataTable chosen = new DataTable();
+            chosen.Columns.Add("ID");
+            chosen.Columns.Add("ReadName");
+            chosen.Rows.Add(archive.ToString(), "survey maps");
+            BrameTo.ReadManage.User_Controls.ReadRequestsReg.dt = chosen;
+            Answer<BrameTo.ReadManage.User_Controls.ReadRequestsReg>(() => new BrameTo.ReadManage.User_Controls.ReadRequestsReg().ShowDialog(), f =>
+            {
+                ((DateTimePicker)Field(f, "dtpEndTime")).Value = DateTime.Now.AddDays(7);
+                ((BasicTextBox)Field(f, "txtRecordTitle")).Text = title;
+                Call(f, "btnSave_Click");
+            });
+            main.readPanlform.SelectList = "pic_File";
+            main.readPanlform.TabClick();
+            BrameTo.ReadManage.MyRead room = main.readPanlform.MyRead;
+            // MyRead's Load builds its tree and selecting a node lists it; the main window, stopped
+            // at its licence check, may not be shown.
+            if (room.tree.Nodes.Count == 0)
+                room.BindTree();
+            room.tree.SelectedNode = room.tree.Nodes.Find("M03", true).Single();
+            room.BindGrd();
+            DataGridViewRow row = ((DataGridView)room.Controls.Find("grdMyFile", true)[0]).Rows.Cast<DataGridViewRow>()
+                .Single(r => r.Cells["RecordTitle"].Value.ToString() == title);
+            Assert.Equal("survey maps", row.Cells["ReadInfo"].Value);
+            Assert.Equal("借阅申请", row.Cells["RecordStateTxt"].Value);
         }
     }
 }
