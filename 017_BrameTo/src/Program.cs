@@ -19,6 +19,7 @@ namespace BrameTo
             Session.udpScocket = new CALRIVAN.Comm.UdpReceiveFile();
             Session.udpScocket.Start(UserOption.ReceiveMsg.Receive);
             Application.EnableVisualStyles();
+            TORLEZA.Win32.IconImageConverter.Register();
             Application.Run(new HGSignin());
         }
     }
