@@ -141,3 +141,31 @@ INSERT INTO HG_OA_Module (Module_id, Module_name, Module_Ename) VALUES (gen_id(M
 INSERT INTO HG_OA_Module (Module_id, Module_name, Module_Ename) VALUES (gen_id(MODULE_MODULE_ID, 1), '知识地图', 'KLMap');
 INSERT INTO HG_OA_Module (Module_id, Module_name, Module_Ename) VALUES (gen_id(MODULE_MODULE_ID, 1), '入库排行', 'FileInsert');
 COMMIT;
+
+/* The step forms the process designer offers (WinProperty lists HG_PR_Node by Pnode_type from its
+   radios: published 文件发布, check 文件升级, BOMpublished BOM发布, BOMcheckout BOM升级) and the workflow
+   pages open by Pnode_pagepath. The start pages come once per kind whose start node opens them
+   (Version, FolderBrowser, SelectProcess: Filapply/Filepublished for FilePublished and FileCheckout;
+   ProductPage, Project: BOMReleaseApply for BOMPublished and BOMCheckout); the review pages serve both
+   kinds of their family. GetNodeID finds a page's first row (the lowest id). Names as the pages and
+   Bystander call them. */
+INSERT INTO HG_PR_Node (Pnode_id, Pnode_name, Pnode_pagepath, Pnode_type) VALUES (1, '编制', 'Filapply.aspx', 'published');
+INSERT INTO HG_PR_Node (Pnode_id, Pnode_name, Pnode_pagepath, Pnode_type) VALUES (2, '审核', 'Audit.aspx', 'published');
+INSERT INTO HG_PR_Node (Pnode_id, Pnode_name, Pnode_pagepath, Pnode_type) VALUES (3, '发布', 'Filepublished.aspx', 'published');
+INSERT INTO HG_PR_Node (Pnode_id, Pnode_name, Pnode_pagepath, Pnode_type) VALUES (4, '盖章', 'Published.aspx', 'published');
+INSERT INTO HG_PR_Node (Pnode_id, Pnode_name, Pnode_pagepath, Pnode_type) VALUES (5, '编制', 'Filapply.aspx', 'check');
+INSERT INTO HG_PR_Node (Pnode_id, Pnode_name, Pnode_pagepath, Pnode_type) VALUES (6, '审核', 'Audit.aspx', 'check');
+INSERT INTO HG_PR_Node (Pnode_id, Pnode_name, Pnode_pagepath, Pnode_type) VALUES (7, '发布', 'Filepublished.aspx', 'check');
+INSERT INTO HG_PR_Node (Pnode_id, Pnode_name, Pnode_pagepath, Pnode_type) VALUES (8, '审核(可编辑)', 'AuditEDG.aspx', 'check');
+INSERT INTO HG_PR_Node (Pnode_id, Pnode_name, Pnode_pagepath, Pnode_type) VALUES (9, '校对', 'CheckoutC.aspx', 'check');
+INSERT INTO HG_PR_Node (Pnode_id, Pnode_name, Pnode_pagepath, Pnode_type) VALUES (10, '整改', 'Amendmentrequests.aspx', 'check');
+INSERT INTO HG_PR_Node (Pnode_id, Pnode_name, Pnode_pagepath, Pnode_type) VALUES (11, '发布申请', 'BOMReleaseApply.aspx', 'BOMpublished');
+INSERT INTO HG_PR_Node (Pnode_id, Pnode_name, Pnode_pagepath, Pnode_type) VALUES (12, 'BOM审核', 'BOMAudit.aspx', 'BOMpublished');
+INSERT INTO HG_PR_Node (Pnode_id, Pnode_name, Pnode_pagepath, Pnode_type) VALUES (13, 'BOM校对', 'BOMCheckOut.aspx', 'BOMpublished');
+INSERT INTO HG_PR_Node (Pnode_id, Pnode_name, Pnode_pagepath, Pnode_type) VALUES (14, 'BOM盖章', 'BOMPublished.aspx', 'BOMpublished');
+INSERT INTO HG_PR_Node (Pnode_id, Pnode_name, Pnode_pagepath, Pnode_type) VALUES (15, '发布申请', 'BOMReleaseApply.aspx', 'BOMcheckout');
+INSERT INTO HG_PR_Node (Pnode_id, Pnode_name, Pnode_pagepath, Pnode_type) VALUES (16, 'BOM审核', 'BOMAudit.aspx', 'BOMcheckout');
+INSERT INTO HG_PR_Node (Pnode_id, Pnode_name, Pnode_pagepath, Pnode_type) VALUES (17, 'BOM校对', 'BOMCheckOut.aspx', 'BOMcheckout');
+INSERT INTO HG_PR_Node (Pnode_id, Pnode_name, Pnode_pagepath, Pnode_type) VALUES (18, 'BOM更改', 'BOMUpdate.aspx', 'BOMcheckout');
+ALTER SEQUENCE NODE_PNODE_ID RESTART WITH 100;
+COMMIT;

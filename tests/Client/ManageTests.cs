@@ -81,9 +81,6 @@ namespace Tests.Client
         {
             ClientStartTests.LogIn();
             string[] pages = { "Filapply.aspx", "Audit.aspx", "Filepublished.aspx" };
-            int[] ids = pages.Select(p => W.Id("NODE_PNODE_ID")).ToArray();
-            for (int k = 0; k < 3; k++)
-                W.Run("insert into HG_PR_Node (Pnode_id, Pnode_name, Pnode_pagepath, Pnode_type) values (@p0, @p1, @p1, 'check')", ids[k], pages[k]);
             int file = W.Id("FILE_FILE_ID");
             W.Run("insert into HG_dms_file (file_id, folder_id, file_name, file_path, file_flag) values (@p0, 1, 'd.dwg', '/tmp/d.dwg', 0)", file);
             W.Run("insert into HG_dms_fileState (state_id, state_memberId, state_membertype, state_cycle, state_apply, state_reset) values (@p0, @p1, 0, 0, 0, 0)", W.Id("FILESTATE_STATE_ID"), file);
@@ -109,13 +106,23 @@ namespace Tests.Client
             Link(draw, "连线", 150, 250);
             Link(draw, "连线", 250, 350);
             Link(draw, "退回线", 150, 50);
-            // What WinProperty's OK leaves on each node: its form and its handler.
+            // Each step gets its handler, then its form from the seeded forms WinProperty lists (文件发布).
             List<PaintUnit> units = Field<PaintPanel>(draw, "paintPanel").PaintItems.OfType<PaintUnit>().ToList();
             Assert.Equal(new[] { "开始", "步骤", "步骤1", "结束" }, units.Select(u => u.ItemName));
             for (int k = 0; k < 3; k++)
             {
-                units[k].NodePage = ids[k].ToString();
                 units[k].userlist.Add(new NodeUserList { user_id = Session.GetUserValue.user_id.ToString(), user_realName = "admin" });
+                Mouse(Field<PaintPanel>(draw, "paintPanel"), "OnMouseDown", 50, 50 + 100 * k);
+                Mouse(Field<PaintPanel>(draw, "paintPanel"), "OnMouseUp", 50, 50 + 100 * k);
+                Press(Field<ToolStrip>(draw, "tsDraw"), "属性", f =>
+                {
+                    if (!(f is WinProperty)) return false;
+                    ComboBox forms = Field<ComboBox>(f, "cbPage");
+                    forms.SelectedValue = ((DataTable)forms.DataSource).Rows.Cast<DataRow>().Single(r => r["Pnode_pagepath"].ToString() == pages[k])["Pnode_id"];
+                    f.BeginInvoke((Action)Field<Button>(f, "btnOK").PerformClick);
+                    return true;
+                });
+                Assert.False(string.IsNullOrEmpty(units[k].NodePage));
             }
             Press(Field<ToolStrip>(draw, "tsDraw"), "保存");
             Press(Field<ToolStrip>(draw, "tsTree"), "发布");
