@@ -164,6 +164,47 @@ namespace Tests.Client
         }
 
         [Fact]
+        public void AU8MaterialOfTheMaterialsListIsEditedAndShown()
+        {
+            LogInWithErp("用友U8-ERP");
+            BM_BillOfMaterialInfo info;
+            ManufacturingBom(out info);
+            // 基础数据, 物料档案: the U8 materials; a double-click edits one, 物料信息 shows it.
+            Call(info, "pic_DesignPage_MouseDown", info.pic_DataBase, null);
+            info.bmdata.lb_bomInfo_LinkClicked(null, null);
+            Application.DoEvents();
+            BrameTo.BM.User_Controls.BaseData.Materials page = info.bmdata.mate;
+            DataGridView list = page.materialsList.dgw_Computation;
+            Assert.Equal(new[] { "0101", "0201", "0202" }, list.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["txt_cInvCode"].Value));
+            bool edited = false;
+            string shown = null, message = null;
+            Answering(() => Call(page.materialsList, "dgw_Computation_CellDoubleClick", list, new DataGridViewCellEventArgs(0, 1)), f =>
+            {
+                if (!(f is BrameTo.BM.WindowPopup.EditMaterials_U8)) { message = (string)Field(f, "msgbox_text"); f.Close(); }
+                else if (!edited)
+                {
+                    edited = true;
+                    BrameTo.BasicTextBox name = (BrameTo.BasicTextBox)((Control)Field(f, "materialInfoU81")).Controls.Find("txt_cInvName", true).Single();
+                    shown = name.Texts;
+                    name.Texts = "热轧钢板";
+                    // 确定 after this tick: its message is answered by the next one.
+                    f.BeginInvoke((Action)(() => { ((ToolStripButton)Field(f, "BtnOK")).PerformClick(); f.Close(); }));
+                }
+            });
+            Assert.Equal("钢板", shown);
+            Assert.Equal("修改成功", message);
+            Session.GetcfgString = Session.strErpCfg["erpcfg"].ToString();
+            Assert.Equal(2, new InventoryLogic_U8().SelectInventory("0201").Rows[0]["PartId"]); // the BOM's link stays
+            Session.GetcfgString = Session.strErpCfg["vdmcfg"].ToString();
+            Assert.Equal("热轧钢板", list.Rows[1].Cells["txt_cInvName"].Value);
+            list.Rows[1].Selected = true;
+            page.selectList = "pic_MaterialInfo";
+            page.TabClick();
+            Control info8 = (Control)Field(((Panel)Field(page, "panel_info")).Controls.OfType<BM_Attribute_U8>().Single(), "materialInfoU81");
+            Assert.Equal("热轧钢板", ((BrameTo.BasicTextBox)info8.Controls.Find("txt_cInvName", true).Single()).Texts);
+        }
+
+        [Fact]
         public void BomExportWritesTheTemplateFilledWithTheBom()
         {
             LogInWithErp("畅捷通T6-ERP");

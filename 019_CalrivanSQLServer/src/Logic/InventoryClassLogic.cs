@@ -203,6 +203,10 @@ namespace Calrivan.SQLServer.Logic
             }
             sql += strEnd;
             sql += @" as pid from InventoryClass ";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                sql = sql.Replace("select*,", "select InventoryClass.*,").Replace("SUBSTRING(cInvCCode,1,", "SUBSTRING(cInvCCode FROM 1 FOR ");
+            }
             return dal.SelectCommand(sql, null);
         }
         /// <summary>

@@ -29,6 +29,10 @@ namespace BrameTo.BM.WindowPopup
         private void BtnOK_Click(object sender, EventArgs e)
         {
             Materal materialL0 = materialInfoU81.GetMaterial();
+            // GetMaterial gives the part a new PartId (as for a new material); the BOMs refer to
+            // the shown material's own, so the update keeps it.
+            int partId;
+            if (int.TryParse(ShowMaterial.Rows[0]["PartId"].ToString(), out partId)) materialL0.bas_paet.PartId = partId;
             // The update runs against erpcfg, and the session is switched back to vdmcfg before
             // the result is shown. Any positive count means success.
             SQLServer.Session.Session.GetcfgString = SQLServer.Session.Session.strErpCfg["erpcfg"].ToString();

@@ -1,5 +1,6 @@
 using System;
 using System.Configuration;
+using System.Data;
 using System.Windows.Forms;
 using Calrivan.SQLServer.Logic;
 using SQLServer.Session;
@@ -37,6 +38,7 @@ namespace BrameTo.BM.User_Controls.BaseData
             AddColumn("txt_cInvName", "cInvName", "存货名称");
             AddColumn("txt_cInvStd", "cInvStd", "规格型号");
             AddColumn("txt_cInvCCode", "cInvCCode", "存货分类");
+            dgw_Computation.CellDoubleClick += dgw_Computation_CellDoubleClick;
             Controls.Add(dgw_Computation);
         }
 
@@ -58,6 +60,19 @@ namespace BrameTo.BM.User_Controls.BaseData
             int pg;
             if (int.TryParse(ConfigurationManager.AppSettings["PageNumber"], out pg) && pg > 0)
                 count = pg;
+        }
+
+        /// <summary>
+        /// 双击存货：用友U8时在 EditMaterials_U8 中修改它，关闭后重新查询当前页
+        /// </summary>
+        private void dgw_Computation_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0 || Session.strErpName != "用友U8-ERP") return;
+            Session.GetcfgString = Session.strErpCfg["erpcfg"].ToString();
+            DataTable dt = new InventoryLogic_U8().SelectInventory(dgw_Computation.Rows[e.RowIndex].Cells["txt_cInvCode"].Value.ToString());
+            Session.GetcfgString = Session.strErpCfg["vdmcfg"].ToString();
+            new BrameTo.BM.WindowPopup.EditMaterials_U8 { ShowMaterial = dt }.ShowDialog();
+            Search();
         }
 
         /// <summary>
