@@ -133,6 +133,49 @@ namespace Tests.Client
             Assert.Equal("3", stage.tag);
         }
 
+        // 项目模板 tab: 新建类别 on the root, then 新建模板 on that category (an empty name refused)
+        // shows the template under it, its type shown on 模板属性.
+        [Fact]
+        public void TemplateCategoryAndTemplateMadeThroughTheDialogsShowInTheTree()
+        {
+            BrameTo.Project.PJindex index = Open(MouseButtons.Left).proindex;
+            index.SelectList = "pic_DesignPage";
+            index.TbClick();
+            Application.DoEvents();
+            BrameTo.Project.Model.ProjectModel page = index.PM;
+            int type = Id("TYPE_TYPE_ID");
+            Run("insert into HG_PJ_Type (Type_id, Type_name) values (@p0, 'road')", type);
+            TreeNodeAdv root = page.tree_Select.Root.Children.Single();
+            string name = "kind-" + Guid.NewGuid().ToString("N"), model = "bridge-" + Guid.NewGuid().ToString("N");
+            page.tree_Select.SelectedNode = root;
+            Answer<BrameTo.Project.Model.AddFolder>(() => page.AddfolderItems_Click(null, null), f =>
+            {
+                ((BasicTextBox)Field(f, "txt_name")).Texts = name;
+                typeof(BrameTo.Project.AddFolder).GetMethod("btnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+            });
+            TreeNodeAdv category = root.Children.Single(n => ((BaseItem)n.Tag).Name == name);
+            Assert.Equal("1", ((BaseItem)category.Tag).tag);
+
+            page.tree_Select.SelectedNode = category;
+            foreach (string text in new[] { "", model })
+                Answer<BrameTo.Project.Model.AddModel>(() => page.AddMaterialsItems_Click(null, null), f =>
+                {
+                    ((BasicTextBox)Field(f, "PName")).Texts = text;
+                    ((BasicTextBox)Field(f, "Pnumer")).Texts = "M-1";
+                    ((ComboBox)Field(f, "cobType")).SelectedValue = type;
+                    Call(f, "basicButton1_Click");
+                });
+            category.IsExpanded = true;
+            TreeNodeAdv node = category.Children.Single();
+            Assert.Equal("M-1：" + model, ((BaseItem)node.Tag).Name);
+            Assert.Equal("2", ((BaseItem)node.Tag).tag);
+
+            page.tree_Select.SelectedNode = node;
+            page.GetType().GetField("SelectList", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(page, "pic_SX");
+            Call(page, "ListBtn_Click");
+            Assert.Equal("road", ((ComboBox)Field(Field(page, "tbSX"), "cobType")).Text);
+        }
+
         // 任务分配 on a project node opens feedback; its save lists the work under the node's
         // 项目任务 tab.
         [Fact]

@@ -88,7 +88,7 @@ namespace BrameTo.Project.Model
 
                 PName.Texts = dt.Rows[0]["ModelName"].ToString();
                 Pnumer.Texts = dt.Rows[0]["ModelNumer"].ToString();
-                cobType.SelectedValue = dt.Rows[0]["ProjectTypeID"].ToString();
+                cobType.SelectedValue = dt.Rows[0]["ProjectTypeID"];
 
      
                 // Fields stay read-only until BOMbtnupdate_Click enables them.
