@@ -548,6 +548,9 @@ CREATE PROCEDURE HG_PRO_USERITEMS (A INTEGER, B INTEGER, C INTEGER, ITEMID INTEG
     pflag INTEGER, HG_M_ID INTEGER, code VARCHAR(1000), keywords VARCHAR(255), ModifyRealName VARCHAR(255),
     CreateRealName VARCHAR(255), createOperator INTEGER, modifyOperator INTEGER, createTime TIMESTAMP,
     version VARCHAR(255), file_mainFile INTEGER, file_isshortcut INTEGER, sortOrder INTEGER) AS
+DECLARE cur INTEGER;
+DECLARE curtype INTEGER;
+DECLARE nxt INTEGER;
 BEGIN
   userID = A;
   FOR SELECT * FROM (
@@ -572,8 +575,17 @@ BEGIN
       :flag, :pflag, :HG_M_ID, :code, :keywords, :createOperator, :modifyOperator, :createTime, :version,
       :file_mainFile, :file_isshortcut, :sortOrder DO
   BEGIN
+    /* An item no right is given on yet (a folder or file just registered) has its folder's rights. */
+    cur = id; curtype = type;
+    WHILE (cur > 0 AND NOT EXISTS (SELECT 1 FROM HG_dms_Perm WHERE file_id = :cur AND file_type = :curtype)) DO
+    BEGIN
+      nxt = 0;
+      IF (curtype = 1) THEN SELECT folder_parentID FROM HG_dms_folder WHERE folder_id = :cur INTO :nxt;
+      ELSE nxt = parentID;
+      cur = COALESCE(nxt, 0); curtype = 1;
+    END
     SELECT MAX(p.perm_All), MAX(p.perm_bottom), MAX(p.perm_code) FROM HG_dms_Perm p
-      WHERE p.file_id = :id AND p.file_type = :type AND (
+      WHERE p.file_id = :cur AND p.file_type = :curtype AND (
         (p.perm_memberType = 0 AND p.perm_memberId = :A)
         OR (p.perm_memberType = 1 AND p.perm_memberId IN (SELECT group_id FROM HG_oc_userInUserGroup WHERE user_id = :A))
         OR (p.perm_memberType = 2 AND p.perm_memberId IN (SELECT position_id FROM HG_oc_userPosition WHERE user_id = :A))

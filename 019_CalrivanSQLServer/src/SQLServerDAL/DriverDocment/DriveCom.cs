@@ -552,8 +552,9 @@ namespace SQLServerDAL.DriverDocment
         {
             DirectoryInfo pathDirectory = new DirectoryInfo(path);
             // Compares the raw string to the root's FullName, so a root given without its trailing
-            // backslash is not matched and recursion reaches a null Parent.
-            if (path != pathDirectory.Root.FullName)
+            // backslash is not matched and recursion reaches a null Parent. The share's folder
+            // (HG_M_IP) ends the walk as well, being the root of its paths as \\server\share is.
+            if (path != pathDirectory.Root.FullName && mappine.HG_DriveReturn().Select("HG_M_IP='" + path.Replace("'", "''") + "'").Length == 0)
             {
                 li.Add(pathDirectory.FullName);
                 PathArrayList(pathDirectory.Parent.FullName, li);
