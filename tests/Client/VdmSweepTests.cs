@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -8,6 +9,9 @@ using System.Threading;
 using System.Windows.Forms;
 using BrameTo;
 using Calrivan.SQLServer.Dal;
+using Calrivan.SQLServer.DESEncrypt;
+using Calrivan.SQLServer.Entity;
+using Calrivan.SQLServer.Logic;
 using HG.Controls;
 using HG.Controls.Tree;
 using SQLServer.Session;
@@ -28,11 +32,8 @@ namespace Tests.Client
             return new BaseDal().SelectCommand(sql, new Hashtable { { "key", key } }).Rows[0][0];
         }
 
-        // 新建文件夹 on the root: the server makes the folder, the client registers it as CreateFolder
-        // does. The register walk stops at the share's folder, so the root stays a root (the tree
-        // keeps it) and the new folder sits under it; admin has the root's rights on it.
-        [Fact]
-        public void NewFolderSitsUnderTheRootWithItsRights()
+        // The documents page as the main window's button opens it, its tree bound.
+        static ReadIndex Open()
         {
             ClientStartTests.LogIn();
             i main = HGSignin.main;
@@ -40,12 +41,32 @@ namespace Tests.Client
             main.SelectModel = "bpm";
             main.Tab_click();
             Application.DoEvents();
-            ReadIndex page = main.main.HGIndex;
-            page.DISKBINDINT();
+            main.main.HGIndex.DISKBINDINT();
+            return main.main.HGIndex;
+        }
+
+        static void Select(ReadIndex page, TreeNodeAdv node)
+        {
+            page._treeView.SelectedNode = node;
+            page.GetType().GetMethod("TreeSelect", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, null);
+        }
+
+        static int Rights(int user, string folder)
+        {
+            DataTable dt = new DriveTreeCreate().GetSonDirInfo(user, 65536, -1, folder, 1);
+            return dt.Rows.Count == 0 ? 0 : Convert.ToInt32(dt.Rows[0]["permSum"]);
+        }
+
+        // 新建文件夹 on the root: the server makes the folder, the client registers it as CreateFolder
+        // does. The register walk stops at the share's folder, so the root stays a root (the tree
+        // keeps it) and the new folder sits under it; admin has the root's rights on it.
+        [Fact]
+        public void NewFolderSitsUnderTheRootWithItsRights()
+        {
+            ReadIndex page = Open();
             TreeNodeAdv root = page._treeView.Root.Children.First();
             string dir = ((BaseItem)root.Tag).IpPath, folder = Path.Combine(dir, "图纸" + Guid.NewGuid().ToString("N").Substring(0, 6));
-            page._treeView.SelectedNode = root;
-            page.GetType().GetMethod("TreeSelect", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, null);
+            Select(page, root);
             using (SuiteServer.Server server = new SuiteServer.Server(dir, 0, null))
             {
                 server.Start();
@@ -75,10 +96,52 @@ namespace Tests.Client
             Assert.Contains(page._treeView.Root.Children, n => ((BaseItem)n.Tag).IpPath == dir);
             root = page._treeView.Root.Children.First(n => ((BaseItem)n.Tag).IpPath == dir);
             root.IsExpanded = true;
-            page._treeView.SelectedNode = root.Children.Single(n => ((BaseItem)n.Tag).IpPath == folder);
-            page.GetType().GetMethod("TreeSelect", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, null);
+            Select(page, root.Children.Single(n => ((BaseItem)n.Tag).IpPath == folder));
             Assert.Equal(id, Session.Drive_id);
             Assert.Equal("1111111111", Session.strPerm);
+        }
+
+        // 权限 on a folder: read rights given to another user in PermGroup are his there and on a
+        // folder registered below it later; admin, of Administrators, keeps all rights on it.
+        [Fact]
+        public void RightsGivenToAnotherUserOnAFolder()
+        {
+            ReadIndex page = Open();
+            TreeNodeAdv root = page._treeView.Root.Children.First();
+            string folder = Path.Combine(((BaseItem)root.Tag).IpPath, "p" + Guid.NewGuid().ToString("N").Substring(0, 6));
+            Directory.CreateDirectory(folder);
+            string dept = new HG_oc_userDepartmentLogic().GetDepartID(Session.GetUserValue.user_id).ToString();
+            int user = new HG_oc_userLogic().InsertUser(new HG_oc_userEntity { user_loginName = "z" + Guid.NewGuid().ToString("N").Substring(0, 6), user_realName = "张三", user_password = DESEncrypt.Encrypt("x") }, dept);
+            page.DiskTreeReload();
+            root.IsExpanded = true;
+            Select(page, root.Children.Single(n => ((BaseItem)n.Tag).IpPath == folder));
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 300 };
+            t.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.OfType<BrameTo.VDM.WindowPopup.PermGroup>().Where(f => f.Modal && f.Tag == null).ToList())
+                {
+                    f.Tag = f;
+                    f.BeginInvoke((MethodInvoker)delegate
+                    {
+                        DataGridView grid = (DataGridView)typeof(BrameTo.VDM.WindowPopup.PermGroup).GetField("DepartUserGrd", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                        grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["clID"].Value.ToString() == user.ToString()).Cells["clcheckbox"].Value = true;
+                        foreach (string box in new[] { "chkOnly", "chkRead" })
+                            ((CheckBox)typeof(BrameTo.VDM.WindowPopup.PermGroup).GetField(box, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).Checked = true;
+                        f.GetType().GetMethod("btnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+                    });
+                }
+            };
+            t.Start();
+            try { page.GetType().GetMethod("tm_perm_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty }); }
+            finally { t.Stop(); }
+
+            int given = Rights(user, folder);
+            Assert.Equal(3, given & 3);
+            Assert.Equal(1023, Rights(Session.GetUserValue.user_id, folder));
+            string sub = Path.Combine(folder, "q");
+            Directory.CreateDirectory(sub);
+            new DriveCom().InsertUPloadDocuments(sub, user, 1);
+            Assert.Equal(given, Rights(user, sub));
         }
     }
 }
