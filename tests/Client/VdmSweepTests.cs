@@ -143,5 +143,26 @@ namespace Tests.Client
             new DriveCom().InsertUPloadDocuments(sub, user, 1);
             Assert.Equal(given, Rights(user, sub));
         }
+
+        // The recycle list (FolderBrowser of type "4") searched 按文件名: its page count filters the
+        // same names as its pages, so 最后一页 goes to the last page of the found names.
+        [Fact]
+        public void RecycleSearchByNameCountsThePagesOfTheNamesFound()
+        {
+            ClientStartTests.LogIn();
+            string root = Scalar("select folder_path from HG_dms_folder where folder_parentID=@key", 0).ToString();
+            int mid = Convert.ToInt32(Scalar("select folder_M_ID from HG_dms_folder where folder_path=@key", root));
+            string token = "d" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            foreach (string name in new[] { token + "1.dwg", token + "2.dwg", "b.dwg" })
+                new HG_dms_fileLogic().InsertCommand(new HG_dms_fileEntity { file_name = name, file_path = root + "/" + name, file_typeflag = 4, file_M_ID = mid, delete_filename = name, delete_name = token + "删除人", file_archiveTime = DateTime.Now });
+            BrameTo.VDM.User_Controls.FolderBrowser list = new BrameTo.VDM.User_Controls.FolderBrowser(root, "4");
+            Func<string, object> part = name => typeof(BrameTo.VDM.User_Controls.FolderBrowser).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list);
+            ((ToolStripTextBox)part("txtPage")).Text = "1";
+            ((TextBox)part("txt_Serch")).Text = token;
+            ((ComboBox)part("cbb_s")).SelectedIndex = 0;
+            foreach (string click in new[] { "pic_SerBtn_Click", "btnLast_Click" })
+                list.GetType().GetMethod(click, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { null, EventArgs.Empty });
+            Assert.Equal("2", ((ToolStripTextBox)part("txtNum")).Text);
+        }
     }
 }

@@ -270,7 +270,7 @@ namespace BrameTo.VDM.User_Controls
             // the same filter.
             if (txt_Serch.Text != "" && txt_Serch.Text != "<模糊搜索>")
             {
-                if (cbb_s.SelectedIndex == 0)
+                if (cbb_s.SelectedIndex == 1)
                 {
                     // The loop runs from the end so that a deleted row does not shift the index of
                     // rows still to be checked. The filter is a substring match on the trimmed
@@ -284,7 +284,7 @@ namespace BrameTo.VDM.User_Controls
                         }
                     }
                 }
-                if (cbb_s.SelectedIndex == 1)
+                if (cbb_s.SelectedIndex == 0)
                 {
                     for (int i = tempdt.Rows.Count - 1; i >= 0; i--)
                     {
