@@ -47,7 +47,7 @@ namespace Tests.Client
         // Runs open while a timer answers its dialogs: each T shown gets act once, run outside the
         // tick (Mono ticks no timer again while a tick runs); other modal forms (message boxes) and
         // a T still open after act are closed.
-        static void Answer<T>(Action open, Action<T> act) where T : Form
+        internal static void Answer<T>(Action open, Action<T> act) where T : Form
         {
             HashSet<Form> done = new HashSet<Form>(), acting = new HashSet<Form>();
             Timer t = new Timer { Interval = 200 };
@@ -75,7 +75,7 @@ namespace Tests.Client
 
         // Clicks a button of the main window; its Load stopped at the licence check before setting
         // up the worker that calls Tab_click after the click, so Tab_click is called here.
-        static i Open(MouseButtons button)
+        internal static i Open(MouseButtons button)
         {
             ClientStartTests.LogIn();
             i main = HGSignin.main;

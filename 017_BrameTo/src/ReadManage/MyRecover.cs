@@ -581,7 +581,7 @@ namespace BrameTo.ReadManage
                             else if (upread.DeleteSum < read)
                             {
                                 fileApp.DeleteSum = upread.DeleteSum;
-                                readinfoup.ReadScrappedSum = upread.DeleteSum;
+                                readinfoup.ReadScrappedSum = readinfo.ReadScrappedSum + upread.DeleteSum;
                             }
                             result = deleteReadLogic.UpdateReadInfoById(fileApp);
                             // The record is updated only after the request update reports a

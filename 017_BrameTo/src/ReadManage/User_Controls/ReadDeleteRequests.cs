@@ -71,6 +71,8 @@ namespace BrameTo.ReadManage.User_Controls
                 info.ApplyId = Session.GetUserValue.user_id;
                 info.ApplyTitle = txtApplyTitle.Text;
                 info.ApplyContent = DateTime.Now.ToString("yyyy-MM-dd HH:mm") + Session.GetUserValue.user_realName + "申请销毁:" + txtApplyContent.Text;
+                info.OpearId = Session.GetUserValue.user_id;
+                info.OpearTime = DateTime.Now;
                 info.InsertTime = DateTime.Now;
                 info.OState = 0;
                 info.DeleteSum = (int)numDeleteSum.Value;

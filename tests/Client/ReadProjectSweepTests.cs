@@ -1,0 +1,154 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BrameTo;
+using BrameTo.ReadManage;
+using BrameTo.ReadManage.User_Controls;
+using ReadIndex = BrameTo.ReadManage.ReadIndex;
+using Calrivan.SQLServer.Dal;
+using HG.Controls;
+using HG.Controls.Tree;
+using SQLServer.Session;
+using Xunit;
+
+namespace Tests.Client
+{
+    /// <summary>
+    /// Jobs of the reading room, the projects page and the log module, as the main window opens them.
+    /// </summary>
+    [Collection("Database")]
+    public class ReadProjectSweepTests
+    {
+        static object F(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (f != null) return f.GetValue(o);
+            }
+            throw new MissingFieldException(name);
+        }
+
+        static void Click(object o, string method)
+        {
+            o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
+        }
+
+        static DataRow Row(string sql, object key)
+        {
+            System.Collections.Hashtable p = new System.Collections.Hashtable();
+            p["key"] = key;
+            return new BaseDal().SelectCommand(sql, p).Rows[0];
+        }
+
+        static void Tick(DataGridView grid, string column, string idColumn, object id)
+        {
+            foreach (DataGridViewRow r in grid.Rows)
+                r.Cells[column].Value = r.Cells[idColumn].Value.ToString() == id.ToString();
+        }
+
+        // 档案信息: a roll type made under 全部档案, an archive registered in it, borrowed (借阅申请),
+        // approved and returned under 档案借阅, asked to be destroyed, the destruction approved and
+        // then recovered under 档案销毁.
+        [Fact]
+        public void ArchiveIsRegisteredBorrowedReturnedDestroyedAndRecovered()
+        {
+            i main = ProjectModuleTests.Open(MouseButtons.Right);
+            ReadPanlform room = main.readPanlform;
+            room.SelectList = "pic_BPM";
+            room.TabClick();
+            ReadIndex index = room.WFindex;
+            if (index._treeView.Model == null)
+                index.DISKBINDINT();
+            TreeNodeAdv root = index._treeView.Root.Children.Single();
+            index._treeView.SelectedNode = root;
+            Session.ReadRollTypeId = "0";
+            string type = "kind-" + Guid.NewGuid().ToString("N").Substring(0, 8), name = "maps-" + Guid.NewGuid().ToString("N");
+            ProjectModuleTests.Answer<AddRollTypePage>(() => index.addfolderItems_Click(null, null), f =>
+            {
+                ((BasicTextBox)F(f, "txtName")).Text = type;
+                Click(f, "basicButton1_Click");
+            });
+            TreeNodeAdv node = root.Children.Single(n => ((BaseItem)n.Tag).Name == type);
+            index._treeView.SelectedNode = node;
+            typeof(ReadIndex).GetMethod("TreeSelect", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(index, null);
+            ProjectModuleTests.Answer<ReadInfoPage>(() => index.tm_upload_Click(null, null), f =>
+            {
+                ((BasicTextBox)F(f, "txtReadName")).Texts = name;
+                ((BasicTextBox)F(f, "txtReadNo")).Texts = "A-7";
+                ((BasicTextBox)F(f, "txtReadSum")).Texts = "4";
+                ((BasicTextBox)F(f, "txtReadLendSum")).Texts = "0";
+                ((BasicTextBox)F(f, "txtReadScrappedSum")).Texts = "1";
+                Click(f, "btOK_Click");
+            });
+            ReadAttribute list = (ReadAttribute)F(index, "readAttribute");
+            list.FillReadListInfoByGrv_readInfolist();
+            DataGridViewRow row = list.grv_readInfolist.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["ReadName"].Value.ToString() == name);
+            int archive = Convert.ToInt32(row.Cells["ID"].Value);
+            Assert.Equal(type, row.Cells["RollType"].Value);
+
+            // 借阅申请 on the archive's row.
+            list.grv_readInfolist.CurrentCell = row.Cells["ReadName"];
+            row.Selected = true;
+            string title = "loan-" + Guid.NewGuid().ToString("N");
+            ProjectModuleTests.Answer<ReadRequestsReg>(() => Click(list, "tsb_btnBorrow_Click"), f =>
+            {
+                ((DateTimePicker)F(f, "dtpEndTime")).Value = DateTime.Now.AddDays(7);
+                ((BasicTextBox)F(f, "txtRecordTitle")).Text = title;
+                Click(f, "btnSave_Click");
+            });
+            int record = Convert.ToInt32(Row("select ID from HG_Read_ReadRecord where ReadInfoId=@key", archive)["ID"]);
+
+            // 借阅审核: approve; 当前借阅: return.
+            room.SelectList = "pic_File";
+            room.TabClick();
+            MyRead read = room.MyRead;
+            if (read.tree.Nodes.Count == 0)
+                read.BindTree();
+            DataGridView grid = (DataGridView)F(read, "grdMyFile");
+            read.tree.SelectedNode = read.tree.Nodes.Find("M11", true).Single();
+            read.BindGrd();
+            Tick(grid, "ckbId", "ID", record);
+            ProjectModuleTests.Answer<Form>(() => Click(read, "toolStripButton2_Click"), f => { });
+            Assert.Equal(1, Convert.ToInt32(Row("select RecordState from HG_Read_ReadRecord where ID=@key", record)[0]));
+            Assert.Equal(1, Convert.ToInt32(Row("select ReadLendSum from HG_Read_ReadInfo where ID=@key", archive)[0]));
+            read.tree.SelectedNode = read.tree.Nodes.Find("M13", true).Single();
+            read.BindGrd();
+            Tick(grid, "ckbId", "ID", record);
+            ProjectModuleTests.Answer<Form>(() => Click(read, "toolStripButton5_Click"), f => { });
+            Assert.Equal(5, Convert.ToInt32(Row("select RecordState from HG_Read_ReadRecord where ID=@key", record)[0]));
+            Assert.Equal(0, Convert.ToInt32(Row("select ReadLendSum from HG_Read_ReadInfo where ID=@key", archive)[0]));
+
+            // 申请销毁 of one copy, approved and recovered under 档案销毁.
+            room.SelectList = "pic_BPM";
+            room.TabClick();
+            list.FillReadListInfoByGrv_readInfolist();
+            row = list.grv_readInfolist.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["ID"].Value.ToString() == archive.ToString());
+            list.grv_readInfolist.CurrentCell = row.Cells["ReadName"];
+            row.Selected = true;
+            ProjectModuleTests.Answer<ReadDeleteRequests>(() => Click(list, "toolStripButton1_Click"), f => Click(f, "btnSave_Click"));
+            int destroy = Convert.ToInt32(Row("select ID from HG_Read_DeleteRead where ReadId=@key", archive)[0]);
+            room.SelectList = "pic_Notice";
+            room.TabClick();
+            MyRecover recover = room.MyMessage;
+            TreeView tree = (TreeView)F(recover, "tree");
+            if (tree.Nodes.Count == 0)
+                typeof(MyRecover).GetMethod("BindTree", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(recover, null);
+            grid = (DataGridView)F(recover, "grdMyFile");
+            tree.SelectedNode = tree.Nodes.Find("M03", true).Single();
+            typeof(MyRecover).GetMethod("BindGrd", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(recover, null);
+            Tick(grid, "Column1", "ID", destroy);
+            ProjectModuleTests.Answer<Form>(() => Click(recover, "toolStripButton2_Click"), f => { });
+            Assert.Equal(2, Convert.ToInt32(Row("select OState from HG_Read_DeleteRead where ID=@key", destroy)[0]));
+            Assert.Equal(2, Convert.ToInt32(Row("select ReadScrappedSum from HG_Read_ReadInfo where ID=@key", archive)[0]));
+            tree.SelectedNode = tree.Nodes.Find("M04", true).Single();
+            typeof(MyRecover).GetMethod("BindGrd", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(recover, null);
+            Tick(grid, "Column1", "ID", destroy);
+            ProjectModuleTests.Answer<Form>(() => Click(recover, "btOK_Click"), f => { });
+            Assert.Equal(3, Convert.ToInt32(Row("select OState from HG_Read_DeleteRead where ID=@key", destroy)[0]));
+            Assert.Equal(1, Convert.ToInt32(Row("select ReadScrappedSum from HG_Read_ReadInfo where ID=@key", archive)[0]));
+        }
+    }
+}
