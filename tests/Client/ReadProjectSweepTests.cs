@@ -43,6 +43,19 @@ namespace Tests.Client
             return new BaseDal().SelectCommand(sql, p).Rows[0];
         }
 
+        static void Run(string sql, params object[] values)
+        {
+            System.Collections.Hashtable list = new System.Collections.Hashtable();
+            for (int k = 0; k < values.Length; k++)
+                list["p" + k] = values[k];
+            new BaseDal().UpdateCommand(sql, list);
+        }
+
+        static int Id(string sequence)
+        {
+            return Convert.ToInt32(new BaseDal().SelectCommand("select gen_id(" + sequence + ", 1) from rdb$database", null).Rows[0][0]);
+        }
+
         static void Tick(DataGridView grid, string column, string idColumn, object id)
         {
             foreach (DataGridViewRow r in grid.Rows)
@@ -149,6 +162,42 @@ namespace Tests.Client
             ProjectModuleTests.Answer<Form>(() => Click(recover, "btOK_Click"), f => { });
             Assert.Equal(3, Convert.ToInt32(Row("select OState from HG_Read_DeleteRead where ID=@key", destroy)[0]));
             Assert.Equal(1, Convert.ToInt32(Row("select ReadScrappedSum from HG_Read_ReadInfo where ID=@key", archive)[0]));
+        }
+
+        // 项目模板 tab: 添加子节 on a template shows the sub-section under it, and 模板明细 shows the
+        // selected template's own row.
+        [Fact]
+        public void TemplateSubSectionIsAddedAndTemplateDetailShowsTheTemplate()
+        {
+            BrameTo.Project.PJindex index = ProjectModuleTests.Open(MouseButtons.Left).proindex;
+            index.SelectList = "pic_DesignPage";
+            index.TbClick();
+            Application.DoEvents();
+            BrameTo.Project.Model.ProjectModel page = index.PM;
+            int type = Id("TYPE_TYPE_ID"), category = Id("PRODUCTTYPE_PRODUCTTYPE_ID"), model = Id("MODEL_MODELID");
+            Run("insert into HG_PJ_Type (Type_id, Type_name) values (@p0, 'rail')", type);
+            Run("insert into HG_PJM_ProductType (ProductType_id, ProductType_parentid, ProductType_name, user_id) values (@p0, 0, 'lines', @p1)", category, Session.GetUserValue.user_id);
+            Run("insert into HG_PJM_Model (ModelID, ModelName, ModelNumer, Model_parentid, Model_IF, ProjectTypeID, Model_about) values (@p0, 'tunnel', 'M-9', @p1, 0, @p2, 'bored')", model, category, type);
+            HG.Controls.SelectTree.TreeNodeAdv root = page.tree_Select.Root.Children.Single();
+            root.IsExpandedOnce = false;
+            root.IsExpanded = true;
+            HG.Controls.SelectTree.TreeNodeAdv cat = root.Children.Single(n => ((BaseItem)n.Tag).BOMID == "T" + category);
+            cat.IsExpanded = true;
+            HG.Controls.SelectTree.TreeNodeAdv node = cat.Children.Single();
+            page.tree_Select.SelectedNode = node;
+            ProjectModuleTests.Answer<BrameTo.Project.Model.AddeModel>(() => page.AddBOMItems_Click(null, null), f =>
+            {
+                ((BasicTextBox)F(f, "PName")).Texts = "portal";
+                Click(f, "basicButton1_Click");
+            });
+            node.IsExpanded = true;
+            Assert.Equal("M-9：portal", ((BaseItem)node.Children.Single().Tag).Name);
+
+            page.tree_Select.SelectedNode = node;
+            page.GetType().GetField("SelectList", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(page, "pic_tbProperty");
+            Click(page, "ListBtn_Click");
+            DataGridView grid = (DataGridView)F(F(page, "tbMX"), "grdMX");
+            Assert.Equal(new[] { "tunnel", "M-9", "rail", "bored" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()));
         }
     }
 }
