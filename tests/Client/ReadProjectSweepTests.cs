@@ -199,5 +199,36 @@ namespace Tests.Client
             DataGridView grid = (DataGridView)F(F(page, "tbMX"), "grdMX");
             Assert.Equal(new[] { "tunnel", "M-9", "rail", "bored" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()));
         }
+
+        // 日志 button: 文件操作日志 lists a logged file action, its search finds it by the path,
+        // and 删除日志 removes the rows before the chosen time.
+        [Fact]
+        public void FileActionLogIsListedSearchedAndDeleted()
+        {
+            ClientStartTests.LogIn();
+            i main = HGSignin.main;
+            ((Timer)F(main, "timer_online")).Stop();
+            main.SelectModel = "log";
+            main.Tab_click();
+            Application.DoEvents();
+            BrameTo.Log.LogIndex page = main.LogIndex;
+            string path = "/plans/dam-" + Guid.NewGuid().ToString("N") + ".dwg";
+            Run("insert into HG_log_FileAction (FA_ID, user_id, FA_filename, FA_filepath, FA_Action, FA_time) values (gen_id(FILEACTION_FA_ID, 1), @p0, 'dam.dwg', @p1, '打开文件', current_timestamp)", Session.GetUserValue.user_id, path);
+            TreeNode node = ((TreeView)F(page, "Tree")).Nodes.Find("file", true)[0];
+            MethodInfo bind = typeof(BrameTo.Log.LogIndex).GetMethod("BindGrd", BindingFlags.NonPublic | BindingFlags.Instance);
+            bind.Invoke(page, new object[] { node });
+            DataGridView grid = (DataGridView)F(page, "grdfile");
+            Func<bool> listed = () => ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Any(r => r["FA_filepath"].ToString() == path);
+            Assert.True(listed());
+            ((ToolStripTextBox)F(page, "filetxtSearch")).Text = path.Substring(8);
+            Click(page, "filebtnSearch_Click");
+            Assert.Equal(path, ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Single()["FA_filepath"]);
+            ProjectModuleTests.Answer<BrameTo.Log.LogDeleteTime>(() => Click(page, "fileDeleteLog_Click"), f =>
+            {
+                ((DateTimePicker)F(f, "dtp_time")).Value = DateTime.Now.AddMinutes(1);
+                Click(f, "btnOK_Click");
+            });
+            Assert.False(grid.DataSource != null && listed());
+        }
     }
 }
