@@ -63,7 +63,7 @@ namespace Tests.Client
         }
 
         // 档案信息: a roll type made under 全部档案, an archive registered in it, borrowed (借阅申请),
-        // approved and returned under 档案借阅, asked to be destroyed, the destruction approved and
+        // approved and returned under 档案借阅 (then listed under its 最近借阅), asked to be destroyed, the destruction approved and
         // then recovered under 档案销毁.
         [Fact]
         public void ArchiveIsRegisteredBorrowedReturnedDestroyedAndRecovered()
@@ -133,11 +133,17 @@ namespace Tests.Client
             ProjectModuleTests.Answer<Form>(() => Click(read, "toolStripButton5_Click"), f => { });
             Assert.Equal(5, Convert.ToInt32(Row("select RecordState from HG_Read_ReadRecord where ID=@key", record)[0]));
             Assert.Equal(0, Convert.ToInt32(Row("select ReadLendSum from HG_Read_ReadInfo where ID=@key", archive)[0]));
-
-            // 申请销毁 of one copy, approved and recovered under 档案销毁.
+            // 最近借阅 of the archive (its tab, then its row) lists the returned loan.
             room.SelectList = "pic_BPM";
             room.TabClick();
             list.FillReadListInfoByGrv_readInfolist();
+            typeof(ReadAttribute).GetMethod("pic_PageAttribute_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { new PictureBox { Name = "pic_PageDisk" }, EventArgs.Empty });
+            int at = list.grv_readInfolist.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["ID"].Value.ToString() == archive.ToString()).Index;
+            typeof(ReadAttribute).GetMethod("grv_readInfolist_CellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { null, new DataGridViewCellEventArgs(2, at) });
+            DataGridView recent = (DataGridView)F(F(list, "readRecentRecord"), "grv_readInfolist");
+            Assert.Equal(record.ToString(), ((DataTable)recent.DataSource).Rows.Cast<DataRow>().Single()["ID"]);
+
+            // 申请销毁 of one copy, approved and recovered under 档案销毁.
             row = list.grv_readInfolist.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["ID"].Value.ToString() == archive.ToString());
             list.grv_readInfolist.CurrentCell = row.Cells["ReadName"];
             row.Selected = true;
@@ -229,6 +235,39 @@ namespace Tests.Client
                 Click(f, "btnOK_Click");
             });
             Assert.False(grid.DataSource != null && listed());
+        }
+
+        // 档案借阅: 申请续借 on a current loan, approved under 续借审核, moves the loan's due date.
+        [Fact]
+        public void RenewalOfALoanIsRequestedAndApproved()
+        {
+            i main = ProjectModuleTests.Open(MouseButtons.Right);
+            int user = Session.GetUserValue.user_id, archive = Id("READINFO_ID"), record = Id("READRECORD_ID");
+            Run("insert into HG_Read_ReadInfo (ID, ReadNo, ReadName, RollType, ReadSum, ReadLendSum, ReadScrappedSum, ReadState, InserAuthor, UpdateTime, InsertTime) values (@p0, 'A-2', 'deeds', 0, 2, 1, 0, 0, @p1, current_timestamp, current_timestamp)", archive, user);
+            Run("insert into HG_Read_ReadRecord (ID, ReadInfoId, ReadUserId, ReadBeginTime, ReadEndTime, OperateUserId, OperateTime, RecordState, RecordSum, RecordTitle, RecordDes, InsertTime) values (@p0, @p1, @p2, current_timestamp, current_timestamp, @p2, current_timestamp, 1, 1, 'loan', '', current_timestamp)", record, archive, user);
+            main.readPanlform.SelectList = "pic_File";
+            main.readPanlform.TabClick();
+            MyRead read = main.readPanlform.MyRead;
+            if (read.tree.Nodes.Count == 0)
+                read.BindTree();
+            DataGridView grid = (DataGridView)F(read, "grdMyFile");
+            read.tree.SelectedNode = read.tree.Nodes.Find("M01", true).Single();
+            read.BindGrd();
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["ID"].Value.ToString() == record.ToString()).Cells["ID"];
+            ProjectModuleTests.Answer<ReadTRequests>(() => Click(read, "toolStripButton3_Click"), f =>
+            {
+                ((BasicTextBox)F(f, "txtReadDay")).Texts = "10";
+                Click(f, "basicButton1_Click");
+            });
+            read.tree.SelectedNode = read.tree.Nodes.Find("M12", true).Single();
+            read.BindGrd();
+            ReadRenewPage renew = (ReadRenewPage)F(read, "renewPage");
+            DataGridView renewGrid = (DataGridView)F(renew, "grdMyFile");
+            Tick(renewGrid, "ckbId", "RecordId", record);
+            ProjectModuleTests.Answer<Form>(() => Click(renew, "toolStripButton2_Click"), f => { });
+            DataRow row = Row("select RecordState, ReadEndTime from HG_Read_ReadRecord where ID=@key", record);
+            Assert.Equal(3, Convert.ToInt32(row["RecordState"]));
+            Assert.Equal(DateTime.Now.AddDays(10).Date, Convert.ToDateTime(row["ReadEndTime"]).Date);
         }
     }
 }

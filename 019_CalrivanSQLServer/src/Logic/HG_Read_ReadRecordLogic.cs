@@ -32,14 +32,14 @@ namespace Calrivan.SQLServer.Logic
                 //SqlServer
                 case "SQLServer":
                     //拼句
-                    strSql = "SELECT TOP " + ht["Top"] + " ReadInfoId,ReadUserId,ReadEndTime FROM HG_Read_ReadRecord WHERE ReadInfoId=" + ht["Rid"];
+                    strSql = "SELECT TOP " + ht["Top"] + " ID,ReadInfoId,ReadUserId,ReadEndTime,InsertTime FROM HG_Read_ReadRecord WHERE ReadInfoId=" + ht["Rid"];
                     strSql = strSql + " AND RecordState=" + ht["State"];
                     strSql += " ORDER BY ReadEndTime DESC";
                     break;
                 //Firebird
                 case "Firebird":
                     //拼句
-                    strSql = "SELECT FIRST " + ht["Top"] + " ReadInfoId,ReadUserId,ReadEndTime FROM HG_Read_ReadRecord WHERE ReadInfoId=" + ht["Rid"];
+                    strSql = "SELECT FIRST " + ht["Top"] + " ID,ReadInfoId,ReadUserId,ReadEndTime,InsertTime FROM HG_Read_ReadRecord WHERE ReadInfoId=" + ht["Rid"];
                     strSql = strSql + " AND RecordState=" + ht["State"];
                     strSql += " ORDER BY ReadEndTime DESC";
                     break;
