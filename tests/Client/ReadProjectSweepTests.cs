@@ -269,5 +269,31 @@ namespace Tests.Client
             Assert.Equal(3, Convert.ToInt32(row["RecordState"]));
             Assert.Equal(DateTime.Now.AddDays(10).Date, Convert.ToDateTime(row["ReadEndTime"]).Date);
         }
+
+        // Projects page: 项目属性 shows the selected project; 修改, a new name and 保存 write it.
+        [Fact]
+        public void ProjectAttributesAreShownAndSaved()
+        {
+            BrameTo.Project.Project page = ProjectModuleTests.Open(MouseButtons.Left).proindex.pj;
+            int user = Session.GetUserValue.user_id, type = Id("TYPE_TYPE_ID"), category = Id("PRODUCTTYPE_PRODUCTTYPE_ID"), project = Id("PROJECT_PROJECTID");
+            Run("insert into HG_PJ_Type (Type_id, Type_name) values (@p0, 'canal')", type);
+            Run("insert into HG_PJ_ProductType (ProductType_id, ProductType_parentid, ProductType_name, user_id) values (@p0, 0, 'water', @p1)", category, user);
+            Run("insert into HG_PJ_Project (ProjectID, Project_parentid, ProjectName, ProjectNumer, ProjectTypeID, ProjectDepart, Project_userid, Project_IF, Project_prece, Project_Level, Project_Space, Project_about) values (@p0, @p1, 'lock', 'P-5', @p2, 1, @p3, 0, 2, '未启动', 1, 'gates')", project, category, type, user);
+            HG.Controls.SelectTree.TreeNodeAdv root = page.tree_Select.Root.Children.Single();
+            root.IsExpandedOnce = false;
+            root.IsExpanded = true;
+            HG.Controls.SelectTree.TreeNodeAdv cat = root.Children.Single(n => ((BaseItem)n.Tag).BOMID == "T" + category);
+            cat.IsExpanded = true;
+            page.tree_Select.SelectedNode = cat.Children.Single();
+            page.GetType().GetField("SelectList", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(page, "pic_SX");
+            Click(page, "ListBtn_Click");
+            BrameTo.Project.tbProjectSX sx = (BrameTo.Project.tbProjectSX)F(page, "tbSX");
+            Assert.Equal("lock", ((BasicTextBox)F(sx, "PName")).Texts);
+            Assert.Equal("canal", ((ComboBox)F(sx, "cobType")).Text);
+            sx.BOMbtnupdate.PerformClick();
+            ((BasicTextBox)F(sx, "PName")).Texts = "weir";
+            sx.BOMbtnsave.PerformClick();
+            Assert.Equal("weir", Row("select ProjectName from HG_PJ_Project where ProjectID=@key", project)[0]);
+        }
     }
 }
