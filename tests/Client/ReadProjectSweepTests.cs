@@ -270,30 +270,44 @@ namespace Tests.Client
             Assert.Equal(DateTime.Now.AddDays(10).Date, Convert.ToDateTime(row["ReadEndTime"]).Date);
         }
 
-        // Projects page: 项目属性 shows the selected project; 修改, a new name and 保存 write it.
+        // Projects page: 新建项目 on a category makes a project under it (an empty name refused);
+        // its 项目属性 shows it, and 修改, a new name and 保存 write it.
         [Fact]
-        public void ProjectAttributesAreShownAndSaved()
+        public void ProjectIsMadeOnACategoryAndItsAttributesSaved()
         {
             BrameTo.Project.Project page = ProjectModuleTests.Open(MouseButtons.Left).proindex.pj;
-            int user = Session.GetUserValue.user_id, type = Id("TYPE_TYPE_ID"), category = Id("PRODUCTTYPE_PRODUCTTYPE_ID"), project = Id("PROJECT_PROJECTID");
+            int type = Id("TYPE_TYPE_ID"), category = Id("PRODUCTTYPE_PRODUCTTYPE_ID");
+            string name = "lock-" + Guid.NewGuid().ToString("N");
             Run("insert into HG_PJ_Type (Type_id, Type_name) values (@p0, 'canal')", type);
-            Run("insert into HG_PJ_ProductType (ProductType_id, ProductType_parentid, ProductType_name, user_id) values (@p0, 0, 'water', @p1)", category, user);
-            Run("insert into HG_PJ_Project (ProjectID, Project_parentid, ProjectName, ProjectNumer, ProjectTypeID, ProjectDepart, Project_userid, Project_IF, Project_prece, Project_Level, Project_Space, Project_about) values (@p0, @p1, 'lock', 'P-5', @p2, 1, @p3, 0, 2, '未启动', 1, 'gates')", project, category, type, user);
+            Run("insert into HG_PJ_ProductType (ProductType_id, ProductType_parentid, ProductType_name, user_id) values (@p0, 0, 'water', @p1)", category, Session.GetUserValue.user_id);
             HG.Controls.SelectTree.TreeNodeAdv root = page.tree_Select.Root.Children.Single();
             root.IsExpandedOnce = false;
             root.IsExpanded = true;
             HG.Controls.SelectTree.TreeNodeAdv cat = root.Children.Single(n => ((BaseItem)n.Tag).BOMID == "T" + category);
+            page.tree_Select.SelectedNode = cat;
+            foreach (string text in new[] { "", name })
+                ProjectModuleTests.Answer<BrameTo.Project.AddProject>(() => page.AddMaterialsItems_Click(null, null), f =>
+                {
+                    ((BasicTextBox)F(f, "PName")).Texts = text;
+                    ((BasicTextBox)F(f, "Pnumer")).Texts = "P-" + name;
+                    ((ComboBox)F(f, "cobType")).SelectedValue = type;
+                    Click(f, "basicButton1_Click");
+                });
             cat.IsExpanded = true;
-            page.tree_Select.SelectedNode = cat.Children.Single();
+            HG.Controls.SelectTree.TreeNodeAdv node = cat.Children.Single();
+            Assert.Equal("P-" + name + "：" + name, ((BaseItem)node.Tag).Name);
+            Assert.Equal("2", ((BaseItem)node.Tag).tag);
+
+            page.tree_Select.SelectedNode = node;
             page.GetType().GetField("SelectList", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(page, "pic_SX");
             Click(page, "ListBtn_Click");
             BrameTo.Project.tbProjectSX sx = (BrameTo.Project.tbProjectSX)F(page, "tbSX");
-            Assert.Equal("lock", ((BasicTextBox)F(sx, "PName")).Texts);
+            Assert.Equal(name, ((BasicTextBox)F(sx, "PName")).Texts);
             Assert.Equal("canal", ((ComboBox)F(sx, "cobType")).Text);
             sx.BOMbtnupdate.PerformClick();
             ((BasicTextBox)F(sx, "PName")).Texts = "weir";
             sx.BOMbtnsave.PerformClick();
-            Assert.Equal("weir", Row("select ProjectName from HG_PJ_Project where ProjectID=@key", project)[0]);
+            Assert.Equal("weir", Row("select ProjectName from HG_PJ_Project where ProjectID=@key", ((BaseItem)node.Tag).BOMID)[0]);
         }
     }
 }

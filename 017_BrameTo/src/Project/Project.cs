@@ -472,7 +472,7 @@ namespace BrameTo.Project
         {
             if (tree_Select.SelectedNode != null)
             {
-                new AddeProject { pid = ((BaseItem)tree_Select.SelectedNode.Tag).BOMID.Substring(1) }.ShowDialog();
+                new AddProject { pid = ((BaseItem)tree_Select.SelectedNode.Tag).BOMID.Substring(1) }.ShowDialog();
                 treeBomRefresh();
             }
             else
