@@ -309,5 +309,37 @@ namespace Tests.Client
             sx.BOMbtnsave.PerformClick();
             Assert.Equal("weir", Row("select ProjectName from HG_PJ_Project where ProjectID=@key", ((BaseItem)node.Tag).BOMID)[0]);
         }
+
+        // 按模板新建项目 on a category makes a project of the chosen template, its sub-sections as
+        // the project's nodes.
+        [Fact]
+        public void ProjectIsMadeFromATemplate()
+        {
+            BrameTo.Project.Project page = ProjectModuleTests.Open(MouseButtons.Left).proindex.pj;
+            int type = Id("TYPE_TYPE_ID"), category = Id("PRODUCTTYPE_PRODUCTTYPE_ID"), model = Id("MODEL_MODELID");
+            string name = "road-" + Guid.NewGuid().ToString("N");
+            Run("insert into HG_PJ_Type (Type_id, Type_name) values (@p0, 'road')", type);
+            Run("insert into HG_PJ_ProductType (ProductType_id, ProductType_parentid, ProductType_name, user_id) values (@p0, 0, 'roads', @p1)", category, Session.GetUserValue.user_id);
+            Run("insert into HG_PJM_Model (ModelID, ModelName, ModelNumer, Model_parentid, Model_IF, ProjectTypeID, Model_about) values (@p0, 'highway', 'M-3', 0, 0, @p1, '')", model, type);
+            Run("insert into HG_PJM_Model (ModelID, ModelName, ModelNumer, Model_parentid, Model_IF, ProjectTypeID, Model_about) values (gen_id(MODEL_MODELID, 1), 'paving', 'M-3', @p0, 1, @p1, '')", model, type);
+            HG.Controls.SelectTree.TreeNodeAdv root = page.tree_Select.Root.Children.Single();
+            root.IsExpandedOnce = false;
+            root.IsExpanded = true;
+            HG.Controls.SelectTree.TreeNodeAdv cat = root.Children.Single(n => ((BaseItem)n.Tag).BOMID == "T" + category);
+            page.tree_Select.SelectedNode = cat;
+            ProjectModuleTests.Answer<BrameTo.Project.AddProjectAsModel>(() => Click(page, "AddasModel_Click"), f =>
+            {
+                ((ComboBox)F(f, "cobModel")).SelectedValue = model;
+                ((BasicTextBox)F(f, "PName")).Texts = name;
+                ((BasicTextBox)F(f, "Pnumer")).Texts = "P-" + name;
+                Click(f, "basicButton1_Click");
+            });
+            cat.IsExpanded = true;
+            HG.Controls.SelectTree.TreeNodeAdv node = cat.Children.Single();
+            Assert.Equal("P-" + name + "：" + name, ((BaseItem)node.Tag).Name);
+            node.IsExpanded = true;
+            Assert.Equal("P-" + name + "：paving", ((BaseItem)node.Children.Single().Tag).Name);
+            Assert.Equal(type, Convert.ToInt32(Row("select ProjectTypeID from HG_PJ_Project where ProjectID=@key", ((BaseItem)node.Tag).BOMID)[0]));
+        }
     }
 }

@@ -13,7 +13,6 @@ using SQLServer.Session;
 using HG.Controls;
 using HG.Controls.SelectTree;
 using HG.Controls.SelectTree.NodeControls;
-using BrameTo.Project.Model;
 
 namespace BrameTo.Project
 {
@@ -1065,7 +1064,7 @@ namespace BrameTo.Project
         {
             if (tree_Select.SelectedNode != null)
             {
-                new AddModel { pid = ((BaseItem)tree_Select.SelectedNode.Tag).BOMID.Substring(1) }.ShowDialog();
+                new AddProjectAsModel { pid = ((BaseItem)tree_Select.SelectedNode.Tag).BOMID.Substring(1) }.ShowDialog();
                 treeBomRefresh();
             }
             else
