@@ -237,20 +237,27 @@ namespace Tests.Client
             Assert.False(grid.DataSource != null && listed());
         }
 
-        // 档案借阅: 申请续借 on a current loan, approved under 续借审核, moves the loan's due date.
+        // 档案借阅: 我的借阅申请 lists only the user's own requests, also right after 借阅审核 listed
+        // everyone's; 申请续借 on a current loan, approved under 续借审核, moves the loan's due date.
         [Fact]
-        public void RenewalOfALoanIsRequestedAndApproved()
+        public void OwnRequestsAreListedAndARenewalIsRequestedAndApproved()
         {
             i main = ProjectModuleTests.Open(MouseButtons.Right);
-            int user = Session.GetUserValue.user_id, archive = Id("READINFO_ID"), record = Id("READRECORD_ID");
+            int user = Session.GetUserValue.user_id, archive = Id("READINFO_ID"), record = Id("READRECORD_ID"), other = Id("READRECORD_ID");
             Run("insert into HG_Read_ReadInfo (ID, ReadNo, ReadName, RollType, ReadSum, ReadLendSum, ReadScrappedSum, ReadState, InserAuthor, UpdateTime, InsertTime) values (@p0, 'A-2', 'deeds', 0, 2, 1, 0, 0, @p1, current_timestamp, current_timestamp)", archive, user);
-            Run("insert into HG_Read_ReadRecord (ID, ReadInfoId, ReadUserId, ReadBeginTime, ReadEndTime, OperateUserId, OperateTime, RecordState, RecordSum, RecordTitle, RecordDes, InsertTime) values (@p0, @p1, @p2, current_timestamp, current_timestamp, @p2, current_timestamp, 1, 1, 'loan', '', current_timestamp)", record, archive, user);
+            string insert = "insert into HG_Read_ReadRecord (ID, ReadInfoId, ReadUserId, ReadBeginTime, ReadEndTime, OperateUserId, OperateTime, RecordState, RecordSum, RecordTitle, RecordDes, InsertTime) values (@p0, @p1, @p2, current_timestamp, current_timestamp, @p2, current_timestamp, @p3, 1, 'loan', '', current_timestamp)";
+            Run(insert, record, archive, user, 1);
+            Run(insert, other, archive, user + 1000, 0);
             main.readPanlform.SelectList = "pic_File";
             main.readPanlform.TabClick();
             MyRead read = main.readPanlform.MyRead;
             if (read.tree.Nodes.Count == 0)
                 read.BindTree();
             DataGridView grid = (DataGridView)F(read, "grdMyFile");
+            // A click on a node lists it once (AfterSelect).
+            foreach (string node in new[] { "M11", "M03" })
+                read.tree.SelectedNode = read.tree.Nodes.Find(node, true).Single();
+            Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => r.Cells["ID"].Value.ToString() == other.ToString());
             read.tree.SelectedNode = read.tree.Nodes.Find("M01", true).Single();
             read.BindGrd();
             grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["ID"].Value.ToString() == record.ToString()).Cells["ID"];

@@ -490,8 +490,8 @@ namespace BrameTo.ReadManage
                         break;
                     case "M02":
                         state = "3";
-                        FillReadListInfoByGrv_readInfolist();
                         uid = SQLServer.Session.Session.GetUserValue.user_id.ToString();
+                        FillReadListInfoByGrv_readInfolist();
                         toolStripButton1.Enabled = false;
                         toolStripButton2.Enabled = false;
                         toolStripButton3.Enabled = false;
@@ -501,8 +501,8 @@ namespace BrameTo.ReadManage
                         break;
                     case "M03":
                         state = "0";
-                        FillReadListInfoByGrv_readInfolist();
                         uid = SQLServer.Session.Session.GetUserValue.user_id.ToString();
+                        FillReadListInfoByGrv_readInfolist();
                         toolStripButton1.Enabled = false;
                         toolStripButton2.Enabled = false;
                         toolStripButton3.Enabled = false;
@@ -512,8 +512,8 @@ namespace BrameTo.ReadManage
                         break;
                     case "M04":
                         state = "2";
-                        FillReadListInfoByGrv_readInfolist();
                         uid = SQLServer.Session.Session.GetUserValue.user_id.ToString();
+                        FillReadListInfoByGrv_readInfolist();
                         toolStripButton1.Enabled = false;
                         toolStripButton2.Enabled = false;
                         toolStripButton3.Enabled = false;
@@ -523,8 +523,8 @@ namespace BrameTo.ReadManage
                         break;
                     case "M05":
                         state = "4,5";
-                        FillReadListInfoByGrv_readInfolist();
                         uid = SQLServer.Session.Session.GetUserValue.user_id.ToString();
+                        FillReadListInfoByGrv_readInfolist();
                         toolStripButton1.Enabled = false;
                         toolStripButton2.Enabled = false;
                         toolStripButton3.Enabled = false;
