@@ -169,3 +169,8 @@ INSERT INTO HG_PR_Node (Pnode_id, Pnode_name, Pnode_pagepath, Pnode_type) VALUES
 INSERT INTO HG_PR_Node (Pnode_id, Pnode_name, Pnode_pagepath, Pnode_type) VALUES (18, 'BOM更改', 'BOMUpdate.aspx', 'BOMcheckout');
 ALTER SEQUENCE NODE_PNODE_ID RESTART WITH 100;
 COMMIT;
+
+/* 编码管理 (CodeCustom): the root of the coding rules is shown and renamed as a category, which
+   CodeCustom takes a CCL_Level 1 row for (its categories are level 1 too, its segments one below). */
+UPDATE HG_s_CodeCustomList SET CCL_Level = 1 WHERE CCL_ParentId = 0;
+COMMIT;
