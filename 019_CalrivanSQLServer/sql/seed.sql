@@ -173,4 +173,7 @@ COMMIT;
 /* 编码管理 (CodeCustom): the root of the coding rules is shown and renamed as a category, which
    CodeCustom takes a CCL_Level 1 row for (its categories are level 1 too, its segments one below). */
 UPDATE HG_s_CodeCustomList SET CCL_Level = 1 WHERE CCL_ParentId = 0;
+/* Its optional values (新建可选项, AddOptionalValue) are added under a selected row and picked
+   (SelOptionalValue) under the row SCL_ID 1: the root, level 0; its lists are level 1. */
+INSERT INTO HG_s_SelectCustomList (SCL_ID, SCL_ParentId, SCL_Name, SCL_Value, SCL_Level) VALUES (gen_id(SELECTCUSTOMLIST_SCL_ID, 1), 0, '可选值', '', 0);
 COMMIT;

@@ -83,5 +83,79 @@ namespace Tests.Client
             Assert.Equal(new[] { "流水" }, category.Nodes.Cast<TreeNode>().Select(n => n.Text));
             host.Close();
         }
+
+        // Runs act while a timer hands the dialog T it opens to fill, outside the tick.
+        static void Dialog<T>(Action act, Action<T> fill) where T : Form
+        {
+            bool filled = false;
+            Timer t = new Timer { Interval = 200 };
+            t.Tick += delegate
+            {
+                foreach (T f in Application.OpenForms.OfType<T>().Where(f => f.Modal).ToList())
+                    if (!filled)
+                    {
+                        filled = true;
+                        f.BeginInvoke((Action)delegate { fill(f); if (f.Visible) f.Close(); });
+                    }
+            };
+            t.Start();
+            try { act(); }
+            finally { t.Stop(); }
+        }
+
+        static void Click(Form f, string handler)
+        {
+            f.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+        }
+
+        // 新建可选项 adds a list and its option under the seeded root of the optional values (the
+        // dialog listed nothing to add under while no root row existed); a segment of the type 可选值
+        // picks that list in SelOptionalValue and is saved with its id.
+        [Fact]
+        public void OptionalValuesAreAddedAndPickedForASegment()
+        {
+            ClientStartTests.LogIn();
+            CodeCustom page = new CodeCustom();
+            Form host = new Form();
+            page.Dock = DockStyle.Fill;
+            host.Controls.Add(page);
+            host.Show();
+            Application.DoEvents();
+            string list = "专业" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            Dialog<AddOptionalValue>(() => Field<ToolStripButton>(page, "tsbtnselecttr").PerformClick(), f =>
+            {
+                TreeView options = Field<TreeView>(f, "treeOptional");
+                options.SelectedNode = options.Nodes.Cast<TreeNode>().Single(n => n.Text == "可选值");
+                foreach (string[] added in new[] { new[] { list, "ZY" }, new[] { "结构", "JG" } })
+                {
+                    Click(f, "btnseladd_Click");
+                    Field<BasicTextBox>(f, "pnltxt_txtname").Texts = added[0];
+                    Field<BasicTextBox>(f, "pnlvalue_txtvalue").Texts = added[1];
+                    Click(f, "btnselsave_Click");
+                    options.SelectedNode = options.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == list);
+                }
+            });
+            Assert.Equal("JG", new BaseDal().SelectCommand("select c.SCL_Value from HG_s_SelectCustomList c join HG_s_SelectCustomList p on p.SCL_ID = c.SCL_ParentId where p.SCL_Name = '" + list + "'", null).Rows[0][0]);
+
+            TreeView tree = Field<TreeView>(page, "treeCode");
+            tree.SelectedNode = tree.Nodes[0];
+            Press(page, "tsbtnaddclass");
+            Field<BasicTextBox>(page, "pnlclass_txtname").Texts = list;
+            Field<ComboBox>(page, "pnlclass_cbbsource").SelectedValue = "1";
+            Press(page, "tsbtnsavetr");
+            tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == list);
+            Press(page, "tsbtnaddcode");
+            Field<BasicTextBox>(page, "pnlcode_txtname").Texts = "专业码";
+            Field<ComboBox>(page, "pnlcode_cbbtype").SelectedValue = "3";
+            Dialog<SelOptionalValue>(() => typeof(CodeCustom).GetMethod("pnlcode_btnadd_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty }), f =>
+            {
+                TreeView options = Field<TreeView>(f, "treeOptional");
+                options.SelectedNode = options.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == list);
+                Click(f, "checksave_Click");
+            });
+            Press(page, "tsbtnsavetr");
+            Assert.Equal(list, new BaseDal().SelectCommand("select s.SCL_Name from HG_s_CodeCustomList c join HG_s_SelectCustomList s on s.SCL_ID = c.SCL_ID where c.CCL_Name = '专业码'", null).Rows[0][0]);
+            host.Close();
+        }
     }
 }
