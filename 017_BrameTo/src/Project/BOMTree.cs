@@ -19,6 +19,10 @@ namespace BrameTo.Project
         HG_PJ_ProductTypeLogic ProductTypeLogic = new HG_PJ_ProductTypeLogic();
         HG_PJ_ProjectLogic ProjectLogic = new HG_PJ_ProjectLogic();
         /// <summary>
+        /// 根名称与项的列名前缀（Project → ProjectNumer、ProjectName、ProjectID）
+        /// </summary>
+        protected string RootName = "项目", Prefix = "Project";
+        /// <summary>
         /// 定位节点后运行的后台任务
         /// </summary>
         public BackgroundWorker _worker = new BackgroundWorker();
@@ -30,7 +34,7 @@ namespace BrameTo.Project
             if (treePath.IsEmpty())
             {
                 RootItem root = new RootItem("0");
-                root.Name = "项目";
+                root.Name = RootName;
                 root.IpPath = "0";
                 root.BOMID = "0";
                 root.tag = "99";
@@ -42,7 +46,7 @@ namespace BrameTo.Project
             if (parent.BOMID == "0" || parent.BOMID.StartsWith("T"))
             {
                 int typeID = parent.BOMID == "0" ? 0 : int.Parse(parent.BOMID.Substring(1));
-                foreach (DataRow r in ProductTypeLogic.SelectCommand(userID, typeID).Rows)
+                foreach (DataRow r in Types(userID, typeID).Rows)
                 {
                     FolderItem folder = new FolderItem(r["ProductType_name"].ToString(), parent);
                     folder.BOMID = "T" + r["ProductType_id"].ToString();
@@ -52,16 +56,31 @@ namespace BrameTo.Project
                 }
                 if (parent.BOMID != "0")
                 {
-                    foreach (DataRow r in ProjectLogic.SelectCommand(userID, typeID).Rows)
+                    foreach (DataRow r in Items(userID, typeID).Rows)
                         items.Add(NewProject(r, parent, "2"));
                 }
             }
             else
             {
-                foreach (DataRow r in ProjectLogic.SelectCommandz(userID, int.Parse(parent.BOMID)).Rows)
+                foreach (DataRow r in Children(userID, int.Parse(parent.BOMID)).Rows)
                     items.Add(NewProject(r, parent, "3"));
             }
             return items;
+        }
+
+        protected virtual DataTable Types(int userID, int typeID)
+        {
+            return ProductTypeLogic.SelectCommand(userID, typeID);
+        }
+
+        protected virtual DataTable Items(int userID, int typeID)
+        {
+            return ProjectLogic.SelectCommand(userID, typeID);
+        }
+
+        protected virtual DataTable Children(int userID, int id)
+        {
+            return ProjectLogic.SelectCommandz(userID, id);
         }
 
         /// <summary>
@@ -69,8 +88,8 @@ namespace BrameTo.Project
         /// </summary>
         private BaseItem NewProject(DataRow r, BaseItem parent, string tag)
         {
-            FolderItem item = new FolderItem(r["ProjectNumer"] + "：" + r["ProjectName"], parent);
-            item.BOMID = r["ProjectID"].ToString();
+            FolderItem item = new FolderItem(r[Prefix + "Numer"] + "：" + r[Prefix + "Name"], parent);
+            item.BOMID = r[Prefix + "ID"].ToString();
             item.IpPath = parent.IpPath + @"\" + item.BOMID;
             item.tag = tag;
             return item;
