@@ -28,6 +28,7 @@ namespace BrameTo
         private BasicTextBox txtspecification;
         private BasicTextBox txtunits;
         private ComboBox cobType;
+        private ComboBox cobCategory;
         private BasicButton BtnOK;
         private BasicButton BtnCancel;
 
@@ -41,6 +42,11 @@ namespace BrameTo
             cobType.DataSource = MaterialsTypeLogic.SelectCommand(0);
             cobType.DisplayMember = "MaterialsType_name";
             cobType.ValueMember = "MaterialsType_id";
+            // 物料类别（物料属性页按类别显示每个物料）：在物料类别下新建时即为该类别
+            cobCategory.DataSource = new RENTANEX_CategoryLogic().SelectAllCategory();
+            cobCategory.DisplayMember = "Category_name";
+            cobCategory.ValueMember = "Category_id";
+            cobCategory.Enabled = !IfMaterials;
         }
 
         private void BtnOK_Click(object sender, EventArgs e)
@@ -66,20 +72,22 @@ namespace BrameTo
             // 新物料处于第一个阶段"设计"（物料属性页按整数阶段选中）
             MaterialsEntity.Materials_stage = 1;
             int Materials_id = MaterialsLogic.InsertCommand(MaterialsEntity);
-            if (IfMaterials)
+            if (IfMaterials || cobCategory.SelectedValue != null)
             {
                 RENTANEX_MCategoryEntity MCategoryEntity = new RENTANEX_MCategoryEntity();
-                MCategoryEntity.Category_id = int.Parse(id.Substring(1));
+                MCategoryEntity.Category_id = IfMaterials ? int.Parse(id.Substring(1)) : Convert.ToInt32(cobCategory.SelectedValue);
                 MCategoryEntity.Materials_id = Materials_id;
                 new RENTANEX_MCategoryLogic().InsertCommand(MCategoryEntity);
             }
-            else if (id.StartsWith("T"))
+            if (!IfMaterials && id.StartsWith("T"))
             {
                 // 产品类别节点：新物料作为该类别下的产品
                 RENTANEX_ProductEntity ProductEntity = new RENTANEX_ProductEntity();
                 ProductEntity.Materials_sonid = Materials_id;
                 ProductEntity.Materials_num = 1;
                 ProductEntity.Materials_level = 1;
+                ProductEntity.Product_status = 0;
+                ProductEntity.Pversion_num = 1;
                 RENTANEX_ProductCateEntity ProductCateEntity = new RENTANEX_ProductCateEntity();
                 ProductCateEntity.ProductType_id = int.Parse(id.Substring(1));
                 ProductCateEntity.Product_id = new RENTANEX_ProductLogic().InsertCommand(ProductEntity);
@@ -98,7 +106,7 @@ namespace BrameTo
                 PermEntity.Permissions_inherit = ProductCateEntity.Product_id;
                 new RENTANEX_PermissionsLogic().InsertCommand(PermEntity);
             }
-            else
+            else if (!IfMaterials)
             {
                 versionLogic.InsertToBaseSubparts(Materials_id.ToString(), 1, int.Parse(id), 1, 1, "");
             }
@@ -118,11 +126,12 @@ namespace BrameTo
             this.txtspecification = new BasicTextBox();
             this.txtunits = new BasicTextBox();
             this.cobType = new ComboBox();
+            this.cobCategory = new ComboBox();
             this.BtnOK = new BasicButton();
             this.BtnCancel = new BasicButton();
             this.SuspendLayout();
-            string[] labels = { "物料编码", "物料名称", "规格型号", "计量单位", "物料类型" };
-            Control[] inputs = { this.txtcode, this.txtname, this.txtspecification, this.txtunits, this.cobType };
+            string[] labels = { "物料编码", "物料名称", "规格型号", "计量单位", "物料类型", "物料类别" };
+            Control[] inputs = { this.txtcode, this.txtname, this.txtspecification, this.txtunits, this.cobType, this.cobCategory };
             for (int i = 0; i < labels.Length; i++)
             {
                 Label label = new Label();
@@ -136,10 +145,11 @@ namespace BrameTo
                 this.Controls.Add(inputs[i]);
             }
             this.cobType.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cobCategory.DropDownStyle = ComboBoxStyle.DropDownList;
             // 
             // BtnOK
             // 
-            this.BtnOK.Location = new System.Drawing.Point(152, 195);
+            this.BtnOK.Location = new System.Drawing.Point(152, 225);
             this.BtnOK.Name = "BtnOK";
             this.BtnOK.Size = new System.Drawing.Size(75, 25);
             this.BtnOK.Texts = "确定";
@@ -147,7 +157,7 @@ namespace BrameTo
             // 
             // BtnCancel
             // 
-            this.BtnCancel.Location = new System.Drawing.Point(233, 195);
+            this.BtnCancel.Location = new System.Drawing.Point(233, 225);
             this.BtnCancel.Name = "BtnCancel";
             this.BtnCancel.Size = new System.Drawing.Size(75, 25);
             this.BtnCancel.Texts = "取消";
@@ -155,7 +165,7 @@ namespace BrameTo
             // 
             // CreateMaterials
             // 
-            this.ClientSize = new System.Drawing.Size(320, 232);
+            this.ClientSize = new System.Drawing.Size(320, 262);
             this.Controls.Add(this.BtnOK);
             this.Controls.Add(this.BtnCancel);
             this.Name = "CreateMaterials";
