@@ -71,8 +71,8 @@ namespace Tests.Client
             return main.BmIndex;
         }
 
-        // 新建物料 on a product category: the new product is in a material category, so its 属性
-        // tab shows it, and it has its status, so 全部展开 shows its icon.
+        // 新建物料 on a product category, twice: both products show under it; the new product is in
+        // a material category, so its 属性 tab shows it, and has its status, so 全部展开 shows its icon.
         [Fact]
         public void ProductMadeOnTheProductPageShowsItsPropertiesAndIcon()
         {
@@ -85,23 +85,27 @@ namespace Tests.Client
             page.treeBomRefresh();
             TreeNodeAdv category = root.Children.Single(n => ((BaseItem)n.Tag).BOMID == "T" + type);
             page.tree_Select.SelectedNode = category;
-            Answer<CreateMaterials>(() => page.AddMaterialsItems_Click(null, null), f =>
-            {
-                ((Control)Field(f, "txtcode")).Text = code;
-                ((Control)Field(f, "txtname")).Text = "离心泵";
-                ((Button)Field(f, "BtnOK")).PerformClick();
-            });
+            foreach (string made in new[] { code, code + "-2" })
+                Answer<CreateMaterials>(() => page.AddMaterialsItems_Click(null, null), f =>
+                {
+                    ((Control)Field(f, "txtcode")).Text = made;
+                    ((Control)Field(f, "txtname")).Text = "离心泵";
+                    ((Button)Field(f, "BtnOK")).PerformClick();
+                });
+            // Both products are listed (the user's rights on several products are read as a set).
             category.IsExpanded = true;
-            page.tree_Select.SelectedNode = category.Children.Single();
+            Assert.Equal(2, category.Children.Count);
+            page.tree_Select.SelectedNode = category.Children.First();
 
             Call(page, "TabClick");
-            Assert.Equal(code, ((Label)Field(Field(page, "tbProperty"), "lbcode")).Text);
+            string shown = ((Label)Field(Field(page, "tbProperty"), "lbcode")).Text;
+            Assert.StartsWith(code, shown);
             page.GetType().GetField("SelectList", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(page, "pic_tbMain");
             Call(page, "TabClick");
             tbMain main = (tbMain)Field(page, "tbMain");
             Call(main, "btnExpand_Click", null, EventArgs.Empty);
             DataTable rows = (DataTable)((DataGridView)Field(main, "grdStructure")).DataSource;
-            Assert.NotNull(rows.Rows.Cast<DataRow>().Single(r => r["Materials_code"].ToString() == code)["imageicon"] as System.Drawing.Image);
+            Assert.NotNull(rows.Rows.Cast<DataRow>().Single(r => r["Materials_code"].ToString() == shown)["imageicon"] as System.Drawing.Image);
         }
     }
 }

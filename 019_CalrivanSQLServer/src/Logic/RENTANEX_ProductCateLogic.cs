@@ -130,7 +130,8 @@ namespace Calrivan.SQLServer.Logic
                                   substring(Permissions_code,3 ,1)=1))";
             if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
             {
-                strCommandText = strCommandText.Replace("substring(Permissions_code,3 ,1)=1", "substring(Permissions_code from 3 for 1)='1'");
+                // Firebird 把 in ((select ...)) 当作单值子查询，用户有多个产品权限时出错：去掉一层括号
+                strCommandText = strCommandText.Replace("((select MP_id", "(select MP_id").Replace("substring(Permissions_code,3 ,1)=1))", "substring(Permissions_code from 3 for 1)='1')");
             }
             dataTable = this.dal.SelectCommand(strCommandText, paramHashtable);
             return dataTable;
