@@ -56,7 +56,7 @@ namespace BrameTo
         public ReadIndex hgindex;
         public HGFixedDisk fixedDisk;
         public KLindex klindex;
-        public BomIndex BomIndex;
+        public BomIndex BomIndex { get { return BmIndex.bomIndex; } }   // BOM模块的设计BOM档案页（BM_Index 中建立）
         public BM_Index BmIndex;
         public PJindex proindex;
         public Platform Platform;

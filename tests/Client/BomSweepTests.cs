@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using BrameTo;
 using BrameTo.BM.User_Controls;
+using Calrivan.SQLServer.Dal;
 using Calrivan.SQLServer.Entity;
 using Calrivan.SQLServer.Logic;
 using HG.Controls;
@@ -59,6 +60,14 @@ namespace Tests.Client
             finally { t.Stop(); }
         }
 
+        static void Run(string sql, params object[] values)
+        {
+            System.Collections.Hashtable list = new System.Collections.Hashtable();
+            for (int k = 0; k < values.Length; k++)
+                list["p" + k] = values[k];
+            new BaseDal().UpdateCommand(sql, list);
+        }
+
         static BM_Index Open()
         {
             ClientStartTests.LogIn();
@@ -106,6 +115,43 @@ namespace Tests.Client
             Call(main, "btnExpand_Click", null, EventArgs.Empty);
             DataTable rows = (DataTable)((DataGridView)Field(main, "grdStructure")).DataSource;
             Assert.NotNull(rows.Rows.Cast<DataRow>().Single(r => r["Materials_code"].ToString() == shown)["imageicon"] as System.Drawing.Image);
+        }
+
+        // 发布 on a product whose function is bound to a published process (rows as the process
+        // designer and its binding give them): the release application opens with the product's
+        // structure, and 提交 records the task, puts the product in process and closes the tab.
+        [Fact]
+        public void ReleaseApplicationOfAProductIsSubmittedAndClosed()
+        {
+            ProductPage page = Open().bomIndex.ProductPage;
+            int user = SQLServer.Session.Session.GetUserValue.user_id;
+            string code = "WF-" + Guid.NewGuid().ToString("N").Substring(0, 8), plate = Guid.NewGuid().ToString(), start = Guid.NewGuid().ToString();
+            int type = new RENTANEX_ProductTypeLogic().InsertCommand(new RENTANEX_ProductTypeEntity { ProductType_name = "发布", ProductType_parentid = 0 });
+            int materials = new RENTANEX_MaterialsLogic().InsertCommand(new RENTANEX_MaterialsEntity { Materials_name = "泵", Materials_code = code, MaterialsType_id = 1, user_id = user });
+            int product = new RENTANEX_ProductLogic().InsertCommand(new RENTANEX_ProductEntity { Product_parentid = 0, Materials_sonid = materials, Product_status = 0, Pversion_num = 1, Materials_level = 1, Materials_num = 1 });
+            new RENTANEX_ProductCateLogic().InsertCommand(new RENTANEX_ProductCateEntity { ProductType_id = type, Product_id = product });
+            Run("insert into RENTANEX_Permissions (Permissions_id, Permissions_memberid, Permissions_membertype, MP_id, MP_type, Permissions_code) values (gen_id(Permissions_Permissions_id, 1), @p0, 0, @p1, 1, '1111111111')", user, product);
+            Run("insert into HG_WF_specified (specified_id, specified_ename) values (gen_id(specified_specified_id, 1), 'BOMPublished')");
+            Run("insert into HG_PR_PlateSpecify (platespecify_id, specified_id, PlateGUID) values (gen_id(PlateSpecify_platespecify_id, 1), gen_id(specified_specified_id, 0), @p0)", plate);
+            Run("insert into HG_PR_Plate (PlateGUID, PlateparentGUID, Plate_name, Plate_type, Plate_status, Plate_Del) values (@p0, '0', 'BOM发布', 1, 1, 0)", plate);
+            Run("insert into HG_PR_PlateNode (PlateNodeGUID, PlateGUID, NodeName, NodeImgName, NodePage, MinReplies) values (@p0, @p1, '发布申请', 'Start', '11', 1)", start, plate);
+            Run("insert into HG_PR_NodeUser (nodeuser_id, PlateNodeGUID, user_id) values (gen_id(NodeUser_nodeuser_id, 1), @p0, @p1)", start, user);
+
+            TreeNodeAdv root = page.tree_Select.Root.Children.Single();
+            page.tree_Select.SelectedNode = root;
+            page.treeBomRefresh();
+            TreeNodeAdv category = root.Children.Single(n => ((BaseItem)n.Tag).BOMID == "T" + type);
+            category.IsExpanded = true;
+            page.tree_Select.SelectedNode = category.Children.Single();
+            Call(page, "Published_Click", null, EventArgs.Empty);
+            Application.DoEvents();
+            BrameTo.BPM.BOMReleaseApply apply = page.pan_main.Controls.OfType<BrameTo.BPM.BOMReleaseApply>().Single();
+            Assert.Equal(code, ((DataGridView)Field(apply, "grdStructure")).Rows.Cast<DataGridViewRow>().Single().Cells["clmMaterials_code"].Value);
+            ((Control)Field(apply, "txtTaskcode")).Text = code;
+            ((Control)Field(apply, "txttopics")).Text = "泵发布";
+            Answer<Form>(() => Call(apply, "btOK_Click", null, EventArgs.Empty), f => f.Close());
+            Assert.DoesNotContain(apply, page.pan_main.Controls.Cast<Control>());
+            Assert.Equal(1, Convert.ToInt32(new BaseDal().SelectCommand("select Product_status from RENTANEX_Product where Product_id=" + product, null).Rows[0][0]));
         }
     }
 }
