@@ -80,10 +80,11 @@ namespace Tests.Client
             return main.BmIndex;
         }
 
-        // 新建物料 on a product category, twice: both products show under it; the new product is in
-        // a material category, so its 属性 tab shows it, and has its status, so 全部展开 shows its icon.
+        // 新建物料 on a product category, twice: both products show under it and the quick search
+        // finds one by name; it is in a material category, so its 属性 tab shows it, and has its
+        // status, so 全部展开 shows its icon.
         [Fact]
-        public void ProductMadeOnTheProductPageShowsItsPropertiesAndIcon()
+        public void ProductsMadeOnTheProductPageAreListedFoundAndShown()
         {
             ProductPage page = Open().bomIndex.ProductPage;
             string code = "PR-" + Guid.NewGuid().ToString("N").Substring(0, 8);
@@ -98,23 +99,26 @@ namespace Tests.Client
                 Answer<CreateMaterials>(() => page.AddMaterialsItems_Click(null, null), f =>
                 {
                     ((Control)Field(f, "txtcode")).Text = made;
-                    ((Control)Field(f, "txtname")).Text = "离心泵";
+                    ((Control)Field(f, "txtname")).Text = "泵" + made;
                     ((Button)Field(f, "BtnOK")).PerformClick();
                 });
             // Both products are listed (the user's rights on several products are read as a set).
             category.IsExpanded = true;
             Assert.Equal(2, category.Children.Count);
-            page.tree_Select.SelectedNode = category.Children.First();
+            // The quick search finds a product by the name after its code.
+            page.tree_Select.SelectedNode = null;
+            ((ToolStripTextBox)Field(page, "txtSearch")).Text = "泵" + code;
+            Call(page, "AdvancedSearch_Click", null, EventArgs.Empty);
+            Assert.Equal(code + "：泵" + code, ((BaseItem)page.tree_Select.SelectedNode.Tag).Name);
 
             Call(page, "TabClick");
-            string shown = ((Label)Field(Field(page, "tbProperty"), "lbcode")).Text;
-            Assert.StartsWith(code, shown);
+            Assert.Equal(code, ((Label)Field(Field(page, "tbProperty"), "lbcode")).Text);
             page.GetType().GetField("SelectList", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(page, "pic_tbMain");
             Call(page, "TabClick");
             tbMain main = (tbMain)Field(page, "tbMain");
             Call(main, "btnExpand_Click", null, EventArgs.Empty);
             DataTable rows = (DataTable)((DataGridView)Field(main, "grdStructure")).DataSource;
-            Assert.NotNull(rows.Rows.Cast<DataRow>().Single(r => r["Materials_code"].ToString() == shown)["imageicon"] as System.Drawing.Image);
+            Assert.NotNull(rows.Rows.Cast<DataRow>().Single(r => r["Materials_code"].ToString() == code)["imageicon"] as System.Drawing.Image);
         }
 
         // 发布 on a product whose function is bound to a published process (rows as the process

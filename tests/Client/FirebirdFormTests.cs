@@ -96,7 +96,7 @@ namespace Tests.Client
             BaseItem root = tree.GetChildren(TreePath.Empty).Cast<BaseItem>().Single();
             BaseItem category = tree.GetChildren(new TreePath(root)).Cast<BaseItem>().Single(i => i.BOMID == "T" + type);
             BaseItem item = tree.GetChildren(new TreePath(new object[] { root, category })).Cast<BaseItem>().Single();
-            Assert.Equal("离心泵", item.Name);
+            Assert.Equal("P-1：离心泵", item.Name);
             Assert.Equal(product.ToString(), item.BOMID);
         }
     }

@@ -65,11 +65,11 @@ namespace BrameTo
         }
 
         /// <summary>
-        /// 产品项：tag 为 "级别|状态|版本号"
+        /// 产品项：名称为 "编码：名称"（快速搜索按"："后的名称找），tag 为 "级别|状态|版本号"
         /// </summary>
         private BaseItem NewProduct(DataRow r, BaseItem parent)
         {
-            FolderItem item = new FolderItem(r["Materials_name"].ToString(), parent);
+            FolderItem item = new FolderItem(r["Materials_code"] + "：" + r["Materials_name"], parent);
             item.BOMID = r["Product_id"].ToString();
             item.Materials_id = r["Materials_sonid"].ToString();
             item.IpPath = parent.IpPath + @"\" + item.BOMID;
