@@ -50,6 +50,9 @@ namespace Tests.Client
         {
             if (new RENTANEX_MaterialsTypeLogic().SelectCommand(0).Rows.Count == 0)
                 new RENTANEX_MaterialsTypeLogic().InsertCommand(new RENTANEX_MaterialsTypeEntity { MaterialsType_name = "零件", MaterialsType_type = 3 });
+            // 新建物料 on the product page puts the material into a material category.
+            if (new RENTANEX_CategoryLogic().SelectAllCategory().Rows.Count == 0)
+                new RENTANEX_CategoryLogic().InsertCommand(new RENTANEX_CategoryEntity { Category_name = "通用件" });
         }
 
         [Fact]

@@ -51,9 +51,9 @@ namespace BrameTo
 
         private void BtnOK_Click(object sender, EventArgs e)
         {
-            if (id == "" || txtcode.Texts.Trim() == "" || txtname.Texts.Trim() == "" || cobType.SelectedValue == null)
+            if (id == "" || txtcode.Texts.Trim() == "" || txtname.Texts.Trim() == "" || cobType.SelectedValue == null || (!IfMaterials && cobCategory.SelectedValue == null))
             {
-                MessageBox.Show("编码、名称和类型不能为空", "提示");
+                MessageBox.Show("编码、名称、类型和类别不能为空", "提示");
                 return;
             }
             if (MaterialsLogic.SelectMaterialsCode(txtcode.Texts.Trim()).Rows.Count > 0)
@@ -72,13 +72,10 @@ namespace BrameTo
             // 新物料处于第一个阶段"设计"（物料属性页按整数阶段选中）
             MaterialsEntity.Materials_stage = 1;
             int Materials_id = MaterialsLogic.InsertCommand(MaterialsEntity);
-            if (IfMaterials || cobCategory.SelectedValue != null)
-            {
-                RENTANEX_MCategoryEntity MCategoryEntity = new RENTANEX_MCategoryEntity();
-                MCategoryEntity.Category_id = IfMaterials ? int.Parse(id.Substring(1)) : Convert.ToInt32(cobCategory.SelectedValue);
-                MCategoryEntity.Materials_id = Materials_id;
-                new RENTANEX_MCategoryLogic().InsertCommand(MCategoryEntity);
-            }
+            RENTANEX_MCategoryEntity MCategoryEntity = new RENTANEX_MCategoryEntity();
+            MCategoryEntity.Category_id = IfMaterials ? int.Parse(id.Substring(1)) : Convert.ToInt32(cobCategory.SelectedValue);
+            MCategoryEntity.Materials_id = Materials_id;
+            new RENTANEX_MCategoryLogic().InsertCommand(MCategoryEntity);
             if (!IfMaterials && id.StartsWith("T"))
             {
                 // 产品类别节点：新物料作为该类别下的产品
