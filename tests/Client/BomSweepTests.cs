@@ -1,0 +1,161 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BrameTo;
+using BrameTo.BM.User_Controls;
+using Calrivan.SQLServer.Dal;
+using Calrivan.SQLServer.Entity;
+using Calrivan.SQLServer.Logic;
+using HG.Controls;
+using HG.Controls.SelectTree;
+using Xunit;
+
+namespace Tests.Client
+{
+    /// <summary>
+    /// The BOM module opened in the main window as its BOM button opens it (Tab_click), its product
+    /// page driven as a user clicks it.
+    /// </summary>
+    [Collection("Database")]
+    public class BomSweepTests
+    {
+        static object Field(object o, string name)
+        {
+            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+        }
+
+        static void Call(object o, string method, params object[] args)
+        {
+            o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
+        }
+
+        // Runs open while a timer answers its dialogs: each T shown gets act once; message boxes
+        // are closed.
+        static void Answer<T>(Action open, Action<T> act) where T : Form
+        {
+            HashSet<Form> done = new HashSet<Form>(), acting = new HashSet<Form>();
+            Timer t = new Timer { Interval = 200 };
+            t.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                {
+                    if (f is T && done.Add(f))
+                    {
+                        acting.Add(f);
+                        f.BeginInvoke((MethodInvoker)delegate
+                        {
+                            try { act((T)f); }
+                            finally { acting.Remove(f); }
+                        });
+                    }
+                    else if (!acting.Contains(f))
+                        f.Close();
+                }
+            };
+            t.Start();
+            try { open(); }
+            finally { t.Stop(); }
+        }
+
+        static void Run(string sql, params object[] values)
+        {
+            System.Collections.Hashtable list = new System.Collections.Hashtable();
+            for (int k = 0; k < values.Length; k++)
+                list["p" + k] = values[k];
+            new BaseDal().UpdateCommand(sql, list);
+        }
+
+        static BM_Index Open()
+        {
+            ClientStartTests.LogIn();
+            i main = HGSignin.main;
+            ((Timer)Field(main, "timer_online")).Stop();
+            Call(main, "pic_bomimg_MouseClick", main.pic_bomimg, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            ((Timer)Field(main, "timer_load")).Stop();
+            main.Tab_click();
+            Application.DoEvents();
+            return main.BmIndex;
+        }
+
+        // 新建物料 on a product category, twice: both products show under it and the quick search
+        // finds one by name; it is in a material category, so its 属性 tab shows it, and has its
+        // status, so 全部展开 shows its icon.
+        [Fact]
+        public void ProductsMadeOnTheProductPageAreListedFoundAndShown()
+        {
+            ProductPage page = Open().bomIndex.ProductPage;
+            string code = "PR-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            int type = new RENTANEX_ProductTypeLogic().InsertCommand(new RENTANEX_ProductTypeEntity { ProductType_name = "泵组", ProductType_parentid = 0 });
+            new RENTANEX_CategoryLogic().InsertCommand(new RENTANEX_CategoryEntity { Category_name = "整机", Category_parentid = 0 });
+            TreeNodeAdv root = page.tree_Select.Root.Children.Single();
+            page.tree_Select.SelectedNode = root;
+            page.treeBomRefresh();
+            TreeNodeAdv category = root.Children.Single(n => ((BaseItem)n.Tag).BOMID == "T" + type);
+            page.tree_Select.SelectedNode = category;
+            foreach (string made in new[] { code, code + "-2" })
+                Answer<CreateMaterials>(() => page.AddMaterialsItems_Click(null, null), f =>
+                {
+                    ((Control)Field(f, "txtcode")).Text = made;
+                    ((Control)Field(f, "txtname")).Text = "泵" + made;
+                    ((Button)Field(f, "BtnOK")).PerformClick();
+                });
+            // Both products are listed (the user's rights on several products are read as a set).
+            category.IsExpanded = true;
+            Assert.Equal(2, category.Children.Count);
+            // The quick search finds a product by the name after its code.
+            page.tree_Select.SelectedNode = null;
+            ((ToolStripTextBox)Field(page, "txtSearch")).Text = "泵" + code;
+            Call(page, "AdvancedSearch_Click", null, EventArgs.Empty);
+            Assert.Equal(code + "：泵" + code, ((BaseItem)page.tree_Select.SelectedNode.Tag).Name);
+
+            Call(page, "TabClick");
+            Assert.Equal(code, ((Label)Field(Field(page, "tbProperty"), "lbcode")).Text);
+            page.GetType().GetField("SelectList", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(page, "pic_tbMain");
+            Call(page, "TabClick");
+            tbMain main = (tbMain)Field(page, "tbMain");
+            Call(main, "btnExpand_Click", null, EventArgs.Empty);
+            DataTable rows = (DataTable)((DataGridView)Field(main, "grdStructure")).DataSource;
+            Assert.NotNull(rows.Rows.Cast<DataRow>().Single(r => r["Materials_code"].ToString() == code)["imageicon"] as System.Drawing.Image);
+        }
+
+        // 发布 on a product whose function is bound to a published process (rows as the process
+        // designer and its binding give them): the release application opens with the product's
+        // structure, and 提交 records the task, puts the product in process and closes the tab.
+        [Fact]
+        public void ReleaseApplicationOfAProductIsSubmittedAndClosed()
+        {
+            ProductPage page = Open().bomIndex.ProductPage;
+            int user = SQLServer.Session.Session.GetUserValue.user_id;
+            string code = "WF-" + Guid.NewGuid().ToString("N").Substring(0, 8), plate = Guid.NewGuid().ToString(), start = Guid.NewGuid().ToString();
+            int type = new RENTANEX_ProductTypeLogic().InsertCommand(new RENTANEX_ProductTypeEntity { ProductType_name = "发布", ProductType_parentid = 0 });
+            int materials = new RENTANEX_MaterialsLogic().InsertCommand(new RENTANEX_MaterialsEntity { Materials_name = "泵", Materials_code = code, MaterialsType_id = 1, user_id = user });
+            int product = new RENTANEX_ProductLogic().InsertCommand(new RENTANEX_ProductEntity { Product_parentid = 0, Materials_sonid = materials, Product_status = 0, Pversion_num = 1, Materials_level = 1, Materials_num = 1 });
+            new RENTANEX_ProductCateLogic().InsertCommand(new RENTANEX_ProductCateEntity { ProductType_id = type, Product_id = product });
+            Run("insert into RENTANEX_Permissions (Permissions_id, Permissions_memberid, Permissions_membertype, MP_id, MP_type, Permissions_code) values (gen_id(Permissions_Permissions_id, 1), @p0, 0, @p1, 1, '1111111111')", user, product);
+            Run("insert into HG_WF_specified (specified_id, specified_ename) values (gen_id(specified_specified_id, 1), 'BOMPublished')");
+            Run("insert into HG_PR_PlateSpecify (platespecify_id, specified_id, PlateGUID) values (gen_id(PlateSpecify_platespecify_id, 1), gen_id(specified_specified_id, 0), @p0)", plate);
+            Run("insert into HG_PR_Plate (PlateGUID, PlateparentGUID, Plate_name, Plate_type, Plate_status, Plate_Del) values (@p0, '0', 'BOM发布', 1, 1, 0)", plate);
+            Run("insert into HG_PR_PlateNode (PlateNodeGUID, PlateGUID, NodeName, NodeImgName, NodePage, MinReplies) values (@p0, @p1, '发布申请', 'Start', '11', 1)", start, plate);
+            Run("insert into HG_PR_NodeUser (nodeuser_id, PlateNodeGUID, user_id) values (gen_id(NodeUser_nodeuser_id, 1), @p0, @p1)", start, user);
+
+            TreeNodeAdv root = page.tree_Select.Root.Children.Single();
+            page.tree_Select.SelectedNode = root;
+            page.treeBomRefresh();
+            TreeNodeAdv category = root.Children.Single(n => ((BaseItem)n.Tag).BOMID == "T" + type);
+            category.IsExpanded = true;
+            page.tree_Select.SelectedNode = category.Children.Single();
+            Call(page, "Published_Click", null, EventArgs.Empty);
+            Application.DoEvents();
+            BrameTo.BPM.BOMReleaseApply apply = page.pan_main.Controls.OfType<BrameTo.BPM.BOMReleaseApply>().Single();
+            Assert.Equal(code, ((DataGridView)Field(apply, "grdStructure")).Rows.Cast<DataGridViewRow>().Single().Cells["clmMaterials_code"].Value);
+            ((Control)Field(apply, "txtTaskcode")).Text = code;
+            ((Control)Field(apply, "txttopics")).Text = "泵发布";
+            Answer<Form>(() => Call(apply, "btOK_Click", null, EventArgs.Empty), f => f.Close());
+            Assert.DoesNotContain(apply, page.pan_main.Controls.Cast<Control>());
+            Assert.Equal(1, Convert.ToInt32(new BaseDal().SelectCommand("select Product_status from RENTANEX_Product where Product_id=" + product, null).Rows[0][0]));
+        }
+    }
+}
