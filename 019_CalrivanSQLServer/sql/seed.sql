@@ -177,3 +177,11 @@ UPDATE HG_s_CodeCustomList SET CCL_Level = 1 WHERE CCL_ParentId = 0;
    (SelOptionalValue) under the row SCL_ID 1: the root, level 0; its lists are level 1. */
 INSERT INTO HG_s_SelectCustomList (SCL_ID, SCL_ParentId, SCL_Name, SCL_Value, SCL_Level) VALUES (gen_id(SELECTCUSTOMLIST_SCL_ID, 1), 0, '可选值', '', 0);
 COMMIT;
+/* BOM module (and the documents module): the functions a process is bound to in 流程设计 (HG_PR_PlateSpecify).
+   SelectPlate looks them up by specified_ename: FilePublished/FileCheckout (Version, FolderBrowser, ReadIndex),
+   BOMPublished/BOMCheckout (ProductPage, ProjectModel, Project); Chinese names as WinProperty's form kinds. */
+INSERT INTO HG_WF_specified (specified_id, specified_ename, specified_cname) VALUES (gen_id(SPECIFIED_SPECIFIED_ID, 1), 'FilePublished', '文件发布');
+INSERT INTO HG_WF_specified (specified_id, specified_ename, specified_cname) VALUES (gen_id(SPECIFIED_SPECIFIED_ID, 1), 'FileCheckout', '文件升级');
+INSERT INTO HG_WF_specified (specified_id, specified_ename, specified_cname) VALUES (gen_id(SPECIFIED_SPECIFIED_ID, 1), 'BOMPublished', 'BOM发布');
+INSERT INTO HG_WF_specified (specified_id, specified_ename, specified_cname) VALUES (gen_id(SPECIFIED_SPECIFIED_ID, 1), 'BOMCheckout', 'BOM升级');
+COMMIT;

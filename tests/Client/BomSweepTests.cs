@@ -121,25 +121,35 @@ namespace Tests.Client
             Assert.NotNull(rows.Rows.Cast<DataRow>().Single(r => r["Materials_code"].ToString() == code)["imageicon"] as System.Drawing.Image);
         }
 
-        // 发布 on a product whose function is bound to a published process (rows as the process
-        // designer and its binding give them): the release application opens with the product's
-        // structure, and 提交 records the task, puts the product in process and closes the tab.
+        // 发布 on a product whose function (BOM发布) 流程设计 binds to a published process: the release
+        // application opens with the product's structure, and 提交 records the task, puts the product
+        // in process, closes the tab and lists the task in 我的待办 of the next step's handler.
         [Fact]
         public void ReleaseApplicationOfAProductIsSubmittedAndClosed()
         {
             ProductPage page = Open().bomIndex.ProductPage;
             int user = SQLServer.Session.Session.GetUserValue.user_id;
-            string code = "WF-" + Guid.NewGuid().ToString("N").Substring(0, 8), plate = Guid.NewGuid().ToString(), start = Guid.NewGuid().ToString();
+            string code = "WF-" + Guid.NewGuid().ToString("N").Substring(0, 8), plate = Guid.NewGuid().ToString(), start = Guid.NewGuid().ToString(), audit = start + "A";
             int type = new RENTANEX_ProductTypeLogic().InsertCommand(new RENTANEX_ProductTypeEntity { ProductType_name = "发布", ProductType_parentid = 0 });
             int materials = new RENTANEX_MaterialsLogic().InsertCommand(new RENTANEX_MaterialsEntity { Materials_name = "泵", Materials_code = code, MaterialsType_id = 1, user_id = user });
             int product = new RENTANEX_ProductLogic().InsertCommand(new RENTANEX_ProductEntity { Product_parentid = 0, Materials_sonid = materials, Product_status = 0, Pversion_num = 1, Materials_level = 1, Materials_num = 1 });
             new RENTANEX_ProductCateLogic().InsertCommand(new RENTANEX_ProductCateEntity { ProductType_id = type, Product_id = product });
             Run("insert into RENTANEX_Permissions (Permissions_id, Permissions_memberid, Permissions_membertype, MP_id, MP_type, Permissions_code) values (gen_id(Permissions_Permissions_id, 1), @p0, 0, @p1, 1, '1111111111')", user, product);
-            Run("insert into HG_WF_specified (specified_id, specified_ename) values (gen_id(specified_specified_id, 1), 'BOMPublished')");
-            Run("insert into HG_PR_PlateSpecify (platespecify_id, specified_id, PlateGUID) values (gen_id(PlateSpecify_platespecify_id, 1), gen_id(specified_specified_id, 0), @p0)", plate);
             Run("insert into HG_PR_Plate (PlateGUID, PlateparentGUID, Plate_name, Plate_type, Plate_status, Plate_Del) values (@p0, '0', 'BOM发布', 1, 1, 0)", plate);
-            Run("insert into HG_PR_PlateNode (PlateNodeGUID, PlateGUID, NodeName, NodeImgName, NodePage, MinReplies) values (@p0, @p1, '发布申请', 'Start', '11', 1)", start, plate);
-            Run("insert into HG_PR_NodeUser (nodeuser_id, PlateNodeGUID, user_id) values (gen_id(NodeUser_nodeuser_id, 1), @p0, @p1)", start, user);
+            foreach (string[] node in new[] { new[] { start, "发布申请", "Start", "11", "40,40" }, new[] { audit, "BOM审核", "User", "12", "40,140" } })
+            {
+                Run("insert into HG_PR_PlateNode (PlateNodeGUID, PlateGUID, NodeName, NodeImgName, NodePage, MinReplies, NodePoint) values (@p0, @p1, @p2, @p3, @p4, 1, @p5)", node[0], plate, node[1], node[2], node[3], node[4]);
+                Run("insert into HG_PR_NodeUser (nodeuser_id, PlateNodeGUID, user_id) values (gen_id(NodeUser_nodeuser_id, 1), @p0, @p1)", node[0], user);
+            }
+            Run("insert into HG_PR_PlateLine (PlateLineGUID, PlateGUID, StartNodeGUID, StopNodeGUID, IFBack) values (@p0, @p1, @p2, @p3, 0)", plate + "L", plate, start, audit);
+            // 流程设计: the process selected, 绑定功能 BOM发布 checked, saved.
+            BrameTo.Manage.ProcessDraw.ProcessManDraw draw = new BrameTo.Manage.ProcessDraw.ProcessManDraw { Dock = DockStyle.Fill };
+            new Form { Controls = { draw } }.Show();
+            TreeView plates = (TreeView)Field(draw, "tvPlate");
+            plates.SelectedNode = plates.Nodes.Find(plate, true).Single();
+            CheckedListBox functions = (CheckedListBox)Field(draw, "clbSpecified");
+            functions.SetItemChecked(functions.Items.IndexOf("BOM发布"), true);
+            Assert.True(draw.Save());
 
             TreeNodeAdv root = page.tree_Select.Root.Children.Single();
             page.tree_Select.SelectedNode = root;
@@ -156,6 +166,7 @@ namespace Tests.Client
             Answer<Form>(() => Call(apply, "btOK_Click", null, EventArgs.Empty), f => f.Close());
             Assert.DoesNotContain(apply, page.pan_main.Controls.Cast<Control>());
             Assert.Equal(1, Convert.ToInt32(new BaseDal().SelectCommand("select Product_status from RENTANEX_Product where Product_id=" + product, null).Rows[0][0]));
+            Assert.Contains(code, new HG_PR_ProRecordLogic().SelectRecord(user, 0, code).Rows.Cast<DataRow>().Select(r => r["Precords_taskid"]));
         }
     }
 }

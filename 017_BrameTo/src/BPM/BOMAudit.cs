@@ -502,6 +502,8 @@ namespace BrameTo.BPM
                                         mtrend.steps_GUID = System.Guid.NewGuid().ToString();
                                         mtrend.Trend_starttime = DateTime.Now;
                                         TrendLogic.InsertCommand(mtrend);
+                                        foreach (DataRow user in new HG_PR_NodeUserLogic().SelectUser(mtrend.PlateNodeGUID).Rows)//本任务在该节点的处理人（我的待办按任务号与节点读取）
+                                            new HG_PR_WorkUserLogic().InsertCommand(new HG_PR_WorkUserEntity { Precords_id = txtTaskcode.Text, PlateNodeGUID = mtrend.PlateNodeGUID, user_id = int.Parse(user["user_id"].ToString()) });
                                         DataTable chStop = platenodeLogic.SelectRobotNode(mtrend.PlateGUID, mtrend.PlateNodeGUID);
                                         for (int j = 0; j < chStop.Rows.Count; j++)
                                         {
@@ -549,6 +551,8 @@ namespace BrameTo.BPM
                                             trend.steps_GUID = System.Guid.NewGuid().ToString();
                                             trend.Trend_starttime = DateTime.Now;
                                             TrendLogic.InsertCommand(trend);
+                                            foreach (DataRow user in new HG_PR_NodeUserLogic().SelectUser(trend.PlateNodeGUID).Rows)//本任务在该节点的处理人（我的待办按任务号与节点读取）
+                                                new HG_PR_WorkUserLogic().InsertCommand(new HG_PR_WorkUserEntity { Precords_id = txtTaskcode.Text, PlateNodeGUID = trend.PlateNodeGUID, user_id = int.Parse(user["user_id"].ToString()) });
                                             DataTable rbStop = platenodeLogic.SelectRobotNode(trend.PlateGUID, trend.PlateNodeGUID);
                                             for (int j = 0; j < rbStop.Rows.Count; j++)
                                             {

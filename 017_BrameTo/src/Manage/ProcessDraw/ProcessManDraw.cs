@@ -12,7 +12,8 @@ namespace BrameTo.Manage.ProcessDraw
     /// 流程设计（系统管理 ManIndex 的标签页面板）：左边流程类别与流程树（ProtreeAdd 添加修改、ProCopy 复制、
     /// 发布/停用/删除），右边画板：开始、结束、审核人、机器人节点和连线（退回线为虚线），
     /// 双击节点打开 WinProperty / RobotProperty；保存写 HG_PR_PlateNode、HG_PR_NodeUser、HG_PR_Condition、
-    /// HG_PR_PlateLine，即流程页面（tabPending、tabDone、FileFlowPage）所读的数据
+    /// HG_PR_PlateLine，即流程页面（tabPending、tabDone、FileFlowPage）所读的数据，及左下“绑定功能”勾选的
+    /// HG_PR_PlateSpecify（文件、BOM 的发布/修改按功能发起已发布的流程）
     /// </summary>
     public class ProcessManDraw : UserControl
     {
@@ -22,12 +23,19 @@ namespace BrameTo.Manage.ProcessDraw
         HG_PR_NodeUserLogic nodeuserLogic = new HG_PR_NodeUserLogic();
         HG_PR_NodeMailLogic nodemailLogic = new HG_PR_NodeMailLogic();
         HG_PR_ConditionLogic ConditionLogic = new HG_PR_ConditionLogic();
+        HG_PR_PlateSpecifyLogic PlateSpecifyLogic = new HG_PR_PlateSpecifyLogic();
+        /// <summary>
+        /// 功能（HG_WF_specified：文件发布、文件升级、BOM发布、BOM升级），与 clbSpecified 的项一一对应
+        /// </summary>
+        DataTable specified = new HG_WF_specifiedLogic().Getspecified();
 
         private TreeView tvPlate;
         private ImageList imList;
         private ToolStrip tsTree;
         private ToolStrip tsDraw;
         private PaintPanel paintPanel;
+        private GroupBox gbSpecified;
+        private CheckedListBox clbSpecified;
         private ToolStripButton tsbStart, tsbStop, tsbUser, tsbRobot, tsbLine, tsbBack;
 
         /// <summary>
@@ -59,6 +67,8 @@ namespace BrameTo.Manage.ProcessDraw
             imList.Images.Add(BrameTo.Properties.Resources.accept);
             imList.Images.Add(BrameTo.Properties.Resources.delete);
             imList.Images.Add(BrameTo.Properties.Resources.folder);
+            foreach (DataRow dr in specified.Rows)
+                clbSpecified.Items.Add(dr["specified_cname"].ToString());
             BindTree();
         }
 
@@ -247,6 +257,11 @@ namespace BrameTo.Manage.ProcessDraw
             plateLogic.SelectCommandReader(plate, id);
             platestatus = id == "" ? 0 : plate.Plate_status;
             tsDraw.Enabled = id != "";
+            // 流程绑定的功能（发布、修改等按功能发起此流程）
+            gbSpecified.Enabled = id != "";
+            DataTable bound = id == "" ? new DataTable() : PlateSpecifyLogic.GetAllplatespecify(id);
+            for (int i = 0; i < specified.Rows.Count; i++)
+                clbSpecified.SetItemChecked(i, bound.Select("specified_id=" + specified.Rows[i]["specified_id"]).Length > 0);
             foreach (ToolStripItem item in new ToolStripItem[] { tsbStart, tsbStop, tsbUser, tsbRobot, tsbLine, tsbBack })
                 item.Enabled = platestatus != 1;
             DataTable dtnode = id == "" ? new DataTable() : platenodeLogic.SelectCommand(id);
@@ -622,6 +637,16 @@ namespace BrameTo.Manage.ProcessDraw
                 line.IFBack = link.ifback ? 1 : 0;
                 PlateLineLogic.InsertCommand(line, null, null);
             }
+            DataTable bound = PlateSpecifyLogic.GetAllplatespecify(plateid);
+            for (int i = 0; i < specified.Rows.Count; i++)
+            {
+                DataRow[] rows = bound.Select("specified_id=" + specified.Rows[i]["specified_id"]);
+                if (clbSpecified.GetItemChecked(i) && rows.Length == 0)
+                    PlateSpecifyLogic.InsertCommand(new HG_PR_PlateSpecifyEntity { PlateGUID = plateid, specified_id = int.Parse(specified.Rows[i]["specified_id"].ToString()) });
+                else if (!clbSpecified.GetItemChecked(i))
+                    foreach (DataRow dr in rows)
+                        PlateSpecifyLogic.DeleteCommand(dr["platespecify_id"].ToString());
+            }
             BindPaint(plateid);
             return true;
         }
@@ -650,6 +675,8 @@ namespace BrameTo.Manage.ProcessDraw
             this.paintPanel = new PaintPanel();
             Panel left = new Panel();
             Splitter splitter = new Splitter();
+            this.gbSpecified = new GroupBox();
+            this.clbSpecified = new CheckedListBox();
             this.SuspendLayout();
             this.tsTree.GripStyle = ToolStripGripStyle.Hidden;
             this.tsTree.BackColor = Color.Transparent;
@@ -679,7 +706,15 @@ namespace BrameTo.Manage.ProcessDraw
             this.tvPlate.AfterSelect += new TreeViewEventHandler(this.tvPlate_AfterSelect);
             left.Dock = DockStyle.Left;
             left.Width = 240;
+            this.clbSpecified.Dock = DockStyle.Fill;
+            this.clbSpecified.CheckOnClick = true;
+            this.gbSpecified.Text = "绑定功能";
+            this.gbSpecified.Dock = DockStyle.Bottom;
+            this.gbSpecified.Height = 110;
+            this.gbSpecified.Enabled = false;
+            this.gbSpecified.Controls.Add(this.clbSpecified);
             left.Controls.Add(this.tvPlate);
+            left.Controls.Add(this.gbSpecified);
             left.Controls.Add(this.tsTree);
             splitter.Dock = DockStyle.Left;
             this.paintPanel.Dock = DockStyle.Fill;
