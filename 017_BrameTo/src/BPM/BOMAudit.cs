@@ -502,8 +502,7 @@ namespace BrameTo.BPM
                                         mtrend.steps_GUID = System.Guid.NewGuid().ToString();
                                         mtrend.Trend_starttime = DateTime.Now;
                                         TrendLogic.InsertCommand(mtrend);
-                                        foreach (DataRow user in new HG_PR_NodeUserLogic().SelectUser(mtrend.PlateNodeGUID).Rows)//本任务在该节点的处理人（我的待办按任务号与节点读取）
-                                            new HG_PR_WorkUserLogic().InsertCommand(new HG_PR_WorkUserEntity { Precords_id = txtTaskcode.Text, PlateNodeGUID = mtrend.PlateNodeGUID, user_id = int.Parse(user["user_id"].ToString()) });
+                                        new HG_PR_WorkUserLogic().InsertNodeUsers(txtTaskcode.Text, mtrend.PlateNodeGUID);//本任务在该节点的处理人（我的待办按任务号与节点读取）
                                         DataTable chStop = platenodeLogic.SelectRobotNode(mtrend.PlateGUID, mtrend.PlateNodeGUID);
                                         for (int j = 0; j < chStop.Rows.Count; j++)
                                         {
@@ -551,8 +550,7 @@ namespace BrameTo.BPM
                                             trend.steps_GUID = System.Guid.NewGuid().ToString();
                                             trend.Trend_starttime = DateTime.Now;
                                             TrendLogic.InsertCommand(trend);
-                                            foreach (DataRow user in new HG_PR_NodeUserLogic().SelectUser(trend.PlateNodeGUID).Rows)//本任务在该节点的处理人（我的待办按任务号与节点读取）
-                                                new HG_PR_WorkUserLogic().InsertCommand(new HG_PR_WorkUserEntity { Precords_id = txtTaskcode.Text, PlateNodeGUID = trend.PlateNodeGUID, user_id = int.Parse(user["user_id"].ToString()) });
+                                            new HG_PR_WorkUserLogic().InsertNodeUsers(txtTaskcode.Text, trend.PlateNodeGUID);//本任务在该节点的处理人（我的待办按任务号与节点读取）
                                             DataTable rbStop = platenodeLogic.SelectRobotNode(trend.PlateGUID, trend.PlateNodeGUID);
                                             for (int j = 0; j < rbStop.Rows.Count; j++)
                                             {

@@ -556,8 +556,7 @@ namespace BrameTo.BPM
                                         trendinfo.steps_GUID = Guid.NewGuid().ToString();//当前阶段任务编码,每个阶段不同
                                         trendinfo.Trend_starttime = System.DateTime.Now;                               //开始时间
                                         TrendLogic.InsertCommand(trendinfo);//添加阶段信息
-                                        foreach (DataRow user in new HG_PR_NodeUserLogic().SelectUser(trendinfo.PlateNodeGUID).Rows)//本任务在该节点的处理人（我的待办按任务号与节点读取）
-                                            new HG_PR_WorkUserLogic().InsertCommand(new HG_PR_WorkUserEntity { Precords_id = txtTaskcode.Text, PlateNodeGUID = trendinfo.PlateNodeGUID, user_id = int.Parse(user["user_id"].ToString()) });
+                                        new HG_PR_WorkUserLogic().InsertNodeUsers(txtTaskcode.Text, trendinfo.PlateNodeGUID);//本任务在该节点的处理人（我的待办按任务号与节点读取）
                                         // Robot nodes for the new stage get an observer record
                                         // keyed by the new task and step. This lets
                                         // btnBystander_Click find it later.
@@ -609,8 +608,7 @@ namespace BrameTo.BPM
                                             trendinfo.steps_GUID = Guid.NewGuid().ToString();                 //当前阶段任务编码
                                             trendinfo.Trend_starttime = System.DateTime.Now;                  //开始时间
                                             TrendLogic.InsertCommand(trendinfo);//添加阶段信息
-                                            foreach (DataRow user in new HG_PR_NodeUserLogic().SelectUser(trendinfo.PlateNodeGUID).Rows)//本任务在该节点的处理人（我的待办按任务号与节点读取）
-                                                new HG_PR_WorkUserLogic().InsertCommand(new HG_PR_WorkUserEntity { Precords_id = txtTaskcode.Text, PlateNodeGUID = trendinfo.PlateNodeGUID, user_id = int.Parse(user["user_id"].ToString()) });
+                                            new HG_PR_WorkUserLogic().InsertNodeUsers(txtTaskcode.Text, trendinfo.PlateNodeGUID);//本任务在该节点的处理人（我的待办按任务号与节点读取）
                                             DataTable dt1 = platenodeLogic.SelectRobotNode(trendinfo.PlateGUID, trendinfo.PlateNodeGUID);//查找是否包含有机器人任务
                                             for (int i1 = 0; i1 < dt1.Rows.Count; i1++)
                                             {

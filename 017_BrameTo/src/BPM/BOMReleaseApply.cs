@@ -652,8 +652,7 @@ namespace BrameTo.BPM
                                 fluxEntity2.steps_GUID = System.Guid.NewGuid().ToString();
                                 fluxEntity2.Trend_starttime = System.DateTime.Now;
                                 TrendLogic.InsertCommand(fluxEntity2);
-                                foreach (DataRow user in new HG_PR_NodeUserLogic().SelectUser(fluxEntity2.PlateNodeGUID).Rows)//本任务在该节点的处理人（我的待办按任务号与节点读取）
-                                    new HG_PR_WorkUserLogic().InsertCommand(new HG_PR_WorkUserEntity { Precords_id = txtTaskcode.Text, PlateNodeGUID = fluxEntity2.PlateNodeGUID, user_id = int.Parse(user["user_id"].ToString()) });
+                                new HG_PR_WorkUserLogic().InsertNodeUsers(txtTaskcode.Text, fluxEntity2.PlateNodeGUID);//本任务在该节点的处理人（我的待办按任务号与节点读取）
 
 
 
@@ -718,8 +717,7 @@ namespace BrameTo.BPM
                                     fluxEntity2.steps_GUID = System.Guid.NewGuid().ToString();
                                     fluxEntity2.Trend_starttime = System.DateTime.Now;
                                     TrendLogic.InsertCommand(fluxEntity2);
-                                    foreach (DataRow user in new HG_PR_NodeUserLogic().SelectUser(fluxEntity2.PlateNodeGUID).Rows)//本任务在该节点的处理人（我的待办按任务号与节点读取）
-                                        new HG_PR_WorkUserLogic().InsertCommand(new HG_PR_WorkUserEntity { Precords_id = txtTaskcode.Text, PlateNodeGUID = fluxEntity2.PlateNodeGUID, user_id = int.Parse(user["user_id"].ToString()) });
+                                    new HG_PR_WorkUserLogic().InsertNodeUsers(txtTaskcode.Text, fluxEntity2.PlateNodeGUID);//本任务在该节点的处理人（我的待办按任务号与节点读取）
 
 
                                     DataTable nodetable = platenodeLogic.SelectRobotNode(fluxEntity2.PlateGUID, fluxEntity2.PlateNodeGUID);

@@ -472,10 +472,7 @@ namespace BrameTo.BPM
             trendinfo.Trend_starttime = DateTime.Now;
             TrendLogic.InsertCommand(trendinfo);
             // 本任务在该节点的处理人（我的待办、信息中心待办按任务号与节点读取）
-            foreach (DataRow user in new HG_PR_NodeUserLogic().SelectUser(nodeid).Rows)
-            {
-                new HG_PR_WorkUserLogic().InsertCommand(new HG_PR_WorkUserEntity { Precords_id = txtTaskcode.Text, PlateNodeGUID = nodeid, user_id = int.Parse(user["user_id"].ToString()) });
-            }
+            new HG_PR_WorkUserLogic().InsertNodeUsers(txtTaskcode.Text, nodeid);
             DataTable dt1 = platenodeLogic.SelectRobotNode(trendinfo.PlateGUID, trendinfo.PlateNodeGUID);//查找是否包含有机器人任务
             for (int i1 = 0; i1 < dt1.Rows.Count; i1++)
             {

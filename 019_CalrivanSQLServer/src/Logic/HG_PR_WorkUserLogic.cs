@@ -20,6 +20,14 @@ namespace Calrivan.SQLServer.Logic
             return dal.InsertCommand(hg_pr_workuser, "HG_PR_WorkUser", null);
         }
         /// <summary>
+        /// 登记任务在节点的处理人（该节点的 HG_PR_NodeUser）：我的待办按任务号与节点读取
+        /// </summary>
+        public void InsertNodeUsers(string taskcode, string PlateNodeGUID)
+        {
+            foreach (System.Data.DataRow user in new HG_PR_NodeUserLogic().SelectUser(PlateNodeGUID).Rows)
+                InsertCommand(new Calrivan.SQLServer.Entity.HG_PR_WorkUserEntity { Precords_id = taskcode, PlateNodeGUID = PlateNodeGUID, user_id = int.Parse(user["user_id"].ToString()) });
+        }
+        /// <summary>
         /// 修改表HG_PR_WorkUser
         /// </summary>
         /// <param name="hg_pr_workuser">表HG_PR_WorkUser实体类</param>
