@@ -223,8 +223,6 @@ namespace Tests.Client
             ts.Cells.Add(2, 3, "col=IPSQUANTITY");
             ts.Cells.Add(3, 1, "");
             t.Save();
-            if (!File.Exists(Path.Combine(Application.StartupPath, "ELLEVEL.exe.config")))
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ELLEVEL.exe.config"), Path.Combine(Application.StartupPath, "ELLEVEL.exe.config"));
             // 导出Excel opens ToExcel; its OK writes what DatatableToExcel makes of the template.
             Answering(() => Call(page, "cms_ToExcel_Click", null, EventArgs.Empty), f =>
             {

@@ -70,7 +70,6 @@ namespace Tests.Client
         public void PermissionListShowsThePickedUsersRights()
         {
             ClientStartTests.LogIn();
-            PlaceImages();
             int user = Session.GetUserValue.user_id, folder = Id("FOLDER_FOLDER_ID"), perm = Id("PERM_PERM_ID");
             string dir = Path.GetTempPath();
             Run("insert into HG_dms_folder (folder_id, folder_parentID, folder_name, folder_path, folder_typeflag) values (@p0, 0, 'rights', @p1, 1)", folder, dir);

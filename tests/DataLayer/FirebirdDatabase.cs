@@ -32,6 +32,12 @@ namespace Tests.DataLayer
             global::SQLServer.Session.Session.GetcfgType = "Firebird";
             global::SQLServer.Session.Session.GetcfgString =
                 "DataSource=localhost;Database=" + db + ";User=SYSDBA;Password=" + pw + ";Charset=UTF8";
+            // What the client finds beside its exe, placed beside the test host (Application.StartupPath)
+            // once for every test, whatever an earlier run left there.
+            Tests.Client.ScreenTests.PlaceImages();
+            Directory.CreateDirectory(Path.Combine(System.Windows.Forms.Application.StartupPath, "user"));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ELLEVEL.exe.config"),
+                Path.Combine(System.Windows.Forms.Application.StartupPath, "ELLEVEL.exe.config"), true);
         }
 
         public void Dispose()
