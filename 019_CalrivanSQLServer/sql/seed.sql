@@ -123,13 +123,17 @@ COMMIT;
    them icons (1 and 2, products and assemblies, open into their parts); the pages list the types
    above 0. The root of the coding rules (CodeCustom adds categories only under a CCL_ParentId 0
    row). The portal modules OAindex adds to a page, by the names Page.AddModule and ShowModule
-   use. */
+   use. Project types (HG_PJ_Type), which 新建模板, 新建项目, the projects' attribute pages and the
+   Works pages list and name; the dialogs take the first listed when none is chosen. */
 INSERT INTO RENTANEX_MaterialsType (MaterialsType_id, MaterialsType_name, MaterialsType_type) VALUES (gen_id(MATERIALSTYPE_MATERIALSTYPE_ID, 1), '产品', 1);
 INSERT INTO RENTANEX_MaterialsType (MaterialsType_id, MaterialsType_name, MaterialsType_type) VALUES (gen_id(MATERIALSTYPE_MATERIALSTYPE_ID, 1), '部件', 2);
 INSERT INTO RENTANEX_MaterialsType (MaterialsType_id, MaterialsType_name, MaterialsType_type) VALUES (gen_id(MATERIALSTYPE_MATERIALSTYPE_ID, 1), '零件', 3);
 INSERT INTO RENTANEX_MaterialsType (MaterialsType_id, MaterialsType_name, MaterialsType_type) VALUES (gen_id(MATERIALSTYPE_MATERIALSTYPE_ID, 1), '标准件', 4);
 INSERT INTO RENTANEX_MaterialsType (MaterialsType_id, MaterialsType_name, MaterialsType_type) VALUES (gen_id(MATERIALSTYPE_MATERIALSTYPE_ID, 1), '外购件', 5);
 INSERT INTO RENTANEX_MaterialsType (MaterialsType_id, MaterialsType_name, MaterialsType_type) VALUES (gen_id(MATERIALSTYPE_MATERIALSTYPE_ID, 1), '原材料', 6);
+INSERT INTO HG_PJ_Type (Type_id, Type_name) VALUES (gen_id(TYPE_TYPE_ID, 1), '产品研发');
+INSERT INTO HG_PJ_Type (Type_id, Type_name) VALUES (gen_id(TYPE_TYPE_ID, 1), '工程设计');
+INSERT INTO HG_PJ_Type (Type_id, Type_name) VALUES (gen_id(TYPE_TYPE_ID, 1), '技术改造');
 INSERT INTO HG_s_CodeCustomList (CCL_ID, CCL_ParentId, CCL_Level, CCL_Name, CCL_Type, CCL_Flag, Soure_ID, User_ID)
   VALUES (gen_id(CODECUSTOMLIST_CCL_ID, 1), 0, 0, '编码规则', 0, 0, 0, 1);
 INSERT INTO HG_OA_Module (Module_id, Module_name, Module_Ename) VALUES (gen_id(MODULE_MODULE_ID, 1), '个人信息', 'SelfInfo');

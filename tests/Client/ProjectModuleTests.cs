@@ -34,6 +34,14 @@ namespace Tests.Client
             return Convert.ToInt32(new BaseDal().SelectCommand("select gen_id(" + sequence + ", 1) from rdb$database", null).Rows[0][0]);
         }
 
+        // A project type the seed provides, by its name.
+        internal static int SeededType(string name)
+        {
+            Hashtable list = new Hashtable();
+            list["p0"] = name;
+            return Convert.ToInt32(new BaseDal().SelectCommand("select Type_id from HG_PJ_Type where Type_name=@p0", list).Rows[0][0]);
+        }
+
         static object Field(object o, string name)
         {
             return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
@@ -143,8 +151,7 @@ namespace Tests.Client
             index.TbClick();
             Application.DoEvents();
             BrameTo.Project.Model.ProjectModel page = index.PM;
-            int type = Id("TYPE_TYPE_ID");
-            Run("insert into HG_PJ_Type (Type_id, Type_name) values (@p0, 'road')", type);
+            int type = SeededType("工程设计");
             TreeNodeAdv root = page.tree_Select.Root.Children.Single();
             string name = "kind-" + Guid.NewGuid().ToString("N"), model = "bridge-" + Guid.NewGuid().ToString("N");
             page.tree_Select.SelectedNode = root;
@@ -173,7 +180,56 @@ namespace Tests.Client
             page.tree_Select.SelectedNode = node;
             page.GetType().GetField("SelectList", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(page, "pic_SX");
             Call(page, "ListBtn_Click");
-            Assert.Equal("road", ((ComboBox)Field(Field(page, "tbSX"), "cobType")).Text);
+            Assert.Equal("工程设计", ((ComboBox)Field(Field(page, "tbSX"), "cobType")).Text);
+        }
+
+        // On a fresh database, 新建项目 (projects page) and 新建模板 (项目模板 tab) on a category list
+        // the seeded project types and, none chosen, make the project and the template of the first.
+        [Fact]
+        public void ProjectAndTemplateAreMadeOfTheFirstSeededTypeUnchosen()
+        {
+            BrameTo.Project.PJindex index = Open(MouseButtons.Left).proindex;
+            int user = Session.GetUserValue.user_id, pjCategory = Id("PRODUCTTYPE_PRODUCTTYPE_ID"), pmCategory = Id("PRODUCTTYPE_PRODUCTTYPE_ID");
+            Run("insert into HG_PJ_ProductType (ProductType_id, ProductType_parentid, ProductType_name, user_id) values (@p0, 0, 'plants', @p1)", pjCategory, user);
+            Run("insert into HG_PJM_ProductType (ProductType_id, ProductType_parentid, ProductType_name, user_id) values (@p0, 0, 'plans', @p1)", pmCategory, user);
+            string name = "kiln-" + Guid.NewGuid().ToString("N");
+            string[] seeded = { "产品研发", "工程设计", "技术改造" };
+            Func<ComboBox, string[]> listed = c => c.Items.Cast<DataRowView>().Select(r => r["Type_name"].ToString()).ToArray();
+
+            BrameTo.Project.Project projects = index.pj;
+            TreeNodeAdv root = projects.tree_Select.Root.Children.Single();
+            root.IsExpandedOnce = false;
+            projects.tree_Select.SelectedNode = Child(root, "T" + pjCategory);
+            string[] types = null;
+            Answer<BrameTo.Project.AddProject>(() => projects.AddMaterialsItems_Click(null, null), f =>
+            {
+                types = listed((ComboBox)Field(f, "cobType"));
+                ((BasicTextBox)Field(f, "PName")).Texts = name;
+                ((BasicTextBox)Field(f, "Pnumer")).Texts = "P-" + name;
+                Call(f, "basicButton1_Click");
+            });
+            Assert.Equal(seeded, types);
+            Hashtable key = new Hashtable();
+            key["p0"] = name;
+            Assert.Equal(SeededType("产品研发"), Convert.ToInt32(new BaseDal().SelectCommand("select ProjectTypeID from HG_PJ_Project where ProjectName=@p0", key).Rows[0][0]));
+
+            index.SelectList = "pic_DesignPage";
+            index.TbClick();
+            Application.DoEvents();
+            BrameTo.Project.Model.ProjectModel templates = index.PM;
+            root = templates.tree_Select.Root.Children.Single();
+            root.IsExpandedOnce = false;
+            templates.tree_Select.SelectedNode = Child(root, "T" + pmCategory);
+            types = null;
+            Answer<BrameTo.Project.Model.AddModel>(() => templates.AddMaterialsItems_Click(null, null), f =>
+            {
+                types = listed((ComboBox)Field(f, "cobType"));
+                ((BasicTextBox)Field(f, "PName")).Texts = name;
+                ((BasicTextBox)Field(f, "Pnumer")).Texts = "M-" + name;
+                Call(f, "basicButton1_Click");
+            });
+            Assert.Equal(seeded, types);
+            Assert.Equal(SeededType("产品研发"), Convert.ToInt32(new BaseDal().SelectCommand("select ProjectTypeID from HG_PJM_Model where ModelName=@p0", key).Rows[0][0]));
         }
 
         // 任务分配 on a project node opens feedback; its save lists the work under the node's
@@ -182,9 +238,8 @@ namespace Tests.Client
         public void WorkAssignedToAProjectNodeIsListedUnderIt()
         {
             BrameTo.Project.Project page = Open(MouseButtons.Left).proindex.pj;
-            int user = Session.GetUserValue.user_id, type = Id("TYPE_TYPE_ID"), category = Id("PRODUCTTYPE_PRODUCTTYPE_ID"), project = Id("PROJECT_PROJECTID"), stage = Id("PROJECT_PROJECTID");
+            int user = Session.GetUserValue.user_id, type = SeededType("技术改造"), category = Id("PRODUCTTYPE_PRODUCTTYPE_ID"), project = Id("PROJECT_PROJECTID"), stage = Id("PROJECT_PROJECTID");
             int dept = Convert.ToInt32(new BaseDal().SelectCommand("select dept_id from HG_oc_userDepartment", null).Rows[0][0]);
-            Run("insert into HG_PJ_Type (Type_id, Type_name) values (@p0, 'civil')", type);
             Run("insert into HG_PJ_ProductType (ProductType_id, ProductType_parentid, ProductType_name, user_id) values (@p0, 0, 'works', @p1)", category, user);
             string insert = "insert into HG_PJ_Project (ProjectID, Project_parentid, ProjectName, ProjectNumer, ProjectTypeID, ProjectDepart, Project_userid, Project_IF, Project_prece, Project_Level, Project_Space) values (@p0, @p1, @p2, 'P-2', @p3, @p4, @p5, @p6, 2, '未启动', 1)";
             Run(insert, project, category, "dam", type, dept, user, 0);

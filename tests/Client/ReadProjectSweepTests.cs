@@ -180,8 +180,7 @@ namespace Tests.Client
             index.TbClick();
             Application.DoEvents();
             BrameTo.Project.Model.ProjectModel page = index.PM;
-            int type = Id("TYPE_TYPE_ID"), category = Id("PRODUCTTYPE_PRODUCTTYPE_ID"), model = Id("MODEL_MODELID");
-            Run("insert into HG_PJ_Type (Type_id, Type_name) values (@p0, 'rail')", type);
+            int type = ProjectModuleTests.SeededType("工程设计"), category = Id("PRODUCTTYPE_PRODUCTTYPE_ID"), model = Id("MODEL_MODELID");
             Run("insert into HG_PJM_ProductType (ProductType_id, ProductType_parentid, ProductType_name, user_id) values (@p0, 0, 'lines', @p1)", category, Session.GetUserValue.user_id);
             Run("insert into HG_PJM_Model (ModelID, ModelName, ModelNumer, Model_parentid, Model_IF, ProjectTypeID, Model_about) values (@p0, 'tunnel', 'M-9', @p1, 0, @p2, 'bored')", model, category, type);
             HG.Controls.SelectTree.TreeNodeAdv root = page.tree_Select.Root.Children.Single();
@@ -203,7 +202,7 @@ namespace Tests.Client
             page.GetType().GetField("SelectList", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(page, "pic_tbProperty");
             Click(page, "ListBtn_Click");
             DataGridView grid = (DataGridView)F(F(page, "tbMX"), "grdMX");
-            Assert.Equal(new[] { "tunnel", "M-9", "rail", "bored" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()));
+            Assert.Equal(new[] { "tunnel", "M-9", "工程设计", "bored" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()));
         }
 
         // 日志 button: 文件操作日志 lists a logged file action, its search finds it by the path,
@@ -283,9 +282,8 @@ namespace Tests.Client
         public void ProjectIsMadeOnACategoryAndItsAttributesSaved()
         {
             BrameTo.Project.Project page = ProjectModuleTests.Open(MouseButtons.Left).proindex.pj;
-            int type = Id("TYPE_TYPE_ID"), category = Id("PRODUCTTYPE_PRODUCTTYPE_ID");
+            int type = ProjectModuleTests.SeededType("工程设计"), category = Id("PRODUCTTYPE_PRODUCTTYPE_ID");
             string name = "lock-" + Guid.NewGuid().ToString("N");
-            Run("insert into HG_PJ_Type (Type_id, Type_name) values (@p0, 'canal')", type);
             Run("insert into HG_PJ_ProductType (ProductType_id, ProductType_parentid, ProductType_name, user_id) values (@p0, 0, 'water', @p1)", category, Session.GetUserValue.user_id);
             HG.Controls.SelectTree.TreeNodeAdv root = page.tree_Select.Root.Children.Single();
             root.IsExpandedOnce = false;
@@ -310,7 +308,7 @@ namespace Tests.Client
             Click(page, "ListBtn_Click");
             BrameTo.Project.tbProjectSX sx = (BrameTo.Project.tbProjectSX)F(page, "tbSX");
             Assert.Equal(name, ((BasicTextBox)F(sx, "PName")).Texts);
-            Assert.Equal("canal", ((ComboBox)F(sx, "cobType")).Text);
+            Assert.Equal("工程设计", ((ComboBox)F(sx, "cobType")).Text);
             sx.BOMbtnupdate.PerformClick();
             ((BasicTextBox)F(sx, "PName")).Texts = "weir";
             sx.BOMbtnsave.PerformClick();
@@ -323,9 +321,8 @@ namespace Tests.Client
         public void ProjectIsMadeFromATemplate()
         {
             BrameTo.Project.Project page = ProjectModuleTests.Open(MouseButtons.Left).proindex.pj;
-            int type = Id("TYPE_TYPE_ID"), category = Id("PRODUCTTYPE_PRODUCTTYPE_ID"), model = Id("MODEL_MODELID");
+            int type = ProjectModuleTests.SeededType("技术改造"), category = Id("PRODUCTTYPE_PRODUCTTYPE_ID"), model = Id("MODEL_MODELID");
             string name = "road-" + Guid.NewGuid().ToString("N");
-            Run("insert into HG_PJ_Type (Type_id, Type_name) values (@p0, 'road')", type);
             Run("insert into HG_PJ_ProductType (ProductType_id, ProductType_parentid, ProductType_name, user_id) values (@p0, 0, 'roads', @p1)", category, Session.GetUserValue.user_id);
             Run("insert into HG_PJM_Model (ModelID, ModelName, ModelNumer, Model_parentid, Model_IF, ProjectTypeID, Model_about) values (@p0, 'highway', 'M-3', 0, 0, @p1, '')", model, type);
             Run("insert into HG_PJM_Model (ModelID, ModelName, ModelNumer, Model_parentid, Model_IF, ProjectTypeID, Model_about) values (gen_id(MODEL_MODELID, 1), 'paving', 'M-3', @p0, 1, @p1, '')", model, type);
