@@ -149,7 +149,7 @@ namespace Tests.Client
             Press(bar, "添加服务器");
             Field<TextBox>(fs, "txtTreeName").Text = "files";
             Field<TextBox>(fs, "txtIP").Text = root;
-            Field<TextBox>(fs, "txtMark").Text = "H";
+            Field<TextBox>(fs, "txtName").Text = "H:";
             Press(bar, "保存");
             TreeView tree = Field<TreeView>(fs, "treeServer");
             TreeNode server = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "files");
@@ -175,6 +175,38 @@ namespace Tests.Client
             Press(bar, "删除");
             Assert.Empty(tree.Nodes[0].Nodes.Cast<TreeNode>().Where(n => n.Text == "files"));
             System.IO.Directory.Delete(root, true);
+        }
+
+        // 文件服务器: a server without its drive letter (盘符, HG_M_Name) is refused; saved with all its
+        // fields, every later log-in maps it and goes on to the licence check.
+        [Fact]
+        public void FileServerWithoutADriveLetterIsRefusedAndOneWithAllItsFieldsLeavesLogInWorking()
+        {
+            ClientStartTests.LogIn();
+            string root = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "fs-" + Guid.NewGuid().ToString("N")), name = "share-" + Guid.NewGuid().ToString("N");
+            BrameTo.Manage.ManageInfo.Fileserver fs = Show(new BrameTo.Manage.ManageInfo.Fileserver());
+            ToolStrip bar = Field<ToolStrip>(fs, "tsTop");
+            Press(bar, "添加服务器");
+            Field<TextBox>(fs, "txtTreeName").Text = name;
+            Field<TextBox>(fs, "txtIP").Text = root;
+            Field<TextBox>(fs, "txtPath").Text = root;
+            Field<TextBox>(fs, "txtMark").Text = root;
+            Field<TextBox>(fs, "txtHostName").Text = "localhost";
+            Field<TextBox>(fs, "txtUserName").Text = "files";
+            Field<TextBox>(fs, "txtPassword").Text = "files";
+            try
+            {
+                Press(bar, "保存");
+                Assert.Empty(W.Rows("select HG_M_ID from HG_MappingInfo where HG_M_TreeName=@p0", name).Rows);
+                Field<TextBox>(fs, "txtName").Text = "Y:";
+                Press(bar, "保存");
+                Assert.Equal("Y:", W.Rows("select HG_M_Name from HG_MappingInfo where HG_M_TreeName=@p0", name).Rows[0][0]);
+                ClientStartTests.LogIn();
+            }
+            finally
+            {
+                W.Run("delete from HG_MappingInfo where HG_M_TreeName=@p0", name);
+            }
         }
             [Fact]
         public void ProcessIsDefinedUnderAKindAndAUserGetsAnOpenPath()

@@ -140,7 +140,7 @@ namespace BrameTo.Manage.ManageInfo
         {
             if (gbServer.Visible)
             {
-                if (txtTreeName.Text == "" || txtIP.Text == "")
+                if (txtTreeName.Text == "" || txtIP.Text == "" || txtName.Text == "")
                 {
                     MsgBox.Show(this, "提示", "有必填项未填");
                     return;
@@ -319,8 +319,8 @@ namespace BrameTo.Manage.ManageInfo
             this.txtTreeName = Field(gbServer, "显示名称：", ref y);
             this.txtIP = Field(gbServer, "服务器路径：", ref y);
             this.txtPath = Field(gbServer, "映射路径：", ref y);
-            this.txtName = Field(gbServer, "映射名称：", ref y);
-            this.txtMark = Field(gbServer, "盘符：", ref y);
+            this.txtName = Field(gbServer, "盘符：", ref y);
+            this.txtMark = Field(gbServer, "服务端路径：", ref y);
             this.txtHostName = Field(gbServer, "主机名：", ref y);
             this.txtUserName = Field(gbServer, "账号：", ref y);
             this.txtPassword = Field(gbServer, "密码：", ref y);
