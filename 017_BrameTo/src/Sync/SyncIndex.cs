@@ -50,7 +50,7 @@ namespace BrameTo.Sync
 
         private void btn_add_Click(object sender, EventArgs e)
         {
-            new Sysnc_folder(new string[] { "", "", "", "0" }).ShowDialog();
+            using (Sysnc_folder folder = new Sysnc_folder(new string[] { "", "", "", "0" })) folder.ShowDialog();
             BindFolder();
         }
 
@@ -61,7 +61,7 @@ namespace BrameTo.Sync
                 return;
             }
             DataRowView row = (DataRowView)grd_folder.CurrentRow.DataBoundItem;
-            new Sysnc_folder(new string[] { row["Datab_ID"].ToString(), row["folder_dirverPath"].ToString(), row["folder_id"].ToString(), "1" }).ShowDialog();
+            using (Sysnc_folder folder = new Sysnc_folder(new string[] { row["Datab_ID"].ToString(), row["folder_dirverPath"].ToString(), row["folder_id"].ToString(), "1" })) folder.ShowDialog();
             BindFolder();
         }
 
