@@ -138,33 +138,68 @@ namespace Tests.Client
         [Fact]
         public void TheSyncUploadsAFolderToTheServer()
         {
+            string local = Path.Combine(dir, "local");
+            Directory.CreateDirectory(Path.Combine(local, "sub"));
+            File.WriteAllText(Path.Combine(local, "a.txt"), "A");
+            File.WriteAllText(Path.Combine(local, "sub", "b.txt"), "B");
+            Sync(local, null, null, (target, sy) =>
+            {
+                Assert.Equal("A", File.ReadAllText(Path.Combine(target, "a.txt")));
+                Assert.Equal("B", File.ReadAllText(Path.Combine(target, "sub", "b.txt")));
+            });
+        }
+
+        // A scheme's 指定同步文件格式 and 文件大小限制（MB) leave out the files of other formats and the larger
+        // ones, and 跳过 counts them.
+        [Fact]
+        public void TheSyncSkipsFilesOfOtherFormatsAndOverTheSizeLimit()
+        {
+            string local = Path.Combine(dir, "local");
+            Directory.CreateDirectory(Path.Combine(local, "sub", "deep"));
+            File.WriteAllText(Path.Combine(local, "a.txt"), "A");
+            File.WriteAllText(Path.Combine(local, "sub", "b.dwg"), "B");
+            File.WriteAllBytes(Path.Combine(local, "sub", "deep", "c.txt"), new byte[1536 * 1024]);
+            Sync(local, "jpg,txt", "1", (target, sy) =>
+            {
+                Assert.Equal(new[] { "a.txt" }, Directory.GetFiles(target, "*", SearchOption.AllDirectories).Select(Path.GetFileName));
+                Assert.Equal("2", sy.pas.Text);
+            });
+        }
+
+        /// <summary>
+        /// Stores one enabled sync scheme of this user for the local folder with the given format list and size limit,
+        /// runs the main window's timed sync, and hands check the server folder it uploaded to and its sync window.
+        /// </summary>
+        void Sync(string local, string more, string mb, Action<string, BrameTo.Sync.SyncIndex> check)
+        {
             ClientStartTests.LogIn();
             new HG_dms_instanceCfgLogic().UpdateCommand("Syncurl", "http://localhost:" + httpPort + "/");
             HG_MappingInfoLogic mapping = new HG_MappingInfoLogic();
             int added = mapping.HG_DriveReturn().Rows.Count == 0 ? mapping.InsertCommand(new HG_MappingInfoEntity { HG_M_IP = dir, HG_M_Mark = dir, HG_M_Name = "Y:" }) : 0;
             string mark = mapping.HG_DriveReturn().Rows[0]["HG_M_Mark"].ToString();
-            string local = Path.Combine(dir, "local");
-            Directory.CreateDirectory(Path.Combine(local, "sub"));
-            File.WriteAllText(Path.Combine(local, "a.txt"), "A");
-            File.WriteAllText(Path.Combine(local, "sub", "b.txt"), "B");
             string folder = "sync" + Guid.NewGuid().ToString("N").Substring(0, 8);
             int folderId = new HG_dms_folderLogic().InsertCommand(new HG_dms_folderEntity { folder_name = folder, folder_dirverPath = "Y:\\" + folder });
             HG_Up_FolderLogic plans = new HG_Up_FolderLogic();
             foreach (DataRow r in plans.Getdatable(Session.GetUserValue.user_id.ToString()).Rows)
                 plans.DelDataback(r["Datab_ID"].ToString());
-            plans.InsertCommand(new HG_Up_Folder.Entity.HG_Up_FolderEntity { up_name = "sync", user_id = Session.GetUserValue.user_id, folder_id = folderId, up_user_path = local, up_time = "1", up_true = 1, updatetime = DateTime.Now });
+            plans.InsertCommand(new HG_Up_Folder.Entity.HG_Up_FolderEntity { up_name = "sync", user_id = Session.GetUserValue.user_id, folder_id = folderId, up_user_path = local, up_time = "1", up_true = 1, up_more = more, up_mb = mb, updatetime = DateTime.Now });
             string target = Path.Combine(mark.Replace('\\', '/'), folder);
+            BrameTo.Sync.SyncIndex sy = null;
+            // the sync window lives only while the tick runs; it handles its events after each file
+            System.Windows.Forms.Timer look = new System.Windows.Forms.Timer { Interval = 1 };
+            look.Tick += (o, e) => sy = sy ?? Application.OpenForms.OfType<BrameTo.Sync.SyncIndex>().FirstOrDefault();
             try
             {
                 i main = HGSignin.main;
                 typeof(i).GetField("tbsj", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, "1");
                 typeof(i).GetField("dlsj", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, DateTime.Now.AddMinutes(-1).ToString());
+                look.Start();
                 typeof(i).GetMethod("up_folder_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, EventArgs.Empty });
-                Assert.Equal("A", File.ReadAllText(Path.Combine(target, "a.txt")));
-                Assert.Equal("B", File.ReadAllText(Path.Combine(target, "sub", "b.txt")));
+                check(target, sy);
             }
             finally
             {
+                look.Dispose();
                 if (Directory.Exists(target))
                     Directory.Delete(target, true);
                 if (added != 0)

@@ -86,20 +86,33 @@ namespace BrameTo.Sync
         }
 
         /// <summary>
-        /// 把本地同步路径下的文件逐个上传到同步接口，服务器路径为 serverPath 加文件的相对路径（cha 为本地路径长度加一）
+        /// 把本地同步路径下的文件逐个上传到同步接口，服务器路径为 serverPath 加文件的相对路径（cha 为本地路径长度加一）；
+        /// more 为同步方案的文件格式（如 jpg,png,mp4，为空不限制），mb 为文件大小限制（MB，为空或 0 不限制），不符合的文件跳过（tg）
         /// </summary>
         public void Upload_Request(string url, string localPath, string bakPath, ProgressBar bar, int type, int cha, string serverPath, string more, string mb)
         {
             string[] files = Directory.GetFiles(localPath, "*", SearchOption.AllDirectories);
             all.Text = files.Length.ToString();
             bar.Maximum = files.Length;
+            double limit;
+            bool sized = double.TryParse(mb, out limit) && limit > 0;
             foreach (string file in files)
             {
                 try
                 {
-                    new WebClient().UploadFile(url + "?path=" + Uri.EscapeDataString(serverPath + file.Substring(cha)), file);
-                    cg++;
-                    textBox1.AppendText("同步成功：" + file + "\r\n");
+                    string ext = Path.GetExtension(file).TrimStart('.');
+                    if ((more.Trim() != "" && !Array.Exists(more.Split(','), f => f.Trim().Equals(ext, StringComparison.OrdinalIgnoreCase)))
+                        || (sized && new FileInfo(file).Length > limit * 1024 * 1024))
+                    {
+                        tg++;
+                        textBox1.AppendText("跳过：" + file + "\r\n");
+                    }
+                    else
+                    {
+                        new WebClient().UploadFile(url + "?path=" + Uri.EscapeDataString(serverPath + file.Substring(cha)), file);
+                        cg++;
+                        textBox1.AppendText("同步成功：" + file + "\r\n");
+                    }
                 }
                 catch (Exception ex)
                 {
