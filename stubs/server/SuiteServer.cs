@@ -2,12 +2,16 @@
 // and for its web server that receives the folder sync's uploads (instance setting Syncurl). Written from
 // the messages the client sends (first byte the type, then UTF-8 text): it does each file operation on the
 // file server's folder of this machine, keeps the logged-in clients, answers the online-user request and
-// relays talk messages and shakes; the messages whose work is the database's are only logged.
-// Usage: mono SuiteServer.exe FILEROOT [UDPPORT] [SYNCPREFIX]
+// relays talk messages and shakes, recording each relayed talk message in the database (HG_tl_Chatrecord,
+// through the data layer, as the client's 即时通讯日志 and unread-message check read it); the other messages
+// whose work is the database's are only logged.
+// Usage: mono SuiteServer.exe FILEROOT [UDPPORT] [SYNCPREFIX] [CONNECTION]
 //   FILEROOT   the file server's folder (the drive mapping's HG_M_Mark); drive-letter and relative paths
 //              in messages are taken under it, backslashes as '/'
 //   UDPPORT    the client's ServerPort (default 8800), on all addresses of this machine
-//   SYNCPREFIX HttpListener prefix of the sync receiver, e.g. http://localhost:8090/ (none: no receiver)
+//   SYNCPREFIX HttpListener prefix of the sync receiver, e.g. http://localhost:8090/ (none or "": no receiver)
+//   CONNECTION the Firebird connection string of the suite's database, as the client's settings hold it
+//              (none: talk messages are not recorded; in-process, the Session's connection is used)
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -15,6 +19,9 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using Calrivan.SQLServer.Entity;
+using Calrivan.SQLServer.Logic;
+using SQLServer.Session;
 
 namespace SuiteServer
 {
@@ -72,12 +79,17 @@ namespace SuiteServer
         {
             if (args.Length < 1)
             {
-                Console.Error.WriteLine("usage: SuiteServer.exe FILEROOT [UDPPORT] [SYNCPREFIX]");
+                Console.Error.WriteLine("usage: SuiteServer.exe FILEROOT [UDPPORT] [SYNCPREFIX] [CONNECTION]");
                 Environment.Exit(2);
+            }
+            if (args.Length > 3)
+            {
+                Session.GetcfgType = "Firebird";
+                Session.GetcfgString = args[3];
             }
             Server s = new Server(args[0], args.Length > 1 ? int.Parse(args[1]) : 8800, args.Length > 2 ? args[2] : null);
             s.Start();
-            Console.WriteLine("suite server: folder " + s.root + ", UDP port " + s.Port + (args.Length > 2 ? ", sync " + args[2] : ""));
+            Console.WriteLine("suite server: folder " + s.root + ", UDP port " + s.Port + (args.Length > 2 && args[2] != "" ? ", sync " + args[2] : "") + (args.Length > 3 ? ", talk recorded" : ""));
             Thread.Sleep(Timeout.Infinite);
         }
 
@@ -227,18 +239,45 @@ namespace SuiteServer
                 udp.Send(reply, reply.Length, e);
         }
 
-        /// <summary>"接收者HGOO7877发送者登录名HGOO7877姓名HGOO7877内容" to the named user, or to all others for "0".</summary>
+        /// <summary>
+        /// "接收者HGOO7877发送者登录名HGOO7877姓名HGOO7877内容" to the named user, or to all others for "0". A talk
+        /// message (97) is recorded once for each user it reached (cr_ifSend 1) and, to a named user who is not
+        /// logged in, once unread (cr_ifSend 2: the client opens a talk window for it at its next log-in).
+        /// </summary>
         void Relay(byte[] msg, string text, IPEndPoint from)
         {
-            string to = text.Split(new[] { Sep }, StringSplitOptions.None)[0];
-            List<IPEndPoint> targets = new List<IPEndPoint>();
+            string[] f = text.Split(new[] { Sep }, 4, StringSplitOptions.None);
+            string to = f[0];
+            List<Client> targets = new List<Client>();
             lock (online)
                 foreach (Client c in online)
                     if ((to == "0" && !c.Address.Equals(from)) || c.Login == to)
-                        targets.Add(c.Address);
-            foreach (IPEndPoint e in targets)
-                udp.Send(msg, msg.Length, e);
+                        targets.Add(c);
+            foreach (Client c in targets)
+                udp.Send(msg, msg.Length, c.Address);
             Console.WriteLine("relayed " + msg[0] + " to " + to + " (" + targets.Count + ")");
+            if (msg[0] != 97 || f.Length < 4 || string.IsNullOrEmpty(Session.GetcfgString))
+                return;
+            foreach (Client c in targets)
+                Record(c.Login, c.Name, f, 1);
+            if (targets.Count == 0 && to != "0")
+                Record(to, "", f, 2);
+        }
+
+        /// <summary>One private message (cr_type 1) to login from the sender of the message's fields.</summary>
+        static void Record(string login, string name, string[] f, int ifSend)
+        {
+            new HG_tl_ChatrecordLogic().InsertCommand(new HG_tl_ChatrecordEntity
+            {
+                cr_type = 1,
+                cr_username = login,
+                cr_name = name,
+                cr_susername = f[1],
+                cr_sname = f[2],
+                cr_txt = f[3],
+                cr_datetime = DateTime.Now,
+                cr_ifSend = ifSend
+            });
         }
 
         void Move(string source, string target)

@@ -133,6 +133,42 @@ namespace Tests.Client
             }
         }
 
+        // The stand-in records each talk message it relays; the log module's 即时通讯日志 (node "talk")
+        // lists them, finds one by its text, and lists all again for an empty search.
+        [Fact]
+        public void TheTalkLogListsARelayedMessageAndFindsItByItsText()
+        {
+            ClientStartTests.LogIn();
+            Until(() => Session.dt != null && Session.dt.Rows.Cast<DataRow>().Any(r => r["login"].ToString() == "admin"));
+            string text = "图纸已改" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            using (UdpClient other = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            {
+                foreach (byte[] m in new[] { Message(1, "zhangHGOO7877张三"), Message(97, "adminHGOO7877zhangHGOO7877张三HGOO7877" + text), Message(97, "adminHGOO7877zhangHGOO7877张三HGOO7877收到"), Message(0, "zhang") })
+                    other.Send(m, m.Length, Session.remoteIP);
+            }
+            HG_tl_ChatrecordLogic records = new HG_tl_ChatrecordLogic();
+            Until(() => records.SelectnoSend("admin").Rows.Cast<DataRow>().Count(r => r["cr_txt"].ToString() == text || r["cr_txt"].ToString() == "收到") >= 2);
+
+            BrameTo.Log.LogIndex page = new BrameTo.Log.LogIndex();
+            Form host = new Form();
+            host.Controls.Add(page);
+            host.Show();
+            TreeNode node = ((TreeView)page.Controls.Find("Tree", true)[0]).Nodes.Find("talk", true)[0];
+            typeof(BrameTo.Log.LogIndex).GetMethod("BindGrd", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { node });
+            Control log = page.Controls.Find("MsgManage", true)[0];
+            ToolStrip menu = (ToolStrip)log.Controls.Find("Menu_talk", true)[0];
+            DataGridView grid = (DataGridView)log.Controls.Find("grdtalk", true)[0];
+            Func<string[]> shown = () => ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Select(r => r["cr_sname"] + ":" + r["cr_txt"]).ToArray();
+            menu.Items["talktxtSearch"].Text = text;
+            ((ToolStripButton)menu.Items["talkbtnSearch"]).PerformClick();
+            Assert.Equal(new[] { "张三:" + text }, shown());
+            menu.Items["talktxtSearch"].Text = "";
+            ((ToolStripButton)menu.Items["talkbtnSearch"]).PerformClick();
+            Assert.Contains("张三:" + text, shown());
+            Assert.Contains("张三:收到", shown());
+            host.Close();
+        }
+
         // The main window's timed sync uploads a sync folder's files, sub-folders included, to Syncurl,
         // which the stand-in stores under the drive mapping's folder.
         [Fact]

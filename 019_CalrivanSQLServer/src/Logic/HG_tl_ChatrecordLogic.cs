@@ -277,6 +277,10 @@ namespace Calrivan.SQLServer.Logic
                                                                     and   cr_txt like @ser
                                                                     and ((@sdate='1999-11-11') or cr_datetime>@sdate)
                                                                     order by cr_datetime";
+            // Firebird gives @deptID the type of the literal '0' (char(1)), too short for a
+            // conversation's login, so it is cast to the column's type there.
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+                strSql = strSql.Replace("(@deptID='0')", "(cast(@deptID as varchar(255))='0')");
             return dal.SelectCommand(strSql,ht);
         }
 
