@@ -183,6 +183,31 @@ namespace Tests.Client
             f.Close();
         }
 
+        // 本地盘 (the main window's menu, for a user with user_ifFixedDisk 1): saved settings are read back
+        // by the next opening; a second save changes the user's one fixed-disk row.
+        [Fact]
+        public void FixedDiskSettingsAreSavedAndReadBack()
+        {
+            LogIn();
+            int user = Session.GetUserValue.user_id;
+            new Calrivan.SQLServer.Dal.BaseDal().UpdateCommand("delete from HG_dms_FixedDisk where user_id=@u", new System.Collections.Hashtable { { "u", user } });
+            Func<BrameTo.VDM.FixedDisk.DiskConfig> open = () => { var d = new BrameTo.VDM.FixedDisk.DiskConfig(); d.Show(); return d; };
+            Func<Form, string, BasicTextBox> box = (f, name) => (BasicTextBox)f.Controls.Find(name, true)[0];
+            var config = open();
+            box(config, "txtDiskPath").Texts = "D";
+            box(config, "txtDrive").Texts = "G";
+            box(config, "txtSyncTime").Texts = "30";
+            box(config, "txtPath").Texts = @"D:\GALTEVIKDrive\admin";
+            Click(config, "btnOK");
+            config = open();
+            box(config, "txtSyncTime").Texts = "60";
+            Click(config, "btnOK");
+            config = open();
+            Assert.Equal(new[] { "D", "G", "60", @"D:\GALTEVIKDrive\admin" }, new[] { "txtDiskPath", "txtDrive", "txtSyncTime", "txtPath" }.Select(n => box(config, n).Texts));
+            Assert.Equal(@"D:\GALTEVIKDrive\admin", new HG_dms_FixedDiskLogic().GetPath(user));
+            config.Close();
+        }
+
         [Fact]
         public void LogModuleListsTheLoggedActions()
         {
