@@ -144,6 +144,41 @@ namespace Tests.Client
             Assert.Equal(given, Rights(user, sub));
         }
 
+        // The main window's 本地盘 tab ("FDisk") lists the folders and files of the user's fixed disk;
+        // selecting a folder opens it and lists its files.
+        [Fact]
+        public void FixedDiskTabListsTheFoldersAndFilesOfTheUsersDisk()
+        {
+            ClientStartTests.LogIn();
+            string disk = Path.Combine(Path.GetTempPath(), "disk-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(disk, "图纸"));
+            File.WriteAllText(Path.Combine(disk, "说明.txt"), "x");
+            File.WriteAllText(Path.Combine(disk, "图纸", "a.dwg"), "x");
+            int user = Session.GetUserValue.user_id;
+            Hashtable key = new Hashtable { { "u", user } };
+            new BaseDal().UpdateCommand("delete from HG_dms_FixedDisk where user_id=@u", key);
+            new HG_dms_FixedDiskLogic().InsertCommand(new HG_dms_FixedDiskEntity { user_id = user, path = disk });
+            try
+            {
+                i main = HGSignin.main;
+                main.fixedDisk = null;
+                main.SelectModel = "FDisk";
+                main.Tab_click();
+                Application.DoEvents();
+                TreeView tree = (TreeView)main.fixedDisk.Controls.Find("folderTree", true)[0];
+                TreeNode root = tree.Nodes.Cast<TreeNode>().Single();
+                Assert.Equal(new[] { "图纸", "说明.txt" }, root.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                TreeNode folder = root.Nodes[0];
+                tree.SelectedNode = folder;
+                Assert.Equal(new[] { "a.dwg" }, folder.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            }
+            finally
+            {
+                new BaseDal().UpdateCommand("delete from HG_dms_FixedDisk where user_id=@u", key);
+                Directory.Delete(disk, true);
+            }
+        }
+
         // The recycle list (FolderBrowser of type "4") searched 按文件名: its page count filters the
         // same names as its pages, so 最后一页 goes to the last page of the found names.
         [Fact]
