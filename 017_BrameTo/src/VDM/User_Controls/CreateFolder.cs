@@ -47,7 +47,7 @@ namespace BrameTo.VDM.User_Controls
                 {
                     // Only leading whitespace is trimmed, so " Plans" under "D:\Drive\Docs"
                     // becomes "D:\Drive\Docs\Plans" and trailing spaces are kept.
-                    opath = opath + "\\" + txtfoldername.Text.TrimStart();
+                    opath = Path.Combine(opath, txtfoldername.Text.TrimStart());
 
                     if (!Directory.Exists(opath))
                     {
