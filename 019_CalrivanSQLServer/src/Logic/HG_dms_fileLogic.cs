@@ -1424,7 +1424,7 @@ namespace Calrivan.SQLServer.Logic
                     }
                     else if (FPath.Split(':').Length > 1)
                     {
-                        if (FPath != FInfo.DirectoryName && (FPath.Split(':')[1] == "" || FPath.Split(':')[1].Split('\\')[0] == ""))
+                        if (FPath != FInfo.DirectoryName && (FPath.Split(':')[1] == "" || FPath.Split(':')[1].Split('\\', '/')[0] == ""))
                         {
                             returnfpath = returnfpath.Replace(localtion, name).Replace("\\", @"\");
                             return returnfpath;
