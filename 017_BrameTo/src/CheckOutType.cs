@@ -128,7 +128,7 @@ namespace BrameTo
                         int bignum = int.Parse(b[0]) + 1;
                         folderLogic.SelectCommandReader(folderEntity, draftpath);
                         string strfolderpath;
-                        // This makes sure the folder path ends with a backslash before the file
+                        // This makes sure the folder path ends with a separator before the file
                         // name is appended. For example, "D:\\a" becomes "D:\\a\\".
                         if (folderEntity.folder_path.Substring(folderEntity.folder_path.Length - 1, 1) == "\\")
                         {
@@ -136,7 +136,7 @@ namespace BrameTo
                         }
                         else
                         {
-                            strfolderpath = folderEntity.folder_path + "\\";
+                            strfolderpath = folderEntity.folder_path + Path.DirectorySeparatorChar;
                         }
                         string filepath = strfolderpath + fileEntity3.file_name;
                         // The copy is refused if a file with the same name already exists in the
@@ -288,7 +288,7 @@ namespace BrameTo
                         // "part.dwg" becomes "part[HG][2-03].dwg", and "a.b.dwg" becomes
                         // "a.b[HG][2-03].dwg". A name with no dot gets the tag and then the whole
                         // name again as its "extension".
-                        string fileName = oldfilepath.Substring(oldfilepath.LastIndexOf("\\") + 1);
+                        string fileName = oldfilepath.Substring(oldfilepath.LastIndexOfAny(new[] { '\\', '/' }) + 1);
                         string[] c = fileName.Split('.');
                         string fileName1 = c[0];
                         if (c.Length > 2)
@@ -300,7 +300,7 @@ namespace BrameTo
 
                         }
                         fileName1 = fileName1 + "[HG][" + head + "]." + c[c.Length - 1];
-                        string loadpath = oldfilepath.Substring(0, oldfilepath.LastIndexOf("\\") + 1) + fileName1;
+                        string loadpath = oldfilepath.Substring(0, oldfilepath.LastIndexOfAny(new[] { '\\', '/' }) + 1) + fileName1;
 
                         try
                         {
@@ -477,8 +477,8 @@ namespace BrameTo
             {
                 ifcontinue = true;
                 // The text box shows the directory part of the driver path, everything before the
-                // last backslash. A path with no backslash throws here.
-                lblpath.Text = fileEntity.file_dirverPath.Substring(0, fileEntity.file_dirverPath.LastIndexOf('\\'));
+                // last separator. A path with none throws here.
+                lblpath.Text = fileEntity.file_dirverPath.Substring(0, fileEntity.file_dirverPath.LastIndexOfAny(new[] { '\\', '/' }));
             }
         }
     }

@@ -181,7 +181,7 @@ namespace BrameTo
                     int getV_num = int.Parse(getBigNum[0]) + 1;
                     folderLogic.SelectCommandReader(folder, Path);
                     string foldepath;
-                    // Ensures the folder path ends with a backslash before the file name is
+                    // Ensures the folder path ends with a separator before the file name is
                     // appended, so "D:\Docs" and "D:\Docs\" both give "D:\Docs\name.ext". An empty
                     // folder_path makes Substring throw.
                     if (folder.folder_path.Substring(folder.folder_path.Length - 1, 1) == @"\")
@@ -190,7 +190,7 @@ namespace BrameTo
                     }
                     else
                     {
-                        foldepath = folder.folder_path + @"\";
+                        foldepath = folder.folder_path + System.IO.Path.DirectorySeparatorChar;
                     }
                     string Apppath = foldepath + file.file_name;
                     // An existing file with the same name is never overwritten; the dialog reports

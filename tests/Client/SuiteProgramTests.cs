@@ -101,9 +101,8 @@ namespace Tests.Client
         }
 
         // 快速发布 of a new version kept in another folder (VDM Version): REPLACE.exe archives the
-        // released file and moves the new one onto its path; the records follow. The client writes
-        // the file's name after the last '\' of its path, as it composes paths. The tree reload that
-        // ends the job needs the main window i, which stops at its licence check.
+        // released file and moves the new one onto its path; the records follow. The tree reload
+        // that ends the job needs the main window i, which stops at its licence check.
         [Fact]
         public void PublishedVersionReplacesTheReleasedFile()
         {
@@ -112,7 +111,8 @@ namespace Tests.Client
             Directory.CreateDirectory(Path.Combine(dir, "new"));
             try
             {
-                string released = dir + "\\part.txt", draft = dir + "/new\\part.txt";
+                string released = Path.Combine(dir, "part.txt"), draft = Path.Combine(dir, "new", "part.txt");
+                string archive = Path.Combine(dir, "part[HG][1-00].txt");
                 int old = Registered(released, 1, 2, 0, "1.00", 0);
                 int next = Registered(draft, 2, 0, 1, "2.00", old);
                 Session.Drive_Type = 0;
@@ -127,9 +127,9 @@ namespace Tests.Client
                 Answering(() => click.Invoke(page, new object[] { null, EventArgs.Empty }));
 
                 Assert.Equal("v2.00", File.ReadAllText(released));
-                Assert.Equal("v1.00", File.ReadAllText(dir + "\\part[HG][1-00].txt"));
+                Assert.Equal("v1.00", File.ReadAllText(archive));
                 Assert.False(File.Exists(draft));
-                Assert.Equal(dir + "\\part[HG][1-00].txt", Scalar("select file_path from HG_dms_file where file_id=@key", old));
+                Assert.Equal(archive, Scalar("select file_path from HG_dms_file where file_id=@key", old));
                 Assert.Equal(released, Scalar("select file_path from HG_dms_file where file_id=@key", next));
             }
             finally

@@ -398,7 +398,7 @@ namespace BrameTo.VDM.User_Controls
                                 // tag goes before the extension. version_num must contain a dot,
                                 // or newvesion[1] throws and the outer catch logs it.
                                 string enewvision = newvesion[0] + "-" + newvesion[1];
-                                string[] Ename = oldFile.Substring(oldFile.LastIndexOf("\\") + 1).Split('.');
+                                string[] Ename = oldFile.Substring(oldFile.LastIndexOfAny(new[] { '\\', '/' }) + 1).Split('.');
                                 string Ename1 = Ename[0];
                                 if (Ename.Length > 2)
                                 {
@@ -410,7 +410,7 @@ namespace BrameTo.VDM.User_Controls
                                 Ename1 = Ename1 + "[HG][" + enewvision + "]." + Ename[Ename.Length-1];
                                 // The archive copy stays in the same directory as oldFile. Only
                                 // the file name changes.
-                                string papath = oldFile.Substring(0, oldFile.LastIndexOf("\\") + 1) + Ename1;
+                                string papath = oldFile.Substring(0, oldFile.LastIndexOfAny(new[] { '\\', '/' }) + 1) + Ename1;
                                 // This clears the flag before the external tool runs. If the tool
                                 // fails to start, the return below leaves the flag cleared and
                                 // writes nothing else.
@@ -467,8 +467,8 @@ namespace BrameTo.VDM.User_Controls
                                     fileSingEntity.file_id = xiaotuid;
                                     // Registers the directory of oldFile and uses the returned id
                                     // as the folder for the file record that now sits at oldFile.
-                                    fileSingEntity.folder_id = _Vdm_DriverCom.InsertUPloadDocuments(oldFile.Substring(0, oldFile.LastIndexOf("\\")), 0, 1);
-                                    fileSingEntity.file_name = oldFile.Substring(oldFile.LastIndexOf("\\") + 1);
+                                    fileSingEntity.folder_id = _Vdm_DriverCom.InsertUPloadDocuments(oldFile.Substring(0, oldFile.LastIndexOfAny(new[] { '\\', '/' })), 0, 1);
+                                    fileSingEntity.file_name = oldFile.Substring(oldFile.LastIndexOfAny(new[] { '\\', '/' }) + 1);
                                     fileSingEntity.file_path = oldFile;
                                     fileSingEntity.file_perm = 1;
                                     // The file becomes its own main file only when GetMainFileSum
@@ -478,7 +478,7 @@ namespace BrameTo.VDM.User_Controls
                                     {
                                         fileSingEntity.file_mainFile = xiaotuid;
                                     }
-                                    fileSingEntity.file_typeflag = _Vdm_FolderLogic.SelectCommandTypeFlag(oldFile.Substring(0, oldFile.LastIndexOf("\\")));
+                                    fileSingEntity.file_typeflag = _Vdm_FolderLogic.SelectCommandTypeFlag(oldFile.Substring(0, oldFile.LastIndexOfAny(new[] { '\\', '/' })));
                                     fileSingEntity.file_dirverPath = _Vdm_FileLogic.StrPathDrive(oldFile).Replace("\\\\", "\\");
                                     _Vdm_FileLogic.UpdateCommand(fileSingEntity);//将原图路径写入源文件
 
