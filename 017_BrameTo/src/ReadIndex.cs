@@ -1291,15 +1291,15 @@ namespace BrameTo
                                         break;
                                     }
                                 }
-                                // Same backslash scan as in DisplayMenu. The last entry is the
-                                // index just past the final backslash, which is where the stamp
-                                // goes. A path without any backslash throws on the indexer below.
+                                // Like the backslash scan in DisplayMenu, also taking '/'. The last
+                                // entry is the index just past the final separator, which is where
+                                // the stamp goes. A path without any throws on the indexer below.
                                 List<int> n = new List<int>();
                                 int num10 = 0;
                                 foreach (char ch in path)
                                 {
                                     num10++;
-                                    if (ch == '\\')
+                                    if (ch == '\\' || ch == '/')
                                     {
                                         n.Add(num10);
                                     }
@@ -1396,7 +1396,7 @@ namespace BrameTo
                             foreach (char ch in path)
                             {
                                 num10++;
-                                if (ch == '\\')
+                                if (ch == '\\' || ch == '/')
                                 {
                                     n.Add(num10);
                                 }
@@ -3632,7 +3632,7 @@ namespace BrameTo
                                     foreach (char ch in path)
                                     {
                                         num10++;
-                                        if (ch == '\\')
+                                        if (ch == '\\' || ch == '/')
                                         {
                                             n.Add(num10);
                                         }
@@ -3711,7 +3711,7 @@ namespace BrameTo
                                 foreach (char ch in path)
                                 {
                                     num10++;
-                                    if (ch == '\\')
+                                    if (ch == '\\' || ch == '/')
                                     {
                                         n.Add(num10);
                                     }

@@ -89,14 +89,14 @@ namespace BrameTo.VDM.User_Controls
                                     //得到 \ 出现的位置
                                     List<int> HG_filecount_List = new List<int>();
                                     // Each position is stored 1-based, so the last entry is the
-                                    // index just after the final backslash. For "\\srv\a\b.doc"
-                                    // the last '\' is at index 7, so 8 is stored.
+                                    // index just after the final backslash or '/'. For
+                                    // "\\srv\a\b.doc" the last '\' is at index 7, so 8 is stored.
                                     int HG_filecount = 0;
-                                    // A path with no backslash leaves the list empty. Reading
+                                    // A path with neither leaves the list empty. Reading
                                     // Count - 1 then throws and lands in the outer catch.
                                     foreach (var d in dir) {
                                         HG_filecount++;
-                                        if (d == '\\') {
+                                        if (d == '\\' || d == '/') {
                                             HG_filecount_List.Add(HG_filecount);
                                         }
                                     }
@@ -196,7 +196,7 @@ namespace BrameTo.VDM.User_Controls
                                 int HG_filecount = 0;
                                 foreach (var d in dir) {
                                     HG_filecount++;
-                                    if (d == '\\') {
+                                    if (d == '\\' || d == '/') {
                                         HG_filecount_List.Add(HG_filecount);
                                     }
                                 }
