@@ -159,11 +159,11 @@ namespace BrameTo
                     // A result of 0 means the target path begins with this row's path plus a
                     // separator, i.e. the target lies inside the selected folder; -1 or a later
                     // position lets the row through.
-                    int a = Parentpath.IndexOf(path + "\\");
+                    int a = Parentpath.IndexOf(path + System.IO.Path.DirectorySeparatorChar);
 
                     // The target being the item itself or its current parent is folded into the
                     // same rejection by forcing a to 0.
-                    if (Parentpath == path || Parentpath == (dt.Rows[i]["path"].ToString()).Substring(0, (dt.Rows[i]["path"].ToString()).LastIndexOf('\\')))
+                    if (Parentpath == path || Parentpath == (dt.Rows[i]["path"].ToString()).Substring(0, (dt.Rows[i]["path"].ToString()).LastIndexOfAny(new[] { '\\', '/' })))
                     {
                         a = 0;
                     }
@@ -195,8 +195,8 @@ namespace BrameTo
                             path = fileEntity.file_path;
                         }
                         //创建快捷方式
-                        int index = path.LastIndexOf("\\");
-                        // The substring keeps the leading backslash, so appending it to the target
+                        int index = path.LastIndexOfAny(new[] { '\\', '/' });
+                        // The substring keeps the leading separator, so appending it to the target
                         // folder yields a child path; for "D:\a\b.doc" it adds "\b.doc".
                         string Childpath = Parentpath + path.Substring(index, path.Length - index);
                         string name = path.Substring(index, path.Length - index);
@@ -229,7 +229,7 @@ namespace BrameTo
                         }
 
                         //创建快捷方式
-                        int index = path.LastIndexOf("\\");
+                        int index = path.LastIndexOfAny(new[] { '\\', '/' });
                         string Childpath = Parentpath + path.Substring(index, path.Length - index);
 
                         CreatFoldershortcut(Childpath, path);
