@@ -33,7 +33,7 @@ namespace Tests.Client
         }
 
         // The documents page as the main window's button opens it, its tree bound.
-        static ReadIndex Open()
+        internal static ReadIndex Open()
         {
             ClientStartTests.LogIn();
             i main = HGSignin.main;
@@ -45,7 +45,7 @@ namespace Tests.Client
             return main.main.HGIndex;
         }
 
-        static void Select(ReadIndex page, TreeNodeAdv node)
+        internal static void Select(ReadIndex page, TreeNodeAdv node)
         {
             page._treeView.SelectedNode = node;
             page.GetType().GetMethod("TreeSelect", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, null);

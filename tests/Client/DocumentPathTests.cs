@@ -1,0 +1,245 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using BrameTo;
+using Calrivan.SQLServer.Dal;
+using Calrivan.SQLServer.Logic;
+using HG.Controls;
+using HG.Controls.Tree;
+using SQLServer.Session;
+using SQLServerDAL.DriverDocment;
+using Xunit;
+
+namespace Tests.Client
+{
+    /// <summary>
+    /// The documents module's jobs on files registered below the seeded document root, whose paths
+    /// on this machine have '/', from the documents page as the main window's button opens it, with
+    /// the suite's server stand-in on the root.
+    /// </summary>
+    [Collection("Database")]
+    public class DocumentPathTests
+    {
+        static object Scalar(string sql, object key)
+        {
+            DataTable dt = new BaseDal().SelectCommand(sql, new Hashtable { { "key", key } });
+            return dt.Rows.Count == 0 ? null : dt.Rows[0][0];
+        }
+
+        static T Part<T>(object owner, string field)
+        {
+            return (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        static void Call(object owner, string method)
+        {
+            owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(owner, new object[] { null, EventArgs.Empty });
+        }
+
+        // Runs act while a timer works each modal window it opens, once: by the step given for its
+        // kind, else with its default button, as Enter does, or by closing it.
+        static void Working(Action act, Dictionary<Type, Action<Form>> steps = null)
+        {
+            HashSet<Form> seen = new HashSet<Form>();
+            Exception failed = null;
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 200 };
+            t.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && seen.Add(f)).ToList())
+                {
+                    Form form = f;
+                    form.BeginInvoke((MethodInvoker)delegate
+                    {
+                        Action<Form> step;
+                        try
+                        {
+                            if (steps != null && steps.TryGetValue(form.GetType(), out step)) step(form);
+                            else if (form.AcceptButton != null) form.AcceptButton.PerformClick();
+                            else form.Close();
+                        }
+                        catch (Exception ex)
+                        {
+                            failed = failed ?? ex;
+                            form.Close();
+                        }
+                    });
+                }
+            };
+            t.Start();
+            try { act(); }
+            finally { t.Stop(); }
+            if (failed != null)
+                throw new Exception("a window's step failed", failed);
+        }
+
+        // The suite's server stand-in on the document root, as the client reaches it.
+        static void Serving(string root, Action act)
+        {
+            using (SuiteServer.Server server = new SuiteServer.Server(root, 0, null))
+            {
+                server.Start();
+                Session.remoteIP = new IPEndPoint(IPAddress.Loopback, server.Port);
+                Session.udpScocket = new CALRIVAN.Comm.UdpReceiveFile();
+                Session.udpScocket.Start(BrameTo.UserOption.ReceiveMsg.Receive);
+                act();
+            }
+        }
+
+        static void Until(Func<bool> done)
+        {
+            for (int k = 0; k < 100 && !done(); k++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+        }
+
+        static string Root(ReadIndex page)
+        {
+            return ((BaseItem)page._treeView.Root.Children.First().Tag).IpPath;
+        }
+
+        // A new folder under the root with a file in it, registered as an upload registers it.
+        static int Uploaded(string parent, out string file)
+        {
+            string folder = Path.Combine(parent, "d" + Guid.NewGuid().ToString("N").Substring(0, 6));
+            Directory.CreateDirectory(folder);
+            file = Path.Combine(folder, "part.txt");
+            File.WriteAllText(file, "v1");
+            return new DriveCom().InsertUPloadDocuments(file, Session.GetUserValue.user_id, 0);
+        }
+
+        // Selects the tree's node of the path, reloading each level on the way down.
+        static void SelectPath(ReadIndex page, string path)
+        {
+            TreeNodeAdv node = page._treeView.Root.Children.First();
+            while (true)
+            {
+                VdmSweepTests.Select(page, node);
+                if (((BaseItem)node.Tag).IpPath == path)
+                    return;
+                page.DiskTreeReload();
+                node = node.Children.First(n => (path + "/").StartsWith(((BaseItem)n.Tag).IpPath + "/"));
+            }
+        }
+
+        // 搜索 by name over the enterprise drive (no folder given): the file registered below the
+        // root is found through its drive form Z:...
+        [Fact]
+        public void SearchFindsAFileRegisteredBelowTheRoot()
+        {
+            ClientStartTests.LogIn();
+            string root = Scalar("select folder_path from HG_dms_folder where folder_parentID=@key", 0).ToString(), file;
+            int id = Uploaded(root, out file);
+            SearchWin search = new SearchWin();
+            Form host = new Form();
+            host.Controls.Add(search);
+            host.Show();
+            ((BasicTextBox)Part<object>(search, "txtFileName")).Texts = "part";
+            Call(search, "LinkButtonSearch_Click");
+            Thread loader = Part<Thread>(search, "thread");
+            Until(() => !loader.IsAlive);
+            DataTable found = Part<DataTable>(search, "dtInfo");
+            Assert.Contains(found.Rows.Cast<DataRow>(), r => r["fullname"].ToString() == file);
+            host.Close();
+        }
+
+        // 快速签出 on the version page of a released file, 原地签出, 确定: PlaceOUT.exe archives the file
+        // under its version; the copy at its path is the new file, reset, its version 2.00. The
+        // client starts PlaceOUT from Application.StartupPath, under the test host the host's
+        // folder: it is put there for the run.
+        [Fact]
+        public void QuickCheckOutInPlaceArchivesTheFile()
+        {
+            ReadIndex page = VdmSweepTests.Open();
+            string file, program = Path.Combine(Application.StartupPath, "PlaceOUT.exe");
+            int old = Uploaded(Root(page), out file);
+            new HG_dms_fileStateLogic().UpdateFreeCycleState(old, 0, 2);
+            File.Copy(Path.Combine(Environment.CurrentDirectory, "PlaceOUT.exe"), program, true);
+            Environment.SetEnvironmentVariable("MONO_PATH", Environment.CurrentDirectory);
+            try
+            {
+                SelectPath(page, file);
+                page.SelectList = "pic_Version";
+                page.TabClick();
+                BrameTo.VDM.User_Controls.Version version = Part<BrameTo.VDM.User_Controls.Version>(page, "Version");
+                DataGridView grid = (DataGridView)version.Controls.Find("VersionGrd", true)[0];
+                grid.CurrentCell = grid.Rows[0].Cells["clfileid"];
+                Working(() => Call(version, "btnRapidRelease_Click"), new Dictionary<Type, Action<Form>>
+                {
+                    { typeof(CheckOutType), f =>
+                        {
+                            ((RadioButton)f.Controls.Find("PlacePath", true)[0]).Checked = true;
+                            ((Button)f.Controls.Find("BtnOK", true)[0]).PerformClick();
+                        } }
+                });
+
+                string archive = Path.Combine(Path.GetDirectoryName(file), "part[HG][1-00].txt");
+                Assert.Equal("v1", File.ReadAllText(archive));
+                Assert.Equal(archive, Scalar("select file_path from HG_dms_file where file_id=@key", old));
+                object copy = Scalar("select file_id from HG_dms_file where file_path=@key", file);
+                Assert.Equal(1, Scalar("select state_reset from HG_dms_fileState where state_memberId=@key and state_membertype=0", copy));
+                Assert.Equal("2.00", Scalar("select version_num from HG_dms_version where file_id=@key", copy));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("MONO_PATH", null);
+                File.Delete(program);
+            }
+        }
+
+        // 引用文件 of a file into another folder: the link is recorded there, pointing at the file.
+        [Fact]
+        public void LinkedFileIsRecordedInTheOtherFolder()
+        {
+            ReadIndex page = VdmSweepTests.Open();
+            string file, other = Path.Combine(Root(page), "l" + Guid.NewGuid().ToString("N").Substring(0, 6));
+            int id = Uploaded(Root(page), out file);
+            Directory.CreateDirectory(other);
+            new DriveCom().InsertUPloadDocuments(other, Session.GetUserValue.user_id, 1);
+            SelectPath(page, file);
+            Working(() => page.tm_quote_Click(null, EventArgs.Empty), new Dictionary<Type, Action<Form>>
+            {
+                { typeof(LinkRecord), f =>
+                    {
+                        HG.Controls.SelectTree.TreeViewAdv tree = Part<HG.Controls.SelectTree.TreeViewAdv>(f, "tree_Select");
+                        HG.Controls.SelectTree.TreeNodeAdv root = tree.Root.Children.First(n => ((BaseItem)n.Tag).IpPath == Root(page));
+                        root.IsExpanded = true;
+                        tree.SelectedNode = root.Children.First(n => ((BaseItem)n.Tag).IpPath == other);
+                        Call(f, "tsSave_Click");
+                        if (!f.IsDisposed) f.Close();
+                    } }
+            });
+
+            string link = Path.Combine(other, "part.txt.lnk");
+            Assert.Equal(id, Scalar("select file_mainFile from HG_dms_file where file_path=@key", link));
+        }
+
+        // 删除 of a file from the documents tree: the server moves it to the recycle area and its
+        // record follows it there, marked deleted, so the recycle list shows it.
+        [Fact]
+        public void DeletedFileGoesToTheRecycleArea()
+        {
+            ReadIndex page = VdmSweepTests.Open();
+            string root = Root(page), file;
+            int id = Uploaded(root, out file);
+            Serving(root, () =>
+            {
+                SelectPath(page, file);
+                Working(() => page.tm_delete_Click(null, EventArgs.Empty));
+                string moved = Scalar("select file_path from HG_dms_file where file_id=@key", id).ToString();
+                Until(() => File.Exists(moved));
+                Assert.StartsWith(root + "recycle" + Path.DirectorySeparatorChar, moved);
+                Assert.True(File.Exists(moved) && !File.Exists(file));
+                Assert.Equal(4, Scalar("select file_typeflag from HG_dms_file where file_id=@key", id));
+            });
+        }
+    }
+}
