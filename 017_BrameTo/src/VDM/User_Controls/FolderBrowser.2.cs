@@ -796,7 +796,7 @@ namespace BrameTo.VDM.User_Controls
                     if (Convert.ToInt32(pClass["type"]) == 0) //为文件时
                     {
                         HG_dms_fileEntity _Vdm_fileEntity = new HG_dms_fileEntity();
-                        _Vdm_FileLogic.SelectCommandReader(_Vdm_fileEntity, pClass["path"].ToString());
+                        _Vdm_FileLogic.SelectCommandReader(_Vdm_fileEntity, Convert.ToInt32(pClass["id"]));
                         if (_Vdm_fileEntity.file_id != 0) {
                             RestoreFile(_Vdm_fileEntity.file_id);
                             FileActionLogic.InsertInfo(_Vdm_fileEntity.file_id, 0, "FileReduction");
@@ -811,7 +811,7 @@ namespace BrameTo.VDM.User_Controls
                     else //为文件夹时
                     {
                         HG_dms_folderEntity _Vdm_FolderEntity = new HG_dms_folderEntity();
-                        _Vdm_FolderLogic.SelectCommandReader(_Vdm_FolderEntity, pClass["path"].ToString());
+                        _Vdm_FolderLogic.SelectCommandReader(_Vdm_FolderEntity, Convert.ToInt32(pClass["id"]));
                         if (_Vdm_FolderEntity.folder_id != 0) {
                             RestoreFolder(_Vdm_FolderEntity.folder_id);
                             FileActionLogic.InsertInfo(_Vdm_FolderEntity.folder_id, 1, "DirectoryReduction");
