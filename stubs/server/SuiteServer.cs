@@ -3,17 +3,28 @@
 // the messages the client sends (first byte the type, then UTF-8 text): it does each file operation on the
 // file server's folder of this machine, keeps the logged-in clients, answers the online-user request and
 // relays talk messages and shakes, recording each relayed talk message in the database (HG_tl_Chatrecord,
-// through the data layer, as the client's 即时通讯日志 and unread-message check read it); the other messages
-// whose work is the database's are only logged.
+// through the data layer, as the client's 即时通讯日志 and unread-message check read it). With the database it
+// also records the documents' moves the client leaves to it, through the data layer as the client would:
+// a folder it creates (105) is registered (DriveCom.InsertUPloadDocuments, log 新建文件夹) under the client's
+// path (HG_M_Mark back to HG_M_IP) unless it is a main folder (DriveCom.GetFoldertrue), as CreateFolder
+// does; an item moved (106) whose record the client has marked deleted (typeflag 4) at the target gets its
+// recycle record (HG_dms_folderrecord: item id, type 0 file / 1 folder, user, filestate 2, source path as
+// the client's, recycle path as sent, date), which 还原 reads by the item's id; on 还原 (13) the item moves
+// back, its record takes its path, name, drive form and folder's typeflag again (a folder's recycle row,
+// where the folder's own row is still at its path, is dropped) and the recycle record is deleted. The user
+// is the logged-in client at the message's address, else user 1 (the client's placeholder user). The
+// other messages whose work is the database's are only logged.
 // Usage: mono SuiteServer.exe FILEROOT [UDPPORT] [SYNCPREFIX] [CONNECTION]
 //   FILEROOT   the file server's folder (the drive mapping's HG_M_Mark); drive-letter and relative paths
 //              in messages are taken under it, backslashes as '/'
 //   UDPPORT    the client's ServerPort (default 8800), on all addresses of this machine
 //   SYNCPREFIX HttpListener prefix of the sync receiver, e.g. http://localhost:8090/ (none or "": no receiver)
 //   CONNECTION the Firebird connection string of the suite's database, as the client's settings hold it
-//              (none: talk messages are not recorded; in-process, the Session's connection is used)
+//              (none: talk messages and documents are not recorded; in-process, the Session's connection and
+//              user are used; in its own process the Session's user is the sender of each message)
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -22,6 +33,7 @@ using System.Threading;
 using Calrivan.SQLServer.Entity;
 using Calrivan.SQLServer.Logic;
 using SQLServer.Session;
+using SQLServerDAL.DriverDocment;
 
 namespace SuiteServer
 {
@@ -41,6 +53,7 @@ namespace SuiteServer
         readonly HttpListener http;
         readonly List<Client> online = new List<Client>();
         volatile bool closed;
+        static bool ownSession;
 
         public Server(string root, int port, string syncPrefix)
         {
@@ -86,6 +99,7 @@ namespace SuiteServer
             {
                 Session.GetcfgType = "Firebird";
                 Session.GetcfgString = args[3];
+                ownSession = true;
             }
             Server s = new Server(args[0], args.Length > 1 ? int.Parse(args[1]) : 8800, args.Length > 2 ? args[2] : null);
             s.Start();
@@ -160,10 +174,16 @@ namespace SuiteServer
                 case 105: // 新建文件夹："路径"
                     Directory.CreateDirectory(Local(text));
                     Console.WriteLine("created " + Local(text));
+                    if (Recording)
+                        Created(ClientPath(text), from);
                     break;
                 case 106: // 移动（删除到回收站、还原）："原路径;新路径;..."
                     for (int k = 0; k + 1 < f.Length; k += 2)
+                    {
                         Move(f[k], f[k + 1]);
+                        if (Recording)
+                            Recycled(f[k], f[k + 1], from);
+                    }
                     break;
                 case 109: // 复制："原路径;目标文件夹;..."
                     for (int k = 0; k + 1 < f.Length; k += 2)
@@ -183,6 +203,8 @@ namespace SuiteServer
                     break;
                 case 13: // 还原："类型;回收站路径;原路径;记录ID"
                     Move(f[1], f[2]);
+                    if (Recording)
+                        Restored(int.Parse(f[0]), f[2], int.Parse(f[3]));
                     break;
                 case 15: // 清空回收站："回收站路径;用户ID"
                     DirectoryInfo recycle = new DirectoryInfo(Local(f[0]));
@@ -278,6 +300,109 @@ namespace SuiteServer
                 cr_datetime = DateTime.Now,
                 cr_ifSend = ifSend
             });
+        }
+
+        static bool Recording { get { return !string.IsNullOrEmpty(Session.GetcfgString); } }
+
+        /// <summary>
+        /// The user who sent a message: the logged-in client at its address, else user 1. In its own process
+        /// the Session's user becomes that user, whom the data layer's logs name.
+        /// </summary>
+        int Sender(IPEndPoint from)
+        {
+            Client c;
+            lock (online)
+                c = online.Find(x => x.Address.Equals(from));
+            HG_oc_userLogic users = new HG_oc_userLogic();
+            HG_oc_userEntity user = new HG_oc_userEntity();
+            if (c != null)
+                users.SelectCommandReader(user, c.Login);
+            if (user.user_id == 0)
+                users.SelectCommandReader(user, 1);
+            if (ownSession)
+                Session.GetUserValue = user;
+            return user.user_id;
+        }
+
+        /// <summary>The client's path of a path in a message: the mapping's HG_M_Mark back to its HG_M_IP.</summary>
+        static string ClientPath(string path)
+        {
+            foreach (DataRow row in new HG_MappingInfoLogic().HG_DriveReturn().Rows)
+            {
+                string mark = row["HG_M_Mark"].ToString();
+                if (mark != "" && path.IndexOf(mark) > -1)
+                    return path.Replace(mark, row["HG_M_IP"].ToString());
+            }
+            return path;
+        }
+
+        /// <summary>A new folder registered as CreateFolder registers it, with its log.</summary>
+        void Created(string path, IPEndPoint from)
+        {
+            int user = Sender(from);
+            DriveCom drive = new DriveCom();
+            if (drive.GetFoldertrue(path))
+                return;
+            int id = drive.InsertUPloadDocuments(path, user, 1);
+            new HG_log_FileActionLogic().InsertInfo(id, 1, "DirectoryCreate");
+            Console.WriteLine("registered " + path + " (" + id + ")");
+        }
+
+        /// <summary>The recycle record of an item moved to target whose record the client marked deleted there.</summary>
+        void Recycled(string source, string target, IPEndPoint from)
+        {
+            HG_dms_fileEntity file = new HG_dms_fileLogic().SelectCommandReader(new HG_dms_fileEntity(), target);
+            HG_dms_folderEntity folder = new HG_dms_folderLogic().SelectCommandReader(new HG_dms_folderEntity(), target);
+            int type = file.file_id != 0 ? 0 : 1;
+            int id = file.file_id != 0 ? file.file_id : folder.folder_id;
+            if (id == 0 || (type == 0 ? file.file_typeflag : folder.folder_typeflag) != 4)
+                return;
+            new HG_dms_folderrecordLogic().InsertCommand(new HG_dms_folderrecordEntity
+            {
+                fileid = id,
+                type = type,
+                userid = Sender(from),
+                filestate = 2,
+                sourcefilename = ClientPath(source),
+                newfilename = target,
+                del_date = DateTime.Now
+            });
+            Console.WriteLine("recycle record of " + (type == 0 ? "file " : "folder ") + id);
+        }
+
+        /// <summary>The record of an item moved back from the recycle area to path; its recycle record goes.</summary>
+        static void Restored(int type, string path, int id)
+        {
+            string parent = Path.GetDirectoryName(path.TrimEnd('/', '\\'));
+            int typeflag = new HG_dms_folderLogic().SelectCommandTypeFlag(parent);
+            HG_dms_fileLogic files = new HG_dms_fileLogic();
+            if (type == 0)
+            {
+                HG_dms_fileEntity file = files.SelectCommandReader(new HG_dms_fileEntity(), id);
+                file.file_path = path;
+                file.file_name = Path.GetFileName(path);
+                file.file_dirverPath = files.StrPathDrive(path);
+                file.file_typeflag = typeflag;
+                files.UpdateCommand(file);
+            }
+            else
+            {
+                HG_dms_folderLogic folders = new HG_dms_folderLogic();
+                string own = folders.SelectFolderIdbyPath(path);
+                if (!string.IsNullOrEmpty(own) && own != id.ToString())
+                    folders.DeleteFolder(id.ToString());
+                else
+                {
+                    HG_dms_folderEntity folder = folders.SelectCommandReader(new HG_dms_folderEntity(), id);
+                    folder.folder_path = path;
+                    folder.folder_name = Path.GetFileName(path.TrimEnd('/', '\\'));
+                    folder.folder_dirverPath = files.StrPathDrive(path);
+                    folder.folder_typeflag = typeflag;
+                    folders.UpdateCommand(folder);
+                }
+            }
+            new HG_dms_folderrecordLogic().DeleteFileRecord(id.ToString(), type);
+            Console.WriteLine("restored " + (type == 0 ? "file " : "folder ") + id + " at " + path);
         }
 
         void Move(string source, string target)
