@@ -241,5 +241,34 @@ namespace Tests.Client
                 Assert.Equal(4, Scalar("select file_typeflag from HG_dms_file where file_id=@key", id));
             });
         }
+
+        // 还原 of a file deleted from the documents tree, in the recycle list (the file list the page
+        // shows for a recycle-area node, type 4): the server moves it back to its path and its
+        // record is the file's again, no longer deleted, its recycle record gone.
+        [Fact]
+        public void DeletedFileIsRestoredFromTheRecycleList()
+        {
+            ReadIndex page = VdmSweepTests.Open();
+            string root = Root(page), file;
+            int id = Uploaded(root, out file);
+            Serving(root, () =>
+            {
+                SelectPath(page, file);
+                Working(() => page.tm_delete_Click(null, EventArgs.Empty));
+                Until(() => Scalar("select id from HG_dms_folderrecord where fileid=@key and type=0", id) != null);
+                BrameTo.VDM.User_Controls.FolderBrowser list = new BrameTo.VDM.User_Controls.FolderBrowser(root, "4");
+                page.pan_Vdm.Controls.Add(list);
+                HG.Controls.TreeList.TreeViewAdv items = Part<HG.Controls.TreeList.TreeViewAdv>(list, "_treeView");
+                items.SelectedNode = items.Root.Children.First().Children.Single(n => ((BaseItem)n.Tag).FileId == id.ToString());
+                Working(() => Call(list, "RestoreItems_Click"));
+                Until(() => File.Exists(file) && Scalar("select id from HG_dms_folderrecord where fileid=@key and type=0", id) == null);
+            });
+
+            Assert.True(File.Exists(file));
+            Assert.Equal(file, Scalar("select file_path from HG_dms_file where file_id=@key", id));
+            Assert.Equal("part.txt", Scalar("select file_name from HG_dms_file where file_id=@key", id));
+            Assert.Equal(1, Scalar("select file_typeflag from HG_dms_file where file_id=@key", id));
+            Assert.Null(Scalar("select id from HG_dms_folderrecord where fileid=@key and type=0", id));
+        }
     }
 }

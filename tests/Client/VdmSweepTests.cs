@@ -57,9 +57,9 @@ namespace Tests.Client
             return dt.Rows.Count == 0 ? 0 : Convert.ToInt32(dt.Rows[0]["permSum"]);
         }
 
-        // 新建文件夹 on the root: the server makes the folder, the client registers it as CreateFolder
-        // does. The register walk stops at the share's folder, so the root stays a root (the tree
-        // keeps it) and the new folder sits under it; admin has the root's rights on it.
+        // 新建文件夹 on the root: the server makes the folder and registers it, with its log, as
+        // CreateFolder does. The register walk stops at the share's folder, so the root stays a root
+        // (the tree keeps it) and the new folder sits under it; admin has the root's rights on it.
         [Fact]
         public void NewFolderSitsUnderTheRootWithItsRights()
         {
@@ -85,10 +85,10 @@ namespace Tests.Client
                 t.Start();
                 try { page.addfolderItems_Click(null, null); }
                 finally { t.Stop(); }
-                for (int k = 0; k < 100 && !Directory.Exists(folder); k++)
+                for (int k = 0; k < 100 && new BaseDal().SelectCommand("select * from HG_log_FileAction where FA_Action='新建文件夹' and FA_filepath=@key", new Hashtable { { "key", folder } }).Rows.Count == 0; k++)
                     Thread.Sleep(50);
             }
-            int id = new DriveCom().InsertUPloadDocuments(folder, Session.GetUserValue.user_id, 1);
+            int id = Convert.ToInt32(Scalar("select folder_id from HG_dms_folder where folder_path=@key", folder));
 
             Assert.Equal(0, Scalar("select folder_parentID from HG_dms_folder where folder_path=@key", dir));
             Assert.Equal(Scalar("select folder_id from HG_dms_folder where folder_path=@key", dir), Scalar("select folder_parentID from HG_dms_folder where folder_id=@key", id));
