@@ -15,7 +15,7 @@ export ISC_USER ISC_PASSWORD
 dir=$(dirname "$db")
 [ -d "$dir" ] || { mkdir -p "$dir"; chown firebird:firebird "$dir"; }
 rm -f "$db"
-tables='Inventory|InventoryClass|Inventory_Sub|ComputationUnit|ComputationGroup|"Position"|Vendor|ex_ciqarchive|UserDef|Department|Warehouse|bas_part|bom_bom|bom_parent|bom_opcomponent|bom_opcomponentopt|ProductStructure|ProductStructures'
+tables='Inventory|InventoryClass|Inventory_Sub|ComputationUnit|ComputationGroup|"Position"|Vendor|ex_ciqarchive|UserDef|Department|Warehouse|bas_part|bom_bom|bom_parent|bom_opcomponent|bom_opcomponentopt|ProductStructure|ProductStructures|vouchertemplates_base|Person|mps_timefence|UserDefine|ATP_ProjectMain|ex_ciqbookim|ex_ciqbookex|InventoryPicture'
 { echo "CREATE DATABASE 'localhost:$db' DEFAULT CHARACTER SET UTF8;"
   grep -E "^CREATE TABLE ($tables) \(" "$here/../../019_CalrivanSQLServer/sql/schema.sql"
   cat "$here/u8.sql"; } |

@@ -204,6 +204,20 @@ namespace Tests.Client
             Assert.Equal("热轧钢板", ((BrameTo.BasicTextBox)info8.Controls.Find("txt_cInvName", true).Single()).Texts);
         }
 
+        // With 畅捷通T6-ERP the tab opens the ProductStructure archive; its BOM list takes its columns from
+        // the ERP's voucher fields (VoucherItems 8174, body, shown), after the list's own.
+        [Fact]
+        public void T6ArchiveOpensWithTheVoucherColumns()
+        {
+            LogInWithErp("畅捷通T6-ERP");
+            BM_BillOfMaterialInfo info;
+            ArchivesMaterial page = Assert.IsType<ArchivesMaterial>(ManufacturingBom(out info));
+            // Its Load shows the BOM list (BM_BillOfMaterial), whose constructor reads the columns.
+            BM_BillOfMaterial bom = Assert.IsType<BM_BillOfMaterial>(Field(page, "bommaterial"));
+            TreeViewAdv list = bom._treeView;
+            Assert.Equal(new[] { "损耗率%", "标准单价", "标准物料成本" }, list.Columns.Cast<TreeColumn>().Skip(list.Columns.Count - 3).Select(c => c.Header));
+        }
+
         [Fact]
         public void BomExportWritesTheTemplateFilledWithTheBom()
         {

@@ -286,6 +286,10 @@ namespace Calrivan.SQLServer.Logic
         public DataTable SelectBodyItem()
         {
             string sqlString = "SELECT * FROM VoucherItems WHERE VT_ID='8174' AND CardSection='b'  AND ShowIt=1 order by COY asc";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                sqlString = "SELECT * FROM VoucherItems WHERE VT_ID='8174' AND CardSection='b'  AND ShowIt=true order by COY asc";
+            }
             return dal.SelectCommand(sqlString, null);
         }
 

@@ -312,6 +312,10 @@ namespace Calrivan.SQLServer.Logic
             // Sorting by COY keeps the header fields in their vertical layout order. Rows with
             // equal COY come back in no fixed order.
             string sql = "SELECT * FROM VoucherItems WHERE VT_ID='30442' AND CardSection='t'  AND ShowIt=1 order by COY asc";
+            if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
+            {
+                sql = "SELECT * FROM VoucherItems WHERE VT_ID='30442' AND CardSection='t'  AND ShowIt=true order by COY asc";
+            }
             return dal.SelectCommand(sql, null);
         }
     }
