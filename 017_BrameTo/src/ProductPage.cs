@@ -420,6 +420,7 @@ namespace BrameTo
                 }
                 CreateMaterials CreateMaterialsfrm = new CreateMaterials();
                 CreateMaterialsfrm.id = (tree_Select.SelectedNode.Tag as HG.Controls.BaseItem).BOMID;
+                CreateMaterialsfrm.IfProduct = true;
                 CreateMaterialsfrm.ShowDialog();
                 treeBomRefresh();
             }

@@ -121,6 +121,38 @@ namespace Tests.Client
             Assert.NotNull(rows.Rows.Cast<DataRow>().Single(r => r["Materials_code"].ToString() == code)["imageicon"] as System.Drawing.Image);
         }
 
+        // 新建物料 on a product (a product made by 新建物料 on its category): the new material shows as its
+        // child in the product tree and in the product's 结构 grid.
+        [Fact]
+        public void NewMaterialOnAProductShowsAsItsChild()
+        {
+            ProductPage page = Open().bomIndex.ProductPage;
+            string code = "CH-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            int type = new RENTANEX_ProductTypeLogic().InsertCommand(new RENTANEX_ProductTypeEntity { ProductType_name = "减速器", ProductType_parentid = 0 });
+            new RENTANEX_CategoryLogic().InsertCommand(new RENTANEX_CategoryEntity { Category_name = "部件", Category_parentid = 0 });
+            TreeNodeAdv root = page.tree_Select.Root.Children.Single();
+            page.tree_Select.SelectedNode = root;
+            page.treeBomRefresh();
+            TreeNodeAdv category = root.Children.Single(n => ((BaseItem)n.Tag).BOMID == "T" + type);
+            page.tree_Select.SelectedNode = category;
+            Action<string> make = made => Answer<CreateMaterials>(() => page.AddMaterialsItems_Click(null, null), f =>
+            {
+                ((Control)Field(f, "txtcode")).Text = made;
+                ((Control)Field(f, "txtname")).Text = "齿轮" + made;
+                ((Button)Field(f, "BtnOK")).PerformClick();
+            });
+            make(code);
+            TreeNodeAdv product = category.Children.Single();
+            page.tree_Select.SelectedNode = product;
+            make(code + "-1");
+            Assert.Equal(code + "-1：齿轮" + code + "-1", ((BaseItem)product.Children.Single().Tag).Name);
+
+            page.GetType().GetField("SelectList", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(page, "pic_tbMain");
+            Call(page, "TabClick");
+            DataTable rows = (DataTable)((DataGridView)Field(Field(page, "tbMain"), "grdStructure")).DataSource;
+            Assert.Equal(new[] { code + "-1" }, rows.Rows.Cast<DataRow>().Select(r => r["Materials_code"].ToString()));
+        }
+
         // 发布 on a product whose function (BOM发布) 流程设计 binds to a published process: the release
         // application opens with the product's structure, and 提交 records the task, puts the product
         // in process, closes the tab and lists the task in 我的待办 of the next step's handler.

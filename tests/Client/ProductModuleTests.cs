@@ -76,7 +76,7 @@ namespace Tests.Client
             ClientStartTests.LogIn();
             MaterialsType();
             int product = new RENTANEX_ProductLogic().InsertCommand(new RENTANEX_ProductEntity { Materials_level = 1, Pversion_num = 1 });
-            // As ProductPage.AddMaterialsItems_Click opens it on a product node (BOMID = Product_id).
+            // As BOMView.AddMaterialsItems_Click (the BOM edit of a product in process) opens it on its root.
             CreateMaterials f = new CreateMaterials { id = product.ToString() };
             PressOK(f, "BtnOK", "txtcode", "M-200", "txtname", "垫圈");
             DataRow part = new RENTANEX_versionrecordLogic().SelectBOMView(product.ToString()).Rows.Cast<DataRow>().Single();

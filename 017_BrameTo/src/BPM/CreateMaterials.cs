@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using Calrivan.SQLServer.Entity;
@@ -8,7 +9,7 @@ using Session = SQLServer.Session.Session;
 namespace BrameTo
 {
     /// <summary>
-    /// 新建物料，并作为子件加到 BOM 节点 id 下（与 MaterialsView 添加已有物料相同），或作为产品类别（"T"+ID）下的产品，或放入物料类别
+    /// 新建物料，并作为子件加到产品 id 下（产品页，与 MaterialsView 添加已有物料相同）或 BOM 节点 id 的版本记录下（BOM 编辑页），或作为产品类别（"T"+ID）下的产品，或放入物料类别
     /// </summary>
     public class CreateMaterials : BasicForm1
     {
@@ -23,6 +24,10 @@ namespace BrameTo
         /// 为真时 id 为物料类别（"C"+类别ID），新物料放入该类别而不加到 BOM
         /// </summary>
         public bool IfMaterials;
+        /// <summary>
+        /// 为真时由产品页打开：id 为产品（RENTANEX_Product），新物料作为其子件；否则（BOM 编辑页）写入版本记录
+        /// </summary>
+        public bool IfProduct;
         private BasicTextBox txtcode;
         private BasicTextBox txtname;
         private BasicTextBox txtspecification;
@@ -103,12 +108,78 @@ namespace BrameTo
                 PermEntity.Permissions_inherit = ProductCateEntity.Product_id;
                 new RENTANEX_PermissionsLogic().InsertCommand(PermEntity);
             }
+            else if (!IfMaterials && IfProduct)
+            {
+                AddToProduct(Materials_id);
+            }
             else if (!IfMaterials)
             {
                 versionLogic.InsertToBaseSubparts(Materials_id.ToString(), 1, int.Parse(id), 1, 1, "");
             }
             MessageBox.Show("添加成功", "提示");
             this.Close();
+        }
+
+        /// <summary>
+        /// 与 MaterialsView 添加已有物料到产品 id 下相同：新物料作为 id 的下一层子件（数量 1），与 id 同一物料的其他产品也加上同样的子件；
+        /// 每个新子件取 id 的权限，当前用户不在其中（且不是 admin）时另给 id 下的新子件全部权限
+        /// </summary>
+        private void AddToProduct(int Materials_id)
+        {
+            RENTANEX_ProductLogic ProductLogic = new RENTANEX_ProductLogic();
+            RENTANEX_PermissionsLogic PermLogic = new RENTANEX_PermissionsLogic();
+            int MeadProductId = int.Parse(id);
+            DataTable Perms = PermLogic.SelectRepeat(MeadProductId, 1);
+            List<int> parents = new List<int> { MeadProductId };
+            foreach (DataRow row in ProductLogic.SelectMaterialsBorrow(ProductLogic.SelectMaterialsID(id)).Rows)
+            {
+                if (int.Parse(row["Product_id"].ToString()) != MeadProductId)
+                    parents.Add(int.Parse(row["Product_id"].ToString()));
+            }
+            foreach (int parent in parents)
+            {
+                RENTANEX_ProductEntity ProductEntity = new RENTANEX_ProductEntity();
+                ProductEntity.Materials_sonid = Materials_id;
+                ProductEntity.Product_parentid = parent;
+                ProductEntity.Materials_num = 1;
+                ProductEntity.Materials_level = ProductLogic.SelectLevel(parent.ToString()) + 1;
+                ProductEntity.Product_status = 0;
+                ProductEntity.Pversion_num = 1;
+                int Product_id = ProductLogic.InsertCommand(ProductEntity);
+                bool bo = parent == MeadProductId && Session.GetUserValue.user_loginName != "admin";
+                foreach (DataRow perm in Perms.Rows)
+                {
+                    RENTANEX_PermissionsEntity PermEntity = new RENTANEX_PermissionsEntity();
+                    PermEntity.Permissions_memberid = int.Parse(perm["Permissions_memberid"].ToString());
+                    PermEntity.Permissions_membertype = int.Parse(perm["Permissions_membertype"].ToString());
+                    PermEntity.MP_id = Product_id;
+                    PermEntity.MP_type = 1;
+                    PermEntity.Permissions_authorId = int.Parse(perm["Permissions_authorId"].ToString());
+                    PermEntity.Permissions_All = int.Parse(perm["Permissions_All"].ToString());
+                    PermEntity.Permissions_bottom = int.Parse(perm["Permissions_bottom"].ToString());
+                    PermEntity.Permissions_code = perm["Permissions_code"].ToString();
+                    PermEntity.Permissions_ifinherit = 1;
+                    PermEntity.Permissions_inherit = int.Parse(perm["Permissions_inherit"].ToString());
+                    PermLogic.InsertCommand(PermEntity);
+                    if (PermEntity.Permissions_memberid == Session.GetUserValue.user_id)
+                        bo = false;
+                }
+                if (bo)
+                {
+                    RENTANEX_PermissionsEntity PermEntity = new RENTANEX_PermissionsEntity();
+                    PermEntity.Permissions_memberid = Session.GetUserValue.user_id;
+                    PermEntity.Permissions_membertype = 0;
+                    PermEntity.MP_id = Product_id;
+                    PermEntity.MP_type = 1;
+                    PermEntity.Permissions_authorId = Session.GetUserValue.user_id;
+                    PermEntity.Permissions_All = 7;
+                    PermEntity.Permissions_bottom = 7;
+                    PermEntity.Permissions_code = "111";
+                    PermEntity.Permissions_ifinherit = 1;
+                    PermEntity.Permissions_inherit = Product_id;
+                    PermLogic.InsertCommand(PermEntity);
+                }
+            }
         }
 
         private void BtnCancel_Click(object sender, EventArgs e)
