@@ -145,6 +145,7 @@ namespace BrameTo
                     txtCateunits.Texts = dt.Rows[0]["Materials_units"].ToString();
                     txtCateremarks.Texts = dt.Rows[0]["Materials_remarks"].ToString();
 
+                    cbCategory.DataSource = CategoryLogic.SelectAllCategory();
                     DataTable dtMc = MCategoryLogic.SelectCategory(dt.Rows[0]["Materials_id"].ToString());
                     // This expects at least one category row for the material. Rows[0] throws on
                     // an empty table.

@@ -71,5 +71,45 @@ namespace Tests.Client
             Answering(() => Field<ToolStripButton>(panel, "btnCatesave").PerformClick());
             Assert.Equal("六角螺母", new RENTANEX_MaterialsLogic().SelectMaterialsCode("M-700").Rows[0]["Materials_name"]);
         }
+
+        // A category made by 添加类别 after the materials page opened: a material shown next can be moved
+        // into it, and 保存 keeps it there.
+        [Fact]
+        public void AMaterialIsMovedToACategoryMadeAfterThePageOpened()
+        {
+            ClientStartTests.LogIn();
+            int category = new RENTANEX_CategoryLogic().InsertCommand(new RENTANEX_CategoryEntity { Category_name = "原料", Category_parentid = 0 });
+            string code = "M-" + System.Guid.NewGuid().ToString("N").Substring(0, 8);
+            CreateMaterials f = new CreateMaterials { IfMaterials = true, id = "C" + category };
+            f.Show();
+            Field<Control>(f, "txtcode").Text = code;
+            Field<Control>(f, "txtname").Text = "圆钢";
+            Answering(() => Field<Button>(f, "BtnOK").PerformClick());
+            string id = new RENTANEX_MaterialsLogic().SelectMaterialsCode(code).Rows[0]["Materials_id"].ToString();
+
+            i main = Application.OpenForms.OfType<i>().Last();
+            main.BmIndex = new BM_Index { Dock = DockStyle.Fill };
+            main.pan_main.Controls.Add(main.BmIndex);
+            main.BmIndex.ErpTab();
+            main.BmIndex.bomIndex.SelectList = "pic_MaterialsPage";
+            main.BmIndex.bomIndex.TabClick();
+            MaterialsPage page = main.BmIndex.bomIndex.MaterialsPage;
+            // 添加类别 on the root, as MaterialsPage opens it.
+            AddMaterialsFolder add = new AddMaterialsFolder { id = "0" };
+            add.Show();
+            Field<TextBox>(add, "txt_name").Text = "型材" + code;
+            Field<Button>(add, "btn_ok").PerformClick();
+            int moved = new RENTANEX_CategoryLogic().SelectAllCategory().Rows.Cast<DataRow>().Where(r => r["Category_name"].ToString() == "型材" + code).Select(r => System.Convert.ToInt32(r["Category_id"])).Single();
+
+            page.treeMaterials.Nodes[0].Expand();
+            TreeNode node = page.treeMaterials.Nodes[0].Nodes["C" + category];
+            node.Expand();
+            page.treeMaterials.SelectedNode = node.Nodes[id];
+            MaterialsProperty panel = Field<MaterialsProperty>(page, "MaterialsProperty");
+            Field<ToolStripButton>(panel, "btnCateupdate").PerformClick();
+            Field<ComboBox>(panel, "cbCategory").SelectedValue = moved;
+            Answering(() => Field<ToolStripButton>(panel, "btnCatesave").PerformClick());
+            Assert.Equal(moved, new RENTANEX_MCategoryLogic().SelectCategoryid(id));
+        }
     }
 }
