@@ -110,6 +110,22 @@ namespace Tests.Client
         }
 
         [Fact]
+        public void AnEmptyCategoryNameIsRefused()
+        {
+            ClientStartTests.LogIn();
+            int categories = new RENTANEX_CategoryLogic().SelectAllCategory().Rows.Count;
+            int types = new RENTANEX_ProductTypeLogic().SelectSonType(0).Rows.Count;
+            // 添加类别 on the root of the materials page and of the product page, the name left blank.
+            AddMaterialsFolder materials = new AddMaterialsFolder { id = "0" };
+            PressOK(materials, "btn_ok", "txt_name", " ");
+            AddFolder products = new AddFolder { id = "0" };
+            PressOK(products, "btn_ok", "txt_name", "");
+            Assert.True(materials.Visible && products.Visible);
+            Assert.Equal(categories, new RENTANEX_CategoryLogic().SelectAllCategory().Rows.Count);
+            Assert.Equal(types, new RENTANEX_ProductTypeLogic().SelectSonType(0).Rows.Count);
+        }
+
+        [Fact]
         public void AddFolderAddsACategoryUnderTheChosenNode()
         {
             ClientStartTests.LogIn();

@@ -29,6 +29,11 @@ namespace BrameTo
 
         protected virtual void btn_ok_Click(object sender, EventArgs e)
         {
+            if (txt_name.Text.Trim() == "")
+            {
+                MsgBox.Show(this, "提示", "类别名称不能为空");
+                return;
+            }
             RENTANEX_ProductTypeEntity entity = new RENTANEX_ProductTypeEntity();
             entity.ProductType_parentid = id == "0" ? 0 : int.Parse(id.Substring(1));
             entity.ProductType_code = txt_code.Text;

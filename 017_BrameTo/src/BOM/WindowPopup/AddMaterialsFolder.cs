@@ -27,6 +27,11 @@ namespace BrameTo
 
         protected virtual void btn_ok_Click(object sender, EventArgs e)
         {
+            if (txt_name.Text.Trim() == "")
+            {
+                MsgBox.Show(this, "提示", "类别名称不能为空");
+                return;
+            }
             RENTANEX_CategoryEntity entity = new RENTANEX_CategoryEntity();
             entity.Category_parentid = id == "0" ? 0 : int.Parse(id.Substring(1));
             entity.Category_name = txt_name.Text;
