@@ -76,7 +76,7 @@ namespace Tests.Client
             ClientStartTests.LogIn();
             MaterialsType();
             int product = new RENTANEX_ProductLogic().InsertCommand(new RENTANEX_ProductEntity { Materials_level = 1, Pversion_num = 1 });
-            // As ProductPage.AddMaterialsItems_Click opens it on a product node (BOMID = Product_id).
+            // As BOMView.AddMaterialsItems_Click (the BOM edit of a product in process) opens it on its root.
             CreateMaterials f = new CreateMaterials { id = product.ToString() };
             PressOK(f, "BtnOK", "txtcode", "M-200", "txtname", "垫圈");
             DataRow part = new RENTANEX_versionrecordLogic().SelectBOMView(product.ToString()).Rows.Cast<DataRow>().Single();
@@ -107,6 +107,22 @@ namespace Tests.Client
             BaseItem item = tree.GetChildren(new TreePath(root)).Cast<BaseItem>().Single(i => i.Name == "泵");
             Assert.StartsWith("T", item.BOMID);
             Assert.Equal(@"0\" + item.BOMID, item.IpPath);
+        }
+
+        [Fact]
+        public void AnEmptyCategoryNameIsRefused()
+        {
+            ClientStartTests.LogIn();
+            int categories = new RENTANEX_CategoryLogic().SelectAllCategory().Rows.Count;
+            int types = new RENTANEX_ProductTypeLogic().SelectSonType(0).Rows.Count;
+            // 添加类别 on the root of the materials page and of the product page, the name left blank.
+            AddMaterialsFolder materials = new AddMaterialsFolder { id = "0" };
+            PressOK(materials, "btn_ok", "txt_name", " ");
+            AddFolder products = new AddFolder { id = "0" };
+            PressOK(products, "btn_ok", "txt_name", "");
+            Assert.True(materials.Visible && products.Visible);
+            Assert.Equal(categories, new RENTANEX_CategoryLogic().SelectAllCategory().Rows.Count);
+            Assert.Equal(types, new RENTANEX_ProductTypeLogic().SelectSonType(0).Rows.Count);
         }
 
         [Fact]
