@@ -278,7 +278,7 @@ namespace SuiteServer
             foreach (Client c in targets)
                 udp.Send(msg, msg.Length, c.Address);
             Console.WriteLine("relayed " + msg[0] + " to " + to + " (" + targets.Count + ")");
-            if (msg[0] != 97 || f.Length < 4 || string.IsNullOrEmpty(Session.GetcfgString))
+            if (msg[0] != 97 || f.Length < 4 || !Recording)
                 return;
             foreach (Client c in targets)
                 Record(c.Login, c.Name, f, 1);

@@ -95,18 +95,7 @@ namespace BrameTo
                 ProductCateEntity.Product_id = new RENTANEX_ProductLogic().InsertCommand(ProductEntity);
                 new RENTANEX_ProductCateLogic().InsertCommand(ProductCateEntity);
                 // 与 MaterialsView 新建条目相同：当前用户对新产品有全部权限
-                RENTANEX_PermissionsEntity PermEntity = new RENTANEX_PermissionsEntity();
-                PermEntity.Permissions_memberid = Session.GetUserValue.user_id;
-                PermEntity.Permissions_membertype = 0;
-                PermEntity.MP_id = ProductCateEntity.Product_id;
-                PermEntity.MP_type = 1;
-                PermEntity.Permissions_authorId = Session.GetUserValue.user_id;
-                PermEntity.Permissions_All = 7;
-                PermEntity.Permissions_bottom = 7;
-                PermEntity.Permissions_code = "111";
-                PermEntity.Permissions_ifinherit = 1;
-                PermEntity.Permissions_inherit = ProductCateEntity.Product_id;
-                new RENTANEX_PermissionsLogic().InsertCommand(PermEntity);
+                InsertOwnPerm(ProductCateEntity.Product_id);
             }
             else if (!IfMaterials && IfProduct)
             {
@@ -166,20 +155,28 @@ namespace BrameTo
                 }
                 if (bo)
                 {
-                    RENTANEX_PermissionsEntity PermEntity = new RENTANEX_PermissionsEntity();
-                    PermEntity.Permissions_memberid = Session.GetUserValue.user_id;
-                    PermEntity.Permissions_membertype = 0;
-                    PermEntity.MP_id = Product_id;
-                    PermEntity.MP_type = 1;
-                    PermEntity.Permissions_authorId = Session.GetUserValue.user_id;
-                    PermEntity.Permissions_All = 7;
-                    PermEntity.Permissions_bottom = 7;
-                    PermEntity.Permissions_code = "111";
-                    PermEntity.Permissions_ifinherit = 1;
-                    PermEntity.Permissions_inherit = Product_id;
-                    PermLogic.InsertCommand(PermEntity);
+                    InsertOwnPerm(Product_id);
                 }
             }
+        }
+
+        /// <summary>
+        /// 当前用户对产品条目 Product_id 的全部权限（7、7、"111"，继承自该条目）
+        /// </summary>
+        private static void InsertOwnPerm(int Product_id)
+        {
+            RENTANEX_PermissionsEntity PermEntity = new RENTANEX_PermissionsEntity();
+            PermEntity.Permissions_memberid = Session.GetUserValue.user_id;
+            PermEntity.Permissions_membertype = 0;
+            PermEntity.MP_id = Product_id;
+            PermEntity.MP_type = 1;
+            PermEntity.Permissions_authorId = Session.GetUserValue.user_id;
+            PermEntity.Permissions_All = 7;
+            PermEntity.Permissions_bottom = 7;
+            PermEntity.Permissions_code = "111";
+            PermEntity.Permissions_ifinherit = 1;
+            PermEntity.Permissions_inherit = Product_id;
+            new RENTANEX_PermissionsLogic().InsertCommand(PermEntity);
         }
 
         private void BtnCancel_Click(object sender, EventArgs e)
