@@ -1,7 +1,36 @@
-// Shared by the PlaceOUT and MOVE stand-ins: the session from the arguments the client passes
-// (type, provider, connection string) and the file record that follows a file moved on disk.
+// Shared by the PlaceOUT, MOVE, SaveRed and AutoFolder stand-ins: their start, the session from the
+// arguments the client passes (type, provider, connection string) and the file record that follows a
+// file moved on disk.
+using System;
+using System.IO;
+using System.Reflection;
 using Calrivan.SQLServer.Entity;
 using Calrivan.SQLServer.Logic;
+
+partial class Program
+{
+    /// <summary>The client starts these as Application.StartupPath + "\\X.exe": Mono then gives the
+    /// program the folder above as its base, so its libraries are taken from beside its own file (cut
+    /// at either separator), else from the working directory, the client's folder. Run, which uses
+    /// them, is compiled only after this.</summary>
+    static void Main(string[] args)
+    {
+        AppDomain.CurrentDomain.AssemblyResolve += (sender, e) =>
+        {
+            string own = Assembly.GetEntryAssembly().Location;
+            foreach (string dir in new string[] { own.Substring(0, own.LastIndexOfAny(new char[] { '\\', '/' })), Environment.CurrentDirectory })
+            {
+                string dll = Path.Combine(dir, new AssemblyName(e.Name).Name + ".dll");
+                if (File.Exists(dll))
+                {
+                    return Assembly.LoadFrom(dll);
+                }
+            }
+            return null;
+        };
+        Run(args);
+    }
+}
 
 static class FileRecord
 {

@@ -163,7 +163,6 @@ namespace Tests.Client
             int old = Uploaded(Root(page), out file);
             new HG_dms_fileStateLogic().UpdateFreeCycleState(old, 0, 2);
             File.Copy(Path.Combine(Environment.CurrentDirectory, "PlaceOUT.exe"), program, true);
-            Environment.SetEnvironmentVariable("MONO_PATH", Environment.CurrentDirectory);
             try
             {
                 SelectPath(page, file);
@@ -190,7 +189,6 @@ namespace Tests.Client
             }
             finally
             {
-                Environment.SetEnvironmentVariable("MONO_PATH", null);
                 File.Delete(program);
             }
         }
@@ -240,6 +238,30 @@ namespace Tests.Client
                 Assert.True(File.Exists(moved) && !File.Exists(file));
                 Assert.Equal(4, Scalar("select file_typeflag from HG_dms_file where file_id=@key", id));
             });
+        }
+
+        // 发布过程版本 (tm_process) on a file of the tree: SaveRed.exe, started from
+        // Application.StartupPath as the page starts it, saves the file beside itself as its process
+        // version 1.01, registered under the file.
+        [Fact]
+        public void ProcessVersionIsSavedBesideTheFile()
+        {
+            ReadIndex page = VdmSweepTests.Open();
+            string file, program = Path.Combine(Application.StartupPath, "SaveRed.exe");
+            int id = Uploaded(Root(page), out file);
+            File.Copy(Path.Combine(Environment.CurrentDirectory, "SaveRed.exe"), program, true);
+            try
+            {
+                SelectPath(page, file);
+                Working(() => Call(page, "tm_process_Click"));
+                string saved = Path.Combine(Path.GetDirectoryName(file), "part[HG][1-01].txt");
+                Assert.Equal("v1", File.ReadAllText(saved));
+                Assert.Equal("1.01", Scalar("select v.version_num from HG_dms_version v join HG_dms_file f on f.file_id=v.file_id where f.file_path=@key", saved));
+            }
+            finally
+            {
+                File.Delete(program);
+            }
         }
 
         // 还原 of a file deleted from the documents tree, in the recycle list (the file list the page

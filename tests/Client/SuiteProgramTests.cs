@@ -73,7 +73,6 @@ namespace Tests.Client
             Directory.CreateDirectory(dir);
             string program = Path.Combine(Application.StartupPath, "PlaceOUT.exe");
             File.Copy(Path.Combine(Environment.CurrentDirectory, "PlaceOUT.exe"), program, true);
-            Environment.SetEnvironmentVariable("MONO_PATH", Environment.CurrentDirectory);
             try
             {
                 string path = Path.Combine(dir, "part.txt");
@@ -94,7 +93,6 @@ namespace Tests.Client
             }
             finally
             {
-                Environment.SetEnvironmentVariable("MONO_PATH", null);
                 File.Delete(program);
                 Directory.Delete(dir, true);
             }

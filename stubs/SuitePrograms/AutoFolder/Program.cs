@@ -4,9 +4,10 @@
 // folder id the preview then reads.
 using System.IO;
 
-class Program
+partial class Program
 {
-    static void Main(string[] args)
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    static void Run(string[] args)
     {
         FileRecord.Session(args[1], args[2], args[3]);
         string red = Path.Combine(args[0], "avred");

@@ -4,9 +4,10 @@
 // the source file moves back to the copy's path and its record follows it.
 using System.IO;
 
-class Program
+partial class Program
 {
-    static void Main(string[] args)
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    static void Run(string[] args)
     {
         FileRecord.Session(args[3], args[4], args[5]);
         File.Move(args[0], args[1]);

@@ -4,9 +4,10 @@
 // left at "path", which the caller then registers as the new file and version.
 using System.IO;
 
-class Program
+partial class Program
 {
-    static void Main(string[] args)
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    static void Run(string[] args)
     {
         FileRecord.Session(args[2], args[3], args[4]);
         File.Move(args[1], args[0]);

@@ -11,9 +11,10 @@ using System.IO;
 using Calrivan.SQLServer.Entity;
 using Calrivan.SQLServer.Logic;
 
-class Program
+partial class Program
 {
-    static void Main(string[] args)
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    static void Run(string[] args)
     {
         FileRecord.Session(args[2], args[3], args[4]);
         string path = args[0];
