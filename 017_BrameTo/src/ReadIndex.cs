@@ -1356,7 +1356,12 @@ namespace BrameTo
 
                                 // DeleteFile and DeleteFolder read filename, movepath, dirverPath
                                 // and M_ID from fields, so these must be set before the call.
-                                DeleteFile(appath, out msg);
+                                // A file it refuses (released, say) stays where it is: no pair.
+                                if (DeleteFile(appath, out msg) != 0)
+                                {
+                                    MsgBox.Show(this, "系统提示", msg);
+                                    continue;
+                                }
 
                                 // This is the field str. Pairs accumulate as marked old
                                 // path;marked recycle path, and pairs are joined by ";". Example
@@ -1455,7 +1460,7 @@ namespace BrameTo
                     }
                 }
                 // Nothing is sent and no success message appears when no pair was collected, for
-                // example when the only file was refused as referenced.
+                // example when the only file was refused as referenced or by DeleteFile.
                 if (str != "")
                 {
                     SQLServer.Session.Session.udpScocket.SendMsg(diskdatatable.SendKey(106, str), SQLServer.Session.Session.remoteIP);

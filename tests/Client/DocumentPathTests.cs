@@ -242,6 +242,35 @@ namespace Tests.Client
             });
         }
 
+        // 删除 of a released file from the documents tree: refused with its message; the file stays
+        // on disk, in its record and in the tree.
+        [Fact]
+        public void DeletingAReleasedFileIsRefused()
+        {
+            ReadIndex page = VdmSweepTests.Open();
+            string root = Root(page), file;
+            int id = Uploaded(root, out file);
+            new HG_dms_fileStateLogic().UpdateFreeCycleState(id, 0, 2);
+            List<string> said = new List<string>();
+            Serving(root, () =>
+            {
+                SelectPath(page, file);
+                Working(() => page.tm_delete_Click(null, EventArgs.Empty), new Dictionary<Type, Action<Form>>
+                {
+                    { typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic), f =>
+                        {
+                            said.Add(Part<string>(f, "msgbox_text"));
+                            f.AcceptButton.PerformClick();
+                        } }
+                });
+            });
+
+            Assert.Equal(new[] { "确定删除此文件？", "文件在发布状态，无法删除" }, said);
+            Assert.True(File.Exists(file));
+            Assert.Equal(1, Scalar("select file_typeflag from HG_dms_file where file_path=@key", file));
+            SelectPath(page, file);
+        }
+
         // 还原 of a file deleted from the documents tree, in the recycle list (the file list the page
         // shows for a recycle-area node, type 4): the server moves it back to its path and its
         // record is the file's again, no longer deleted, its recycle record gone.
