@@ -131,7 +131,7 @@ namespace Tests.Client
         }
 
         // 搜索 by name over the enterprise drive (no folder given): the file registered below the
-        // root is found through its drive form Z:...
+        // root is found through its drive form Z:..., admin, who registered it, its creator
         [Fact]
         public void SearchFindsAFileRegisteredBelowTheRoot()
         {
@@ -148,6 +148,7 @@ namespace Tests.Client
             Until(() => !loader.IsAlive);
             DataTable found = Part<DataTable>(search, "dtInfo");
             Assert.Contains(found.Rows.Cast<DataRow>(), r => r["fullname"].ToString() == file);
+            Assert.Equal("Administrator(admin)", found.Rows.Cast<DataRow>().First(r => r["fullname"].ToString() == file)["CreateRealName"]);
             host.Close();
         }
 
