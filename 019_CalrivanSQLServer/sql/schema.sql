@@ -593,11 +593,12 @@ BEGIN
       INTO :permSum, :permBottom, :permCode;
     permSum = COALESCE(permSum, 0);
     permBottom = COALESCE(permBottom, 0);
-    /* Members of Administrators need no rights given (PermGroup, InsertPermFile): they hold all ten. */
+    /* Members of Administrators need no rights given (PermGroup, InsertPermFile): they hold all ten,
+       and the bottom rights as PermGroup writes them all ticked (rename, inherit, write, read, only: 103). */
     IF (EXISTS (SELECT 1 FROM HG_oc_userInUserGroup x JOIN HG_oc_userGroup g ON g.group_id = x.group_id
         WHERE x.user_id = :A AND g.group_name = 'Administrators')) THEN
     BEGIN
-      permSum = 1023; permCode = '1111111111';
+      permSum = 1023; permBottom = 103; permCode = '1111111111';
     END
     SELECT user_realName FROM HG_oc_user WHERE user_id = :createOperator INTO :CreateRealName;
     SELECT user_realName FROM HG_oc_user WHERE user_id = :modifyOperator INTO :ModifyRealName;

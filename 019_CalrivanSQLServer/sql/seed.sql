@@ -93,7 +93,7 @@ COMMIT;
    - HG_M_Path: the network path of the share (again the same folder).
    The root folder (HG_dms_folder, parent 0, type 1: the drafts area of the documents tree) lies
    over that directory; HG_M_Folder ties it to the mapping, and the administrator holds every
-   right on it (HG_dms_Perm perm_All 1023, all ten rights). */
+   right on it (HG_dms_Perm perm_All 1023, all ten rights, and perm_bottom 103, the bottom rights). */
 INSERT INTO HG_MappingInfo (HG_M_ID, HG_M_IP, HG_M_Path, HG_M_Name, HG_M_UserName, HG_M_Password, HG_M_IfMain,
   HG_M_TreeName, HG_M_Mark, HG_M_HostName, HG_M_Num)
   VALUES (gen_id(MAPPINGINFO_HG_M_ID, 1), '@FILEROOT@', '@FILEROOT@', 'Z:', '', '', 1, '文档', '@FILEROOT@', 'localhost', 1);
@@ -115,7 +115,7 @@ INSERT INTO HG_M_Folder (FolderID, HG_M_ID, FolderName, FolderTypeID, P_Enable, 
 INSERT INTO HG_dms_Perm (perm_ID, HG_M_ID, perm_memberId, perm_memberType, file_id, file_type, perm_startTime,
   perm_expiredTime, perm_authorId, perm_inherit, perm_ifinherit, perm_All, perm_bottom, perm_code)
   SELECT gen_id(PERM_PERM_ID, 1), gen_id(MAPPINGINFO_HG_M_ID, 0), u.user_id, 0, gen_id(FOLDER_FOLDER_ID, 0), 1,
-    CURRENT_TIMESTAMP, DATEADD(10 YEAR TO CURRENT_DATE), u.user_id, 0, 0, 1023, 0, '1111111111'
+    CURRENT_TIMESTAMP, DATEADD(10 YEAR TO CURRENT_DATE), u.user_id, 0, 0, 1023, 103, '1111111111'
   FROM HG_oc_user u WHERE u.user_loginName = 'admin';
 COMMIT;
 

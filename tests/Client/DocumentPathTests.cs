@@ -195,6 +195,59 @@ namespace Tests.Client
             }
         }
 
+        // 快速签出 of a released file, 签出至另外路径, a folder below the root picked: admin may check out
+        // there (the bottom rights), COPY.exe puts the copy in the folder, registered as version 2.00.
+        // COPY is put in the host's folder, as PlaceOUT is above.
+        [Fact]
+        public void QuickCheckOutToAFolderPutsTheCopyThere()
+        {
+            ReadIndex page = VdmSweepTests.Open();
+            string file, program = Path.Combine(Application.StartupPath, "COPY.exe");
+            string other = Path.Combine(Root(page), "o" + Guid.NewGuid().ToString("N").Substring(0, 6));
+            int old = Uploaded(Root(page), out file);
+            new HG_dms_fileStateLogic().UpdateFreeCycleState(old, 0, 2);
+            Directory.CreateDirectory(other);
+            new DriveCom().InsertUPloadDocuments(other, Session.GetUserValue.user_id, 1);
+            File.Copy(Path.Combine(Environment.CurrentDirectory, "COPY.exe"), program, true);
+            Environment.SetEnvironmentVariable("MONO_PATH", Environment.CurrentDirectory);
+            try
+            {
+                SelectPath(page, file);
+                page.SelectList = "pic_Version";
+                page.TabClick();
+                BrameTo.VDM.User_Controls.Version version = Part<BrameTo.VDM.User_Controls.Version>(page, "Version");
+                DataGridView grid = (DataGridView)version.Controls.Find("VersionGrd", true)[0];
+                grid.CurrentCell = grid.Rows[0].Cells["clfileid"];
+                Working(() => Call(version, "btnRapidRelease_Click"), new Dictionary<Type, Action<Form>>
+                {
+                    { typeof(CheckOutType), f =>
+                        {
+                            ((RadioButton)f.Controls.Find("NewPath", true)[0]).Checked = true;
+                            ((Button)f.Controls.Find("BtnOK", true)[0]).PerformClick();
+                        } },
+                    { typeof(GetDraftpath), f =>
+                        {
+                            HG.Controls.SelectTree.TreeViewAdv tree = Part<HG.Controls.SelectTree.TreeViewAdv>(f, "tree_Select");
+                            HG.Controls.SelectTree.TreeNodeAdv root = tree.Root.Children.First(n => ((BaseItem)n.Tag).IpPath == Root(page));
+                            root.IsExpanded = true;
+                            tree.SelectedNode = root.Children.First(n => ((BaseItem)n.Tag).IpPath == other);
+                            Call(f, "btnOK_Click");
+                            if (!f.IsDisposed) f.Close();
+                        } }
+                });
+
+                string copy = Path.Combine(other, "part.txt");
+                Assert.Equal("v1", File.ReadAllText(copy));
+                object id = Scalar("select file_id from HG_dms_file where file_path=@key", copy);
+                Assert.Equal("2.00", Scalar("select version_num from HG_dms_version where file_id=@key", id));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("MONO_PATH", null);
+                File.Delete(program);
+            }
+        }
+
         // 引用文件 of a file into another folder: the link is recorded there, pointing at the file.
         [Fact]
         public void LinkedFileIsRecordedInTheOtherFolder()
