@@ -208,7 +208,6 @@ namespace Tests.Client
             Directory.CreateDirectory(other);
             new DriveCom().InsertUPloadDocuments(other, Session.GetUserValue.user_id, 1);
             File.Copy(Path.Combine(Environment.CurrentDirectory, "COPY.exe"), program, true);
-            Environment.SetEnvironmentVariable("MONO_PATH", Environment.CurrentDirectory);
             try
             {
                 SelectPath(page, file);
@@ -242,7 +241,6 @@ namespace Tests.Client
             }
             finally
             {
-                Environment.SetEnvironmentVariable("MONO_PATH", null);
                 File.Delete(program);
             }
         }

@@ -28,6 +28,18 @@ namespace Tests.DataLayer
             Assert.Equal(0, logic.SelectCommandReader(new HG_KL_AttEntity(), id.ToString()).Att_ID);
         }
 
+        // Many reads leave their reader open (here: a path with no file); each must still give its
+        // connection back, or the pool (100) is full after that many and every query fails.
+        [Fact]
+        public void ReadsLeftOpenHoldNoConnection()
+        {
+            HG_dms_fileLogic logic = new HG_dms_fileLogic();
+            for (int k = 0; k < 150; k++)
+            {
+                Assert.Equal(0, logic.exit("/nowhere/" + k));
+            }
+        }
+
         [Fact]
         public void FailedUserCreationRollsBackTheUserRow()
         {

@@ -105,14 +105,12 @@ namespace SQLServerDAL.Helper
         }
 
         /// <summary>
-        /// 执行查询，关闭读取器时关闭连接
+        /// 执行查询：结果先读入内存、连接随即关闭（调用方多不关闭读取器，Firebird 客户端不会像
+        /// SQL Server 的那样收回被丢弃读取器的池连接，池满后每次查询都失败）
         /// </summary>
-        public FbDataReader ExecuteReader(FbCommand cmd)
+        public System.Data.Common.DbDataReader ExecuteReader(FbCommand cmd)
         {
-            FbConnection conn = CreateConnection();
-            cmd.Connection = conn;
-            conn.Open();
-            return cmd.ExecuteReader(CommandBehavior.CloseConnection);
+            return ExecuteDataTable(cmd).CreateDataReader();
         }
 
         /// <summary>
