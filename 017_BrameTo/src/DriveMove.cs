@@ -243,30 +243,6 @@ namespace BrameTo
                         string filetype = MoveTb.Rows[i]["type"].ToString();
                         string IPpath = MoveTb.Rows[i]["path"].ToString();
                         string newIppath = (tree_Select.SelectedNode.Tag as BaseItem).IpPath;
-
-                        // atindex records the 1-based position of every backslash in the target
-                        // path.
-                        List<int> atindex = new List<int>();
-                        int cnt = 0;
-                        foreach (char chr in newIppath)
-                        {
-                            cnt++;
-                            if (chr == '\\')
-                            {
-                                atindex.Add(cnt);
-                            }
-
-                        }
-                        // Because the positions are 1-based, atindex[k] - 1 is the 0-based index
-                        // of that backslash, so each Substring takes everything before the (k+1)th
-                        // backslash. For "\\srv\share\dir" the positions are 1, 2, 6 and 12. That
-                        // gives basePath "\\srv" and pubpath "\\srv\share". The target path needs
-                        // at least four backslashes, or indexing atindex throws.
-                        string pubpath = newIppath.Substring(0, (atindex[3] - 1));
-                        string basePath = newIppath.Substring(0, (atindex[2] - 1));
-                        // The mapping lookup must return at least one row for pubpath, or Rows[0]
-                        // throws.
-                        string HG_M_NameStr = MapLogic.HG_Drive(pubpath).Rows[0]["HG_M_Name"].ToString();
                         DirectoryInfo OldIpPath = new DirectoryInfo(IPpath);
                         if (filetype == "0")
                         {
@@ -296,7 +272,7 @@ namespace BrameTo
 
                             // The move message has the form "old;targetFolder\name". In both paths
                             // the server IP is replaced by the drive mark.
-                            string messageStr = IPpath.Replace(driverstr, driverMark) + ";" + (tree_Select.SelectedNode.Tag as BaseItem).IpPath.Replace(driverstr, driverMark) + "\\" + NewTableName;
+                            string messageStr = IPpath.Replace(driverstr, driverMark) + ";" + System.IO.Path.Combine((tree_Select.SelectedNode.Tag as BaseItem).IpPath.Replace(driverstr, driverMark), NewTableName);
 
                             // The move itself is only requested from the file server over UDP.
                             // Nothing here waits for or checks a reply, and the local file system
@@ -311,7 +287,7 @@ namespace BrameTo
                         }
                         else
                         {
-                            if (System.IO.Directory.Exists((tree_Select.SelectedNode.Tag as BaseItem).IpPath + "\\" + NewTableName))
+                            if (System.IO.Directory.Exists(System.IO.Path.Combine((tree_Select.SelectedNode.Tag as BaseItem).IpPath, NewTableName)))
                             {
                                 MsgBox.Show("已存在同名文件夹!不能移动!");
                                 break;
@@ -330,14 +306,14 @@ namespace BrameTo
                                     break;
                                 }
                             }
-                            // atindex1 records 1-based backslash positions in the source path,
+                            // atindex1 records 1-based '\' or '/' positions in the source path,
                             // used to cut off its last segment.
                             List<int> atindex1 = new List<int>();
                             int cnt1 = 0;
                             foreach (char chr in IPpath)
                             {
                                 cnt1++;
-                                if (chr == '\\')
+                                if (chr == '\\' || chr == '/')
                                 {
                                     atindex1.Add(cnt1);
                                 }
@@ -345,7 +321,7 @@ namespace BrameTo
                             }
 
                             string Old_PathStr = IPpath;
-                            // The 1-based position of the last backslash equals the 0-based index
+                            // The 1-based position of the last separator equals the 0-based index
                             // of the character after it. The Substring therefore yields the bare
                             // folder name, so "\\srv\share\a\b" gives "b".
                             int lastIndex = atindex1[atindex1.Count - 1];
@@ -353,7 +329,7 @@ namespace BrameTo
 
                             // For folders the destination is built from newIppath plus the source
                             // folder's own name, not from the grid's name column.
-                            string messageStr = IPpath.Replace(driverstr, driverMark) + ";" + newIppath.Replace(driverstr, driverMark) + "\\" + Old_PathStr;
+                            string messageStr = IPpath.Replace(driverstr, driverMark) + ";" + System.IO.Path.Combine(newIppath.Replace(driverstr, driverMark), Old_PathStr);
 
                             SQLServer.Session.Session.udpScocket.SendMsg(diskdatatable.SendKey((Byte)BrameTo.NetType.MoveFile, messageStr), SQLServer.Session.Session.remoteIP);
                             BPM.SessionList.dirpath = (tree_Select.SelectedNode.Tag as BaseItem).IpPath;
@@ -377,23 +353,6 @@ namespace BrameTo
                         string NewTableName = MoveTb.Rows[i]["name"].ToString();
                         string filetype = MoveTb.Rows[i]["type"].ToString();
                         string IPpath = MoveTb.Rows[i]["path"].ToString();
-                        // In copy mode newIppath already ends with the item name, which adds one
-                        // backslash. The pubpath and basePath cuts below therefore count from this
-                        // longer path.
-                        string newIppath = (tree_Select.SelectedNode.Tag as BaseItem).IpPath + "\\" + NewTableName;
-                        List<int> atindex = new List<int>();
-                        int cnt = 0;
-                        foreach (char chr in newIppath)
-                        {
-                            cnt++;
-                            if (chr == '\\')
-                            {
-                                atindex.Add(cnt);
-                            }
-
-                        }
-                        string pubpath = newIppath.Substring(0, (atindex[3] - 1));
-                        string basePath = newIppath.Substring(0, (atindex[2] - 1));
                         DirectoryInfo OldIpPath = new DirectoryInfo(IPpath);
                         // Copy messages send only "old;targetFolder". Unlike moves, no item name
                         // is appended.

@@ -387,7 +387,7 @@ namespace BrameTo
                                                 }
 
                                                 string[] spPath = newlist[i].ToString().Split(';');
-                                                string str = spPath[2].Replace(hold1, hold2) + ";" + ipPath.Replace(hold1, hold2) + "\\" + System.IO.Path.GetFileName(spPath[2]);
+                                                string str = spPath[2].Replace(hold1, hold2) + ";" + System.IO.Path.Combine(ipPath.Replace(hold1, hold2), System.IO.Path.GetFileName(spPath[2]));
                                                 ss = str;
                                                 Session.udpScocket.SendMsg(diskdatatable.SendKey((byte)106, str), Session.remoteIP);
 
@@ -580,7 +580,7 @@ namespace BrameTo
             // Folders that are not reachable therefore count as not related.
             if (Directory.Exists(folderpath))//判断目标文件夹是否存在
             {
-                string hh = folderpath.Substring(0, folderpath.LastIndexOf('\\'));
+                string hh = folderpath.Substring(0, folderpath.LastIndexOfAny(new[] { '\\', '/' }));
                 if (path == hh)
                 {
                     return true;
@@ -656,9 +656,9 @@ namespace BrameTo
             {
                 int fileid = fileLogic.GetfileIdByPath(file.FullName);
                 System.Data.DataTable dt = create.GetSonDirInfo(Session.GetUserValue.user_id, (int)PowerType.ptUpload, -1, file.FullName, 0);
-                // The file is published only when the user has the upload right, read from
-                // position 2 of sno.
-                if (dt.Rows.Count > 0 && dt.Rows[0]["sno"].ToString().Substring(2, 1) == "1")
+                // The file is published only when the user has the upload right, bit 2 (value 4)
+                // of permSum, read as btnOK_Click reads it.
+                if (dt.Rows.Count > 0 && Strings.StrReverse(Convert.ToString(Convert.ToInt32(dt.Rows[0]["permSum"]), 2).PadLeft(10, '0')).Substring(2, 1) == "1")
                 {
                     if (fileid == 0)
                     {

@@ -9,7 +9,9 @@
 // path (HG_M_Mark back to HG_M_IP) unless it is a main folder (DriveCom.GetFoldertrue), as CreateFolder
 // does; an item moved (106) whose record the client has marked deleted (typeflag 4) at the target gets its
 // recycle record (HG_dms_folderrecord: item id, type 0 file / 1 folder, user, filestate 2, source path as
-// the client's, recycle path as sent, date), which 还原 reads by the item's id; on 还原 (13) the item moves
+// the client's, recycle path as sent, date), which 还原 reads by the item's id; an item moved (106) to
+// another folder under its own name whose record the client left at its source follows it there; each
+// item it copies (109) is registered (DriveCom.InsertUPloadDocuments); on 还原 (13) the item moves
 // back, its record takes its path, name, drive form and folder's typeflag again (a folder's recycle row,
 // where the folder's own row is still at its path, is dropped) and the recycle record is deleted. The user
 // is the logged-in client at the message's address, else user 1 (the client's placeholder user). The
@@ -182,12 +184,15 @@ namespace SuiteServer
                     {
                         Move(f[k], f[k + 1]);
                         if (Recording)
+                        {
                             Recycled(f[k], f[k + 1], from);
+                            Followed(ClientPath(f[k]), ClientPath(f[k + 1]));
+                        }
                     }
                     break;
                 case 109: // 复制："原路径;目标文件夹;..."
                     for (int k = 0; k + 1 < f.Length; k += 2)
-                        Copy(Local(f[k]), Local(f[k + 1]));
+                        Copy(Local(f[k]), Local(f[k + 1]), Recording ? Sender(from) : 0);
                     break;
                 case 107: // 彻底删除："路径"
                 case 108: // 删除："路径;"
@@ -405,6 +410,41 @@ namespace SuiteServer
             Console.WriteLine("restored " + (type == 0 ? "file " : "folder ") + id + " at " + path);
         }
 
+        /// <summary>
+        /// The record of an item moved to another folder under its own name that the client left at its
+        /// source, none being at the target (移动到, a folder published into another folder), follows it as a
+        /// rename does (HG_dms_folderLogic.FilesRename), into the target's folder and its typeflag.
+        /// </summary>
+        static void Followed(string source, string target)
+        {
+            HG_dms_fileLogic files = new HG_dms_fileLogic();
+            HG_dms_folderLogic folders = new HG_dms_folderLogic();
+            int file = files.SelectCommandReader(new HG_dms_fileEntity(), source).file_id;
+            int folder = folders.SelectCommandReader(new HG_dms_folderEntity(), source).folder_id;
+            if (Path.GetFileName(source) != Path.GetFileName(target) || file + folder == 0
+                || files.SelectCommandReader(new HG_dms_fileEntity(), target).file_id != 0
+                || folders.SelectCommandReader(new HG_dms_folderEntity(), target).folder_id != 0)
+                return;
+            HG_dms_folderEntity parent = folders.SelectCommandReader(new HG_dms_folderEntity(), Path.GetDirectoryName(target));
+            int id = folders.FilesRename(source, target);
+            if (file != 0)
+            {
+                HG_dms_fileEntity moved = files.SelectCommandReader(new HG_dms_fileEntity(), id);
+                moved.folder_id = parent.folder_id;
+                moved.file_typeflag = parent.folder_typeflag;
+                files.UpdateCommand(moved);
+            }
+            else
+            {
+                HG_dms_folderEntity moved = folders.SelectCommandReader(new HG_dms_folderEntity(), id);
+                moved.folder_parentID = parent.folder_id;
+                moved.folder_parentFolderId = parent.folder_path;
+                moved.folder_typeflag = parent.folder_typeflag;
+                folders.UpdateCommand(moved);
+            }
+            Console.WriteLine("record of " + source + " follows it to " + target);
+        }
+
         void Move(string source, string target)
         {
             source = Local(source);
@@ -417,7 +457,8 @@ namespace SuiteServer
             Console.WriteLine("moved " + source + " to " + target);
         }
 
-        static void Copy(string source, string folder)
+        /// <summary>A copy into folder; with a user (not 0) each item copied is registered as an upload is.</summary>
+        static void Copy(string source, string folder, int user)
         {
             string target = Path.Combine(folder, Path.GetFileName(source.TrimEnd('/')));
             if (File.Exists(source))
@@ -426,11 +467,12 @@ namespace SuiteServer
                 File.Copy(source, target, true);
             }
             else if (Directory.Exists(source))
-            {
                 Directory.CreateDirectory(target);
+            if (user != 0 && (File.Exists(target) || Directory.Exists(target)))
+                new DriveCom().InsertUPloadDocuments(ClientPath(target), user, File.Exists(target) ? 0 : 1);
+            if (Directory.Exists(source))
                 foreach (FileSystemInfo item in new DirectoryInfo(source).GetFileSystemInfos())
-                    Copy(item.FullName, target);
-            }
+                    Copy(item.FullName, target, user);
             Console.WriteLine("copied " + source + " to " + folder);
         }
 

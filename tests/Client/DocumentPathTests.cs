@@ -27,25 +27,25 @@ namespace Tests.Client
     [Collection("Database")]
     public class DocumentPathTests
     {
-        static object Scalar(string sql, object key)
+        internal static object Scalar(string sql, object key)
         {
             DataTable dt = new BaseDal().SelectCommand(sql, new Hashtable { { "key", key } });
             return dt.Rows.Count == 0 ? null : dt.Rows[0][0];
         }
 
-        static T Part<T>(object owner, string field)
+        internal static T Part<T>(object owner, string field)
         {
             return (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
-        static void Call(object owner, string method)
+        internal static void Call(object owner, string method)
         {
             owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(owner, new object[] { null, EventArgs.Empty });
         }
 
         // Runs act while a timer works each modal window it opens, once: by the step given for its
         // kind, else with its default button, as Enter does, or by closing it.
-        static void Working(Action act, Dictionary<Type, Action<Form>> steps = null)
+        internal static void Working(Action act, Dictionary<Type, Action<Form>> steps = null)
         {
             HashSet<Form> seen = new HashSet<Form>();
             Exception failed = null;
@@ -80,7 +80,7 @@ namespace Tests.Client
         }
 
         // The suite's server stand-in on the document root, as the client reaches it.
-        static void Serving(string root, Action act)
+        internal static void Serving(string root, Action act)
         {
             using (SuiteServer.Server server = new SuiteServer.Server(root, 0, null))
             {
@@ -92,7 +92,7 @@ namespace Tests.Client
             }
         }
 
-        static void Until(Func<bool> done)
+        internal static void Until(Func<bool> done)
         {
             for (int k = 0; k < 100 && !done(); k++)
             {
@@ -101,13 +101,13 @@ namespace Tests.Client
             }
         }
 
-        static string Root(ReadIndex page)
+        internal static string Root(ReadIndex page)
         {
             return ((BaseItem)page._treeView.Root.Children.First().Tag).IpPath;
         }
 
         // A new folder under the root with a file in it, registered as an upload registers it.
-        static int Uploaded(string parent, out string file)
+        internal static int Uploaded(string parent, out string file)
         {
             string folder = Path.Combine(parent, "d" + Guid.NewGuid().ToString("N").Substring(0, 6));
             Directory.CreateDirectory(folder);
@@ -117,7 +117,7 @@ namespace Tests.Client
         }
 
         // Selects the tree's node of the path, reloading each level on the way down.
-        static void SelectPath(ReadIndex page, string path)
+        internal static void SelectPath(ReadIndex page, string path)
         {
             TreeNodeAdv node = page._treeView.Root.Children.First();
             while (true)

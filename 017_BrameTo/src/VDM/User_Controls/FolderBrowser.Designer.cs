@@ -281,8 +281,10 @@ namespace BrameTo.VDM.User_Controls
             this.toolStripMenuItem13.Click += new System.EventHandler(this.toolStripMenuItem13_Click);
             this.tm_movefz.Name = "tm_movefz";
             this.tm_movefz.Text = "复制到";
+            this.tm_movefz.Click += new System.EventHandler(this.toolStripMenuItem11_Click_1);
             this.tm_move.Name = "tm_move";
             this.tm_move.Text = "移动到";
+            this.tm_move.Click += new System.EventHandler(this.toolStripMenuItem15_Click);
             this.toolStripSeparator11.Name = "toolStripSeparator11";
             this.toolStripMenuItem17.Name = "toolStripMenuItem17";
             this.toolStripSeparator12.Name = "toolStripSeparator12";
@@ -424,6 +426,7 @@ namespace BrameTo.VDM.User_Controls
             this.toolStripMenuItem22.Text = "发布";
             this.tm_folderpub.Name = "tm_folderpub";
             this.tm_folderpub.Text = "发布文件夹";
+            this.tm_folderpub.Click += new System.EventHandler(this.toolStripMenuItem23_Click);
             this.tool_folderpubmax.Name = "tool_folderpubmax";
             this.tool_folderpubmax.Text = "发布文件夹及子文件夹";
             this.tool_folderpubmax.Click += new System.EventHandler(this.tool_folderpubmax_Click);
