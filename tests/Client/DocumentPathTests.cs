@@ -153,7 +153,8 @@ namespace Tests.Client
         }
 
         // 快速签出 on the version page of a released file, 原地签出, 确定: PlaceOUT.exe archives the file
-        // under its version; the copy at its path is the new file, reset, its version 2.00. The
+        // under its version; the copy at its path is the new file, reset, its version 2.00, which
+        // 快速发布 then applies. The
         // client starts PlaceOUT from Application.StartupPath, under the test host the host's
         // folder: it is put there for the run.
         [Fact]
@@ -187,6 +188,16 @@ namespace Tests.Client
                 object copy = Scalar("select file_id from HG_dms_file where file_path=@key", file);
                 Assert.Equal(1, Scalar("select state_reset from HG_dms_fileState where state_memberId=@key and state_membertype=0", copy));
                 Assert.Equal("2.00", Scalar("select version_num from HG_dms_version where file_id=@key", copy));
+
+                // 快速发布 of the copy makes it the applied version.
+                page.DiskTreeReload();
+                SelectPath(page, file);
+                page.TabClick();
+                grid = (DataGridView)Part<BrameTo.VDM.User_Controls.Version>(page, "Version").Controls.Find("VersionGrd", true)[0];
+                grid.CurrentCell = grid.Rows[0].Cells["clfileid"];
+                Working(() => Call(Part<BrameTo.VDM.User_Controls.Version>(page, "Version"), "btnRapidRelease_Click"));
+                Assert.Equal(1, Scalar("select version_flag from HG_dms_version where file_id=@key", copy));
+                Assert.Equal(0, Scalar("select version_flag from HG_dms_version where file_id=@key", old));
             }
             finally
             {
