@@ -594,7 +594,7 @@ BEGIN
     permSum = COALESCE(permSum, 0);
     permBottom = COALESCE(permBottom, 0);
     /* Members of Administrators need no rights given (PermGroup, InsertPermFile): they hold all ten,
-       and the bottom rights as PermGroup writes them all ticked (rename, inherit, write, read, only: 103). */
+       and the bottom rights as PermGroup writes them all ticked (rename 64, inherit 32, write 4, read 2, visible 1: 103). */
     IF (EXISTS (SELECT 1 FROM HG_oc_userInUserGroup x JOIN HG_oc_userGroup g ON g.group_id = x.group_id
         WHERE x.user_id = :A AND g.group_name = 'Administrators')) THEN
     BEGIN
