@@ -130,6 +130,41 @@ namespace Tests.Client
             }
         }
 
+        // 快速签出 / 快速发布 (btnRapidRelease) on the version page of the file, its first row selected.
+        internal static void RapidRelease(ReadIndex page, string file, Dictionary<Type, Action<Form>> steps = null)
+        {
+            SelectPath(page, file);
+            page.SelectList = "pic_Version";
+            page.TabClick();
+            BrameTo.VDM.User_Controls.Version version = Part<BrameTo.VDM.User_Controls.Version>(page, "Version");
+            DataGridView grid = (DataGridView)version.Controls.Find("VersionGrd", true)[0];
+            grid.CurrentCell = grid.Rows[0].Cells["clfileid"];
+            Working(() => Call(version, "btnRapidRelease_Click"), steps);
+        }
+
+        // A dialog's folder tree: target (below the root) chosen, then its button.
+        internal static Dictionary<Type, Action<Form>> Choosing(Type dialog, string root, string target, string ok)
+        {
+            return new Dictionary<Type, Action<Form>> { { dialog, f =>
+            {
+                HG.Controls.SelectTree.TreeViewAdv tree = Part<HG.Controls.SelectTree.TreeViewAdv>(f, "tree_Select");
+                HG.Controls.SelectTree.TreeNodeAdv top = tree.Root.Children.First(n => ((BaseItem)n.Tag).IpPath == root);
+                top.IsExpanded = true;
+                tree.SelectedNode = top.Children.First(n => ((BaseItem)n.Tag).IpPath == target);
+                Call(f, ok);
+                if (!f.IsDisposed) f.Close();
+            } } };
+        }
+
+        // Another registered folder below the root.
+        internal static string Other(string root, out int id)
+        {
+            string other = Path.Combine(root, "o" + Guid.NewGuid().ToString("N").Substring(0, 6));
+            Directory.CreateDirectory(other);
+            id = new DriveCom().InsertUPloadDocuments(other, Session.GetUserValue.user_id, 1);
+            return other;
+        }
+
         // 搜索 by name over the enterprise drive (no folder given): the file registered below the
         // root is found through its drive form Z:..., admin, who registered it, its creator
         [Fact]
@@ -167,13 +202,7 @@ namespace Tests.Client
             File.Copy(Path.Combine(Environment.CurrentDirectory, "PlaceOUT.exe"), program, true);
             try
             {
-                SelectPath(page, file);
-                page.SelectList = "pic_Version";
-                page.TabClick();
-                BrameTo.VDM.User_Controls.Version version = Part<BrameTo.VDM.User_Controls.Version>(page, "Version");
-                DataGridView grid = (DataGridView)version.Controls.Find("VersionGrd", true)[0];
-                grid.CurrentCell = grid.Rows[0].Cells["clfileid"];
-                Working(() => Call(version, "btnRapidRelease_Click"), new Dictionary<Type, Action<Form>>
+                RapidRelease(page, file, new Dictionary<Type, Action<Form>>
                 {
                     { typeof(CheckOutType), f =>
                         {
@@ -191,11 +220,7 @@ namespace Tests.Client
 
                 // 快速发布 of the copy makes it the applied version.
                 page.DiskTreeReload();
-                SelectPath(page, file);
-                page.TabClick();
-                grid = (DataGridView)Part<BrameTo.VDM.User_Controls.Version>(page, "Version").Controls.Find("VersionGrd", true)[0];
-                grid.CurrentCell = grid.Rows[0].Cells["clfileid"];
-                Working(() => Call(Part<BrameTo.VDM.User_Controls.Version>(page, "Version"), "btnRapidRelease_Click"));
+                RapidRelease(page, file);
                 Assert.Equal(1, Scalar("select version_flag from HG_dms_version where file_id=@key", copy));
                 Assert.Equal(0, Scalar("select version_flag from HG_dms_version where file_id=@key", old));
             }
@@ -213,37 +238,19 @@ namespace Tests.Client
         {
             ReadIndex page = VdmSweepTests.Open();
             string file, program = Path.Combine(Application.StartupPath, "COPY.exe");
-            string other = Path.Combine(Root(page), "o" + Guid.NewGuid().ToString("N").Substring(0, 6));
+            string other = Other(Root(page), out _);
             int old = Uploaded(Root(page), out file);
             new HG_dms_fileStateLogic().UpdateFreeCycleState(old, 0, 2);
-            Directory.CreateDirectory(other);
-            new DriveCom().InsertUPloadDocuments(other, Session.GetUserValue.user_id, 1);
             File.Copy(Path.Combine(Environment.CurrentDirectory, "COPY.exe"), program, true);
             try
             {
-                SelectPath(page, file);
-                page.SelectList = "pic_Version";
-                page.TabClick();
-                BrameTo.VDM.User_Controls.Version version = Part<BrameTo.VDM.User_Controls.Version>(page, "Version");
-                DataGridView grid = (DataGridView)version.Controls.Find("VersionGrd", true)[0];
-                grid.CurrentCell = grid.Rows[0].Cells["clfileid"];
-                Working(() => Call(version, "btnRapidRelease_Click"), new Dictionary<Type, Action<Form>>
+                Dictionary<Type, Action<Form>> steps = Choosing(typeof(GetDraftpath), Root(page), other, "btnOK_Click");
+                steps.Add(typeof(CheckOutType), f =>
                 {
-                    { typeof(CheckOutType), f =>
-                        {
-                            ((RadioButton)f.Controls.Find("NewPath", true)[0]).Checked = true;
-                            ((Button)f.Controls.Find("BtnOK", true)[0]).PerformClick();
-                        } },
-                    { typeof(GetDraftpath), f =>
-                        {
-                            HG.Controls.SelectTree.TreeViewAdv tree = Part<HG.Controls.SelectTree.TreeViewAdv>(f, "tree_Select");
-                            HG.Controls.SelectTree.TreeNodeAdv root = tree.Root.Children.First(n => ((BaseItem)n.Tag).IpPath == Root(page));
-                            root.IsExpanded = true;
-                            tree.SelectedNode = root.Children.First(n => ((BaseItem)n.Tag).IpPath == other);
-                            Call(f, "btnOK_Click");
-                            if (!f.IsDisposed) f.Close();
-                        } }
+                    ((RadioButton)f.Controls.Find("NewPath", true)[0]).Checked = true;
+                    ((Button)f.Controls.Find("BtnOK", true)[0]).PerformClick();
                 });
+                RapidRelease(page, file, steps);
 
                 string copy = Path.Combine(other, "part.txt");
                 Assert.Equal("v1", File.ReadAllText(copy));

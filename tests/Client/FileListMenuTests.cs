@@ -33,28 +33,6 @@ namespace Tests.Client
             Part<ToolStripMenuItem>(list, item).PerformClick();
         }
 
-        // The dialog's folder tree: target (below the root) chosen, then its button.
-        static Dictionary<Type, Action<Form>> Choosing(Type dialog, string root, string target, string ok)
-        {
-            return new Dictionary<Type, Action<Form>> { { dialog, f =>
-            {
-                HG.Controls.SelectTree.TreeViewAdv tree = Part<HG.Controls.SelectTree.TreeViewAdv>(f, "tree_Select");
-                HG.Controls.SelectTree.TreeNodeAdv top = tree.Root.Children.First(n => ((BaseItem)n.Tag).IpPath == root);
-                top.IsExpanded = true;
-                tree.SelectedNode = top.Children.First(n => ((BaseItem)n.Tag).IpPath == target);
-                Call(f, ok);
-                if (!f.IsDisposed) f.Close();
-            } } };
-        }
-
-        static string Other(string root, out int id)
-        {
-            string other = Path.Combine(root, "o" + Guid.NewGuid().ToString("N").Substring(0, 6));
-            Directory.CreateDirectory(other);
-            id = new DriveCom().InsertUPloadDocuments(other, Session.GetUserValue.user_id, 1);
-            return other;
-        }
-
         // 复制到 a file, another folder chosen: the server copies it there and registers the copy in
         // that folder, whose list shows it.
         [Fact]
