@@ -280,7 +280,7 @@ namespace BrameTo
                             SQLServer.Session.Session.udpScocket.SendMsg(diskdatatable.SendKey((Byte)BrameTo.NetType.MoveFile, messageStr), SQLServer.Session.Session.remoteIP);
 
                             //刷新树
-                            SQLServer.Session.Session.udpScocket.SendMsg(disktree.SendKey((Byte)BrameTo.NetType.RefreshTree, (tree_Select.SelectedNode.Tag as BaseItem).IpPath + NewTableName + ";" + SQLServer.Session.Session.GetUserValue.user_id + ";0"), SQLServer.Session.Session.remoteIP);
+                            SQLServer.Session.Session.udpScocket.SendMsg(disktree.SendKey((Byte)BrameTo.NetType.RefreshTree, System.IO.Path.Combine((tree_Select.SelectedNode.Tag as BaseItem).IpPath, NewTableName) + ";" + SQLServer.Session.Session.GetUserValue.user_id + ";0"), SQLServer.Session.Session.remoteIP);
                             // The chosen target folder is remembered in the session, so other
                             // views can return to it.
                             BPM.SessionList.dirpath = (tree_Select.SelectedNode.Tag as BaseItem).IpPath;
