@@ -173,7 +173,7 @@ namespace BrameTo
                     foreach (char c in path)
                     {
                         j++;
-                        if (c == '\\')
+                        if (c == '\\' || c == '/')
                         {
                             houzhui.Add(j);
 
@@ -181,8 +181,8 @@ namespace BrameTo
                     }
 
                     // The counter is 1-based, so each stored value is the index just after a
-                    // backslash. Removing that many characters keeps only the last segment:
-                    // "\\srv\a\b.doc" leaves "b.doc". The path needs at least one backslash,
+                    // '\' or '/'. Removing that many characters keeps only the last segment:
+                    // "\\srv\a\b.doc" leaves "b.doc". The path needs at least one separator,
                     // because the last element of houzhui is read.
                     string houzhuiPath = path.Remove(0, houzhui[houzhui.Count - 1]);
 
@@ -192,11 +192,11 @@ namespace BrameTo
 
                     // Message 106 carries "source;target" as the move request. Message 88 then
                     // names the target file with the user id and a trailing 0.
-                    string str = path + ";" + ipad + "\\" + houzhuiPath;
+                    string str = path + ";" + System.IO.Path.Combine(ipad, houzhuiPath);
                     Session.udpScocket.SendMsg(diskdatatable.SendKey((byte)106, str), Session.remoteIP);
 
 
-                    Session.udpScocket.SendMsg(diskdatatable.SendKey((byte)88, ((BaseItem)(tree_Select.SelectedNode.Tag)).IpPath + "\\" + houzhuiPath + ";" + Session.GetUserValue.user_id + ";0"), Session.remoteIP);
+                    Session.udpScocket.SendMsg(diskdatatable.SendKey((byte)88, System.IO.Path.Combine(((BaseItem)(tree_Select.SelectedNode.Tag)).IpPath, houzhuiPath) + ";" + Session.GetUserValue.user_id + ";0"), Session.remoteIP);
 
                     this.Close();
                     BrameTo.BPM.SessionList.dirpath = ((BaseItem)(tree_Select.SelectedNode.Tag)).IpPath;

@@ -290,6 +290,37 @@ namespace Tests.Client
             Assert.Equal(id, Scalar("select file_mainFile from HG_dms_file where file_path=@key", link));
         }
 
+        // 文件夹发布 from the tree menu of a folder holding a file, another registered folder chosen, 确定:
+        // 发布成功; the server moves the folder there and the records of the folder and its file follow it.
+        [Fact]
+        public void FolderPublishedFromTheTreeMovesIntoTheOtherFolder()
+        {
+            ReadIndex page = VdmSweepTests.Open();
+            string root = Root(page), file, other = Other(root, out _);
+            int id = Uploaded(root, out file);
+            string folder = Path.GetDirectoryName(file), moved = Path.Combine(other, Path.GetFileName(folder)), movedFile = Path.Combine(moved, "part.txt");
+            object folderId = Scalar("select folder_id from HG_dms_folder where folder_path=@key", folder);
+            List<string> said = new List<string>();
+            Dictionary<Type, Action<Form>> steps = Choosing(typeof(GetPublishedPath), root, other, "btnOK_Click");
+            steps.Add(typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic), f =>
+            {
+                said.Add(Part<string>(f, "msgbox_text"));
+                f.AcceptButton.PerformClick();
+            });
+            Serving(root, () =>
+            {
+                SelectPath(page, folder);
+                Working(() => Call(page, "tool_folderpubmax_Click"), steps);
+                Until(() => movedFile.Equals(Scalar("select file_path from HG_dms_file where file_id=@key", id)));
+            });
+
+            Assert.Equal(new[] { "发布成功" }, said);
+            Assert.True(File.Exists(movedFile) && !Directory.Exists(folder));
+            Assert.Equal(moved, Scalar("select folder_path from HG_dms_folder where folder_id=@key", folderId));
+            Assert.Equal(movedFile, Scalar("select file_path from HG_dms_file where file_id=@key", id));
+            Assert.Equal(new HG_dms_fileLogic().StrPathDrive(movedFile), Scalar("select file_dirverPath from HG_dms_file where file_id=@key", id));
+        }
+
         // 删除 of a file from the documents tree: the server moves it to the recycle area and its
         // record follows it there, marked deleted, so the recycle list shows it.
         [Fact]
