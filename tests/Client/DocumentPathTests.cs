@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -288,6 +289,38 @@ namespace Tests.Client
 
             string link = Path.Combine(other, "part.txt.lnk");
             Assert.Equal(id, Scalar("select file_mainFile from HG_dms_file where file_path=@key", link));
+        }
+
+        // 打开 of a file from the documents tree opens it by its drive form Z:/...: the link Z: in the
+        // working folder stands in for the drive mapping, as in the README's start command. The open
+        // is logged (打开文件); no program opens files here, so the page then says so.
+        [Fact]
+        public void OpenedFileIsLogged()
+        {
+            ReadIndex page = VdmSweepTests.Open();
+            string file, link = Path.Combine(Environment.CurrentDirectory, "Z:");
+            Uploaded(Root(page), out file);
+            List<string> said = new List<string>();
+            Process.Start(new ProcessStartInfo("ln", "-sfn \"" + Root(page) + "\" \"" + link + "\"") { UseShellExecute = false }).WaitForExit();
+            try
+            {
+                SelectPath(page, file);
+                Working(() => Part<ToolStripMenuItem>(page, "tm_open").PerformClick(), new Dictionary<Type, Action<Form>>
+                {
+                    { typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic), f =>
+                        {
+                            said.Add(Part<string>(f, "msgbox_text"));
+                            f.AcceptButton.PerformClick();
+                        } }
+                });
+            }
+            finally
+            {
+                File.Delete(link);
+            }
+
+            Assert.Equal("打开文件", Scalar("select FA_Action from HG_log_FileAction where FA_filepath=@key order by FA_ID desc", file));
+            Assert.Equal(new[] { "没有应用程序打开文件" }, said);
         }
 
         // 删除 of a file from the documents tree: the server moves it to the recycle area and its
