@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -90,6 +91,19 @@ namespace Tests.Client
                 Session.udpScocket.Start(BrameTo.UserOption.ReceiveMsg.Receive);
                 act();
             }
+        }
+
+        // The step that notes each message box's text in said and answers it with its default button.
+        internal static Dictionary<Type, Action<Form>> Telling(List<string> said)
+        {
+            return new Dictionary<Type, Action<Form>>
+            {
+                { typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic), f =>
+                    {
+                        said.Add(Part<string>(f, "msgbox_text"));
+                        f.AcceptButton.PerformClick();
+                    } }
+            };
         }
 
         internal static void Until(Func<bool> done)
@@ -301,12 +315,9 @@ namespace Tests.Client
             string folder = Path.GetDirectoryName(file), moved = Path.Combine(other, Path.GetFileName(folder)), movedFile = Path.Combine(moved, "part.txt");
             object folderId = Scalar("select folder_id from HG_dms_folder where folder_path=@key", folder);
             List<string> said = new List<string>();
-            Dictionary<Type, Action<Form>> steps = Choosing(typeof(GetPublishedPath), root, other, "btnOK_Click");
-            steps.Add(typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic), f =>
-            {
-                said.Add(Part<string>(f, "msgbox_text"));
-                f.AcceptButton.PerformClick();
-            });
+            Dictionary<Type, Action<Form>> steps = Telling(said);
+            foreach (var step in Choosing(typeof(GetPublishedPath), root, other, "btnOK_Click"))
+                steps.Add(step.Key, step.Value);
             Serving(root, () =>
             {
                 SelectPath(page, folder);
@@ -319,6 +330,31 @@ namespace Tests.Client
             Assert.Equal(moved, Scalar("select folder_path from HG_dms_folder where folder_id=@key", folderId));
             Assert.Equal(movedFile, Scalar("select file_path from HG_dms_file where file_id=@key", id));
             Assert.Equal(new HG_dms_fileLogic().StrPathDrive(movedFile), Scalar("select file_dirverPath from HG_dms_file where file_id=@key", id));
+        }
+
+        // 打开 of a file from the documents tree opens it by its drive form Z:/...: the link Z: in the
+        // working folder stands in for the drive mapping, as in the README's start command. The open
+        // is logged (打开文件); no program opens files here, so the page then says so.
+        [Fact]
+        public void OpenedFileIsLogged()
+        {
+            ReadIndex page = VdmSweepTests.Open();
+            string file, link = Path.Combine(Environment.CurrentDirectory, "Z:");
+            Uploaded(Root(page), out file);
+            List<string> said = new List<string>();
+            Process.Start(new ProcessStartInfo("ln", "-sfn \"" + Root(page) + "\" \"" + link + "\"") { UseShellExecute = false }).WaitForExit();
+            try
+            {
+                SelectPath(page, file);
+                Working(() => Part<ToolStripMenuItem>(page, "tm_open").PerformClick(), Telling(said));
+            }
+            finally
+            {
+                File.Delete(link);
+            }
+
+            Assert.Equal("打开文件", Scalar("select FA_Action from HG_log_FileAction where FA_filepath=@key order by FA_ID desc", file));
+            Assert.Equal(new[] { "没有应用程序打开文件" }, said);
         }
 
         // 删除 of a file from the documents tree: the server moves it to the recycle area and its
@@ -354,14 +390,7 @@ namespace Tests.Client
             Serving(root, () =>
             {
                 SelectPath(page, file);
-                Working(() => page.tm_delete_Click(null, EventArgs.Empty), new Dictionary<Type, Action<Form>>
-                {
-                    { typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic), f =>
-                        {
-                            said.Add(Part<string>(f, "msgbox_text"));
-                            f.AcceptButton.PerformClick();
-                        } }
-                });
+                Working(() => page.tm_delete_Click(null, EventArgs.Empty), Telling(said));
             });
 
             Assert.Equal(new[] { "确定删除此文件？", "文件在发布状态，无法删除" }, said);
