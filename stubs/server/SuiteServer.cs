@@ -11,11 +11,14 @@
 // recycle record (HG_dms_folderrecord: item id, type 0 file / 1 folder, user, filestate 2, source path as
 // the client's, recycle path as sent, date), which 还原 reads by the item's id; an item moved (106) to
 // another folder under its own name whose record the client left at its source follows it there; each
-// item it copies (109) is registered (DriveCom.InsertUPloadDocuments); on 还原 (13) the item moves
-// back, its record takes its path, name, drive form and folder's typeflag again (a folder's recycle row,
-// where the folder's own row is still at its path, is dropped) and the recycle record is deleted. The user
-// is the logged-in client at the message's address, else user 1 (the client's placeholder user). The
-// other messages whose work is the database's are only logged.
+// item it copies (109) is registered (DriveCom.InsertUPloadDocuments); on 批量入库 (88, "path;user id;0",
+// also sent after a move, copy or publish) the path (HG_M_IP to HG_M_Mark on this machine) and each folder
+// and file below it that has no record yet are registered so for the user it names (the data layer logs
+// 文件入库 / 文件夹入库); on 还原 (13) the item moves back, its record takes its path, name, drive form and
+// folder's typeflag again (a folder's recycle row, where the folder's own row is still at its path, is
+// dropped) and the recycle record is deleted. The user is the one the message names, else the logged-in
+// client at the message's address, else user 1 (the client's placeholder user). The other messages whose
+// work is the database's are only logged.
 // Usage: mono SuiteServer.exe FILEROOT [UDPPORT] [SYNCPREFIX] [CONNECTION]
 //   FILEROOT   the file server's folder (the drive mapping's HG_M_Mark); drive-letter and relative paths
 //              in messages are taken under it, backslashes as '/'
@@ -194,6 +197,10 @@ namespace SuiteServer
                     for (int k = 0; k + 1 < f.Length; k += 2)
                         Copy(Local(f[k]), Local(f[k + 1]), Recording ? Sender(from) : 0);
                     break;
+                case 88: // 批量入库（刷新树）："路径;用户ID;0"
+                    if (Recording)
+                        Imported(Local(ClientPath(f[0], "HG_M_IP", "HG_M_Mark")), Sender(from, int.Parse(f[1])));
+                    break;
                 case 107: // 彻底删除："路径"
                 case 108: // 删除："路径;"
                     foreach (string p in f)
@@ -217,7 +224,7 @@ namespace SuiteServer
                         foreach (FileSystemInfo item in recycle.GetFileSystemInfos())
                             Delete(item.FullName);
                     break;
-                default: // 数据库的工作（98 属性、12 数据更新、88 刷新树……）：客户端不等回复
+                default: // 数据库的工作（98 属性、12 数据更新……）：客户端不等回复
                     Console.WriteLine("ack " + msg[0] + " " + text);
                     break;
             }
@@ -310,17 +317,19 @@ namespace SuiteServer
         static bool Recording { get { return !string.IsNullOrEmpty(Session.GetcfgString); } }
 
         /// <summary>
-        /// The user who sent a message: the logged-in client at its address, else user 1. In its own process
-        /// the Session's user becomes that user, whom the data layer's logs name.
+        /// The user who sent a message: the one it names (not 0), else the logged-in client at its address, else
+        /// user 1. In its own process the Session's user becomes that user, whom the data layer's logs name.
         /// </summary>
-        int Sender(IPEndPoint from)
+        int Sender(IPEndPoint from, int named = 0)
         {
             Client c;
             lock (online)
                 c = online.Find(x => x.Address.Equals(from));
             HG_oc_userLogic users = new HG_oc_userLogic();
             HG_oc_userEntity user = new HG_oc_userEntity();
-            if (c != null)
+            if (named != 0)
+                users.SelectCommandReader(user, named);
+            else if (c != null)
                 users.SelectCommandReader(user, c.Login);
             if (user.user_id == 0)
                 users.SelectCommandReader(user, 1);
@@ -329,14 +338,17 @@ namespace SuiteServer
             return user.user_id;
         }
 
-        /// <summary>The client's path of a path in a message: the mapping's HG_M_Mark back to its HG_M_IP.</summary>
-        static string ClientPath(string path)
+        /// <summary>
+        /// The client's path of a path in a message: the mapping's HG_M_Mark back to its HG_M_IP (with the
+        /// columns swapped, the server's path of a client's path).
+        /// </summary>
+        static string ClientPath(string path, string from = "HG_M_Mark", string to = "HG_M_IP")
         {
             foreach (DataRow row in new HG_MappingInfoLogic().HG_DriveReturn().Rows)
             {
-                string mark = row["HG_M_Mark"].ToString();
+                string mark = row[from].ToString();
                 if (mark != "" && path.IndexOf(mark) > -1)
-                    return path.Replace(mark, row["HG_M_IP"].ToString());
+                    return path.Replace(mark, row[to].ToString());
             }
             return path;
         }
@@ -443,6 +455,22 @@ namespace SuiteServer
                 folders.UpdateCommand(moved);
             }
             Console.WriteLine("record of " + source + " follows it to " + target);
+        }
+
+        /// <summary>
+        /// 批量入库: the item at local and each folder and file below it that has no record yet is registered
+        /// for user as an upload is (DriveCom.InsertUPloadDocuments, whose log is 文件入库 / 文件夹入库).
+        /// </summary>
+        static void Imported(string local, int user)
+        {
+            string path = ClientPath(local);
+            if ((File.Exists(local) || Directory.Exists(local))
+                && new HG_dms_fileLogic().SelectCommandReader(new HG_dms_fileEntity(), path).file_id == 0
+                && new HG_dms_folderLogic().SelectCommandReader(new HG_dms_folderEntity(), path).folder_id == 0)
+                Console.WriteLine("registered " + path + " (" + new DriveCom().InsertUPloadDocuments(path, user, File.Exists(local) ? 0 : 1) + ")");
+            if (Directory.Exists(local))
+                foreach (FileSystemInfo item in new DirectoryInfo(local).GetFileSystemInfos())
+                    Imported(item.FullName, user);
         }
 
         void Move(string source, string target)

@@ -290,6 +290,30 @@ namespace Tests.Client
             Assert.Equal(id, Scalar("select file_mainFile from HG_dms_file where file_path=@key", link));
         }
 
+        // 文件批量入库 on a registered folder holding two files with no record: the server registers both
+        // in the folder for the user, each with its 文件入库 log.
+        [Fact]
+        public void BatchInsertRegistersTheFolderFiles()
+        {
+            ReadIndex page = VdmSweepTests.Open();
+            string root = Root(page), folder = Other(root, out int id), log = "select FA_Action from HG_log_FileAction where FA_filepath=@key";
+            string[] files = { Path.Combine(folder, "a.txt"), Path.Combine(folder, "b.txt") };
+            foreach (string file in files)
+                File.WriteAllText(file, "v1");
+            Serving(root, () =>
+            {
+                SelectPath(page, folder);
+                Working(() => Call(page, "tm_Insert_Click"));
+                Until(() => files.All(f => Scalar(log, f) != null));
+            });
+            foreach (string file in files)
+            {
+                Assert.Equal(id, Scalar("select folder_id from HG_dms_file where file_path=@key", file));
+                Assert.Equal(Session.GetUserValue.user_id, Scalar("select file_ownerId from HG_dms_file where file_path=@key", file));
+                Assert.Equal("文件入库", Scalar(log, file));
+            }
+        }
+
         // 删除 of a file from the documents tree: the server moves it to the recycle area and its
         // record follows it there, marked deleted, so the recycle list shows it.
         [Fact]
