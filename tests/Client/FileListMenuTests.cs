@@ -67,6 +67,31 @@ namespace Tests.Client
             Assert.Equal(folder, Scalar("select folder_id from HG_dms_file where file_id=@key", id));
         }
 
+        // 删除 of a file in the list's 大图标 view, as the 图标 button shows it: the server moves it to
+        // the recycle area, its record following it there marked deleted, with its recycle record.
+        [Fact]
+        public void DeleteInTheIconViewPutsTheFileInTheRecycleArea()
+        {
+            ReadIndex page = VdmSweepTests.Open();
+            string root = Root(page), file;
+            int id = Uploaded(root, out file);
+            Serving(root, () =>
+            {
+                page.SelectList = "pic_PageDisk";
+                SelectPath(page, Path.GetDirectoryName(file));
+                FolderBrowser list = Part<FolderBrowser>(page, "PageDiskInfo");
+                Part<ToolStripButton>(list, "model").PerformClick();
+                Part<ListView>(list, "listView1").Items[file].Selected = true;
+                Working(() => Part<ToolStripMenuItem>(list, "toolStripMenuItem7").PerformClick());
+                Until(() => Scalar("select id from HG_dms_folderrecord where fileid=@key and type=0", id) != null);
+            });
+            string moved = Scalar("select file_path from HG_dms_file where file_id=@key", id).ToString();
+            Assert.StartsWith(root + "recycle" + Path.DirectorySeparatorChar, moved);
+            Assert.True(File.Exists(moved) && !File.Exists(file));
+            Assert.Equal(4, Scalar("select file_typeflag from HG_dms_file where file_id=@key", id));
+            Assert.NotNull(Scalar("select id from HG_dms_folderrecord where fileid=@key and type=0", id));
+        }
+
         // 发布文件夹 on the open folder (the list's top item), the folder itself chosen as the place to
         // publish to: its files are published (state_cycle 2).
         [Fact]

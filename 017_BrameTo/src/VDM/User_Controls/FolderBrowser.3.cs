@@ -634,16 +634,15 @@ namespace BrameTo.VDM.User_Controls
                             foreach (char c in tl)
                             {
                                 add_h++;
-                                if (c == '\\')
+                                if (c == '\\' || c == '/')
                                 {
                                     list.Add(add_h);
                                 }
                             }
-                            // Index just past the last backslash, so the stamp lands in front of
+                            // Index just past the last '\' or '/', so the stamp lands in front of
                             // the item's own name. Example: for "\\srv\docs\a.txt", list.Count - 1
                             // picks the position after "docs\", and the stamp is inserted before
-                            // "a.txt". A path with no backslash leaves the list empty, and this
-                            // index then throws.
+                            // "a.txt".
                             int s = list[list.Count - 1];
                             DateTime da = new DateTime();
                             da = DateTime.Now;
@@ -692,7 +691,7 @@ namespace BrameTo.VDM.User_Controls
                             foreach (char c in tl)
                             {
                                 add_h++;
-                                if (c == '\\')
+                                if (c == '\\' || c == '/')
                                 {
                                     list.Add(add_h);
                                 }
