@@ -433,9 +433,7 @@ namespace SuiteServer
             HG_dms_folderLogic folders = new HG_dms_folderLogic();
             int file = files.SelectCommandReader(new HG_dms_fileEntity(), source).file_id;
             int folder = folders.SelectCommandReader(new HG_dms_folderEntity(), source).folder_id;
-            if (Path.GetFileName(source) != Path.GetFileName(target) || file + folder == 0
-                || files.SelectCommandReader(new HG_dms_fileEntity(), target).file_id != 0
-                || folders.SelectCommandReader(new HG_dms_folderEntity(), target).folder_id != 0)
+            if (Path.GetFileName(source) != Path.GetFileName(target) || file + folder == 0 || Recorded(target))
                 return;
             HG_dms_folderEntity parent = folders.SelectCommandReader(new HG_dms_folderEntity(), Path.GetDirectoryName(target));
             int id = folders.FilesRename(source, target);
@@ -457,6 +455,13 @@ namespace SuiteServer
             Console.WriteLine("record of " + source + " follows it to " + target);
         }
 
+        /// <summary>Whether a file or folder record stands at the client's path.</summary>
+        static bool Recorded(string path)
+        {
+            return new HG_dms_fileLogic().SelectCommandReader(new HG_dms_fileEntity(), path).file_id != 0
+                || new HG_dms_folderLogic().SelectCommandReader(new HG_dms_folderEntity(), path).folder_id != 0;
+        }
+
         /// <summary>
         /// 批量入库: the item at local and each folder and file below it that has no record yet is registered
         /// for user as an upload is (DriveCom.InsertUPloadDocuments, whose log is 文件入库 / 文件夹入库).
@@ -464,9 +469,7 @@ namespace SuiteServer
         static void Imported(string local, int user)
         {
             string path = ClientPath(local);
-            if ((File.Exists(local) || Directory.Exists(local))
-                && new HG_dms_fileLogic().SelectCommandReader(new HG_dms_fileEntity(), path).file_id == 0
-                && new HG_dms_folderLogic().SelectCommandReader(new HG_dms_folderEntity(), path).folder_id == 0)
+            if ((File.Exists(local) || Directory.Exists(local)) && !Recorded(path))
                 Console.WriteLine("registered " + path + " (" + new DriveCom().InsertUPloadDocuments(path, user, File.Exists(local) ? 0 : 1) + ")");
             if (Directory.Exists(local))
                 foreach (FileSystemInfo item in new DirectoryInfo(local).GetFileSystemInfos())
