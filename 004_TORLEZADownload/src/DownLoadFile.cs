@@ -57,6 +57,8 @@ namespace TORLEZADownload {
         
         private string strFile = "";
         
+        private bool copyFailed = false;
+        
         public DownLoadFile(string[] str) {
             InitializeComponent();
             try {
@@ -175,7 +177,7 @@ namespace TORLEZADownload {
         }
         private void CopyDirectory(string srcdir, string desdir) {
             try {
-                int nCopyLen = 0;
+                long nCopyLen = 0;
                 if (System.IO.Directory.Exists(srcdir)) {
                     // The folder name is the text after the last backslash, so "C:\a\b" copied
                     // into "D:\x" lands in "D:\x\b".
@@ -214,7 +216,7 @@ namespace TORLEZADownload {
                         System.IO.FileStream fs = new System.IO.FileStream(this.strFile, System.IO.FileMode.Create);
                         // With 1 MB chunks, a 3 MB file shows 33, 67 and then 100. Convert.ToInt32
                         // rounds 33.33 to 33 and 66.67 to 67.
-                        int filelen = ((int)(fr.Length));
+                        long filelen = fr.Length;
                         this.progressBar1.Maximum = 100;
                         int num = (1024 * 1024);
                         byte[] by = new byte[(1024 * 1024)];
@@ -245,8 +247,12 @@ namespace TORLEZADownload {
             catch (Exception) {
                 // Any exception in the copy, for any item, shows this message and ends the
                 // application.
-                MessageBox.Show(this, "下载出错！下载文件夹中无权限写入！");
-                Application.Exit();
+                if (!this.copyFailed) {
+                    this.copyFailed = true;
+                    MessageBox.Show(this, "下载出错！下载文件夹中无权限写入！");
+                    Application.Exit();
+                }
+                throw;
             }
         }
         
