@@ -32,9 +32,9 @@ namespace HGReplaceImg
                     System.Drawing.Bitmap S = new System.Drawing.Bitmap(System.Drawing.Image.FromStream(new MemoryStream((byte[])myReader["ImgData"])));
                     physicalFilePath = "Resources" + Path.DirectorySeparatorChar;
                     physicalFilePath += myReader["Position"].ToString() + ".img";
-                    // Picture.Save is called again until it reports true, so a row is only left
-                    // once its file is written.
-                    while (!existFlag)
+                    // Picture.Save is called once; a file it cannot write, for example while it is
+                    // still locked, is left as it was.
+                    if (!existFlag)
                     {
                         existFlag = Picture.Save(S, physicalFilePath, myReader["ImgType"].ToString(), int.Parse(myReader["width"].ToString()), int.Parse(myReader["height"].ToString()));
                     }
@@ -49,11 +49,11 @@ namespace HGReplaceImg
             }
             catch
             {
-
+                imgNames.Clear();
             }
             Conn.Close();
-            // This runs even after an exception ends the reading early. Any name still listed has
-            // its file deleted.
+            // This runs even after an exception ends the reading early, but then the list is empty
+            // and no file is deleted. Otherwise any name still listed has its file deleted.
             RemoveImg(imgNames);
         }
         /// <summary>
@@ -71,8 +71,8 @@ namespace HGReplaceImg
                 physicalFilePath = Path.Combine("Resources", item + ".img");
                 if (File.Exists(physicalFilePath))
                 {
-                    // The delete is retried until it succeeds, for example while the file is still
-                    // locked.
+                    // The delete is attempted once; a file that cannot be deleted, for example while
+                    // it is still locked, is left in place.
                     while (!existFlag)
                     {
                         try
@@ -82,7 +82,7 @@ namespace HGReplaceImg
                         }
                         catch
                         {
-                            existFlag = false;
+                            break;
                         }
                     }
                 }
