@@ -1490,6 +1490,17 @@ namespace JVueAXLib
 
 		public void Dispose()
 		{
+			lock (this)
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (IID_ISource_SinkHelper eventSinkHelper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
 			GC.SuppressFinalize(this);
 		}
 	}

@@ -435,6 +435,16 @@ namespace BatchPrintLib {
         /// </summary>
         public void Dispose()
         {
+            lock (this) {
+                if (m_ConnectionPoint != null) {
+                    foreach (_IBatchPrintApplicationEvents_SinkHelper tmpHelper in m_aEventSinkHelpers) {
+                        m_ConnectionPoint.Unadvise(tmpHelper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             // Runs the Finalize method found by reflection, then suppresses finalization so the
             // garbage collector does not run it a second time.
             this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);

@@ -607,6 +607,28 @@ namespace AVCOMPAREXLib
         
         public void Dispose()
         {
+            System.Threading.Monitor.Enter(this);
+            try
+            {
+                if ((this.m_ConnectionPoint != null))
+                {
+                    int tmpCount = this.m_aEventSinkHelpers.Count;
+                    int tmpCounter = 0;
+                    while ((tmpCounter < tmpCount))
+                    {
+                        _DAvCompareXEvents_SinkHelper tmpEventSinkHelper = ((_DAvCompareXEvents_SinkHelper)(this.m_aEventSinkHelpers[tmpCounter]));
+                        this.m_ConnectionPoint.Unadvise(tmpEventSinkHelper.m_dwCookie);
+                        tmpCounter = (tmpCounter + 1);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+            }
             GC.SuppressFinalize(this);
         }
     }
