@@ -28,13 +28,15 @@ namespace PictureHandle
             {
                 return false;
             }
+            Bitmap bit = null;
+            Bitmap myBitmap = null;
             try
             {
                 
-                Bitmap bit = new Bitmap(fileinpath);
+                bit = new Bitmap(fileinpath);
                 // Resizes to exactly width by height, so the aspect ratio is not kept for formats
                 // other than ico.
-                Bitmap myBitmap = new Bitmap(bit, width, height);
+                myBitmap = new Bitmap(bit, width, height);
                 // Only letter case is normalised. Neither a leading dot nor surrounding spaces is
                 // removed, so ".png" falls to default.
                 type = type.ToLower();
@@ -94,6 +96,11 @@ namespace PictureHandle
                 // reported only as false.
                 return false;
             }
+            finally
+            {
+                if (myBitmap != null) myBitmap.Dispose();
+                if (bit != null) bit.Dispose();
+            }
         }
         /// <summary>
         /// 重新生成新图片
@@ -110,9 +117,10 @@ namespace PictureHandle
             {
                 return false;
             }
+            Bitmap myBitmap = null;
             try
             {
-                Bitmap myBitmap = new Bitmap(mybitmap, width, height);
+                myBitmap = new Bitmap(mybitmap, width, height);
                 type = type.ToLower();
                 switch (type)
                 {
@@ -167,6 +175,10 @@ namespace PictureHandle
             catch (Exception e)
             {
                 return false;
+            }
+            finally
+            {
+                if (myBitmap != null) myBitmap.Dispose();
             }
         }
 
