@@ -58,6 +58,12 @@ namespace CALRIVAN.RenameRight
         }
 
 
+        private static string GetTargetPath()
+        {
+            string[] args = Environment.GetCommandLineArgs();
+            return string.Join(" ", args, 1, args.Length - 1);
+        }
+
         //注册菜单
         private void AddFileContextMenuItem(string itemName, string associatedProgramFullPath)
         {
@@ -66,9 +72,8 @@ namespace CALRIVAN.RenameRight
             RegistryKey submenu1 = key1.CreateSubKey(itemName);
             submenu1.SetValue("icon", System.Windows.Forms.Application.StartupPath + "\\HGClient.ico,0");
             RegistryKey command1 = submenu1.CreateSubKey("command");
-            // The unquoted %1 means paths with spaces reach the program split, which is why line
-            // 149 reparses the raw command line.
-            command1.SetValue("", Application.ExecutablePath + " %1");
+            // The executable and %1 are quoted so paths with spaces arrive as single arguments.
+            command1.SetValue("", "\"" + Application.ExecutablePath + "\" \"%1\"");
             command1.Close();
             submenu1.Close();
             key1.Close();
@@ -77,7 +82,7 @@ namespace CALRIVAN.RenameRight
             RegistryKey submenu0 = key0.CreateSubKey(itemName);
             submenu0.SetValue("icon", System.Windows.Forms.Application.StartupPath + "\\HGClient.ico,0");
             RegistryKey command0 = submenu0.CreateSubKey("command");
-            command0.SetValue("", Application.ExecutablePath + " %1");
+            command0.SetValue("", "\"" + Application.ExecutablePath + "\" \"%1\"");
             command0.Close();
             submenu0.Close();
             key0.Close();
@@ -133,9 +138,8 @@ namespace CALRIVAN.RenameRight
             if (hWnd.ToInt32() != 0)
             {
                 byte[] messageSource;
-                // Only the last argument is sent. A path containing spaces that arrives unquoted
-                // would be cut to its final piece.
-                messageSource = System.Text.Encoding.Default.GetBytes(Environment.GetCommandLineArgs()[Environment.GetCommandLineArgs().Length - 1]);
+                // The arguments after the executable are joined with spaces and sent as the path.
+                messageSource = System.Text.Encoding.Default.GetBytes(GetTargetPath());
 
                 int len = messageSource.Length;
                 //发送到目标窗体的数据   
@@ -143,7 +147,7 @@ namespace CALRIVAN.RenameRight
                 // The receiver can check this tag value to recognise the message.
                 cds.dwData = (IntPtr)100;
 
-                cds.lpData = Environment.GetCommandLineArgs()[Environment.GetCommandLineArgs().Length - 1];
+                cds.lpData = GetTargetPath();
                 // cbData counts the bytes of the ANSI encoding plus one for the terminating null
                 // that the LPStr marshalling appends. It is measured with Encoding.Default to
                 // match that encoding, not the string's character count.
@@ -156,10 +160,9 @@ namespace CALRIVAN.RenameRight
             else
             {
                 Text = "重命名";
-                // The path is everything after the first quote-plus-space in the raw command line.
-                // This relies on the executable path being quoted. Example: "C:\app\x.exe" D:\a b
-                // gives D:\a b, so spaces in the path survive, unlike the split arguments.
-                string path = Environment.CommandLine.Substring(Environment.CommandLine.IndexOf("\" ") + 2);
+                // The path is the arguments after the executable, joined with spaces. Example:
+                // "C:\app\x.exe" "D:\a b" gives D:\a b, so spaces in the path survive.
+                string path = GetTargetPath();
 
                 listBox1.Items.Add(path);
 
