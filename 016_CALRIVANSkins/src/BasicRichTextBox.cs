@@ -55,6 +55,7 @@ namespace CALRIVAN.Skins
                 Bitmap bg = new Bitmap(BgImage);
                 g.Clear(Color.White);
                 g.DrawImage(bg, new Rectangle(0, 0, this.Width, this.Height), 0, 0, bg.Width, bg.Height, GraphicsUnit.Pixel);
+                bg.Dispose();
             }
             // The Graphics comes from CreateGraphics in WndProc, so it is released here after each
             // paint.
