@@ -23,13 +23,13 @@ namespace BrameTo.BM.BM_Tree.BaseDataTree.Computation
         #region Constructors
 
         /// <summary>
-        /// The table is stored before the row count is checked.
+        /// The table is stored before it is checked.
         /// </summary>
         public DataTableTreeModel(DataTable table)
         {
             m_table = table;
-            // An empty table is rejected here, even though the root node is built without any row.
-            if (table.Rows.Count == 0)
+            // A missing table is rejected here; an empty one is allowed, since the root node is built without any row.
+            if (table == null)
             {
                 throw new Exception("DataTableModel Requires a root Node");
             }
