@@ -111,7 +111,7 @@ namespace BrameTo.BM.BomToExcel
             org.in2bits.MyXls.Row row1 = null;
 
             // Copies each template cell by value into the same row and column of the target sheet.
-            for (int c1 = 1; c1 < rows1.Count; c1++)
+            for (int c1 = 1; c1 <= rows1.Count; c1++)
             {
                 //行
                 row1 = rows1[(ushort)c1];
@@ -142,7 +142,7 @@ namespace BrameTo.BM.BomToExcel
             Rows rows1 = sheet.Rows;
             org.in2bits.MyXls.Row row1 = null;
             string[] str;
-            for (int c1 = 1; c1 < rows1.Count; c1++)
+            for (int c1 = 1; c1 <= rows1.Count; c1++)
             {
 
                 //行
