@@ -105,14 +105,15 @@ namespace BrameTo.BM.BomToExcel
                 templatePatch = w.FileName;
                 txt_templatePatch.Texts = w.FileName;
                 XmlDocument doc = new XmlDocument();
-                // This relative path resolves against the process's current working directory, not
-                // the executable folder used when loading.
-                doc.Load("ELLEVEL.exe.config");
+                // Uses the same config file next to the executable that is read when loading.
+                doc.Load(Application.StartupPath + "\\ELLEVEL.exe.config");
                 XmlElement root = (XmlElement)doc.SelectSingleNode("/configuration/appSettings/add[@key='BomTempPatch']");
-                // Assumes the BomTempPatch key already exists in the config; a missing key gives a
-                // null element here.
-                root.SetAttribute("value", w.FileName);
-                doc.Save("ELLEVEL.exe.config");
+                // The path is only remembered when the BomTempPatch key exists in the config.
+                if (root != null)
+                {
+                    root.SetAttribute("value", w.FileName);
+                    doc.Save(Application.StartupPath + "\\ELLEVEL.exe.config");
+                }
             }
         }
 
