@@ -735,7 +735,7 @@ namespace BrameTo.BM.User_Controls
             {
                 n = int.Parse(CODINGRULE[i].ToString());
                 m += n;
-                s = invCCode.Substring(0, n);
+                s = invCCode.Substring(0, m);
                 foreach(TreeNodeAdv node in nodeParent.Nodes)
                 {
                     BaseItem item = node.Tag as BaseItem;
