@@ -332,6 +332,8 @@ namespace BrameTo.BM.User_Controls
             // this node or above it.
             bommaterial.DepartUpdate.Enabled = CheckStatus(this.tree_List.SelectedNode) ? false : true;
             bommaterial._treeView.Focus();
+            if (tree_List.SelectedNode == null)
+                return;
             BM_Tree.BaseDataTree.BMindex_U8.BaseItem BaseIt = null;
             BaseIt = tree_List.SelectedNode.Tag as BM_Tree.BaseDataTree.BMindex_U8.BaseItem;
             // Nodes whose iInvCGrade is "-1" are BOM nodes, and any other grade is a category.
@@ -377,9 +379,9 @@ namespace BrameTo.BM.User_Controls
         /// </summary>
         bool CheckStatus(TreeNodeAdv node)
         {
-            BM_Tree.BaseDataTree.BaseItem Bi = node.Tag as BM_Tree.BaseDataTree.BaseItem;
             try
             {
+                BM_Tree.BaseDataTree.BaseItem Bi = node.Tag as BM_Tree.BaseDataTree.BaseItem;
                 while (Bi.CCheck == "")
                 {
                     node = node.Parent;
