@@ -29,9 +29,16 @@ namespace BrameTo.BM.User_Controls
         {
             // Session.GetcfgString is shared, so the ERP string is set only around the inventory
             // query and restored before any further database call.
+            DataTable dt;
             Session.GetcfgString = Session.strErpCfg["erpcfg"].ToString();
-            DataTable dt = ilogic_U8.SelectInventory(strCode);
-            Session.GetcfgString = Session.strErpCfg["vdmcfg"].ToString();
+            try
+            {
+                dt = ilogic_U8.SelectInventory(strCode);
+            }
+            finally
+            {
+                Session.GetcfgString = Session.strErpCfg["vdmcfg"].ToString();
+            }
             materialInfoU81.ShowMaterial = dt;
             materialInfoU81.DisplayMaterial();
             // This runs after the switch back, so linked files are read from the document
