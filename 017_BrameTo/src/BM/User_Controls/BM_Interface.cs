@@ -125,8 +125,17 @@ namespace BrameTo.BM.User_Controls
                     MsgBox.Show(this, str);
                 } 
             }
-            catch
+            catch (Exception ex)
             {
+                MsgBox.Show(this, ex.Message);
+                try
+                {
+                    Load_Data();
+                }
+                catch (Exception reloadEx)
+                {
+                    MsgBox.Show(this, reloadEx.Message);
+                }
             }            
         }
         private void Load_Data()
