@@ -396,15 +396,15 @@ namespace MiroRen
                 {
                     presEntity.iPId = dt.Rows[0]["iAutoId"].ToString();
                     SQLServer.Session.Session.GetcfgString = SQLServer.Session.Session.strErpCfg["erpcfg"].ToString();
-                    // A failed insert is swallowed. It is not counted in i and not reported, so
-                    // the success total is the only sign of it.
+                    // A failed insert is not counted in i; it is reported with its row number.
                     try
                     {
                         pssl.InsertCommand(presEntity);
                         i++;
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        existMessage += "\r\n 第" + (j + 1) + "行子件添加失败：" + ex.Message;
                     }
                     SQLServer.Session.Session.GetcfgString = SQLServer.Session.Session.strErpCfg["vdmcfg"].ToString();
                 }

@@ -331,6 +331,7 @@ namespace BrameTo.BM.User_Controls
             for (int i = 0; i < grdSelectMaterials.Rows.Count; i++)
             {
                 DataGridViewRow dg = grdSelectMaterials.Rows[i];
+                presEntity = new ProductStructuresEntity();
                 presEntity.cPSPCode = id;
                 presEntity.cPSCode = dg.Cells["cpscode"].Value.ToString();
                 string sname = "";
@@ -432,13 +433,14 @@ namespace BrameTo.BM.User_Controls
                     try
                     {
                         restNum = pssl.InsertCommand(presEntity);
-                        if (restNum != 1)
+                        if (restNum == 1)
                         {
                             addCount++;
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        ms += "\r\n 第" + (i + 1) + "行子件添加失败：" + ex.Message;
                     }
                     Session.GetcfgString = Session.strErpCfg["vdmcfg"].ToString();
                 }
