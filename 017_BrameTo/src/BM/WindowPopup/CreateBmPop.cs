@@ -141,7 +141,7 @@ namespace BrameTo.BM.WindowPopup
 
         private void dt_materiel_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dt_materiel.CurrentRow == null)
+            if (e.RowIndex < 0 || dt_materiel.CurrentRow == null)
             {
                 return;
             }
