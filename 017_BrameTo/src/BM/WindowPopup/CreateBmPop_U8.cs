@@ -94,7 +94,7 @@ namespace BrameTo.BM.WindowPopup
         }
 
         /// <summary>
-        /// The query runs on mouse down, so it uses the node that was selected before the click.
+        /// The query runs on mouse down, after the tree has already selected the clicked node.
         /// </summary>
         private void tree_Type_MouseDown(object sender, MouseEventArgs e)
         {
