@@ -102,8 +102,8 @@ namespace BrameTo.BM.WindowPopup
 
         /// <summary>
         /// Rebuilds paging from everything loaded so far and jumps to page 1. Text in the page-size
-        /// box that is not a number falls back to 20. The page count rounds up: 47 rows at 15 per
-        /// page gives 3 full pages plus 1, so 4.
+        /// box that is not a positive number falls back to 20. The page count rounds up: 47 rows at
+        /// 15 per page gives 3 full pages plus 1, so 4.
         /// </summary>
         private void InitDataSet()
         {
@@ -111,6 +111,11 @@ namespace BrameTo.BM.WindowPopup
             try
             { page = Convert.ToInt32(txtPage.Text); }
             catch
+            {
+                page = 20;
+                txtPage.Text = page.ToString();
+            }
+            if (page <= 0)
             {
                 page = 20;
                 txtPage.Text = page.ToString();
@@ -270,6 +275,7 @@ namespace BrameTo.BM.WindowPopup
         private void InsertInfo(Hashtable ht)
         {
             thread = new System.Threading.Thread(new System.Threading.ParameterizedThreadStart(DriveBind));
+            thread.IsBackground = true;
             thread.Start(ht);
         }
 
@@ -326,18 +332,22 @@ namespace BrameTo.BM.WindowPopup
                                 // The first kept row defines dtInfo's columns: all columns as the
                                 // query returned them, plus an Icon-typed "imageicon" column that
                                 // LoadData fills in lazily.
-                                if (dtInfo.Columns.Count == 0)
+                                System.Windows.Forms.MethodInvoker addRow = delegate
                                 {
-                                    for (int k = 0; k < dataTable.Columns.Count; k++)
+                                    if (dtInfo.Columns.Count == 0)
                                     {
-                                        dtInfo.Columns.Add(dataTable.Columns[k].ColumnName);
+                                        for (int k = 0; k < dataTable.Columns.Count; k++)
+                                        {
+                                            dtInfo.Columns.Add(dataTable.Columns[k].ColumnName);
+                                        }
+
+                                        DataColumn dc = new DataColumn("imageicon", typeof(Icon));
+                                        dtInfo.Columns.Add(dc);
+
                                     }
-
-                                    DataColumn dc = new DataColumn("imageicon", typeof(Icon));
-                                    dtInfo.Columns.Add(dc);
-
-                                }
-                                dtInfo.ImportRow(dataTable.Rows[i]);
+                                    dtInfo.ImportRow(dataTable.Rows[i]);
+                                };
+                                Invoke(addRow);
 
                                 // As soon as exactly one page's worth of rows has arrived, the
                                 // first page is shown while loading continues. An equality test is
@@ -379,8 +389,10 @@ namespace BrameTo.BM.WindowPopup
                     }
 
                 }
-                catch
+                catch (Exception ex)
                 {
+                    System.Diagnostics.Trace.WriteLine(ex);
+                    break;
                 }
 
             }
@@ -470,6 +482,7 @@ namespace BrameTo.BM.WindowPopup
                     else
                     {
                         DataGridViewCheckBoxCell upCheck = ((DataGridViewCheckBoxCell)this.grd_disk.Rows[i].Cells[0]);
+                        list.Remove(int.Parse(this.grd_disk.Rows[i].Cells["txt_fileid"].EditedFormattedValue.ToString()) + ";0");
                         upCheck.Value = false;
                     }
                 }
@@ -648,6 +661,10 @@ namespace BrameTo.BM.WindowPopup
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && thread != null)
+            {
+                thread.Abort();
             }
             base.Dispose(disposing);
         }
