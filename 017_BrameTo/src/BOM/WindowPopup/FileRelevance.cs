@@ -95,6 +95,11 @@ namespace BrameTo.BOM.WindowPopup
                 pagesize = 20;
                 this.txtPage.Text = pagesize.ToString();
             }
+            if (pagesize <= 0)
+            {
+                pagesize = 20;
+                this.txtPage.Text = pagesize.ToString();
+            }
             this.pageSize = pagesize;
 
             nMax = dtInfo.Rows.Count;
@@ -260,7 +265,18 @@ namespace BrameTo.BOM.WindowPopup
             // The search runs on its own thread. Every change to controls from it goes through
             // BeginInvoke.
             thread = new System.Threading.Thread(new System.Threading.ParameterizedThreadStart(DriveBind));
+            thread.IsBackground = true;
             thread.Start(ht);
+        }
+
+        private int PageSizeText()
+        {
+            int size;
+            if (!int.TryParse(this.txtPage.Text, out size) || size <= 0)
+            {
+                size = 20;
+            }
+            return size;
         }
        
         DataTable dtInfo = new DataTable();
@@ -312,35 +328,38 @@ namespace BrameTo.BOM.WindowPopup
                                 }
                                 // The columns of dtInfo are built from the first kept row. The
                                 // extra imageicon column holds the icons that LoadData fills in.
-                                if (dtInfo.Columns.Count == 0)
+                                this.Invoke(new MethodInvoker(() =>
                                 {
-                                    for (int i = 0; i < dt.Columns.Count; i++)
+                                    if (dtInfo.Columns.Count == 0)
                                     {
-                                        dtInfo.Columns.Add(dt.Columns[i].ColumnName);
+                                        for (int i = 0; i < dt.Columns.Count; i++)
+                                        {
+                                            dtInfo.Columns.Add(dt.Columns[i].ColumnName);
+                                        }
+                                        DataColumn dca = new DataColumn("imageicon", typeof(System.Drawing.Icon));
+                                        dtInfo.Columns.Add(dca);
                                     }
-                                    DataColumn dca = new DataColumn("imageicon", typeof(System.Drawing.Icon));
-                                    dtInfo.Columns.Add(dca);
-                                }
-                                dtInfo.ImportRow(dt.Rows[j]);
-                                // The first page is shown as soon as exactly one page of rows has
-                                // arrived, without waiting for the search to finish.
-                                if (dtInfo.Rows.Count == int.Parse(this.txtPage.Text))
-                                {
-                                    this.BeginInvoke(new MethodInvoker(() =>
+                                    dtInfo.ImportRow(dt.Rows[j]);
+                                    // The first page is shown as soon as exactly one page of rows has
+                                    // arrived, without waiting for the search to finish.
+                                    if (dtInfo.Rows.Count == this.PageSizeText())
                                     {
                                         this.InitDataSet();
-                                    }));
-                                }
+                                    }
+                                }));
                             }
                         }
                         // After each batch the page counts are recomputed, so the last-page button
                         // reaches rows that arrived later.
                         readpage++;
                         hash["page"] = readpage;//页数
-                        nMax = dtInfo.Rows.Count;
-                        pageCount = nMax / int.Parse(this.txtPage.Text);
-                        if (nMax % int.Parse(this.txtPage.Text) > 0)
-                            pageCount++;
+                        this.Invoke(new MethodInvoker(() =>
+                        {
+                            nMax = dtInfo.Rows.Count;
+                            pageCount = nMax / this.PageSizeText();
+                            if (nMax % this.PageSizeText() > 0)
+                                pageCount++;
+                        }));
                     }
                     else
                     {
@@ -349,7 +368,7 @@ namespace BrameTo.BOM.WindowPopup
                             this.lblmes.Visible = false;
                             // A result smaller than one page never reached the check above, so it
                             // is shown here when the search ends.
-                            if (dtInfo.Rows.Count < int.Parse(this.txtPage.Text))
+                            if (dtInfo.Rows.Count < this.PageSizeText())
                             {
                                 this.InitDataSet();
                             }
@@ -358,9 +377,23 @@ namespace BrameTo.BOM.WindowPopup
                         System.GC.Collect();
                     }
                 }
-                catch
+                catch (ThreadAbortException)
                 {
-                    
+                }
+                catch (Exception ex)
+                {
+                    try
+                    {
+                        this.BeginInvoke(new MethodInvoker(() =>
+                        {
+                            this.lblmes.Visible = false;
+                            MsgBox.Show(this, ex.Message);
+                        }));
+                    }
+                    catch
+                    {
+                    }
+                    break;
                 }
             }
         }
@@ -435,6 +468,7 @@ namespace BrameTo.BOM.WindowPopup
                     else
                     {
                         DataGridViewCheckBoxCell ch = (DataGridViewCheckBoxCell)grd_disk.Rows[i].Cells[0];
+                        list.Remove(int.Parse(grd_disk.Rows[i].Cells["txt_fileid"].EditedFormattedValue.ToString()) + ";0");
                         ch.Value = false;
                     }
                 }
