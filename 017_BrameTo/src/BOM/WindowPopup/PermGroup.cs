@@ -823,11 +823,11 @@ namespace BrameTo.BOM.WindowPopup
                     for (int i = 0; i < listType.Count; i++)
                     {
                         // Only missing rows are added, so stronger rights already held on an
-                        // ancestor are never lowered. The "T" prefix is still present here,
-                        // because btnOK_Click does not strip it.
+                        // ancestor are never lowered. The "T" prefix is present only on the type
+                        // path, because btnOK_Click does not strip it.
                         if (PermLogic.SelectRepeat(listType[i].ID, listType[i].MemberType, enty.ProductType_parentid, 0).Rows.Count < 1)
                         {
-                            PermLogic.InsertPermissions(listType[i].ID, listType[i].MemberType, enty.ProductType_parentid, 0, SQLServer.Session.Session.GetUserValue.user_id, int.Parse(id.Substring(1)), 1, 1, "001", 0);
+                            PermLogic.InsertPermissions(listType[i].ID, listType[i].MemberType, enty.ProductType_parentid, 0, SQLServer.Session.Session.GetUserValue.user_id, id.Substring(0, 1) == "T" ? int.Parse(id.Substring(1)) : int.Parse(id), 1, 1, "001", 0);
                         }
                     }
                     SetParentPerm(listType, enty.ProductType_parentid, 0);
