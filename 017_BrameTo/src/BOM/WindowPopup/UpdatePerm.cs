@@ -318,14 +318,21 @@ namespace BrameTo.BOM.WindowPopup
             else//BOM树
             {
                 // Every row from the expansion except the node itself is overwritten for every
-                // member: delete, then insert with the inherited flag at 1. The children get no
-                // separate edit-right check and no check of the existing row's inherited flag.
+                // member: delete, then insert with the inherited flag at 1. A child where the
+                // current user has no rights row or no edit right is skipped. There is no check of
+                // the existing row's inherited flag.
                 DataTable expand = ProductLogic.EXPAND(MP_id.ToString());
 
                 for (int i = 0; i < expand.Rows.Count; i++)
                 {
                     if (expand.Rows[i]["Product_id"].ToString() != MP_id.ToString())
                     {
+                        DataTable childPerm = PermLogic.SelectMaterPerm(
+                                    SQLServer.Session.Session.GetUserValue.user_id, int.Parse(expand.Rows[i]["Product_id"].ToString()), 1);
+                        if (childPerm.Rows.Count == 0 || int.Parse(childPerm.Rows[0]["permValue"].ToString().Substring(1, 1)) < 1)
+                        {
+                            continue;
+                        }
                         for (int j = 0; j < listType.Count; j++)
                         {
                             PermLogic.DeletePermissions(listType[j].ID, listType[j].MemberType, int.Parse(expand.Rows[i]["Product_id"].ToString()), 1);
