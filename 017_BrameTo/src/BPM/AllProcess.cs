@@ -246,8 +246,7 @@ namespace BrameTo.BPM
         /// </summary>
         public void BindOrganizedRecord()
         {
-            // On first load every row is labelled complete, whatever Precords_status holds. Search
-            // labels rows from that column instead.
+            // Rows are labelled from Precords_status, in the same way as search.
             DataTable tableRecord = new DataTable();
             tableRecord = ProRecordLogic.SelectRecordAllOrgan(1, "");
             DataColumn dc = new DataColumn("image", typeof(System.Drawing.Image));
@@ -263,7 +262,14 @@ namespace BrameTo.BPM
                 // row. A missing file throws.
                 Image myImage = Image.FromFile(Application.StartupPath + "\\Resources\\accept.png");
                 tableRecord.Rows[i]["image"] = myImage;
-                tableRecord.Rows[i]["status"] = "完成";
+                if (tableRecord.Rows[i]["Precords_status"].ToString() == "1")
+                {
+                    tableRecord.Rows[i]["status"] = "完成";
+                }
+                else
+                {
+                    tableRecord.Rows[i]["status"] = "执行中";
+                }
                 // Through codes 0, 1 and 2 map to passed, returned and stopped. Any other value
                 // leaves the cell null.
                 if (tableRecord.Rows[i]["Precords_through"].ToString() == "0")
@@ -279,14 +285,9 @@ namespace BrameTo.BPM
                     tableRecord.Rows[i]["through"] = "停止";
                 }
             }
-            // With no rows the grid is emptied, but dtInfo and the paging fields keep the previous
-            // result, and export still uses it.
             grdOrganized.DataSource = null;
-            if (tableRecord.Rows.Count > 0)
-            {
-                dtInfo = tableRecord;
-                this.InitDataSet();
-            }
+            dtInfo = tableRecord;
+            this.InitDataSet();
         }
 
         private void grdOrganized_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
@@ -338,11 +339,8 @@ namespace BrameTo.BPM
                 }
             }
             grdOrganized.DataSource = null;
-            if (tableRecord.Rows.Count > 0)
-            {
-                dtInfo = tableRecord;
-                this.InitDataSet();
-            }
+            dtInfo = tableRecord;
+            this.InitDataSet();
         }
 
         private void orSearchtxt_KeyPress(object sender, KeyPressEventArgs e)
@@ -392,7 +390,7 @@ namespace BrameTo.BPM
 
                     // The step page is chosen by the first plate-node row's page path. An unknown
                     // path adds the tab with no page.
-                    switch (tableRunPage.Rows[0]["Pnode_pagepath"].ToString())
+                    switch (tableRunPage.Rows.Count > 0 ? tableRunPage.Rows[0]["Pnode_pagepath"].ToString() : "")
                     {
 
                         case "Filapply.aspx":
@@ -461,7 +459,7 @@ namespace BrameTo.BPM
                             running6.userid = userid;
                             running6.Dock = DockStyle.Fill;
                             running6.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;
-                            running6.Show();
+                            running6.BringToFront();
                             break;
                         case "BOMCheckOut.aspx":
                             BOMCheckOut running7 = new BOMCheckOut();
@@ -470,7 +468,7 @@ namespace BrameTo.BPM
                             running7.userid = userid;
                             running7.Dock = DockStyle.Fill;
                             running7.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;
-                            running7.Show();
+                            running7.BringToFront();
                             break;
                         case "BOMPublished.aspx":
                             BOMPublished running8 = new BOMPublished();
@@ -479,7 +477,7 @@ namespace BrameTo.BPM
                             running8.userid = userid;
                             running8.Dock = DockStyle.Fill;
                             running8.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;
-                            running8.Show();
+                            running8.BringToFront();
                             break;
                         case "BOMReleaseApply.aspx":
                             BOMReleaseApply running9 = new BOMReleaseApply();
@@ -488,7 +486,7 @@ namespace BrameTo.BPM
                             running9.userid = userid;
                             running9.Dock = DockStyle.Fill;
                             running9.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;
-                            running9.Show();
+                            running9.BringToFront();
                             break;
                         case "BOMUpdate.aspx":
                             BOMUpdate running10 = new BOMUpdate();
@@ -497,7 +495,7 @@ namespace BrameTo.BPM
                             running10.userid = userid;
                             running10.Dock = DockStyle.Fill;
                             running10.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;
-                            running10.Show();
+                            running10.BringToFront();
                             break;
                         default: break;
                     }

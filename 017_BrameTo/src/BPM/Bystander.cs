@@ -249,14 +249,10 @@ namespace BrameTo.BPM
                 }
                 dtBystander.Rows[i]["image"] = img;
             }
-            // The grid is unbound first. When the query returns no rows, the grid stays empty and
-            // InitDataSet is not called.
+            // The grid is unbound first, then rebound from the new result, even when it is empty.
             grdBystander.DataSource = null;
-            if (dtBystander.Rows.Count > 0)
-            {
-                dtInfo = dtBystander;
-                this.InitDataSet();
-            }
+            dtInfo = dtBystander;
+            this.InitDataSet();
             // Viewing stays disabled until a row is clicked (see 246).
             btnExecutive.Enabled = false;
         }

@@ -324,15 +324,11 @@ namespace BrameTo.BPM
                     dt.Rows[i]["status"] = "完成";
              
             }
-            // The grid is emptied first, and dtInfo and the paging state are replaced only when
-            // rows came back. An empty result therefore shows an empty grid while dtInfo still
-            // holds the previous list.
+            // The grid is emptied first, and dtInfo and the paging state are replaced by the new
+            // result, even when it is empty.
             tabgrdOrganized.DataSource = null;
-            if (dt.Rows.Count > 0)
-            {
-                dtInfo = dt;
-                InitDataSet();
-            }
+            dtInfo = dt;
+            InitDataSet();
         }
 
         private void grdOrganized_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
@@ -370,11 +366,8 @@ namespace BrameTo.BPM
                 }
             }
             tabgrdOrganized.DataSource = null;
-            if (dt.Rows.Count > 0)
-            {
-                dtInfo = dt;
-                InitDataSet();
-            }
+            dtInfo = dt;
+            InitDataSet();
 
         }
 

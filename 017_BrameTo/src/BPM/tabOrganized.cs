@@ -144,13 +144,9 @@ namespace BrameTo.BPM
 
             // The DataSource is cleared first so the grid drops its old rows before any rebind.
             grdOrganized.DataSource = null;
-            // dtInfo and the paging state are replaced only when rows come back. With no rows, the
-            // grid is emptied and the previous dtInfo stays as it was.
-            if (dt.Rows.Count > 0)
-            {
-                dtInfo = dt;
-                InitDataSet();
-            }
+            // dtInfo and the paging state are replaced by the new result, even when it is empty.
+            dtInfo = dt;
+            InitDataSet();
 
         }
 
@@ -193,11 +189,8 @@ namespace BrameTo.BPM
             }
 
             grdOrganized.DataSource = null;
-            if (dt.Rows.Count > 0)
-            {
-                dtInfo = dt;
-                InitDataSet(); 
-            }
+            dtInfo = dt;
+            InitDataSet();
         }
 
         private void orSearchtxt_KeyPress(object sender, KeyPressEventArgs e)
