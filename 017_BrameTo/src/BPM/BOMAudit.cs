@@ -257,7 +257,10 @@ namespace BrameTo.BPM
                             // These values are passed only when the view is first added. Later
                             // changes to iffinished or TrendID do not reach it.
                             this.BOMRelation.iffinished = iffinished;
-                            this.BOMRelation.Product_id = InfoTable.Rows[0]["Product_id"].ToString();
+                            if (TrendID != "")
+                            {
+                                this.BOMRelation.Product_id = InfoTable.Rows[0]["Product_id"].ToString();
+                            }
                             this.BOMRelation.TrendID = TrendID;
                             if (TrendID != "")
                             {

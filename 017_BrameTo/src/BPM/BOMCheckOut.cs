@@ -299,7 +299,10 @@ namespace BrameTo.BPM
                             // These properties are set only when the control is first added. Later
                             // switches only call SelectRelevanceFile, so the first values stay.
                             this.BOMRelation.iffinished = this.iffinished;//是否完成
-                            this.BOMRelation.Product_id = InfoTable.Rows[0]["Product_id"].ToString();
+                            if (TrendID != "")
+                            {
+                                this.BOMRelation.Product_id = InfoTable.Rows[0]["Product_id"].ToString();
+                            }
                             this.BOMRelation.TrendID = TrendID;
                             if (TrendID != "")
                             {

@@ -289,7 +289,10 @@ namespace BrameTo.BPM
                                 // These values are copied only when the control is first added.
                                 // Later changes to iffinished or the trend are not passed on.
                                 BOMRelation.iffinished = iffinished;
-                                BOMRelation.Product_id = InfoTable.Rows[0]["Product_id"].ToString();
+                                if (TrendID != "")
+                                {
+                                    BOMRelation.Product_id = InfoTable.Rows[0]["Product_id"].ToString();
+                                }
                                 BOMRelation.TrendID = TrendID;
                                 if (TrendID != "")
                                 {

@@ -259,7 +259,8 @@ namespace BrameTo.BPM
                         if (!se.ShowChildrenForm(pan_main, this.BOMRelation))
                         {
                             BOMRelation.iffinished = iffinished;
-                            BOMRelation.Product_id = InfoTable.Rows[0]["Product_id"].ToString();
+                            if (TrendID != "")
+                                BOMRelation.Product_id = InfoTable.Rows[0]["Product_id"].ToString();
                             BOMRelation.TrendID = TrendID;
                             if (TrendID != "")
                                 BOMRelation.Trend_status = InfoTable.Rows[0]["Trend_status"].ToString();
