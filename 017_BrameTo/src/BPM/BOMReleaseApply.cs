@@ -461,6 +461,7 @@ namespace BrameTo.BPM
             {
                 bool iftrue = false;
                 bool ifright = true;
+                bool ifpartial = false;
                 // Compared with each condition's requiredname, so a submit is always matched as
                 // "同意".
                 string name = "同意";
@@ -488,11 +489,15 @@ namespace BrameTo.BPM
                 {
                     int Replies = recordLogic.ReplyCount(InfoTable.Rows[0]["taskid"].ToString(), InfoTable.Rows[0]["steps_GUID"].ToString(), InfoTable.Rows[0]["PlateNodeGUID"].ToString());
                     int min = platenodeLogic.MinReplies(InfoTable.Rows[0]["PlateNodeGUID"].ToString());
-                    // A submit goes ahead only when this reply brings the count to exactly the
+                    // The flow moves on only when this reply brings the count to exactly the
                     // node's minimum. For example, with a minimum of 3 and 2 earlier replies, 2 +
-                    // 1 = 3 and the flow moves on. With 0 earlier replies, ifright becomes false
-                    // and the user sees "提交错误" with nothing written.
-                    if (Replies + 1 != min)
+                    // 1 = 3 and the flow moves on. With fewer earlier replies, the reply is
+                    // recorded and the flow waits for the remaining replies.
+                    if (Replies + 1 < min)
+                    {
+                        ifpartial = true;
+                    }
+                    else if (Replies + 1 != min)
                     {
                         ifright = false;
                     }
@@ -509,8 +514,8 @@ namespace BrameTo.BPM
 
                 HG_PR_ProRecordEntity recordEntity = new HG_PR_ProRecordEntity();
 
-                // With no current node or a reply count off the minimum, only the error message is
-                // shown.
+                // With no current node or a reply count above the minimum, only the error message
+                // is shown.
                 if (platenodeid != "" && ifright != false)
                 {
                     #region 工作项
@@ -548,6 +553,13 @@ namespace BrameTo.BPM
 
                     recordLogic.InsertCommand(recordEntity);
                     recordLogic.UpdateProduceStatus(Productid, 1);
+
+                    if (ifpartial)
+                    {
+                        MsgBox.Show(this, "提示", "提交成功");
+                        btClose_Click(null, null);
+                        return;
+                    }
 
                     // Only the new-application path opened with flag "1" links the product to the
                     // task. A non-numeric Productid throws here and ends in the outer catch.
