@@ -986,7 +986,7 @@ namespace BrameTo.BPM
                 {
                     // BindBOMTree sets flag. With 0, live children of the expanded node come from
                     // SelectSonProduct. With 1, rows come from the version records, and that query
-                    // is keyed by nodeid, the root, not by e.Node.Name.
+                    // is keyed by nodeid for the root and by e.Node.Name for a child.
                     if (this.flag == 0)
                     {
                         DataTable table = new DataTable();
@@ -1072,7 +1072,7 @@ namespace BrameTo.BPM
                     else
                     {
                         DataTable table2 = new DataTable();
-                        table2 = this.versionLogic.SelectBOMView(this.nodeid);
+                        table2 = this.versionLogic.SelectBOMView((e.Node.Parent == null) ? this.nodeid : e.Node.Name);
                         DataView view3 = new DataView();
                         view3 = table2.DefaultView;
                         foreach (DataRowView view4 in view3)
@@ -1201,7 +1201,7 @@ namespace BrameTo.BPM
                     {
                         this.AddMaterialsItems.Enabled = false;
                         this.AddBOMItems.Enabled = false;
-                        this.MoveMaterialsItems.Enabled = true;
+                        this.MoveMaterialsItems.Enabled = this.ifupdate && (strArray.Length != 3);
                     }
                 }
                 else
