@@ -119,17 +119,30 @@ namespace BrameTo.BPM
                 psize = 20;
                 txtPage.Text = psize.ToString();
             }
-            pageSize = psize;
-            nMax = dtInfo.Rows.Count;
-            //分页集合
-            pageCount = nMax / pageSize;
-            if (nMax % pageSize > 0) pageCount++;
-            //当前页
-            pageCurrent = 1;
-            //行数
-            nCurrent = 0;
+            lock (dtInfo)
+            {
+                pageSize = psize;
+                nMax = dtInfo.Rows.Count;
+                //分页集合
+                pageCount = nMax / pageSize;
+                if (nMax % pageSize > 0) pageCount++;
+                //当前页
+                pageCurrent = 1;
+                //行数
+                nCurrent = 0;
+            }
 
             LoadData();
+        }
+
+        private int ReadPageSize()
+        {
+            int psize;
+            if (!int.TryParse(txtPage.Text, out psize) || psize <= 0)
+            {
+                psize = 20;
+            }
+            return psize;
         }
 
         //一页数
@@ -156,32 +169,35 @@ namespace BrameTo.BPM
             DataTable dtnew = dtInfo.Clone();
             // Only the last page ends at nMax, because it can be short. Every other page ends at
             // pageSize × pageCurrent. Example: page 2 of 3 at 20 per page covers rows 20 to 39.
-            if (pageCurrent == pageCount)
+            lock (dtInfo)
             {
-                end = nMax;
-            }
-            else
-            {
-                end = pageSize * (pageCurrent);
-            }
-            start = nCurrent;
-            //当前页码显示
-            txtNum.Text = Convert.ToString(pageCurrent);
-            if (dtInfo.Rows.Count > 0)
-            {
-                for (int i = start; i < end; i++)  //盛放从第几条到第几条的列
+                if (pageCurrent == pageCount)
                 {
-                    // Icons are looked up only for rows that have none yet and are then stored
-                    // back into dtInfo, so paging back to a page does not look them up again.
-                    if (dtInfo.Rows[i]["imageicon"] == null || dtInfo.Rows[i]["imageicon"].ToString()=="")
+                    end = nMax;
+                }
+                else
+                {
+                    end = pageSize * (pageCurrent);
+                }
+                start = nCurrent;
+                //当前页码显示
+                txtNum.Text = Convert.ToString(pageCurrent);
+                if (dtInfo.Rows.Count > 0)
+                {
+                    for (int i = start; i < end; i++)  //盛放从第几条到第几条的列
                     {
-                        //获取文件夹图标
-                        Icon icon = null;
-                        icon = diskdata.SetIcon(grd_disk, dtInfo.Rows[i]["fullname"].ToString());
-                        dtInfo.Rows[i]["imageicon"] = icon;
+                        // Icons are looked up only for rows that have none yet and are then stored
+                        // back into dtInfo, so paging back to a page does not look them up again.
+                        if (dtInfo.Rows[i]["imageicon"] == null || dtInfo.Rows[i]["imageicon"].ToString()=="")
+                        {
+                            //获取文件夹图标
+                            Icon icon = null;
+                            icon = diskdata.SetIcon(grd_disk, dtInfo.Rows[i]["fullname"].ToString());
+                            dtInfo.Rows[i]["imageicon"] = icon;
+                        }
+                        dtnew.ImportRow(dtInfo.Rows[i]);
+                        nCurrent++;
                     }
-                    dtnew.ImportRow(dtInfo.Rows[i]);
-                    nCurrent++;
                 }
             }
             //绑定数据源到控件
@@ -310,7 +326,7 @@ namespace BrameTo.BPM
         {
             // Runs on a worker thread and keeps asking for the next result page until an empty
             // page comes back. A row is kept only if its fullname exists on disk as a folder or a
-            // file. The empty catch swallows every exception and the loop goes round again.
+            // file. Any exception ends the loading.
             Hashtable obht = ht as Hashtable;
             while (true)
             {
@@ -357,11 +373,14 @@ namespace BrameTo.BPM
                                     DataColumn dc = new DataColumn("imageicon", typeof(Icon));
                                     dtInfo.Columns.Add(dc);
                                 }
-                                dtInfo.ImportRow(dt.Rows[i]);
+                                lock (dtInfo)
+                                {
+                                    dtInfo.ImportRow(dt.Rows[i]);
+                                }
                                 // Once the buffer holds exactly one page of rows, the first page
                                 // is shown on the UI thread through BeginInvoke, so the user sees
                                 // results while later pages are still loading.
-                                if (dtInfo.Rows.Count == int.Parse(txtPage.Text))
+                                if (dtInfo.Rows.Count == ReadPageSize())
                                 {
                                     this.BeginInvoke((MethodInvoker)(() => {
                                         InitDataSet();
@@ -370,15 +389,19 @@ namespace BrameTo.BPM
                             }
                         }
                         // Moves the query to the next server page and recounts pageCount against
-                        // the current txtPage value. Example: 37 rows at 15 per page gives 37/15 =
+                        // the page size in use. Example: 37 rows at 15 per page gives 37/15 =
                         // 2, and the remainder 7 adds one page, so pageCount is 3.
                         readpage++;
                         obht["page"] = readpage;
-                        nMax = dtInfo.Rows.Count;
-                        //分页集合
-                        pageCount = nMax / int.Parse(txtPage.Text);
-                        if (nMax % int.Parse(txtPage.Text) > 0)
-                            pageCount++;
+                        lock (dtInfo)
+                        {
+                            int size = pageSize > 0 ? pageSize : ReadPageSize();
+                            nMax = dtInfo.Rows.Count;
+                            //分页集合
+                            pageCount = nMax / size;
+                            if (nMax % size > 0)
+                                pageCount++;
+                        }
                     }
                     else
                     {
@@ -387,7 +410,7 @@ namespace BrameTo.BPM
                         // never fired.
                         this.BeginInvoke((MethodInvoker)(() => {
                             lblmes.Visible = false;
-                            if (dtInfo.Rows.Count < int.Parse(txtPage.Text))
+                            if (dtInfo.Rows.Count < ReadPageSize())
                             {
                                 InitDataSet();
                             }
@@ -398,6 +421,7 @@ namespace BrameTo.BPM
                 }
                 catch
                 {
+                    break;
                 }
             }
         }
@@ -480,6 +504,7 @@ namespace BrameTo.BPM
                         {
                             DataGridViewCheckBoxCell checkcell = (DataGridViewCheckBoxCell)grd_disk.Rows[i].Cells[0];
                             checkcell.Value = false;
+                            list.Remove(int.Parse(grd_disk.Rows[i].Cells["txt_fileid"].EditedFormattedValue.ToString()) + ";0");
                         }
                     }
                 }
@@ -548,9 +573,10 @@ namespace BrameTo.BPM
         /// </summary>
         private void BtnOK_Click(object sender, EventArgs e)
         {
-            // Ticked tree nodes are added to list together with any grid selection. Each pair is
-            // then inserted only when GetRelevanceIdByFilesId returns null or blank, so existing
+            // When the tree is shown, its ticked nodes are added to list. Each pair is then
+            // inserted only when GetRelevanceIdByFilesId returns null or blank, so existing
             // links are not duplicated.
+            if (tree_chkNodes.Visible)
             foreach (TreeNodeAdv tnode in tree_chkNodes.RowMap)
             {
                 GetCheckd(tnode);
