@@ -182,9 +182,14 @@ namespace BrameTo.BPM
                 this.btnoutopen.Enabled = true;
                 this.btninopen.Enabled = true;
                 
-                // Unlike the load rule, TrendID is not checked here, and Delete follows the same
-                // rule as Add.
-                if (Trend_status == "1")
+                // As in the load rule, TrendID is checked first, and Delete follows the same rule
+                // as Add.
+                if (this.TrendID == "")
+                {
+                    this.btnAddRelevance.Enabled = true;
+                    this.btnDelRelevance.Enabled = true;
+                }
+                else if (Trend_status == "1")
                 {
                     this.btnAddRelevance.Enabled = false;
                     this.btnDelRelevance.Enabled = false;

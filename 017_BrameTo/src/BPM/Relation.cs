@@ -231,8 +231,8 @@ namespace BrameTo.BPM
 
         /// <summary>
         /// The row buttons are enabled on any cell click while rows exist. Add and Delete are
-        /// enabled together only when Trend_status is not "1" and iffinished is true. Unlike
-        /// SelectRelevanceFile, this check does not look at TrendID.
+        /// enabled together when there is no workflow, or when Trend_status is not "1" and
+        /// iffinished is true. Like SelectRelevanceFile, this check looks at TrendID first.
         /// </summary>
         private void grdRelevanceFile_CellClick(object sender, DataGridViewCellEventArgs e)
         {
@@ -241,7 +241,12 @@ namespace BrameTo.BPM
                 btnLocation.Enabled = true;
                 btnoutopen.Enabled = true;
                 btninopen.Enabled = true;
-                if (Trend_status == "1")
+                if (TrendID == "")
+                {
+                    btnAddRelevance.Enabled = true;
+                    btnDelRelevance.Enabled = true;
+                }
+                else if (Trend_status == "1")
                 {
                     btnAddRelevance.Enabled = false;
                     btnDelRelevance.Enabled = false;
