@@ -857,10 +857,6 @@ namespace BrameTo.BPM
                                         catch (Exception ce)
                                         {
                                             MsgBox.Show(this, "启动应用程序时出错！原因：" + ce.Message);
-                                            // A failed start returns from the whole handler, so
-                                            // the remaining file rows are skipped and the list is
-                                            // not refreshed.
-                                            return;
                                         }
                                         fileStateLogic.UpdateFreeCycleState(fa.file_id, 0, 2);
                                         versionLogic.UpdateCommandFlag(fa.file_id, 1);

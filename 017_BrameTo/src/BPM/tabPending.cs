@@ -123,11 +123,8 @@ namespace BrameTo.BPM
                 }
                 grdPending.DataSource = null;
 
-                if (dt.Rows.Count > 0)
-                {
-                    dtInfo = dt;
-                    InitDataSet();
-                }
+                dtInfo = dt;
+                InitDataSet();
             }
         }
 
@@ -295,7 +292,7 @@ namespace BrameTo.BPM
                 }
                 else
                 {
-                    btnCancelProcess.Enabled = true;
+                    btnCancelProcess.Enabled = false;
                 }
                 if (this.grdPending.Rows[e.RowIndex].Cells["cluserid"].Value.ToString() == Session.GetUserValue.user_id.ToString())
                 {
@@ -649,7 +646,6 @@ namespace BrameTo.BPM
                                                 catch (Exception ex)
                                                 {
                                                     MsgBox.Show(this, "启动应用程序时出错！原因：" + ex.Message);
-                                                    return;//退出
                                                 }
 
                                                 fileStateLogic.UpdateFreeCycleState(allfile.file_id, 0, 2);
@@ -804,11 +800,8 @@ namespace BrameTo.BPM
                     //设置数据源
                     grdPending.DataSource = null;
 
-                    if (dt.Rows.Count > 0)
-                    {
-                        dtInfo = dt;
-                        InitDataSet();
-                    }
+                    dtInfo = dt;
+                    InitDataSet();
                 }
             }
         }
