@@ -493,6 +493,10 @@ namespace BrameTo
                                 {
                                     MsgBox.Show(this, "错误", "文件已存在");
                                 }
+                                else
+                                {
+                                    MoveFile(fileipPath, newPath);
+                                }
                                 #endregion
                             }
                             catch (Exception mess)
