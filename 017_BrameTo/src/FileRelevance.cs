@@ -137,6 +137,11 @@ namespace BrameTo
                 n= 20;
                 txtPage.Text = n.ToString();
             }
+            if (n <= 0)
+            {
+                n = 20;
+                txtPage.Text = n.ToString();
+            }
             pageSize = n;
             nMax = dtInfo.Rows.Count;
             // The page count is rounded up. For example, 47 rows at 15 per page gives 3 full pages
@@ -190,6 +195,16 @@ namespace BrameTo
             this.grd_disk.DataSource = dtPageInfo;
             // This deselects the row the grid selects by default after binding.
             if (this.grd_disk.Rows.Count > 0) this.grd_disk.Rows[0].Selected = false;
+        }
+
+        int ReadPageSize()
+        {
+            int n;
+            if (!int.TryParse(txtPage.Text, out n) || n <= 0)
+            {
+                n = 20;
+            }
+            return n;
         }
 
         private void txtPage_KeyPress(object sender, KeyPressEventArgs e)
@@ -286,6 +301,7 @@ namespace BrameTo
         {
             //多线程绑定数据
             thread = new Thread(new ParameterizedThreadStart(DriveBind));
+            thread.IsBackground = true;
             thread.Start(ht);
         }
 
@@ -344,6 +360,8 @@ namespace BrameTo
                                 // The columns are copied from the first non-empty result and an
                                 // Icon column "imageicon" is added once. LoadData fills that
                                 // column lazily, and later imports rely on the same schema.
+                                Invoke((MethodInvoker)delegate
+                                {
                                 if (dtInfo.Columns.Count == 0)
                                 {
                                     //添加列
@@ -356,7 +374,7 @@ namespace BrameTo
                                 }
                                 dtInfo.ImportRow(_Info.Rows[i]);
                                 //页面赋值
-                                if (dtInfo.Rows.Count == int.Parse(this.txtPage.Text))
+                                if (dtInfo.Rows.Count == ReadPageSize())
                                 {
                                     MethodInvoker methodInvoker = () =>
                                     {
@@ -366,6 +384,7 @@ namespace BrameTo
                                     BeginInvoke(methodInvoker);
 
                                 }
+                                });
                                 #endregion
                             }
                             #endregion
@@ -378,12 +397,16 @@ namespace BrameTo
                         // This only refreshes the page count so paging can reach rows that arrived
                         // after InitDataSet ran. For example, 47 rows at 15 per page gives 47/15 =
                         // 3, and the remainder 2 adds a fourth page.
+                        Invoke((MethodInvoker)delegate
+                        {
+                        int size = pageSize > 0 ? pageSize : ReadPageSize();
                         nMax = dtInfo.Rows.Count;
-                        pageCount = nMax / int.Parse(this.txtPage.Text);
-                        if (nMax % int.Parse(this.txtPage.Text) > 0)
+                        pageCount = nMax / size;
+                        if (nMax % size > 0)
                         {
                             pageCount++;
                         }
+                        });
                       
                     }
                     else
@@ -393,20 +416,20 @@ namespace BrameTo
                             this.lblmes.Visible = false;
                             // If the total never reached one page, the early InitDataSet never
                             // ran, so it runs here. Otherwise only the label is hidden.
-                            if (dtInfo.Rows.Count < int.Parse(this.txtPage.Text))
+                            if (dtInfo.Rows.Count < ReadPageSize())
                             {
                                 this.InitDataSet();
                             }
                         };
                         BeginInvoke(methodInvoker);
-                        // The loader ends by aborting its own thread, because the while(true) loop
-                        // has no other exit.
+                        // The loader ends by aborting its own thread when a page returns no rows;
+                        // an error also ends it.
                         thread.Abort();
                         //释放资源 
                         GC.Collect(); 
                     }
                 }
-                catch { }
+                catch { return; }
             }
         }
         #endregion
@@ -462,8 +485,8 @@ namespace BrameTo
                         {
                             if (list.Contains(int.Parse(this.grd_disk.Rows[i].Cells["txt_fileid"].EditedFormattedValue.ToString()) + ";0"))
                             {
-                                // Only the check marks are cleared in the other branch, so entries
-                                // already in list stay there.
+                                // The other branch clears the check marks and also removes the
+                                // entries from list.
                                 list.Remove(int.Parse(this.grd_disk.Rows[i].Cells["txt_fileid"].EditedFormattedValue.ToString()) + ";0");
                             }
                             dgvckb.Value = false;
@@ -481,6 +504,7 @@ namespace BrameTo
                     {
                         DataGridViewCheckBoxCell dgvckb = (DataGridViewCheckBoxCell)this.grd_disk.Rows[i].Cells[0];
                         dgvckb.Value = false;
+                        list.Remove(int.Parse(this.grd_disk.Rows[i].Cells["txt_fileid"].EditedFormattedValue.ToString()) + ";0");
                     }
 
                 }
