@@ -175,7 +175,7 @@ namespace BrameTo
                     fileLogic.SelectCommandReader(file, versionentiy.appfile_id);
                     // Takes the integer part of the approved file's highest version number and
                     // adds one, so "3.07" gives 4 and the copy is registered as "4.00". Only the
-                    // first row is read, so an empty result throws here and is swallowed by the
+                    // first row is read, so an empty result throws here and is reported by the
                     // outer catch.
                     string[] getBigNum = versionLogic.GetBigNum(versionentiy.appfile_id).Rows[0]["version_num"].ToString().Split('.'); ;
                     int getV_num = int.Parse(getBigNum[0]) + 1;
@@ -313,8 +313,9 @@ namespace BrameTo
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MsgBox.Show(this, "提示", "签出失败：" + ex.Message);
                 }
             }
             else
