@@ -115,6 +115,11 @@ namespace BrameTo.KL
                 n = 20;
                 this.txtPage.Text = n.ToString();
             }
+            if (n <= 0)
+            {
+                n = 20;
+                this.txtPage.Text = n.ToString();
+            }
             pageSize = n;
             nMax = dtInfo.Rows.Count;
             pageCount = nMax / pageSize;
@@ -150,6 +155,7 @@ namespace BrameTo.KL
             nBegin = nCurrent;
             txtNum.Text = Convert.ToString(pageCurrent);
 
+            lock (dtInfo)
             if (dtInfo.Rows.Count > 0)
             {
 
@@ -185,6 +191,16 @@ namespace BrameTo.KL
         }
 
      
+
+        private int ReadPageSize()
+        {
+            int n;
+            if (!int.TryParse(txtPage.Text, out n) || n <= 0)
+            {
+                n = 20;
+            }
+            return n;
+        }
 
         private void txtPage_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -346,10 +362,13 @@ namespace BrameTo.KL
                                 DataColumn dc_Column2 = new DataColumn("imageicon", typeof(Icon));//声明要添加的新列,对应的数据类型
                                 dtInfo.Columns.Add(dc_Column2);//在现有表中要添加新列
                             }
-                            dtInfo.ImportRow(dt.Rows[i]);
+                            lock (dtInfo)
+                            {
+                                dtInfo.ImportRow(dt.Rows[i]);
+                            }
                             // As soon as one full page has arrived, the first page is shown
                             // without waiting for the rest.
-                            if (dtInfo.Rows.Count == int.Parse(txtPage.Text))
+                            if (dtInfo.Rows.Count == ReadPageSize())
                             {
                                 MethodInvoker m = delegate
                                 {
@@ -363,9 +382,10 @@ namespace BrameTo.KL
 
                         // Page counts are refreshed after each batch so the paging buttons can
                         // reach rows that arrived later.
+                        int size = pageSize > 0 ? pageSize : ReadPageSize();
                         nMax = dtInfo.Rows.Count;
-                        pageCount = nMax / int.Parse(txtPage.Text);
-                        if (nMax % int.Parse(txtPage.Text) > 0)
+                        pageCount = nMax / size;
+                        if (nMax % size > 0)
                         {
                             pageCount++;
                         }
@@ -377,7 +397,7 @@ namespace BrameTo.KL
                         MethodInvoker m=delegate 
                         {
                             lblmes.Visible = false;
-                            if (dtInfo.Rows.Count < int.Parse(txtPage.Text))
+                            if (dtInfo.Rows.Count < ReadPageSize())
                             {
                                 InitDataSet();
                             }
@@ -391,6 +411,7 @@ namespace BrameTo.KL
                 }
                 catch 
                 {
+                    break;
                 }
 
             }
@@ -471,6 +492,7 @@ namespace BrameTo.KL
                     {
                         System.Windows.Forms.DataGridViewCheckBoxCell c = (System.Windows.Forms.DataGridViewCheckBoxCell)grd_disk.Rows[i].Cells[0];
                       
+                        list.Remove(int.Parse(grd_disk.Rows[i].Cells["txt_fileid"].EditedFormattedValue.ToString()) + ";0");
                         c.Value = false;
                     }
                 }
@@ -536,12 +558,13 @@ namespace BrameTo.KL
         }
 
         /// <summary>
-        /// Adds the ticked tree nodes to list, then inserts a link for each pick whose id and type
+        /// When the tree is shown, adds the ticked tree nodes to list, then inserts a link for each pick whose id and type
         /// pair is not already linked to Att_ID. Pairs already linked are skipped, so confirming
         /// twice adds no duplicates.
         /// </summary>
         private void BtnOK_Click(object sender, EventArgs e)
         {
+            if (tree_chkNodes.Visible)
             foreach (TreeNodeAdv tnode in tree_chkNodes.RowMap)
             {
 
