@@ -688,6 +688,15 @@ namespace BrameTo
                 GrdNoticeList.Rows[0].Selected = false;
             }
         }
+        private int ReadPageSize()
+        {
+            int n;
+            if (!int.TryParse(txtPage.Text, out n) || n <= 0)
+            {
+                n = 25;
+            }
+            return n;
+        }
         //每页数据回车事件
         private void txtPage_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -804,9 +813,11 @@ namespace BrameTo
         {
             //循环添加文件
             Hashtable h = (Hashtable)ht;
+            Thread self = Thread.CurrentThread;
             // Runs on a worker thread and reads the list in batches of h["count"] rows, raising
             // h["page"] after each batch until a query returns no rows. Grid and label changes go
-            // through BeginInvoke, while dtInfo and the paging fields are written here directly.
+            // through BeginInvoke, while dtInfo and the paging fields are updated on the UI thread
+            // through Invoke.
             while (true)
             {
                 try
@@ -857,6 +868,12 @@ namespace BrameTo
                                 // dtInfo takes its columns from the first accepted row, plus an
                                 // "imageicon" column of type Icon that LoadData fills for the rows
                                 // it shows.
+                                MethodInvoker method1 = delegate()
+                                {
+                                    if (thread != self)
+                                    {
+                                        return;
+                                    }
                                 if (dtInfo.Columns.Count == 0)
                                 {
                                     for (int a = 0; a < dt.Columns.Count; a++)
@@ -871,14 +888,12 @@ namespace BrameTo
                                 // Only an exact match triggers this, so the first page appears
                                 // once one page of rows has arrived. Later rows are added without
                                 // resetting the page.
-                                if (dtInfo.Rows.Count == int.Parse(txtPage.Text))
+                                if (dtInfo.Rows.Count == ReadPageSize())
                                 {
-                                    MethodInvoker method0 = delegate()
-                                    {
                                         InitDataSet();
-                                    };
-                                    this.BeginInvoke(method0);
                                 }
+                                };
+                                this.Invoke(method1);
                             }
                         }
 
@@ -887,10 +902,19 @@ namespace BrameTo
                         // rows at 25 per page gives 5 pages with a remainder of 5, so 6 pages.
                         readpage = readpage + 1;
                         h["page"] = readpage;
+                        MethodInvoker method3 = delegate()
+                        {
+                            if (thread != self)
+                            {
+                                return;
+                            }
+                        int size = pageSize > 0 ? pageSize : ReadPageSize();
                         nMax = dtInfo.Rows.Count;
-                        pageCount = nMax / int.Parse(txtPage.Text);
-                        if (nMax % int.Parse(txtPage.Text) > 0)
+                        pageCount = nMax / size;
+                        if (nMax % size > 0)
                             pageCount++;
+                        };
+                        this.Invoke(method3);
                     }
                     else
                     {
@@ -900,7 +924,7 @@ namespace BrameTo
                         MethodInvoker method2 = delegate()
                         {
                             lblmes.Visible = false;
-                            if (dtInfo.Rows.Count < int.Parse(txtPage.Text))
+                            if (dtInfo.Rows.Count < ReadPageSize())
                             {
                                 InitDataSet();
                             }
@@ -913,7 +937,9 @@ namespace BrameTo
                     }
                 }
                 catch
-                { }
+                {
+                    break;
+                }
             }
         }
         private void GrdNoticeList_CellClick(object sender, DataGridViewCellEventArgs e)
