@@ -1,6 +1,6 @@
 /* Stand-in for the User32.dll calls of 015_CALRIVANRenameRight (FindWindow, SendMessage) and of
  * the client's main window (RegisterHotKey, UnregisterHotKey) and message pop-ups (SetWindowPos,
- * AnimateWindow) under Mono on Linux, where no
+ * AnimateWindow) and icon makers (DestroyIcon) under Mono on Linux, where no
  * User32.dll exists. FindWindow looks through the X11 windows of
  * the display for one whose title (_NET_WM_NAME, else WM_NAME) equals the given caption; the
  * class name is not compared (the caller passes null). SendMessage has no Win32 message queue
@@ -94,4 +94,14 @@ int AnimateWindow(void *hWnd, unsigned int time, unsigned int flags)
 {
     (void)hWnd; (void)time; (void)flags;
     return 1;
+}
+
+/* The client's icon makers (PermList, MyMessage, KLMap) take Bitmap.GetHicon, clone the icon made
+ * from it and destroy the handle. Under Mono the handle is a GDI+ image of its own (libgdiplus), which
+ * the clone does not share, so destroying it disposes that image. */
+int GdipDisposeImage(void *image);
+
+int DestroyIcon(void *hIcon)
+{
+    return GdipDisposeImage(hIcon) == 0;
 }

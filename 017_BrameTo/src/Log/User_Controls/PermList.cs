@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Calrivan.SQLServer.Logic;
 using SQLServerDAL.DiskOperation;
@@ -409,14 +410,10 @@ namespace BrameTo.Log.User_Controls
 
 
             grdPemList.AutoGenerateColumns = false;
-            // With zero rows only the grid is cleared; InitDataSet is not run, so dtInfo and the
-            // pager keep their previous values.
+            // The grid is cleared and the pager is rebuilt from the new list, even when it is empty.
             grdPemList.DataSource = null;
-            if (dtlist.Rows.Count > 0)
-            {
-                dtInfo = dtlist;
-                InitDataSet();
-            }
+            dtInfo = dtlist;
+            InitDataSet();
         }
 
         //转化
@@ -452,9 +449,17 @@ namespace BrameTo.Log.User_Controls
             g.InterpolationMode = InterpolationMode.HighQualityBicubic;
             g.DrawImage(img, x, y, w, h);
             g.Flush();
-            return Icon.FromHandle(canvas.GetHicon());
+            g.Dispose();
+            IntPtr hIcon = canvas.GetHicon();
+            Icon icon = (Icon)Icon.FromHandle(hIcon).Clone();
+            DestroyIcon(hIcon);
+            canvas.Dispose();
+            return icon;
 
         }
+
+        [DllImport("user32.dll")]
+        private static extern bool DestroyIcon(IntPtr handle);
 
         private void grdPemList_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
