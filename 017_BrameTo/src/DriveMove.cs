@@ -610,6 +610,7 @@ namespace BrameTo
                         // the child path without an extra separator.
                         NewTableName = cd.Substring(index, cd.Length - index);
                         string newpath = newIppath + NewTableName;
+                        MoveFile(cd, newpath);
                     }
                     else
                     {

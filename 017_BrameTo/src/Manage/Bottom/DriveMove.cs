@@ -157,7 +157,11 @@ namespace BrameTo.Manage.Bottom
                                 // throw, which the catch below reports before leaving the method.
                                 string ipwenjiannm = path.Substring(path.LastIndexOf("\\"), path.Length - path.LastIndexOf("\\"));
                                 string NewPath = id + ipwenjiannm;
-                                if (File.Exists(NewPath))
+                                if (!File.Exists(NewPath))
+                                {
+                                    MoveFile(path, NewPath);
+                                }
+                                else
                                 {
                                     MsgBox.Show(this, "错误", "文件已存在");                                    
                                 }
@@ -261,6 +265,7 @@ namespace BrameTo.Manage.Bottom
                     if (File.Exists(wujiancell))
                     {
                         string newp = newIppath + ffilecell;
+                        MoveFile(wujiancell, newp);
                     }
                     else
                     {                        
