@@ -85,8 +85,8 @@ namespace BrameTo.Manage.Cluster
 
         private void btn_Save_Click(object sender, EventArgs e)
         {
-            // The IP box is not checked here. In "add" mode the address comes from the selected
-            // host entry.
+            // The IP box is not checked here. In "add" mode the address is taken from the IP box,
+            // which follows the selected host entry.
             if (cmb_ServerName.Text == "" || txt_DBuser.Texts.Trim() == "" || txt_DBpwd.Texts.Trim() == "")
             {
                 MsgBox.Show("服务器参数不能为空！");
@@ -143,7 +143,7 @@ namespace BrameTo.Manage.Cluster
                 return 0;
             }
             Server.ServerName = cmb_ServerName.Text.Trim();
-            Server.ServerIP = cmb_ServerName.SelectedValue.ToString();
+            Server.ServerIP = txt_serverIP.Texts.Trim();
             Server.DBpwd = txt_DBpwd.Texts.Trim();
             Server.DBuser = txt_DBuser.Texts.Trim();
             int rst = _ServerListLogic.InsertCommand(Server);
@@ -371,6 +371,10 @@ namespace BrameTo.Manage.Cluster
         private void cmb_ServerName_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Keeps the IP box in step with the chosen host.
+            if (cmb_ServerName.SelectedValue == null)
+            {
+                return;
+            }
             txt_serverIP.Texts = cmb_ServerName.SelectedValue.ToString();
         }
     }
