@@ -157,6 +157,7 @@ namespace BrameTo.Manage.CodeCustom
             HG_s_CodeCustomListLogic codeeustomlogic = new HG_s_CodeCustomListLogic();
             codeeustomlogic.SelectCommandReader(codecustomentity, CCL_ID);
             flag_c = codecustomentity.CCL_Flag;
+            hidcodetype = codecustomentity.Soure_ID.ToString();
             // Top-level records (parent id 0) cannot be deleted from this screen.
             if (codecustomentity.CCL_ParentId == 0)
             {
@@ -238,6 +239,7 @@ namespace BrameTo.Manage.CodeCustom
                     {
                         HG_s_SelectCustomListEntity sce = new HG_s_SelectCustomListEntity();
                         selectcustom.SelectCommandReader(sce, codecustomentity.SCL_ID.ToString());
+                        check_id = codecustomentity.SCL_ID.ToString();
 
                         pnlcode_txtvalue.Texts = sce.SCL_Name.ToString();
                         pnlcode_btnadd.Visible = true;
@@ -680,8 +682,8 @@ namespace BrameTo.Manage.CodeCustom
                                 }
                                 if (ctype == 3)
                                 {
-                                    // check_id is set only by the option picker and keeps the last
-                                    // id picked. If nothing has been picked yet, int.Parse fails
+                                    // check_id is set by the option picker and by selecting a
+                                    // segment. If nothing has been picked yet, int.Parse fails
                                     // and the catch shows the generic error.
                                     codecustomentity.SCL_ID = int.Parse(check_id);
                                 }
