@@ -535,10 +535,9 @@ namespace BrameTo.Manage.CodeCustom
 
                     string sN = strtxtDate;
                     // Only the first serial value is used to cut the preview into prefix and
-                    // postfix. IndexOf finds its first occurrence, so a literal piece with the
-                    // same digits placed earlier would shift the cut.
+                    // postfix, at the serial piece's own position in the rule.
                     serialno = serialno.Split(',')[0];
-                    int pr = s.IndexOf(serialno);
+                    int pr = SerialIndex(false);
 
                     int p1 = sN.IndexOf(serialno);
 
@@ -589,7 +588,7 @@ namespace BrameTo.Manage.CodeCustom
 
             selOptionValue = new SelOptionalValue(s.Tag.ToString());
             selOptionValue.Text = "可选值";
-            if (selOptionValue.ShowDialog() == DialogResult.OK)
+            if (selOptionValue.ShowDialog() == DialogResult.OK && selOptionValue.DR.Count > 0)
             {
                 // The text box shows only the name from the last selected row, while Tag holds all
                 // picked values joined with no separator. insertData reads Tag, not the visible
@@ -840,6 +839,32 @@ namespace BrameTo.Manage.CodeCustom
             return string.Format("{0:D" + strserial[4] + "}", int.Parse(ser) + int.Parse(strserial[3].ToString()));
         }
 
+        /// <summary>
+        /// 流水码在编码（或日期编码）中的起始位置
+        /// </summary>
+        private int SerialIndex(bool dateText)
+        {
+            int pos = 0, f = 0, y = 0, sy = 0;
+            string[] fixeds = cfixedtxt.Split(',');
+            string[] years = cyeartxt.Split(',');
+            string[] shortyears = cshortyeartxt.Split(',');
+            foreach (string item in strtxtCode.Split(','))
+            {
+                switch (item)
+                {
+                    case "1": pos += fixeds[f++].Length; break;
+                    case "2": pos += 4; break;
+                    case "3": pos += 3; break;
+                    case "4": pos += dateText ? 1 : years[y].Length; y++; break;
+                    case "5": pos += dateText ? 2 : shortyears[sy].Length; sy++; break;
+                    case "6":
+                    case "7": pos += dateText ? 1 : 2; break;
+                    case "8": return pos;
+                }
+            }
+            return -1;
+        }
+
         private void progressShow()
         {
 
@@ -854,6 +879,8 @@ namespace BrameTo.Manage.CodeCustom
                 string newCodes = strtxt;//生成的编码=合生成后存储在数据库中的
 
                 string newDatesCodes = strtxtDate;//生成的编码 年月日
+                int serialPos = SerialIndex(false);
+                int serialPosDate = SerialIndex(true);
 
                 if (inputlen != string.Empty && inputlen != null)
                 {
@@ -885,6 +912,8 @@ namespace BrameTo.Manage.CodeCustom
                         newCodes = newCodes.Insert(mark, V);
                         newDatesCodes = newDatesCodes.Remove(markDate, 4);
                         newDatesCodes = newDatesCodes.Insert(markDate, V);
+                        if (mark < serialPos) serialPos += V.Length - 4;
+                        if (markDate < serialPosDate) serialPosDate += V.Length - 4;
                     }
                 }
                 //拼接可选值项
@@ -906,11 +935,13 @@ namespace BrameTo.Manage.CodeCustom
                     newCodes = newCodes.Insert(mark, V);
                     newDatesCodes = newDatesCodes.Remove(markDate, 3);
                     newDatesCodes = newDatesCodes.Insert(markDate, V);
+                    if (mark < serialPos) serialPos += V.Length - 3;
+                    if (markDate < serialPosDate) serialPosDate += V.Length - 3;
                 }
 
                 //拼接终流水
-                int pr = newCodes.IndexOf(serialno);
-                int p1 = newDatesCodes.IndexOf(serialno);
+                int pr = serialPos;
+                int p1 = serialPosDate;
                 prefix = newCodes.Substring(0, pr);//流水码的前缀
                 Dateprefix = newDatesCodes.Substring(0, p1);//日期码前缀
                 postfix = newCodes.Substring(pr + serialno.Length);//流水码的后缀
@@ -952,7 +983,7 @@ namespace BrameTo.Manage.CodeCustom
                     hgentity.ERS_Serialno = int.Parse(serialno);
                     newserial = serialno;
 
-                    this.BeginInvoke(new MethodInvoker(() =>
+                    this.Invoke(new MethodInvoker(() =>
                     {
                         pnlBottom_txtNewCode.Texts = newCodes;
                     }));
@@ -1102,7 +1133,7 @@ namespace BrameTo.Manage.CodeCustom
 
                 // NewCode and FileRefresh are read by the caller after the dialog closes; the
                 // success message and Close go through BeginInvoke to run on the UI thread.
-                NewCode = pnlBottom_txtNewCode.Texts;
+                NewCode = prefix + newserial + postfix;
 
                 _fileRefresh = "1";
 
