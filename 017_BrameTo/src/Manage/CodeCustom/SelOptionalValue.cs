@@ -173,8 +173,20 @@ namespace BrameTo.Manage.CodeCustom
             // cleared, so rows from earlier selections stay in it.
             if (!(Owner is CodeCustom))
             {
+                if (this.treeOptional.SelectedNode == null)
+                {
+                    return;
+                }
                 DataRow DR1 = this.treeOptional.SelectedNode.Tag as DataRow;
                 DR.Add(DR1);
+            }
+            else if (PubOptionalID == null && this.treeOptional.SelectedNode != null)
+            {
+                treeOptional_AfterSelect(this.treeOptional, null);
+                if (!this.checksave.Enabled)
+                {
+                    return;
+                }
             }
             
             // The designer sets this button's DialogResult to Cancel, and the constructor resets
