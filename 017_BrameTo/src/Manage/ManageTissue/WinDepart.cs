@@ -346,6 +346,7 @@ namespace BrameTo.Manage.ManageTissue
                 }
                 else
                 {
+                    int oldParentId = int.Parse(deptLogic.selectDeptParentIDById(int.Parse(deptID)));
                     res = deptLogic.UpdateCommand(entity);
                     if (res >= 0)
                     {
@@ -362,10 +363,11 @@ namespace BrameTo.Manage.ManageTissue
                         {
                             if (mfolder.selcount(drT["HG_M_ID"].ToString(), "3") == "1")
                             {
-                                // Builds both the old path (name1, from the name loaded in
-                                // WinDepart_Load) and the new path (strpath) with the same
-                                // ancestor walk. The server receives them as an old|new pair.
-                                if (entity.dept_parentId != 1)
+                                // Builds the new path (strpath) with the ancestor walk, and the
+                                // old path (name1) from the name loaded in WinDepart_Load under
+                                // the parent held before the update. The server receives them as
+                                // an old|new pair.
+                                if (entity.dept_parentId != 1 && entity.dept_parentId != 0)
                                 {
                                     deptLogic.SelectCommandReader(deptEntity, entity.dept_parentId);
                                     strpath = deptEntity.dept_name;
@@ -375,17 +377,17 @@ namespace BrameTo.Manage.ManageTissue
                                         strpath = deptEntity.dept_name + "\\" + strpath;
                                     }
                                     strpath = mfolder.selstr(drT["HG_M_ID"].ToString(), "3") + "\\" + strpath;
-                                    name1 = drT["HG_M_IP"].ToString() + "\\" + strpath + "\\" + name;
+                                    name1 = deptFolderPath(drT, oldParentId, name);
                                     strpath = drT["HG_M_IP"].ToString() + "\\" + strpath + "\\" + entity.dept_name;
                                 }
                                 else
                                 {
                                     strpath = drT["HG_M_IP"].ToString() + "\\" + mfolder.selstr(drT["HG_M_ID"].ToString(), "3") + "\\" + entity.dept_name;
-                                    name1 = drT["HG_M_IP"].ToString() + "\\" + mfolder.selstr(drT["HG_M_ID"].ToString(), "3") + "\\" + name;
+                                    name1 = deptFolderPath(drT, oldParentId, name);
                                 }
-                                // senddept is assigned, not appended, on each qualifying drive.
-                                // Only the pair from the last such drive reaches the send below.
-                                senddept = name1 + "|" + strpath + ";";
+                                // senddept collects the pair from every qualifying drive for the
+                                // send below.
+                                senddept += name1 + "|" + strpath + ";";
                             }
                         }
                         // Message kind 84 is sent once after the loop, whatever the number of
@@ -451,6 +453,26 @@ namespace BrameTo.Manage.ManageTissue
 
 
             return entity;
+        }
+
+        /// <summary>
+        /// Folder path of a department named deptName under parentId on the drive in drT.
+        /// </summary>
+        private string deptFolderPath(DataRow drT, int parentId, string deptName)
+        {
+            string path = drT["HG_M_IP"].ToString() + "\\" + mfolder.selstr(drT["HG_M_ID"].ToString(), "3");
+            if (parentId != 1 && parentId != 0)
+            {
+                deptLogic.SelectCommandReader(deptEntity, parentId);
+                string sub = deptEntity.dept_name;
+                while (deptEntity.dept_parentId != 1)
+                {
+                    deptLogic.SelectCommandReader(deptEntity, deptEntity.dept_parentId);
+                    sub = deptEntity.dept_name + "\\" + sub;
+                }
+                path = path + "\\" + sub;
+            }
+            return path + "\\" + deptName;
         }
 
         /// <summary>
