@@ -259,7 +259,7 @@ namespace BrameTo.Manage.ManageTissue
                             // Personal folders are named realName(loginName); for example 张三 and
                             // zs give "张三(zs)". A user with no such folder gets only the
                             // department change.
-                            if (Directory.Exists(strpath + "\\" + userEntity.user_realName + "(" + userEntity.user_loginName + ")"))
+                            if (path != "" && Directory.Exists(strpath + "\\" + userEntity.user_realName + "(" + userEntity.user_loginName + ")"))
                             {
                                 // When the target equals the current parent, no directory is
                                 // moved, but the record is still rewritten.
@@ -333,7 +333,7 @@ namespace BrameTo.Manage.ManageTissue
                     if (deptEntity.dept_parentId != 1)
                     {
                         path = deptEntity.dept_name;
-                        while (deptEntity.dept_parentId != 1)
+                        while (deptEntity.dept_parentId != 1 && deptEntity.dept_parentId != 0)
                         {
                             deptLogic.SelectCommandReader(deptEntity, deptEntity.dept_parentId);
                             path = deptEntity.dept_name + "\\" + path;
