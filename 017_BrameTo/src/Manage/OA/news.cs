@@ -129,7 +129,7 @@ namespace BrameTo.Manage.OA
 
         private void txtPage_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == '\r')
+            if (e.KeyChar == '\r' && this.dtInfo.Rows.Count > 0)
             {
                 this.InitDataSet();
             }
@@ -138,6 +138,10 @@ namespace BrameTo.Manage.OA
         private void PageList_Click(object sender, EventArgs e)
         {
             ToolStripButton button = (ToolStripButton)sender;
+            if (this.dtInfo.Rows.Count == 0)
+            {
+                return;
+            }
             // Buttons are told apart by Name, so these strings must match the names set in
             // InitializeComponent.
             if (button.Name == "btnFirst")
@@ -299,6 +303,7 @@ namespace BrameTo.Manage.OA
                     return;
                 }
                 // The context menu is attached only on a right-click over a data row.
+                this.NewsGrd.CurrentCell = this.NewsGrd.Rows[e.RowIndex].Cells["clNews_title"];
                 this.NewsGrd.Rows[e.RowIndex].Selected = true;
                 this.NewsGrd.ContextMenuStrip = this.contextMenu;
             }
