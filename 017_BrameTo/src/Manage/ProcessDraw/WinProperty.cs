@@ -36,6 +36,7 @@ namespace BrameTo.Manage.ProcessDraw
         List<NodeUserList> _userTZlist = new List<NodeUserList>();//通知订阅人列表
         DataTable ConditionDt = new DataTable();//指定条件数据源
         List<ConditionList> _Conditionlist = new List<ConditionList>();
+        List<ConditionList> _pageClearedConditions = new List<ConditionList>();//切换表单时标记删除的条件
 
         private HG_PR_PlateLogic plateLogic = new HG_PR_PlateLogic();
         private HG_PR_NodeLogic NodeLogic = new HG_PR_NodeLogic();
@@ -436,6 +437,10 @@ namespace BrameTo.Manage.ProcessDraw
                 ConditionDt.Rows.Clear();
                 for (int i = 0; i < _Conditionlist.Count; i++)
                 {
+                    if (!_Conditionlist[i].ifdelete)
+                    {
+                        _pageClearedConditions.Add(_Conditionlist[i]);
+                    }
                     _Conditionlist[i].ifdelete = true;
                 }
                 ifchange = true;
@@ -659,10 +664,15 @@ namespace BrameTo.Manage.ProcessDraw
                 // In this mode, notification subscribers are written only in this branch.
                 HG_PR_TZDYUserEntity userentity = new HG_PR_TZDYUserEntity();
                 HG_PR_TZDYUserLogic userlogic = new HG_PR_TZDYUserLogic();
-                // Each grid row is inserted separately on every OK, reusing one entity object for
-                // all rows.
+                // Each grid row not yet stored is inserted separately on OK, reusing one entity
+                // object for all rows.
                 for (int i = 0; i < grUserTz.Rows.Count; i++)
                 {
+                    DataRowView tzRow = grUserTz.Rows[i].DataBoundItem as DataRowView;
+                    if (tzRow != null && tzRow["nodeuser_id"] != DBNull.Value)
+                    {
+                        continue;
+                    }
                     //数据赋值
                     userentity.PlateNodeGUID = formitem.ItemID;
                     userentity.user_id = int.Parse(grUserTz.Rows[i].Cells[this.cl_userid.Name].Value.ToString());
@@ -720,8 +730,9 @@ namespace BrameTo.Manage.ProcessDraw
 
         #region 取消
         /// <summary>
-        /// Undoes a radio switch that blanked NodePage but was never confirmed with OK. List edits
-        /// are not undone, because those lists are shared with formitem.
+        /// Undoes a radio switch that blanked NodePage but was never confirmed with OK, and
+        /// un-flags conditions flagged by a form switch. Other list edits are not undone, because
+        /// those lists are shared with formitem.
         /// </summary>
         private void btnCancel_Click(object sender, EventArgs e)
         {
@@ -729,6 +740,10 @@ namespace BrameTo.Manage.ProcessDraw
             if (renodepage != "" && formitem.NodePage == "")
             {
                 formitem.NodePage = renodepage;
+            }
+            foreach (ConditionList citem in _pageClearedConditions)
+            {
+                citem.ifdelete = false;
             }
             Close();
         }
