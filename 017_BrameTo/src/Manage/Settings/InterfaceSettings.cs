@@ -65,11 +65,10 @@ namespace BrameTo.Manage.Settings
                 if (openFileDialog1.FileName != "")
                 {
                     HG_SET_ImageEntity entity = new HG_SET_ImageEntity();
-                    // For "logo.png" the title is "logo" and the type is "png". Only the text
-                    // before the first dot, and the text between the first and second dots, is
-                    // kept.
+                    // For "logo.png" the title is "logo" and the type is "png". The title is the
+                    // text before the first dot, and the type is the extension without its dot.
                     entity.ImgTitle = openFileDialog1.SafeFileName.Split('.')[0];//图像标题
-                    entity.ImgType = openFileDialog1.SafeFileName.Split('.')[1];//图像类型
+                    entity.ImgType = Path.GetExtension(openFileDialog1.SafeFileName).TrimStart('.');//图像类型
                     entity.ImgData = PictureHandle.Picture.GetImgeStream(openFileDialog1.FileName);
                     entity.Position = "logo";
                     entity.width = 250;
@@ -102,7 +101,7 @@ namespace BrameTo.Manage.Settings
                 {
                     HG_SET_ImageEntity entity = new HG_SET_ImageEntity();
                     entity.ImgTitle = openFileDialog1.SafeFileName.Split('.')[0];//图像标题
-                    entity.ImgType = openFileDialog1.SafeFileName.Split('.')[1];//图像类型
+                    entity.ImgType = Path.GetExtension(openFileDialog1.SafeFileName).TrimStart('.');//图像类型
                     entity.ImgData = PictureHandle.Picture.GetImgeStream(openFileDialog1.FileName);
                     entity.Position = "login";
                     entity.width = 290;
