@@ -215,6 +215,7 @@ namespace BrameTo
                     int MeadProductId = 0;
                     int Id = 0;
                     int colour = 9;
+                    bool added = false;
                     // The quantity falls back to 1 when the cell is empty or does not parse as an
                     // integer. "3" gives 3, while "" or "2.5" gives 1.
                     if (grdSelectMaterials.Rows[i].Cells["clMaterials_num"].Value != null)
@@ -271,6 +272,7 @@ namespace BrameTo
                             }
 
                             Id = ProductLogic.InsertCommand(pentity);
+                            added = true;
                             Calrivan.SQLServer.Entity.RENTANEX_ProductCateEntity pcentity = new Calrivan.SQLServer.Entity.RENTANEX_ProductCateEntity();
                             //产品类型
                             pcentity.ProductType_id = MeadProductId;
@@ -312,6 +314,7 @@ namespace BrameTo
                             }
 
                             Id = ProductLogic.InsertCommand(pentity);
+                            added = true;
                             // Every other product that uses the same material as this parent gets
                             // a matching child, so all shared copies of the structure stay the
                             // same.
@@ -455,7 +458,7 @@ namespace BrameTo
                     // occurrence of the same material. The choice between row 0 and row 1 works
                     // the same way as above.
                     DataTable mddm = ProductLogic.SelectMaterialsBorrow(int.Parse(SonId));
-                    if (mddm.Rows.Count > 1)
+                    if (added && mddm.Rows.Count > 1)
                     {
                         if (mddm.Rows[0]["Product_id"].ToString() == Id.ToString())
                         {
@@ -500,8 +503,8 @@ namespace BrameTo
                 pentity.Materials_sonid = int.Parse(ddt.Rows[i1]["Materials_sonid"].ToString());
                 pentity.Product_parentid = parentid;
                 pentity.Materials_num = int.Parse(ddt.Rows[i1]["Materials_num"].ToString());
-                // The level is computed from the source product id, not from parentid.
-                pentity.Materials_level = ProductLogic.SelectLevel(id.ToString()) + 1;
+                // The level is one below the new parent parentid.
+                pentity.Materials_level = ProductLogic.SelectLevel(parentid.ToString()) + 1;
                 pentity.Product_status = status;
                 pentity.Pversion_num = vernum;
                 s = ProductLogic.InsertCommand(pentity);

@@ -681,8 +681,8 @@ namespace BrameTo.BPM
                 ent.Materials_sonid = int.Parse(dtnode.Rows[i]["Materials_sonid"].ToString());
                 ent.Product_parentid = parentid;
                 ent.Materials_num = int.Parse(dtnode.Rows[i]["Materials_num"].ToString());
-                // The level comes from the source node id, not from parentid.
-                ent.Materials_level = ProductLogic.SelectLevel(id.ToString()) + 1;
+                // The level is one below the new parent parentid.
+                ent.Materials_level = ProductLogic.SelectLevel(parentid.ToString()) + 1;
                 // Status and version are those of the source row passed in by the caller, not of
                 // each child being copied.
                 ent.Product_status = status;
