@@ -31,8 +31,8 @@ namespace MiroRen
         Calrivan.SQLServer.Logic.InventoryLogic Inventory = new Calrivan.SQLServer.Logic.InventoryLogic();
         DepartmentLogic department = new DepartmentLogic();
         /// <summary>
-        /// One entity is reused for every row saved in BtnOK_Click. A field that a row does not set
-        /// keeps the value from the row before, because a null cell, a failed parse or a missing
+        /// A fresh entity is made for every row saved in BtnOK_Click. A field that a row does not set
+        /// keeps its default value, because a null cell, a failed parse or a missing
         /// child BOM leaves it untouched.
         /// </summary>
         ProductStructuresEntity presEntity = new ProductStructuresEntity();
@@ -323,6 +323,7 @@ namespace MiroRen
             for (int j = 0; j < grdSelectMaterials.Rows.Count; j++)
             {
                 DataGridViewRow row = grdSelectMaterials.Rows[j];
+                presEntity = new ProductStructuresEntity();
                 presEntity.cPSPCode = id;
                 // csocode, cWhCode, cPersonName, cDepCode, WIPType and ReplaceFlag are unbound
                 // grid columns. Their values exist only in the cells, so they are read from the
@@ -459,6 +460,7 @@ namespace MiroRen
                 try
                 {
                     tbx.Click -= csocode_Changed;
+                    tbx.KeyDown -= csocode_KeyPress;
                     tbx.Click -= cWhCode_Changed;
                     tbx.Click -= cPersonName_Changed;
                     tbx.Click -= cDepCode_Changed;
