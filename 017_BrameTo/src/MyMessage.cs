@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Calrivan.SQLServer.Logic;
 using SQLServer.Session;
@@ -31,6 +32,9 @@ namespace BrameTo
         SQLServerDAL.DiskOperation.DiskDatatable diskdata = new DiskDatatable();//2014-09-17文件原生图标获取
         DataTable dtInfo = new DataTable();    
         #endregion
+
+        [DllImport("user32.dll")]
+        private static extern bool DestroyIcon(IntPtr hIcon);
 
 
         public MyMessage()
@@ -183,7 +187,12 @@ namespace BrameTo
             gr.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
             gr.DrawImage(img, x, y, w, h);
             gr.Flush();
-            return System.Drawing.Icon.FromHandle(bm.GetHicon());
+            gr.Dispose();
+            IntPtr hIcon = bm.GetHicon();
+            bm.Dispose();
+            Icon icon = (Icon)System.Drawing.Icon.FromHandle(hIcon).Clone();
+            DestroyIcon(hIcon);
+            return icon;
         }
         private void txtPage_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -274,9 +283,9 @@ namespace BrameTo
             grdNotice.DataSource = null;
             // With no rows, InitDataSet is not called and the grid stays empty after its
             // DataSource was cleared.
+            dtInfo = dt;
             if (dt.Rows.Count > 0)
             {
-                dtInfo = dt;
                 InitDataSet();
             }
             //调整宽度
