@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 using System.Collections.Generic;
+using System.Runtime.InteropServices;
 using Calrivan.SQLServer.Entity;
 using Calrivan.SQLServer.Logic;
 using SQLServerDAL.DiskOperation;
@@ -191,8 +192,16 @@ namespace BrameTo.OA.User_Controls
             g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
             g.DrawImage(img, x, y, w, h);
             g.Flush();
-            return System.Drawing.Icon.FromHandle(square.GetHicon());
+            IntPtr hIcon = square.GetHicon();
+            System.Drawing.Icon icon = (System.Drawing.Icon)System.Drawing.Icon.FromHandle(hIcon).Clone();
+            DestroyIcon(hIcon);
+            g.Dispose();
+            square.Dispose();
+            return icon;
         }
+
+        [DllImport("user32.dll")]
+        private static extern bool DestroyIcon(IntPtr hIcon);
 
         private void PageList_Click(object sender, EventArgs e)
         {
