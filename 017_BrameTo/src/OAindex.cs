@@ -217,8 +217,8 @@ namespace BrameTo
             if (add.DialogResult == DialogResult.OK)
             {
                 BasicPictureBox p = new BasicPictureBox();
-                // The name comes from the current tab count, so it follows the last tab index.
-                p.Name = "bppage" + this.pan_top.Controls.Count;
+                // The name comes from the page id, so it stays distinct from every other tab.
+                p.Name = "bppage" + add.id;
                 p.Texts = add.nametext;
                 p.MouseDown += new MouseEventHandler(ListBtn_MouseDown);
                 p.MouseEnter += new EventHandler(ListBtn_MouseEnter);
@@ -325,6 +325,7 @@ namespace BrameTo
                 }
                 PageLogic.DeleteCommand(((FLTag)con.Tag).id);
                 pan_main.Controls.Remove(con);
+                con = null;
                 // Shrink the tab strip and move the toolbar back after the tab is gone.
                 ChangeSize();
             }
