@@ -896,7 +896,7 @@ namespace BrameTo
             }
             catch
             {
-                return true;
+                return false;
             }
         }
         #endregion
