@@ -108,6 +108,11 @@ namespace BrameTo.Project
             PjEntity.Project_StarTime = Pstar.Value.Date;
             PjEntity.Project_overTime = Pend.Value.Date;
             PjEntity.Project_load = PjEntity.Project_overTime.Subtract(PjEntity.Project_StarTime).Days + 1;
+            if (PjEntity.Project_load <= 0)
+            {
+                MsgBox.Show("计划完成时间不能早于计划开始时间");
+                return;
+            }
             PjEntity.Project_variation = DateTime.Now.Subtract(PjEntity.Project_overTime).Days * 100 / PjEntity.Project_load;
             PjEntity.Project_Done = 0;
             PjEntity.Project_Space = PjLogic.GetProjectMX(pid, 1).Rows.Count + 1;

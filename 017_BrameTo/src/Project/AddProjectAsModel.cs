@@ -91,6 +91,11 @@ namespace BrameTo.Project
                 MsgBox.Show("项目编号不能重复");
                 return;
             }
+            if (Pend.Value.Date < Pstar.Value.Date)
+            {
+                MsgBox.Show("计划完成时间不能早于计划开始时间");
+                return;
+            }
             DataRow model = ModelLogic.GetProject(cobModel.SelectedValue.ToString()).Rows[0];
             HG_PJ_ProjectEntity project = NewProject(PName.Texts, int.Parse(pid), 0, PjLogic.GetProjectMX(pid, 1).Rows.Count + 1, model);
             int id = PjLogic.InsertCommand(project);

@@ -76,6 +76,11 @@ namespace BrameTo.Project
 					// Inclusive day count, so start and end on the same day gives 1, and the 1st
 					// to the 10th gives 10.
 					PjEntity.Project_load=System.DateTime.Parse(Pend.Text).Subtract(System.DateTime.Parse(Pstar.Text)).Days+1;
+					if(PjEntity.Project_load<=0)
+					{
+						MsgBox.Show("计划完成时间不能早于计划开始时间");
+						return;
+					}
 					//完成状态 负数滞后，正数计划提前
 					PjEntity.Project_variation=System.DateTime.Now.Subtract(PjEntity.Project_overTime).Days*100/PjEntity.Project_load;
 					PjEntity.Project_Done=0;
