@@ -272,8 +272,9 @@ namespace BrameTo.Project
         private void InsertInfo(Hashtable ht)
         {
             thread = new Thread(DriveBind);
-            // The search runs on a background thread. Every change to a control from that thread
-            // goes through BeginInvoke.
+            thread.IsBackground = true;
+            // The search runs on a background thread. Every change to a control or to dtInfo from
+            // that thread goes through Invoke or BeginInvoke.
             thread.Start(ht);
         }
 
@@ -286,9 +287,9 @@ namespace BrameTo.Project
             MethodInvoker ShowLabel = null;
             MethodInvoker InitShowLabel = null;
             MethodInvoker HideLabel = null;
-            // This loop fetches one result page per pass and bumps the "page" key. It ends only
-            // through the Abort in the empty branch, and the empty catch swallows every error,
-            // including a failed parse of txtPage, without leaving the loop.
+            // This loop fetches one result page per pass and bumps the "page" key. It ends
+            // through the Abort in the empty branch, or when any error, including a failed parse
+            // of txtPage, reaches the catch.
             while (true)
             {
                 try
@@ -337,6 +338,8 @@ namespace BrameTo.Project
                                     }
 
                                     //信息整合到dtInfo中,异步传送到窗体
+                                    this.Invoke(new MethodInvoker(delegate()
+                                    {
                                     if (dtInfo.Columns.Count == 0)
                                     {
                                         for (int j = 0; j < dt.Columns.Count; j++)
@@ -365,6 +368,7 @@ namespace BrameTo.Project
                                             });
                                         this.BeginInvoke(InitShowLabel);
                                     }
+                                    }));
                                 }
                         }
                         // pageCount is rounded up here the same way as in InitDataSet. For
@@ -372,12 +376,15 @@ namespace BrameTo.Project
                         // makes it 3.
                         readpage++;
                         HT[("page")] = readpage;
+                        this.Invoke(new MethodInvoker(delegate()
+                        {
                         nMax = dtInfo.Rows.Count;
                         pageCount = nMax / int.Parse(txtPage.Text);
                         if (nMax % int.Parse(txtPage.Text) > 0)
                         {
                             pageCount = pageCount + 1;
                         }
+                        }));
                     }
                     else
                     {                       
@@ -400,6 +407,7 @@ namespace BrameTo.Project
                 }
                 catch
                 {
+                    break;
                 }
             }
         }
