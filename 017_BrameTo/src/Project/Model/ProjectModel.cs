@@ -780,6 +780,9 @@ namespace BrameTo.Project.Model
                         {
                             pan_main.Controls.Add(tbMX);
                             tbMX.Dock = DockStyle.Fill;
+                            tbMX.tag = ((BaseItem)tree_Select.SelectedNode.Tag).tag;
+                            tbMX.pid = ((BaseItem)tree_Select.SelectedNode.Tag).BOMID;
+                            tbMX.load();
                         }
                         tbMX.BringToFront();
                         #endregion
