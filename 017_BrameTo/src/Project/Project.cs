@@ -787,6 +787,9 @@ namespace BrameTo.Project
                         else
                         {
                             this.pan_main.Controls.Add(this.tbMX);
+                            tbMX.tag = ((BaseItem)tree_Select.SelectedNode.Tag).tag;
+                            tbMX.pid = ((BaseItem)tree_Select.SelectedNode.Tag).BOMID;
+                            tbMX.load();
                             this.tbMX.Dock = DockStyle.Fill;
                         }
                         this.tbMX.BringToFront();
