@@ -132,9 +132,9 @@ namespace BrameTo.Project
             {
                 string s = worksload.Texts.Trim();
                 int result;
-                if (isNumberic(s, out result))
+                if (isNumberic(s, out result) && result != 0)
                 {
-                    if (WorksLogic.GetWorkByname(WorksName.Texts) != null)
+                    if (WorksLogic.GetWorkByname(WorksName.Texts) == null || WorksLogic.GetWorkByname(WorksName.Texts).Rows.Count == 0)
                     {
                         WorksEntity.WorksName = WorksName.Texts;
                         WorksEntity.ProjectName = XName.Texts;
@@ -175,8 +175,8 @@ namespace BrameTo.Project
                         }
                         // Works_variation is x * 100 / works_Load in integer division. For
                         // example, a deadline 10 days ahead with a workload of 4 gives -10 * 100 /
-                        // 4 = -250. A workload of 0 passes isNumberic and raises
-                        // DivideByZeroException here.
+                        // 4 = -250. A workload of 0 is turned away by the check above, so the
+                        // divisor is never zero here.
                         WorksEntity.Works_variation = x * 100 / (WorksEntity.works_Load);
                         //验收人
                         WorksEntity.Works_Yanshou =yanshou.Texts; 
