@@ -195,6 +195,7 @@ namespace BrameTo.Project
             this.btnrefresh.Name = "btnrefresh";
             this.btnrefresh.Size = new Size(0x34, 0x16);
             this.btnrefresh.Text = "刷新";
+            this.btnrefresh.Click += new EventHandler((sender, e) => this.laod());
             this.basicPanel1.Controls.Add(this.grdBOMPerm);
             this.basicPanel1.Dock = DockStyle.Fill;
             this.basicPanel1.Location = new Point(0, 0x19);
