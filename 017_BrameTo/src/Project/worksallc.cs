@@ -128,7 +128,8 @@ namespace BrameTo.Project
             int t;//测试参数
             if (this.isNumberic(Pname, out t))  //检查是否为数字
             {
-                if (WorksLogic.GetWorkByname(WorksName.Texts) != null)
+                var existing = WorksLogic.GetWorkByname(WorksName.Texts);
+                if (existing == null || existing.Rows.Count == 0)
                 {
                     WorksEntity.WorksName = WorksName.Texts;
                     WorksEntity.ProjectName = XName.Texts;
