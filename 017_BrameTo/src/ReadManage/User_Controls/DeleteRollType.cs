@@ -99,7 +99,6 @@ namespace BrameTo.ReadManage.User_Controls
                             if (ReadIndex.readTypeTree.id != 0)
                             {
                             int j = this.readInfoLogic.UpdateRollTypeByIds(ReadIndex.readTypeTree.id, this.list_ids);
-                            if (j != 0)
                             {
                                 this.readInfoLogic.UpdateReadInfoRollTypeIDByIdsAndId(ReadIndex.readTypeTree.id, Session.ReadRollTypeId);
                                 if (MsgBox.Show(this, "提示", "操作成功!"
