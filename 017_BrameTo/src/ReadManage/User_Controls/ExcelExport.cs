@@ -2,6 +2,7 @@ using Calrivan.SQLServer.Entity;
 using Calrivan.SQLServer.Log;
 using Calrivan.SQLServer.Logic;
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
@@ -79,6 +80,7 @@ namespace BrameTo.ReadManage.User_Controls
 				bool hasInserAuthor = dt.Columns["录入用户ID"] != null;
 				bool hasUpdateTime = dt.Columns["更新时间"] != null;
 				bool hasInsertTime = dt.Columns["档案录入时间"] != null;
+				List<HG_Read_ReadInfo> readInfos = new List<HG_Read_ReadInfo>();
 				for (int i = 0; i < dt.Rows.Count; i++)
 				{
 					HG_Read_ReadInfo hG_Read_ReadInfo = new HG_Read_ReadInfo();
@@ -193,9 +195,13 @@ namespace BrameTo.ReadManage.User_Controls
 					{
 						hG_Read_ReadInfo.InsertTime = DateTime.Now;
 					}
-					// Rows are added one at a time, so a failure on row n leaves rows 1 to n-1
-					// already added. The catch then reports failure for the whole import.
-					this.readInfoLogic.AddReadInfo(hG_Read_ReadInfo);
+					// Every row is converted before any is added, so a bad cell on any row stops
+					// the import before anything is written.
+					readInfos.Add(hG_Read_ReadInfo);
+				}
+				for (int i = 0; i < readInfos.Count; i++)
+				{
+					this.readInfoLogic.AddReadInfo(readInfos[i]);
 					this.lblTip.Text = "正在写入第" + (i + 1) + "条数据";
 				}
 				DialogResult dialogResult = MsgBox.Show(this, "提示", "导入Excel成功!", MessageBoxButtons.OK);
