@@ -65,12 +65,16 @@ namespace BrameTo.ReadManage
         {
             try
             {
-                // A non-numeric page size falls back to 15 and is written back to txtPage, so the
-                // box always shows the size actually used. A value of 0 parses, but the division
-                // below then throws.
+                // A non-numeric or non-positive page size falls back to 15 and is written back to
+                // txtPage, so the box always shows the size actually used.
                 pageSize = Convert.ToInt32(txtPage.Text);
             }
             catch
+            {
+                pageSize = 15;
+                txtPage.Text = pageSize.ToString();
+            }
+            if (pageSize <= 0)
             {
                 pageSize = 15;
                 txtPage.Text = pageSize.ToString();

@@ -177,6 +177,11 @@ namespace BrameTo.ReadManage.User_Controls
                 txtPage.Text = pageSizeOld.ToString();
             }
 
+            if (pageSizeOld <= 0)
+            {
+                pageSizeOld = 15;
+                txtPage.Text = pageSizeOld.ToString();
+            }
             pageSize = pageSizeOld;
             List<string> _list = new List<string>();
             _list.Add(SQLServer.Session.Session.ReadRollTypeId);
@@ -204,6 +209,7 @@ namespace BrameTo.ReadManage.User_Controls
             {
                 pageCount++;
             }
+            if (pageCount > 0 && pageCurrent > pageCount) pageCurrent = pageCount;
 
             lblSumPage.Text = "共" + pageCount + "页";
             this.txtNum.Text = Convert.ToString(pageCurrent);
@@ -1002,7 +1008,10 @@ namespace BrameTo.ReadManage.User_Controls
             {
                 openFileDialog1.Title = "档案Excel导入";
                 openFileDialog1.Filter = "Excel工作薄(*.xlsx)|*.xlsx|CSV (*.csv)|*.csv|Excel 97-2003 (*.xls)|*.xls";
-                openFileDialog1.ShowDialog();
+                if (openFileDialog1.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
                 // Only the first chosen file is used, though the dialog allows several.
                 if (openFileDialog1.FileName != "" && openFileDialog1.FileName != null)
                 {
@@ -1071,8 +1080,9 @@ namespace BrameTo.ReadManage.User_Controls
             conn = new OleDbConnection(connectionStringTempalte);
             conn.Open();
             DataTable schemaTable = conn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, null);
-            // Only the first table the schema lists is read.
-            string query = String.Format("SELECT * FROM [{0}]", schemaTable.Rows[0]["TABLE_NAME"].ToString());
+            // For a CSV the chosen file is read; otherwise only the first table the schema lists is read.
+            string tableName = extension.ToLower() == ".csv" ? Path.GetFileName(path) : schemaTable.Rows[0]["TABLE_NAME"].ToString();
+            string query = String.Format("SELECT * FROM [{0}]", tableName);
             adapter = new OleDbDataAdapter(query, conn);
             adapter.Fill(data);
             conn.Close();
@@ -1088,7 +1098,10 @@ namespace BrameTo.ReadManage.User_Controls
             saveFileDialog1.Title = "保存的excel文件";
             saveFileDialog1.InitialDirectory = @"c:\";
             saveFileDialog1.Filter = "Excel97-2003 (*.xls)|*.xls|All Files (*.*)|*.*";
-            saveFileDialog1.ShowDialog();
+            if (saveFileDialog1.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
             if (saveFileDialog1.FileName == "" || saveFileDialog1.FileName == null)
             {
                 MessageBox.Show("文件名不能为空!");
