@@ -419,11 +419,10 @@ namespace BrameTo.ReadManage.User_Controls
                         {
                             foreach (DataRow r1 in dt.Rows)
                             {
-                                // A new relation is added only while the record has no relations
-                                // of that kind, so once any exists the rows in dt are not
-                                // inserted.
+                                // A new relation is added only for a record no stored relation
+                                // links yet, so a link picked again is not inserted twice.
                                 DataTable dt01 = relationLogic.GetRelationByRId(rid, 0);
-                                if (dt01.Rows.Count == 0)
+                                if (dt01.Select("RID1=" + r1["ID"] + " OR RID2=" + r1["ID"]).Length == 0)
                                 {
                                     HG_Read_Relation relation1 = new HG_Read_Relation();
                                     relation1.RID1 = rid;
@@ -440,8 +439,7 @@ namespace BrameTo.ReadManage.User_Controls
                             }
                             foreach (DataRow r2 in dt2.Rows)
                             {
-                                DataTable dt02 = relationLogic.GetRelationByRId(rid, 1);
-                                if (dt02.Rows.Count == 0)
+                                if (!dt2.Columns.Contains("RID2") || string.IsNullOrEmpty(r2["RID2"].ToString()))
                                 {
                                     HG_Read_Relation relation2 = new HG_Read_Relation();
                                     relation2.RID1 = rid;
@@ -740,9 +738,9 @@ namespace BrameTo.ReadManage.User_Controls
                 // The relation ID is read from the row before it is removed, since the index no
                 // longer points to it afterward.
                 string r1 = this.grvInfoPageReadInfo.Rows[this.grvInfoPageReadInfo.CurrentCell.RowIndex].Cells["RID1"].Value as string;
-                // The grid row index is used as the dt row index, which holds while the grid shows
-                // dt in its own order.
-                dt.Rows.RemoveAt(this.grvInfoPageReadInfo.CurrentCell.RowIndex);
+                // The dt row bound to the selected grid row is removed, so the grid's sort order
+                // does not matter.
+                dt.Rows.Remove(((DataRowView)this.grvInfoPageReadInfo.Rows[this.grvInfoPageReadInfo.CurrentCell.RowIndex].DataBoundItem).Row);
                 // Rows added in this session have no relation ID yet, so only the table row is
                 // removed; rows already saved are also deleted from the database at once.
                 if (!string.IsNullOrEmpty(r1))
@@ -760,7 +758,7 @@ namespace BrameTo.ReadManage.User_Controls
                 // Same as the record-link delete, using the hidden RID2 column of the file grid.
                 string r1 = this.grvInfoPageReadInfoFile.Rows[this.grvInfoPageReadInfoFile.CurrentCell.RowIndex].Cells["RID2"].Value as string;
 
-                dt2.Rows.RemoveAt(this.grvInfoPageReadInfoFile.CurrentCell.RowIndex);
+                dt2.Rows.Remove(((DataRowView)this.grvInfoPageReadInfoFile.Rows[this.grvInfoPageReadInfoFile.CurrentCell.RowIndex].DataBoundItem).Row);
                 if (!string.IsNullOrEmpty(r1))
                 {
                     relationLogic.DeleteRelationById(Convert.ToInt32(r1));
@@ -1352,6 +1350,7 @@ namespace BrameTo.ReadManage.User_Controls
             this.ts_InfoPageReadInfoFileAdd.Name = "ts_InfoPageReadInfoFileAdd";
             this.ts_InfoPageReadInfoFileAdd.Size = new System.Drawing.Size(52, 22);
             this.ts_InfoPageReadInfoFileAdd.Text = "添加";
+            this.ts_InfoPageReadInfoFileAdd.Click += new System.EventHandler(this.ts_InfoPageReadInfoFileAdd_Click);
             // 
             // ts_InfoPageReadInfoFileDel
             // 
@@ -1360,6 +1359,7 @@ namespace BrameTo.ReadManage.User_Controls
             this.ts_InfoPageReadInfoFileDel.Name = "ts_InfoPageReadInfoFileDel";
             this.ts_InfoPageReadInfoFileDel.Size = new System.Drawing.Size(52, 22);
             this.ts_InfoPageReadInfoFileDel.Text = "删除";
+            this.ts_InfoPageReadInfoFileDel.Click += new System.EventHandler(this.ts_InfoPageReadInfoFileDel_Click);
             // 
             // grvInfoPageReadInfoFile
             // 
