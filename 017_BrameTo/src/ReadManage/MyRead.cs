@@ -108,6 +108,7 @@ namespace BrameTo.ReadManage
             // so 3 pages.
             if (nMax % pageSize > 0)
                 pageCount++;
+            if (pageCount > 0 && pageCurrent > pageCount) pageCurrent = pageCount;
             lblSumPage.Text = "共" + pageCount + "页";
             // txtNum is read-only and only shows the page; the pager buttons are the only way to
             // change it.

@@ -97,9 +97,10 @@ namespace BrameTo.ReadManage
             {
                 pageCount++;
             }
+            if (pageCount > 0 && pageCurrent > pageCount) pageCurrent = pageCount;
             lblSumPage.Text = "共" + pageCount + "页";
             // pageCurrent is not reset here, so the shown page number carries over when the filter
-            // changes.
+            // changes, kept within the page count.
             txtNum.Text = Convert.ToString(pageCurrent);
 
         }

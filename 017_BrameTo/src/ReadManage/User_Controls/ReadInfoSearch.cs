@@ -73,6 +73,7 @@ namespace BrameTo.ReadManage.User_Controls
             // Rounds up, e.g. 51 records at 25 per page gives 2 full pages plus 1, so 3 pages.
             pageCount = nMax / pageSize;
             if (nMax % pageSize > 0) pageCount++;
+            if (pageCount > 0 && this.pageCurrent > pageCount) this.pageCurrent = pageCount;
             lblSumPage.Text = "共" + pageCount + "页";
             this.txtNum.Text = Convert.ToString(this.pageCurrent);
         }
