@@ -336,6 +336,7 @@ namespace BrameTo.ReadManage.User_Controls
             this.btnRelevanceRefresh.Name = "btnRelevanceRefresh";
             this.btnRelevanceRefresh.Size = new System.Drawing.Size(52, 22);
             this.btnRelevanceRefresh.Text = "刷新";
+            this.btnRelevanceRefresh.Click += new System.EventHandler((s, ev) => this.FillGrv());
             // 
             // RID
             // 
