@@ -76,8 +76,13 @@ namespace BrameTo.ReadManage.User_Controls
                 size = 15;
                 txtPage.Text = size.ToString();
             }
+            if (size <= 0)
+            {
+                size = 15;
+                txtPage.Text = size.ToString();
+            }
             // The page size is read again on every load, so a new value takes effect on Enter or
-            // on the next page move, while the current page number is kept.
+            // on the next page move, while the current page number is kept within the page count.
             pageSize = size;
 
             //根据状态统计记录数量
@@ -99,6 +104,7 @@ namespace BrameTo.ReadManage.User_Controls
                 // of 1, so 3 pages. 30 records gives exactly 2.
                 pageCount += 1;
             }
+            if (pageCount > 0 && pageCurrent > pageCount) pageCurrent = pageCount;
 
             // 绑定一共多少页
             lblSumPage.Text = "共" + pageCount.ToString() + "页";
@@ -378,8 +384,8 @@ namespace BrameTo.ReadManage.User_Controls
                             recordEntity.OperateUserId = Session.GetUserValue.user_id;
                             recordEntity.OperateTime = DateTime.Now;
                             // Loan records use their own state codes, separate from the request
-                            // State codes 0, 1 and 2. This file sets 1 for rejected, 2 for urged,
-                            // 3 for renewed and 5 for returned.
+                            // State codes 0, 1 and 2. This file sets 2 for urged, 3 for renewed
+                            // and 5 for returned.
                             recordEntity.RecordState = 3;                //为续期
                             recordEntity.RecordDes = DateTime.Now.ToString("yyyy-MM-dd HH:mm") + Session.GetUserValue.user_realName + "同意续借";
                             // The cell gives its formatted text in the "g" pattern, so the new due
@@ -418,6 +424,7 @@ namespace BrameTo.ReadManage.User_Controls
         //拒绝续借
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
+            bool isUpdated = false;
             for (int i = 0; i < grdMyFile.Rows.Count; i++)
             {
                 if (grdMyFile.Rows[i].Cells["ckbId"].EditedFormattedValue.ToString() == bool.TrueString)
@@ -426,17 +433,17 @@ namespace BrameTo.ReadManage.User_Controls
                     {
                         int renewId = Convert.ToInt32(grdMyFile.Rows[i].Cells["ID"].EditedFormattedValue);
 
-                        //更新借阅信息表
-                        HG_Read_ReadRecord recordEntity = new HG_Read_ReadRecord();
-                        recordEntity.OperateUserId = Session.GetUserValue.user_id;
-                        recordEntity.OperateTime = DateTime.Now;
-                        recordEntity.RecordState = 1;                //为拒绝
-                        recordEntity.RecordDes = DateTime.Now.ToString("yyyy-MM-dd HH:mm") + Session.GetUserValue.user_realName + "拒绝申请";
-                        recordEntity.ID = renewId;
-                        int count = recordLogic.UpdateRecordById(recordEntity);
+                        //更新续借信息表
+                        HG_Read_ReadRenew renewEntity = new HG_Read_ReadRenew();
+                        renewEntity.ID = renewId;
+                        renewEntity.State = 1;                //为拒绝
+                        renewEntity.OperateUserId = Session.GetUserValue.user_id;
+                        renewEntity.OperateTime = DateTime.Now;
+                        renewEntity.RenewContent = grdMyFile.Rows[i].Cells["RenewContent"].EditedFormattedValue.ToString() + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + Session.GetUserValue.user_realName + "拒绝申请";
+                        int count = renewLogic.UpdateRecordById(renewEntity);
                         if (count != 0)
                         {
-                            FillReadListInfoByGrv_readInfolist();
+                            isUpdated = true;
                         }
                         MsgBox.Show(this, "操作提示", "操作成功!!");
                     }
@@ -445,6 +452,10 @@ namespace BrameTo.ReadManage.User_Controls
                         MsgBox.Show(this, "操作提示", "操作失败,请重试!!");
                     }
                 }
+            }
+            if (isUpdated)
+            {
+                FillReadListInfoByGrv_readInfolist();
             }
         }
 
