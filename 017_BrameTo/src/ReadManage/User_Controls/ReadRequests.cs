@@ -244,8 +244,13 @@ namespace BrameTo.ReadManage.User_Controls
                             System.Windows.Forms.MessageBoxButtons.OK) == DialogResult.OK)
                             return;
                     }
-                    // Asking for exactly the available count is allowed. Only a larger request is
-                    // blocked.
+                    if (ReadNum < 0)
+                    {
+                        MsgBox.Show("提示", "请正确填写借阅数量!");
+                        return;
+                    }
+                    // Asking for exactly the available count is allowed. Beyond a negative count,
+                    // only a larger request is blocked.
                     if (ReadNum > availableNumberOfBorrow)
                     {
                         MsgBox.Show("提示", "借阅数量超过可借阅数量,请修改借阅数量或选择拒绝操作!");
