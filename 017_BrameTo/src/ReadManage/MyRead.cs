@@ -898,10 +898,6 @@ namespace BrameTo.ReadManage
                         entity.RecordDes = DateTime.Now.ToString("yyyy-MM-dd HH:mm") + SQLServer.Session.Session.GetUserValue.user_realName + "拒绝申请";
                         entity.ID = id;
                         int result = recordLogic.UpdateRecordById(entity);
-                        if (result != 0)
-                        {
-                            FillReadListInfoByGrv_readInfolist();
-                        }
                         MsgBox.Show(this, "操作提示", "操作成功!!");
                     }
                     catch
@@ -1077,10 +1073,6 @@ namespace BrameTo.ReadManage
                         entity.RecordDes = DateTime.Now.ToString("yyyy-MM-dd HH:mm") + SQLServer.Session.Session.GetUserValue.user_realName + "催还档案";
                         entity.ID = id;
                         int result = recordLogic.UpdateRecordById(entity);
-                        if (result != 0)
-                        {
-                            FillReadListInfoByGrv_readInfolist();
-                        }
                         MsgBox.Show(this, "操作提示", "操作成功!!");
                     }
                     catch
@@ -1096,6 +1088,7 @@ namespace BrameTo.ReadManage
             else
             {
                 MsgBox.Show(this, "操作提示", "操作成功!!");
+                FillReadListInfoByGrv_readInfolist();
             }
         } 
         #endregion

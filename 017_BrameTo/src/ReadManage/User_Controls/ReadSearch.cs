@@ -60,11 +60,16 @@ namespace BrameTo.ReadManage.User_Controls
             int recordCount = 0;
             try
             {
-                // A page size that is not a number falls back to 20 and is written back into the
-                // box. The designer default is 25.
+                // A page size that is not a positive number falls back to 20 and is written back
+                // into the box. The designer default is 25.
                 recordCount = Convert.ToInt32(txtPage.Text);
             }
             catch
+            {
+                recordCount = 20;
+                txtPage.Text = recordCount.ToString();
+            }
+            if (recordCount <= 0)
             {
                 recordCount = 20;
                 txtPage.Text = recordCount.ToString();
@@ -123,6 +128,7 @@ namespace BrameTo.ReadManage.User_Controls
             {
                 pageCount += 1;
             }
+            if (pageCount > 0 && pageCurrent > pageCount) pageCurrent = pageCount;
             lblSumPage.Text = "共" + pageCount + "页";
             txtNum.Text = Convert.ToString(pageCurrent);
         }
@@ -137,7 +143,7 @@ namespace BrameTo.ReadManage.User_Controls
             if (e.KeyChar == 13)/*如果按下回车键*/
             {
                 // Enter in the page-size box reloads with the new size but keeps the current page
-                // number.
+                // number, within the new page count.
                 this.FillReadListInfoByGrv_readInfolist();
             }
         }
@@ -643,6 +649,7 @@ namespace BrameTo.ReadManage.User_Controls
 
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
+            bool reload = false;
             for (int i = 0; i < grdMyFile.Rows.Count; i++)
             {
                 string vl = grdMyFile.Rows[i].Cells["ckbId"].EditedFormattedValue.ToString();
@@ -670,9 +677,9 @@ namespace BrameTo.ReadManage.User_Controls
                         int count = recordLogic.UpdateRecordById(record);
                         if (count != 0)
                         {
-                            // The list reloads after each row that changes, so later rows in the
-                            // same loop read the rebuilt grid.
-                            this.FillReadListInfoByGrv_readInfolist();
+                            // The list reloads once after the loop if any row changed, so later
+                            // rows in the same loop keep their check marks.
+                            reload = true;
                         }
                         MsgBox.Show(this, "操作提示", "操作成功!!");
                     }
@@ -681,6 +688,10 @@ namespace BrameTo.ReadManage.User_Controls
                         MsgBox.Show(this, "操作提示", "操作失败,请重试!!");
                     }
                 }
+            }
+            if (reload)
+            {
+                this.FillReadListInfoByGrv_readInfolist();
             }
         }
 
@@ -750,6 +761,7 @@ namespace BrameTo.ReadManage.User_Controls
 
         private void toolStripButton5_Click(object sender, EventArgs e)
         {
+            bool reload = false;
             for (int i = 0; i < grdMyFile.Rows.Count; i++)
             {
                 string vl = grdMyFile.Rows[i].Cells["ckbId"].EditedFormattedValue.ToString();
@@ -771,7 +783,7 @@ namespace BrameTo.ReadManage.User_Controls
                         if (count != 0)
                         {
                             int max = info.ReadSum - info.ReadScrappedSum - info.ReadLendSum;
-                            if (max > 0)
+                            if (info.ReadLendSum > 0)
                             {
                                 HG_Read_ReadInfo info1 = new HG_Read_ReadInfo();
                                 info1.ReadLendSum = info.ReadLendSum - 1;
@@ -780,7 +792,7 @@ namespace BrameTo.ReadManage.User_Controls
                                 info1.ID = info.ID;
                                 readInfoLogic.UpdateReadInfoById(info1);
                             }
-                            this.FillReadListInfoByGrv_readInfolist();
+                            reload = true;
                             MsgBox.Show(this, "操作提示", "操作成功!!");
                         }
                     }
@@ -790,10 +802,15 @@ namespace BrameTo.ReadManage.User_Controls
                     }
                 }
             }
+            if (reload)
+            {
+                this.FillReadListInfoByGrv_readInfolist();
+            }
         }
 
         private void toolStripButton4_Click(object sender, EventArgs e)
         {
+            bool reload = false;
             for (int i = 0; i < grdMyFile.Rows.Count; i++)
             {
                 string vl = grdMyFile.Rows[i].Cells["ckbId"].EditedFormattedValue.ToString();
@@ -812,7 +829,7 @@ namespace BrameTo.ReadManage.User_Controls
                         int count = recordLogic.UpdateRecordById(record);
                         if (count != 0)
                         {
-                            this.FillReadListInfoByGrv_readInfolist();
+                            reload = true;
                         }
                         MsgBox.Show(this, "操作提示", "操作成功!!");
                     }
@@ -821,6 +838,10 @@ namespace BrameTo.ReadManage.User_Controls
                         MsgBox.Show(this, "操作提示", "操作失败,请重试!!");
                     }
                 }
+            }
+            if (reload)
+            {
+                this.FillReadListInfoByGrv_readInfolist();
             }
         }
     }
