@@ -68,11 +68,11 @@ namespace BrameTo.ReadManage.User_Controls
                     Calrivan.SQLServer.Entity.HG_oc_userEntity userEntity2 = new Calrivan.SQLServer.Entity.HG_oc_userEntity();
                     userLogic.SelectCommandReader(userEntity2, entity.OperateUserId);
                     lblOperateUserId.Text = userEntity2.user_realName;
-                    // Whole days between the stored new due date and the request's insert time;
-                    // e.g. inserted 2024-05-01 10:00 with due 2024-05-08 09:00 gives 6, because
-                    // Days truncates.
+                    // Days between the stored new due date and the request's insert time, rounded
+                    // to the nearest whole day; e.g. inserted 2024-05-01 10:00 with due
+                    // 2024-05-08 09:59 gives 7.
                     TimeSpan ts = entity.RenewReadEndTime - entity.InsertTime ;
-                    txtReadDay.Texts = ts.Days.ToString();
+                    txtReadDay.Texts = ((int)Math.Round(ts.TotalDays)).ToString();
                     lblXTime.Text = entity.RenewReadEndTime.ToString("yyyy-MM-dd HH:mm");
                     txtRecordTitle.Texts = entity.RenewTitle;
                     txtRecordDes.Texts = entity.RenewContent + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + SQLServer.Session.Session.GetUserValue.user_realName + "续借审核";
@@ -140,10 +140,8 @@ namespace BrameTo.ReadManage.User_Controls
                             readRecord.OperateTime = DateTime.Now;
                             readRecord.RecordState = 3;
                             readRecord.RecordDes = DateTime.Now.ToString("yyyy-MM-dd HH:mm") + SQLServer.Session.Session.GetUserValue.user_realName + "同意续借";
-                            // The approver's days box was filled from the stored request, but this
-                            // recomputes from the current time, so the loan's new end date depends
-                            // on when approval is clicked.
-                            FillReadDay();
+                            // lblXTime holds the due date stored with the request, filled when the
+                            // form loaded.
                             readRecord.ReadEndTime = Convert.ToDateTime(lblXTime.Text);
                             readRecord.ID = Convert.ToInt32(lblRecordID.Text);
                             // The result of this update is not checked, so the success message
