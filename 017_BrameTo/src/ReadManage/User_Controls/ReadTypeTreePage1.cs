@@ -79,6 +79,10 @@ namespace BrameTo.ReadManage.User_Controls
 
         private void button1_Click(object sender, EventArgs e)
         {
+            if (this.treeView1.SelectedNode == null)
+            {
+                return;
+            }
             if (opearType.Equals("add"))
             {
                 // Passes the choice as "ID_Name", e.g. node 12 named "Finance" gives "12_Finance".
