@@ -80,6 +80,11 @@ namespace BrameTo.ReadManage.User_Controls
                 pageNum = 20;
                 txtPage.Text = pageNum.ToString();
             }
+            if (pageNum <= 0)
+            {
+                pageNum = 20;
+                txtPage.Text = pageNum.ToString();
+            }
             pageSize = pageNum;
             Hashtable ht = new Hashtable(); //到数据层的转换参数
             if (!string.IsNullOrEmpty(state))
@@ -127,6 +132,7 @@ namespace BrameTo.ReadManage.User_Controls
             {
                 pageCount++;
             }
+            if (pageCount > 0 && pageCurrent > pageCount) pageCurrent = pageCount;
             lblSumPage.Text = "共" + pageCount + "页";
             txtNum.Text = Convert.ToString(pageCurrent);
         }
@@ -136,7 +142,8 @@ namespace BrameTo.ReadManage.User_Controls
         /// </summary>
         private void txtPage_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // 13 is the Enter key. The reload keeps the current page number.
+            // 13 is the Enter key. The reload keeps the current page number, within the new page
+            // count.
             if (e.KeyChar == 13)
             {
                 this.FillReadListInfoByGrv_readInfolist();
@@ -367,6 +374,7 @@ namespace BrameTo.ReadManage.User_Controls
             {
                 dDeleteTimeEnd = string.Empty;
             }
+            pageCurrent = 1;
             this.FillReadListInfoByGrv_readInfolist();
         }
 
@@ -581,6 +589,7 @@ namespace BrameTo.ReadManage.User_Controls
                     {
                         int id = Convert.ToInt32(grdMyFile.Rows[count].Cells["ID"].EditedFormattedValue);
                         HG_Read_ReadInfo readInfo = new HG_Read_ReadInfo();
+                        readInfoLogic.GetReadInfoById(readInfo, Convert.ToInt32(grdMyFile.Rows[count].Cells["ReadId"].EditedFormattedValue));
                         int j = readInfo.ReadSum - readInfo.ReadScrappedSum - readInfo.ReadLendSum;
                         // State 1 when j is zero, otherwise 0.
                         if (j == 0)
