@@ -174,7 +174,7 @@ namespace BrameTo.ReadManage.User_Controls
             // Enter in the page-size box reloads the grid with the new size.
             if (e.KeyChar=='\r')
             {
-                
+                pageCurrent = 1;
                 FillReadListInfoByGrv_readInfolist();
             }
         }
@@ -426,6 +426,7 @@ namespace BrameTo.ReadManage.User_Controls
             // TreeSelect must run first because it stores the category ID in Session, and the fill
             // reads that ID to build the filter.
             TreeSelect();
+            pageCurrent = 1;
             FillReadListInfoByGrv_readInfolist();
         }
 
