@@ -82,6 +82,7 @@ namespace BrameTo
         {
             //线程绑定
             thread = new Thread(new ParameterizedThreadStart(BindInfo));
+            thread.IsBackground = true;
             thread.Start(ht); //启动线程并传参数
 
         }
@@ -153,7 +154,8 @@ namespace BrameTo
                                     dtInfo.Columns.Add(dtcl);
                                 }
 
-                                dtInfo.ImportRow(dt.Rows[j]);
+                                lock (dtInfo)
+                                    dtInfo.ImportRow(dt.Rows[j]);
 
                                 // Rows are imported one at a time, so this equality is met once,
                                 // when the first full grid page is available. That page is shown
@@ -207,7 +209,7 @@ namespace BrameTo
                 }
                 catch
                 {
-
+                    break;
                 }
             }
         }
@@ -268,6 +270,7 @@ namespace BrameTo
             }
             min = nCurrent;
             txtNum.Text = Convert.ToString(pageCurrent);
+            lock (dtInfo)
             if (dtInfo.Rows.Count > 0)
             {
                 for (int i = min; i < max; i++)
