@@ -179,10 +179,13 @@ namespace BrameTo
                         // Recomputed after every batch so the pager can reach rows that arrive
                         // later. For example, 53 rows with 25 per page gives 53 / 25 = 2, and the
                         // remainder 3 raises this to 3 pages.
-                        pageCount = nMax / int.Parse(txtPage.Text);
-                        if (nMax % int.Parse(txtPage.Text) > 0)
+                        if (pageSize > 0)
                         {
-                            pageCount++;
+                            pageCount = nMax / pageSize;
+                            if (nMax % pageSize > 0)
+                            {
+                                pageCount++;
+                            }
                         }
                     }
                     else

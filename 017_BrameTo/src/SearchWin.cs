@@ -161,13 +161,14 @@ namespace BrameTo
         private void InsertInfo(Hashtable ht)
         {
             thread = new Thread(new ParameterizedThreadStart(DriveBind));
+            thread.IsBackground = true;
             thread.Start(ht);
         }
 
         /// <summary>
         /// Runs on the loader thread. Each pass fetches one page of 50 rows, filters it, adds the
-        /// rows that exist on disk to dtInfo and then asks for the next page. The loop ends only
-        /// when a fetch comes back empty after filtering and the thread aborts itself. A
+        /// rows that exist on disk to dtInfo and then asks for the next page. The loop ends when a
+        /// fetch comes back empty after filtering and the thread aborts itself, or on an error. A
         /// ThreadAbortException is raised again at the end of the catch, so the catch does not keep
         /// the loop alive.
         /// </summary>
@@ -280,7 +281,7 @@ namespace BrameTo
                                     DataColumn c = new DataColumn("imageicon", typeof(Icon));
                                     dtInfo.Columns.Add(c);
                                 }
-                                dtInfo.ImportRow(dt.Rows[i]);
+                                lock (dtInfo) dtInfo.ImportRow(dt.Rows[i]);
                                 // Equality fires once, when the loaded count reaches one page. For
                                 // example, with 20 per page and 50 rows fetched, the grid is first
                                 // filled at row 20 and later rows only accumulate. The grid is
@@ -308,10 +309,13 @@ namespace BrameTo
                         readpage++;
                         paratable["page"] = readpage;
                         nMax = dtInfo.Rows.Count;
-                        pageCount = nMax / int.Parse(txtPage.Text);
-                        if ((nMax % int.Parse(txtPage.Text)) > 0)
+                        if (pageSize > 0)
                         {
-                            pageCount++;
+                            pageCount = nMax / pageSize;
+                            if ((nMax % pageSize) > 0)
+                            {
+                                pageCount++;
+                            }
                         }
                     }
                     else
@@ -344,6 +348,7 @@ namespace BrameTo
                 catch (Exception ex)
                 {
                     ex.ToString();
+                    break;
                 }
             }
         }
@@ -694,6 +699,7 @@ namespace BrameTo
             i = nCurrent;
             txtNum.Text = Convert.ToString(pageCurrent);
 
+            lock (dtInfo)
             if (dtInfo.Rows.Count > 0)
             {
                 // nCurrent advances with each row copied. The page buttons recompute it from
