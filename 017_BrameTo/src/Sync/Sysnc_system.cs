@@ -60,7 +60,8 @@ namespace BrameTo.Sync
 
 		private void btn_add_Click(object sender, EventArgs e)
 		{
-			if (string.IsNullOrEmpty(up_time.Text))
+			int minutes;
+			if (string.IsNullOrEmpty(up_time.Text) || !int.TryParse(up_time.Text, out minutes))
 			{
 				MsgBox.Show(this, "提示", "请填写同步间隔时间！");
 				return;
