@@ -54,6 +54,7 @@ namespace BrameTo.TreeList
             _worker.WorkerReportsProgress = true;
             _worker.DoWork += new DoWorkEventHandler(ReadFilesProperties);
             _worker.ProgressChanged += new ProgressChangedEventHandler(ProgressChanged);
+            _worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(WorkerCompleted);
 
         }
 
@@ -70,9 +71,15 @@ namespace BrameTo.TreeList
                 DataTable dt = new DataTable();
                 DataTable dtfolder = new DataTable();
                 string str = "";
-                if (_itemsToRead.Count > 0)
+                BaseItem first = null;
+                lock (_itemsToRead)
                 {
-                    BaseItem item = _itemsToRead[0];
+                    if (_itemsToRead.Count > 0)
+                        first = _itemsToRead[0];
+                }
+                if (first != null)
+                {
+                    BaseItem item = first;
                     str = item.Parent.IpPath;
                     // The file and folder metadata for one parent path are loaded once up front
                     // and reused for every queued item that shares that parent.
@@ -82,9 +89,15 @@ namespace BrameTo.TreeList
                 // Items are read in queue order, so the two metadata tables are refetched only
                 // when the parent path changes from the previous item; a queue holding several
                 // folders alternately would refetch on every switch.
-                while (_itemsToRead.Count > 0)
+                while (true)
                 {
-                    BaseItem item = _itemsToRead[0];
+                    BaseItem item;
+                    lock (_itemsToRead)
+                    {
+                        if (_itemsToRead.Count == 0)
+                            break;
+                        item = _itemsToRead[0];
+                    }
                     if (str != item.Parent.IpPath)
                     {
                         str = item.Parent.IpPath;
@@ -94,7 +107,10 @@ namespace BrameTo.TreeList
                     // The item is taken off the queue before its disk and table lookups, so an
                     // exception drops only this item and never leaves it at the head to be
                     // retried.
-                    _itemsToRead.RemoveAt(0);
+                    lock (_itemsToRead)
+                    {
+                        _itemsToRead.RemoveAt(0);
+                    }
                     // Each item waits 50 ms before being read, so a folder of 100 entries takes at
                     // least about 5 seconds to fill in.
                     Thread.Sleep(50);
@@ -160,6 +176,7 @@ namespace BrameTo.TreeList
                     // the percentage argument is unused and always 0.
                     _worker.ReportProgress(0, item);
                 }
+                e.Result = true;
             }
             catch
             { }
@@ -175,6 +192,21 @@ namespace BrameTo.TreeList
             // Runs on the thread that started the worker, so tree events are raised there rather
             // than on the background thread.
             OnNodesChanged(e.UserState as BaseItem);
+        }
+
+        private void WorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            // A pass that drained the queue starts again if items were queued while it was finishing.
+            if (e.Error == null && !e.Cancelled && e.Result != null)
+            {
+                bool pending;
+                lock (_itemsToRead)
+                {
+                    pending = _itemsToRead.Count > 0;
+                }
+                if (pending && !_worker.IsBusy)
+                    _worker.RunWorkerAsync();
+            }
         }
 
         #endregion
@@ -480,10 +512,17 @@ namespace BrameTo.TreeList
                                 // expansion tries the disk again.
                                 return null;
                             }
+                            catch (UnauthorizedAccessException)
+                            {
+                                return null;
+                            }
                             // The list is cached before its items are read, so later calls return
                             // the same objects the worker is still filling in.
                             _cache.Add(parent.ItemPath, items);
-                            _itemsToRead.AddRange(items);
+                            lock (_itemsToRead)
+                            {
+                                _itemsToRead.AddRange(items);
+                            }
                             // A running worker picks up the new items from the shared queue; it is
                             // started only when idle because RunWorkerAsync throws while busy.
                             if (!_worker.IsBusy)
