@@ -160,7 +160,7 @@ namespace BrameTo.UserOption
                         Session.OpenMsg = false;
                         if (Session.OlineOpen)
                         {
-                            HGSignin.formlist.OpenFormTalkWin(lkb_user.Name);
+                            HGSignin.formlist.OpenFormTalkWin("grp_" + lkb_user.Name);
                         }
                         else
                         {
