@@ -319,8 +319,9 @@ namespace BrameTo.VDM
                     MsgBox.Show(this, "提示", "设置通知成功", MessageBoxIcon.Asterisk);
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MsgBox.Show(this, "提示", "设置通知失败：" + ex.Message, MessageBoxIcon.Error);
             };
         }
     }
