@@ -67,7 +67,7 @@ namespace BrameTo.VDM.User_Controls
                         }
                         // Every occurrence of the HG_M_IP text in the path is swapped for that
                         // row's HG_M_Mark before the path is sent.
-                        string Newopath = opath.Replace(mappingPath, drivePath);
+                        string Newopath = mappingPath != "" ? opath.Replace(mappingPath, drivePath) : opath;
                         SQLServer.Session.Session.udpScocket.SendMsg(diskdatatable.SendKey(105, Newopath), SQLServer.Session.Session.remoteIP);
 
                         #region///创建文件夹后添加操作日志
@@ -97,8 +97,10 @@ namespace BrameTo.VDM.User_Controls
                     System.Windows.Forms.MessageBox.Show(this, "操作有误", "错误信息");
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ifclose = false;
+                System.Windows.Forms.MessageBox.Show(this, ex.Message, "错误信息");
             }
 
 
