@@ -231,6 +231,7 @@ namespace BrameTo.VDM.User_Controls
                         P.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
                         P.StartInfo.CreateNoWindow = true;
                         P.Start();
+                        P.WaitForExit();
 
                     }
 
@@ -286,7 +287,7 @@ namespace BrameTo.VDM.User_Controls
 
             //设置绘图开始时光标样式
             imgShot.DrawCursor = HG.ScreenshotImgTool.CursorManager.Cross;
-            if (imgShot.ShowDialog() == DialogResult.OK)
+            if (imgShot.ShowDialog() == DialogResult.OK && full_name != "")
             {
                 Image image = imgShot.Image;
                 System.Drawing.Imaging.ImageFormat format = System.Drawing.Imaging.ImageFormat.Bmp;
@@ -321,10 +322,11 @@ namespace BrameTo.VDM.User_Controls
                 for (int i = 0; i < ofd_file.FileNames.Length; i++)
                 {
 
-                    DriveInfo drvInfo = new DriveInfo(ofd_file.FileNames[i].ToString());
-                    // This compares against the DriveType enum name, so only network drives count
-                    // as remote.
-                    if (drvInfo.DriveType.ToString() != "Network")
+                    bool isUnc = ofd_file.FileNames[i].ToString().StartsWith("\\\\");
+                    DriveInfo drvInfo = isUnc ? null : new DriveInfo(ofd_file.FileNames[i].ToString());
+                    // This compares against the DriveType enum name, so only network drives and
+                    // share paths count as remote.
+                    if (drvInfo != null && drvInfo.DriveType.ToString() != "Network")
                     {
                         ifiplocal = true;
 
