@@ -202,6 +202,10 @@ namespace BrameTo.VDM.User_Controls
                         info.WindowStyle = ProcessWindowStyle.Hidden;
                         info.CreateNoWindow = true;
                         Process s = System.Diagnostics.Process.Start(info);
+                        if (s != null)
+                        {
+                            s.WaitForExit();
+                        }
                     }
                     // If no parsable folder id comes back, int.Parse throws and the catch returns
                     // before the capture tool opens.
@@ -243,7 +247,7 @@ namespace BrameTo.VDM.User_Controls
                 tool.SelectCursor = CursorManager.Arrow;
                 //绘图功能的鼠标形状
                 tool.DrawCursor = CursorManager.Cross;
-                if (tool.ShowDialog() == DialogResult.OK)
+                if (tool.ShowDialog() == DialogResult.OK && saveImgFullName != "")
                 {
                     Image image = tool.Image;
                     // The capture is written as JPEG even though the file ends in .mark.
@@ -272,8 +276,9 @@ namespace BrameTo.VDM.User_Controls
                 string filepath = "";
                 for (int i = 0; i < ofd_file.FileNames.Length; i++)
                 {
-                    DriveInfo s = new DriveInfo(ofd_file.FileNames[i].ToString());
-                    if (s.DriveType.ToString() != "Network")
+                    bool isUnc = ofd_file.FileNames[i].ToString().StartsWith("\\\\");
+                    DriveInfo s = isUnc ? null : new DriveInfo(ofd_file.FileNames[i].ToString());
+                    if (s != null && s.DriveType.ToString() != "Network")
                     {
                         nettype = true;
                     }
