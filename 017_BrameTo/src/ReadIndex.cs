@@ -1260,6 +1260,7 @@ namespace BrameTo
                             tl = path;
                             bool ifdelete = true;
                             HG_dms_fileEntity fileEntity = new HG_dms_fileEntity();
+                            _Vdm_FileLogic.SelectCommandReader(fileEntity, path);
                             if (_Vdm_FileLogic.GetMainFileSum(fileEntity.file_id).Rows.Count > 0)
                             {
                                 MsgBox.Show(this, "系统提示", "此文件已被引用，请先删除引用");
@@ -3609,6 +3610,7 @@ namespace BrameTo
                                 tl = path;
                                 bool ifdelete = true;
                                 HG_dms_fileEntity fileEntity = new HG_dms_fileEntity();
+                                _Vdm_FileLogic.SelectCommandReader(fileEntity, path);
                                 if (_Vdm_FileLogic.GetMainFileSum(fileEntity.file_id).Rows.Count > 0)
                                 {
                                     MsgBox.Show(this, "系统提示", "此文件已被引用，请先删除引用");

@@ -54,6 +54,7 @@ namespace BrameTo.VDM.User_Controls
                             if (Convert.ToInt32(pClass["type"]) == 0) {
                                 bool ifsuccess = true;
                                 HG_dms_fileEntity _Vdm_fileEntity1 = new HG_dms_fileEntity();
+                                _Vdm_FileLogic.SelectCommandReader(_Vdm_fileEntity1, dir);
                                 //根据ID查相应的引用记录
                                 if (_Vdm_FileLogic.GetMainFileSum(_Vdm_fileEntity1.file_id).Rows.Count > 0) {
                                     MsgBox.Show(this, "系统提示", "此文件已被引用，请先删除引用");
@@ -415,7 +416,7 @@ namespace BrameTo.VDM.User_Controls
                     if (int.Parse(_Vdm_Perm.StrPerm(userid, dir, 1, 3)) == 1) {
 
                         // When a folder record already exists, it is loaded, marked recycled
-                        // (typeflag 4), and written with an insert, not an update.
+                        // (typeflag 4), and written back with an update.
                         if (_Vdm_FolderLogic.GetfolderByName(dir) != 0) {
                             _Vdm_FolderLogic.SelectCommandReader(_Vdm_FolderEntity, dir);
                             _Vdm_FolderEntity.delete_name = SQLServer.Session.Session.GetUserValue.user_realName;
@@ -425,7 +426,7 @@ namespace BrameTo.VDM.User_Controls
                             _Vdm_FolderEntity.folder_name = "厹";
                             _Vdm_FolderEntity.delete_foldername = filename;
                             _Vdm_FolderEntity.folder_archiveTime = DateTime.Now;
-                            _Vdm_FolderLogic.InsertCommand(_Vdm_FolderEntity);
+                            _Vdm_FolderLogic.UpdateCommand(_Vdm_FolderEntity);
                         }
                         else {
                             // This inserts a new recycled folder record with fixed defaults: area
