@@ -545,7 +545,7 @@ namespace BrameTo.VDM.User_Controls
                         string moduName = dt.Rows[tag]["set_path"].ToString();
                         // Starts the configured viewer program with the file path as its only
                         // argument.
-                        System.Diagnostics.Process.Start(moduName, listView1.SelectedItems[0].Name);
+                        System.Diagnostics.Process.Start(moduName, "\"" + listView1.SelectedItems[0].Name + "\"");
                     }
                 }
 
@@ -950,9 +950,9 @@ namespace BrameTo.VDM.User_Controls
                         dt = _Vdm_treeCreate.GetSonDirInfo(Session.GetUserValue.user_id, 65536, -1, listView1.SelectedItems[0].Name, 1);
                         perm = int.Parse(_Vdm_Perm.StrPerm(Session.GetUserValue.user_id, listView1.SelectedItems[0].Name, 1, 3));
                     }
-                    // Reading Rows[0] assumes the lookup returned at least one row. An empty
-                    // result throws here.
-                    typeflag = dt.Rows[0]["typeflag"].ToString();
+                    // Reading Rows[0] needs the lookup to return at least one row. An empty
+                    // result keeps typeflag at "0".
+                    typeflag = dt.Rows.Count > 0 ? dt.Rows[0]["typeflag"].ToString() : "0";
                     // Delete depends on StrPerm returning exactly "1". Any other value disables
                     // delete.
                     if (perm == 1)
