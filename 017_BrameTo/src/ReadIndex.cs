@@ -2027,7 +2027,7 @@ namespace BrameTo
                             _Vdm_StateLogic.UpdateResetState(FileId, 0, 0);//更新档案重置状态
 
                             //档案关系表
-                            if (_Vdm_FileRelevance.UpdateRelevance(int.Parse(fromver.Rows[0]["file_id"].ToString()), 0, FileId, 0))
+                            if (_Vdm_FileRelevance.UpdateRelevance(fromentity.appfile_id, 0, FileId, 0))
                             {
                                 // Old relations are deleted only when UpdateRelevance reported
                                 // success.

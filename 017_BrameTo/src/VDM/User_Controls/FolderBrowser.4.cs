@@ -585,7 +585,7 @@ namespace BrameTo.VDM.User_Controls
                                 this._Vdm_StateLogic.UpdateResetState(newFileId, 0, 0);
                                 // The old relevance is deleted only when moving it to the new id
                                 // reports success.
-                                if (this._Vdm_FileRelevance.UpdateRelevance(int.Parse(fromversionid.Rows[0]["file_id"].ToString()), 0, newFileId, 0))
+                                if (this._Vdm_FileRelevance.UpdateRelevance(fromVersion.appfile_id, 0, newFileId, 0))
                                 {
                                     this._Vdm_FileRelevance.DeleteRelevance(fromVersion.appfile_id, 0);
                                 }
@@ -703,16 +703,17 @@ namespace BrameTo.VDM.User_Controls
                 // quoted connection string. The call blocks the UI thread until SaveRed.exe exits.
                 Process process = Process.Start(Application.StartupPath + "\\SaveRed.exe", "\"" + SQLServer.Session.Session.Drive_Path + "\" 0 " + SQLServer.Session.Session.GetcfgType + " " + providerName + " \"" + SQLServer.Session.Session.GetcfgString + "\"");
                 process.WaitForExit();
+                int exitCode = process.ExitCode;
                 process.Close();
                 try
                 {
-                    // A failed notification is ignored, and the success message still appears.
+                    // A failed notification is ignored; the message follows SaveRed's exit code.
                     SQLServer.Session.Session.udpScocket.SendMsg(this.disktree.SendKey(98, SQLServer.Session.Session.Drive_id.ToString() + "," + SQLServer.Session.Session.Drive_Type.ToString()), SQLServer.Session.Session.remoteIP);
                 }
                 catch
                 {
                 }
-                MsgBox.Show(this, "保存成功");
+                MsgBox.Show(this, exitCode == 0 ? "保存成功" : "保存失败");
             }
             catch (Exception ex2)
             {
