@@ -452,9 +452,13 @@ namespace BrameTo.VDM.User_Controls
             // number may no longer exist under the new size.
             if (e.KeyChar == 13)//判断是不是回车键
             {
+                int Pagesize;
+                if (!int.TryParse(this.txtPage.Text, out Pagesize) || Pagesize <= 0)
+                {
+                    return;
+                }
                 int startIndex = 1;
                 txtNum.Text = startIndex.ToString();
-                int Pagesize = int.Parse(this.txtPage.Text);
                 if (txt_Serch.Text != "" && txt_Serch.Text != "<模糊搜索>")
                 {
                     _treeView.Model = new SortedTreeModel(new FolderBrowserList(StrPath, StrType, startIndex, Pagesize, cbb_s.SelectedIndex, txt_Serch.Text.ToString().Trim()));
