@@ -794,7 +794,7 @@ namespace BrameTo.VDM.User_Controls
                     // dialog opens.
                     if (SQLServer.Session.Session.Drive_id == 0)
                     {
-                        _Vdm_DriverCom.InsertDocuments(SQLServer.Session.Session.Drive_Path, SQLServer.Session.Session.Drive_Type, 0);
+                        _Vdm_DriverCom.InsertDocuments(SQLServer.Session.Session.Drive_Path, 0, SQLServer.Session.Session.Drive_Type);
                     }
                     KLDialog KLDialog = new KLDialog();
                     KLDialog.ShowDialog();
@@ -1533,9 +1533,15 @@ namespace BrameTo.VDM.User_Controls
                     // query and is set back to vdmcfg right after. No other database call may go
                     // between these two assignments.
                     SQLServer.Session.Session.GetcfgString = SQLServer.Session.Session.strErpCfg["erpcfg"].ToString();
-                    DataTable dt = _InventoryLogic.SelectInfoByFile(zj[0], zj[1]);
-                
-                    SQLServer.Session.Session.GetcfgString = SQLServer.Session.Session.strErpCfg["vdmcfg"].ToString();
+                    DataTable dt;
+                    try
+                    {
+                        dt = _InventoryLogic.SelectInfoByFile(zj[0], zj[1]);
+                    }
+                    finally
+                    {
+                        SQLServer.Session.Session.GetcfgString = SQLServer.Session.Session.strErpCfg["vdmcfg"].ToString();
+                    }
                     if (dt != null && dt.Rows.Count > 0)
                     {
 
