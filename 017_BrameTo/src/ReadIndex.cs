@@ -1788,16 +1788,17 @@ namespace BrameTo
                 // with a space, so two spaces follow it, which Windows argument parsing ignores.
                 Process p = Process.Start(Application.StartupPath + "\\SaveRed.exe", "\""+SQLServer.Session.Session.Drive_Path+"\" 0 " + SQLServer.Session.Session.GetcfgType + " " + plname + " \"" + SQLServer.Session.Session.GetcfgString + "\"");
                 // Waits on the UI thread until SaveRed.exe exits, then notifies and reports
-                // success.
+                // success only for a zero exit code.
                 p.WaitForExit();
+                int exitCode = p.ExitCode;
                 p.Close();
                 try {
-                    // Notifies with code 98 and "id,type". A failed send is ignored and success is
-                    // still reported.
+                    // Notifies with code 98 and "id,type". A failed send is ignored and the result
+                    // is still reported.
                     SQLServer.Session.Session.udpScocket.SendMsg(disktree.SendKey(98, SQLServer.Session.Session.Drive_id.ToString() + "," + SQLServer.Session.Session.Drive_Type), SQLServer.Session.Session.remoteIP); 
                 }
                 catch { }
-                MsgBox.Show(this, "保存成功");
+                MsgBox.Show(this, exitCode == 0 ? "保存成功" : "保存失败");
             }
             catch (Exception ex)
             {

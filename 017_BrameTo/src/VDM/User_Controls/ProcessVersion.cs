@@ -123,10 +123,11 @@ namespace BrameTo.VDM.User_Controls
                     // With provider "FB" and type 2, the arguments read "<path>" 1 2 FB  "<cfg>".
                     Process process = Process.Start("SaveRed.exe", "\"" + str + "\" 1 " + SQLServer.Session.Session.GetcfgType + " " + str2 + " \"" + SQLServer.Session.Session.GetcfgString + "\"");
                     // This blocks the UI thread until the restore process exits. The success
-                    // message follows any exit, because the exit code is not read.
+                    // message follows only a zero exit code.
                     process.WaitForExit();
+                    int exitCode = process.ExitCode;
                     process.Close();
-                    MsgBox.Show(this, "还原成功！");
+                    MsgBox.Show(this, exitCode == 0 ? "还原成功！" : "还原失败！");
                 }
                 catch (Exception exception)
                 {
