@@ -490,7 +490,7 @@ namespace BrameTo.VDM.User_Controls
                                     _Vdm_StateLogic.UpdateResetState(xiaotuid, 0, 0);
                                     // The old references are deleted only when moving them onto
                                     // the new file id succeeded. A failed move keeps both sets.
-                                    if (_Vdm_FileRelevance.UpdateRelevance(int.Parse(fromversionid.Rows[0]["file_id"].ToString()), 0, xiaotuid, 0))
+                                    if (_Vdm_FileRelevance.UpdateRelevance(FromveEntity.appfile_id, 0, xiaotuid, 0))
                                     {
                                         _Vdm_FileRelevance.DeleteRelevance(FromveEntity.appfile_id, 0);//引用
                                     }
