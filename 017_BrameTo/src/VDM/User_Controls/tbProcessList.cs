@@ -61,8 +61,8 @@ namespace BrameTo.VDM.User_Controls
         /// </summary>
         private void btnPrecordslist_Click(object sender, EventArgs e)
         {
-            // ProcessList is static, so one details view is shared by every instance of this
-            // control, built on first use.
+            // ProcessList is static and holds the details view of the tab last opened or raised;
+            // each new tab gets its own view.
             if (ProcessList == null)
             {
                 ProcessList = new BPM.ProcessList();
@@ -87,6 +87,7 @@ namespace BrameTo.VDM.User_Controls
                 pBox.BackgroundImage = (ResClass.GetResObj("tabcontrolSelectBackRound") as Image);
                 // Giving the view the tab's Name is what lets the else branch find it in pan_Vdm
                 // later.
+                ProcessList = new BPM.ProcessList();
                 ProcessList.Name = pBox.Name;
                 ProcessList.taskid = grdProcess.Rows[this.grdProcess.CurrentCell.RowIndex].Cells["Protaskid"].Value.ToString();
                 ProcessList.Dock = DockStyle.Fill;
@@ -111,11 +112,12 @@ namespace BrameTo.VDM.User_Controls
                     if ((Parent.FindForm() as i).hgindex.pan_Vdm.Controls[j].Name == pBox.Name)
                     {
                         (Parent.FindForm() as i).hgindex.pan_Vdm.Controls[j].BringToFront();
+                        ProcessList = (Parent.FindForm() as i).hgindex.pan_Vdm.Controls[j] as BPM.ProcessList ?? ProcessList;
                         break;
                     }
                 }
             }
-            // Runs in both branches, so the shared view always shows the selected row's taskid.
+            // Runs in both branches, so the view of the shown tab always shows the selected row's taskid.
             ProcessList.BindRecord(grdProcess.Rows[this.grdProcess.CurrentCell.RowIndex].Cells["Protaskid"].Value.ToString());
         }
         /// <summary>
