@@ -701,15 +701,18 @@ namespace BrameTo.Manage.Bottom
 
         private void chkWrite_CheckedChanged(object sender, EventArgs e)
         {
-            // Ticking write pulls in visible, read, both previews and upload. Clearing it also
-            // clears delete, upload, rename and the grant box.
+            // Ticking write pulls in visible, read, both previews and, when its box is enabled,
+            // upload. Clearing it also clears delete, upload, rename and the grant box.
             if (chkWrite.Checked)
             {
                 chkOnly.Checked = true;
                 chkRead.Checked = true;
                 chkInternalPreview.Checked = true;
                 chkExternalPreview.Checked = true;
-                chkUpload.Checked = true;
+                if (chkUpload.Enabled)
+                {
+                    chkUpload.Checked = true;
+                }
             }
             else
             {

@@ -749,8 +749,9 @@ namespace BrameTo.VDM.WindowPopup
         private void chkWrite_CheckedChanged(object sender, EventArgs e)
         {
             // These handlers trigger one another, because setting Checked fires CheckedChanged
-            // whenever the value changes. Checking write also checks upload. Checking delete,
-            // rename or set-permission therefore checks upload as well, through write. The chain
+            // whenever the value changes. Checking write also checks upload when that box is
+            // enabled. Checking delete, rename or set-permission therefore checks upload as well,
+            // through write. The chain
             // ends because re-setting a box to its current value raises no event.
             if (chkWrite.Checked)
             {
@@ -758,7 +759,10 @@ namespace BrameTo.VDM.WindowPopup
                 chkRead.Checked = true;
                 chkInternalPreview.Checked = true;
                 chkExternalPreview.Checked = true;
-                chkUpload.Checked = true;
+                if (chkUpload.Enabled)
+                {
+                    chkUpload.Checked = true;
+                }
                 
             }
             else {

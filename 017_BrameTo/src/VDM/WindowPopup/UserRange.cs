@@ -773,8 +773,10 @@ namespace BrameTo.VDM.WindowPopup
                 chkRead.Checked = true;
                 chkInternalPreview.Checked = true;
                 chkExternalPreview.Checked = true;
-                // Granting edit also grants upload. Unchecking upload later does not uncheck edit.
-                chkUpload.Checked = true;
+                // Granting edit also grants upload when that box is enabled. Unchecking upload
+                // later does not uncheck edit.
+                if (chkUpload.Enabled)
+                    chkUpload.Checked = true;
             }
             else
             {
