@@ -206,9 +206,16 @@ namespace BrameTo.VDM.WindowPopup
             DataTable dt2 = new DataTable();
             dt2 = _definedValueLogic.SelectDefinedValue(id);
             //读取ERP数据库中的部门配置，并添加到选择界面中
-            SQLServer.Session.Session.GetcfgString = SQLServer.Session.Session.strErpCfg["erpcfg"].ToString();
-            DataTable dt = _DepartmentLogic.SelectAllDep();
-            SQLServer.Session.Session.GetcfgString = SQLServer.Session.Session.strErpCfg["vdmcfg"].ToString();
+            DataTable dt;
+            try
+            {
+                SQLServer.Session.Session.GetcfgString = SQLServer.Session.Session.strErpCfg["erpcfg"].ToString();
+                dt = _DepartmentLogic.SelectAllDep();
+            }
+            finally
+            {
+                SQLServer.Session.Session.GetcfgString = SQLServer.Session.Session.strErpCfg["vdmcfg"].ToString();
+            }
             DataRow row = null;
             foreach (DataRow r in dt.Rows)
             {
