@@ -456,14 +456,16 @@ namespace BrameTo.VDM.WindowPopup
         {
             if (this.chkWrite.Checked)//当修改
             {
-                // Write brings in visible, read, previews and upload. Ticking upload re-enters its
-                // handler, which only sets boxes that are already ticked.
+                // Write brings in visible, read, previews and, when its box is enabled, upload.
+                // Ticking upload re-enters its handler, which only sets boxes that are already
+                // ticked.
                 this.chkOnly.Checked = true;
 
                 this.chkRead.Checked = true;
                 this.chkInternalPreview.Checked = true;
                 this.chkExternalPreview.Checked = true;
-                this.chkUpload.Checked = true;
+                if (this.chkUpload.Enabled)
+                    this.chkUpload.Checked = true;
             }
             else
             {
