@@ -180,7 +180,9 @@ namespace BrameTo
                     roleEntity = PnsTextToEntity2(Int32.Parse(cobRoleParent.SelectedValue.ToString()), Int32.Parse(roleID));
                 }
                 ExecutedNum = positionLogic.SelectCommandSinglePsn(roleEntity.position_parentId, roleEntity.position_name); 
-                if (ExecutedNum > 0)
+                // A match on roleID is the role being edited, so saving without a rename or a new
+                // parent does not count as a duplicate.
+                if (ExecutedNum > 0 && ExecutedNum != Int32.Parse(roleID))
                 {
                     MsgBox.Show(this, "已存在职位同名");
                 }
