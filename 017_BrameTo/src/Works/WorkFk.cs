@@ -33,6 +33,7 @@ namespace BrameTo.Works
         HG_PJ_FileEntity FileEntity = new HG_PJ_FileEntity();
         HG_PJ_TypeLogic TypeLogic = new HG_PJ_TypeLogic();
         private int PJid;
+        private int auditId;
         /// <summary>
         /// Starts on the history tab, matching the Grd_flow view.
         /// </summary>
@@ -142,9 +143,10 @@ namespace BrameTo.Works
                 Prece.Texts = "普通";
             }
             P_username.Texts = dt.Rows[0]["audit"].ToString();
-            // The stored reviewer id goes into SessionUser.user_id. btOK_Click saves that value
-            // back as Works_audit, so it stays the same unless btn_fz picks another user.
+            // The stored reviewer id goes into SessionUser.user_id and auditId. btOK_Click saves
+            // auditId back as Works_audit, so it stays the same unless btn_fz picks another user.
             SessionUser.user_id = int.Parse(dt.Rows[0]["Works_audit"].ToString());
+            auditId = SessionUser.user_id;
             Projectname.Texts = TypeLogic.SelectTypeByID(dt.Rows[0]["ProjectTypeID"].ToString()).Rows[0]["Type_name"].ToString();
             P_MS.Texts = dt.Rows[0]["Works_about"].ToString();
             this.yanshou.Texts = dt.Rows[0]["Works_yanshou"].ToString();
@@ -219,7 +221,7 @@ namespace BrameTo.Works
             WorksLogic.SelectCommandReader(WorksEntity, Pid);
             WorksEntity.Works_finish = this.P_about.Texts;
             WorksEntity.Works_state = 1;
-            WorksEntity.Works_audit = BrameTo.Project.SessionUser.user_id;
+            WorksEntity.Works_audit = auditId;
             WorksEntity.Works_actoverTime =DateTime.Now;
             // Value is a decimal. With no decimal places set, its text is a whole number such as
             // "45", which int.Parse accepts.
@@ -433,7 +435,9 @@ namespace BrameTo.Works
             WinAddUser win = new WinAddUser();
             win._Addtype = 1;
             win.PJid = this.Pid;
+            SessionUser.user_id = auditId;
             win.ShowDialog();
+            auditId = SessionUser.user_id;
             // The name shown here and the id saved by btOK_Click both come from SessionUser after
             // WinAddUser closes.
             this.P_username.Texts = SessionUser.user_name;

@@ -21,6 +21,7 @@ namespace BrameTo.Works
         DataTable dt = new DataTable();
         string type;
         int PJid;
+        int auditId;
         HG_PJ_ProjectLogic PJLogic = new HG_PJ_ProjectLogic();
         HG_PJ_WorksLogic WorksLogic = new HG_PJ_WorksLogic();
         HG_PJ_WorksEntity WorksEntity = new HG_PJ_WorksEntity();
@@ -130,9 +131,10 @@ namespace BrameTo.Works
             if (dt.Rows[0]["Project_prece"].ToString() == "2")
                 Prece.Texts = "普通";
             P_username.Texts = dt.Rows[0]["audit"].ToString();
-            // btOK writes this session value back as Works_audit, so the task keeps its reviewer
-            // unless the value changes before submit.
+            // btOK writes auditId back as Works_audit, so the task keeps its reviewer unless
+            // btn_fz picks another user.
             BrameTo.Project.SessionUser.user_id = int.Parse(dt.Rows[0]["Works_audit"].ToString());
+            auditId = BrameTo.Project.SessionUser.user_id;
             // Takes the first row of the type lookup, so a type id with no row throws here.
             Projectname.Texts = TypeLogic.SelectTypeByID(dt.Rows[0]["ProjectTypeID"].ToString()).Rows[0]["Type_name"].ToString();
             P_MS.Texts = dt.Rows[0]["Works_about"].ToString();
@@ -195,9 +197,8 @@ namespace BrameTo.Works
             // NumericUpDown.Value is a decimal; with no decimal places it prints as a whole
             // number, so 80 becomes "80" and then 80.
             WorksEntity.Works_Done = int.Parse(numericUpDown1.Value.ToString());
-            // The reviewer is whatever SessionUser.user_id holds now; Load1 seeds it with the
-            // task's current reviewer.
-            WorksEntity.Works_audit = BrameTo.Project.SessionUser.user_id;
+            // The reviewer is auditId; dtbind seeds it with the task's current reviewer.
+            WorksEntity.Works_audit = auditId;
             WorksEntity.Works_Level = "任务审核阶段";
             this.WorksLogic.UpdateCommand(WorksEntity);
 
@@ -419,7 +420,9 @@ namespace BrameTo.Works
             BrameTo.Project.WinAddUser f = new BrameTo.Project.WinAddUser();
             f._Addtype = 1;
             f.PJid = Pid;
+            BrameTo.Project.SessionUser.user_id = auditId;
             f.ShowDialog();
+            auditId = BrameTo.Project.SessionUser.user_id;
             // The chosen name is read from the shared session after the dialog closes.
             P_username.Texts = BrameTo.Project.SessionUser.user_name; 
         }
