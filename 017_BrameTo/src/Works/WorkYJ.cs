@@ -258,10 +258,18 @@ namespace BrameTo.Works
             flowEntity.flow_done = numericUpDown1.Value.ToString();
             flowEntity.flow_end = System.DateTime.Now;
             lowLogic.InsertCommand(flowEntity);
-            // One link row is inserted per grid row. FileEntity is reused, and every field it
+            // One link row is inserted per grid row not yet linked to this task. FileEntity is reused, and every field it
             // sends is reassigned on each pass. ProjectID comes from the task loaded above.
+            DataTable dtlinked = FileLogic.GetWorkFile(Pid);
             for (int i = 0; i < grdFile.Rows.Count; i++)
             {
+                string fid = grdFile.Rows[i].Cells["clfileid"].Value.ToString();
+                bool linked = false;
+                foreach (DataRow lr in dtlinked.Rows)
+                {
+                    if (lr["file_id"].ToString() == fid) { linked = true; break; }
+                }
+                if (linked) continue;
                 FileEntity.ProjectID = WorksEntity.ProjectID;//项目ID
                 FileEntity.WorkdsID = int.Parse(Pid);
                 FileEntity.file_id = int.Parse(grdFile.Rows[i].Cells["clfileid"].Value.ToString());
@@ -856,6 +864,9 @@ namespace BrameTo.Works
             this.pic_file.TabIndex = 10;
             this.pic_file.TabStop = false;
             this.pic_file.Texts = "关联图档";
+            this.pic_file.MouseLeave += new System.EventHandler(this.ListBtn_MouseLeave);
+            this.pic_file.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ListBtn_MouseDown);
+            this.pic_file.MouseEnter += new System.EventHandler(this.ListBtn_MouseEnter);
             // 
             // pic_flow
             // 
