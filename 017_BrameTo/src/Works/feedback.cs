@@ -214,13 +214,24 @@ namespace BrameTo.Works
             flowEntity.flow_start = DateTime.Now;
             flowEntity.flow_end = DateTime.Now;
             this.lowLogic.InsertCommand(flowEntity);
-            // Every row in the grid, whether loaded from existing links or picked in this panel,
-            // is inserted as a link with file_type 0, using the hidden clfileid column.
+            // Rows already linked to this task are skipped; every other row in the grid is
+            // inserted as a link with file_type 0, using the hidden clfileid column.
+            DataTable linked = FileLogic.GetWorkFile(Pid);
+            List<int> linkedIds = new List<int>();
+            for (int i = 0; i < linked.Rows.Count; i++)
+            {
+                linkedIds.Add(int.Parse(linked.Rows[i]["file_id"].ToString()));
+            }
             for (int i = 0; i < this.grdFile.Rows.Count; i++)
             {
+                int fileId = int.Parse(this.grdFile.Rows[i].Cells["clfileid"].Value.ToString());
+                if (linkedIds.Contains(fileId))
+                {
+                    continue;
+                }
                 FileEntity.ProjectID = WorksEntity.ProjectID;
                 FileEntity.WorkdsID = int.Parse(Pid);
-                FileEntity.file_id = int.Parse(this.grdFile.Rows[i].Cells["clfileid"].Value.ToString());
+                FileEntity.file_id = fileId;
                 FileEntity.file_type = 0;
                 FileLogic.InsertCommand(FileEntity);
             }
