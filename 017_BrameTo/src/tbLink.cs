@@ -42,9 +42,10 @@ namespace BrameTo
         /// </summary>
         public void BindBorrow()
         {
-            // Nothing is bound unless the product tree has a selected node, even when ifProduct is
-            // false and the id comes from the materials tree.
-            if (((i)this.Parent.FindForm()).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode != null)
+            // Nothing is bound unless the tree the id comes from (product tree or materials tree)
+            // has a selected node.
+            if (ifProduct ? ((i)this.Parent.FindForm()).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode != null
+                : ((i)this.Parent.FindForm()).BmIndex.bomIndex.MaterialsPage.treeMaterials.SelectedNode != null)
             {
                 string id = "";
                 if (ifProduct)
