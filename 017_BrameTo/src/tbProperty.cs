@@ -133,7 +133,9 @@ namespace BrameTo
                         this.lbuserid.Text = dt.Rows[0]["user_realName"].ToString();
                         this.txtname.Texts = dt.Rows[0]["ProductType_name"].ToString();
                         // Returning here skips the status and permission block below, so
-                        // BOMbtnupdate keeps whatever Enabled state it already had.
+                        // BOMbtnupdate is set here from the product type permission alone.
+                        DataTable typePermdt = PermLogic.SelectPTypePerm(SQLServer.Session.Session.GetUserValue.user_id, int.Parse(((HG.Controls.BaseItem)((i)this.Parent.FindForm()).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID.Substring(1)), 0);
+                        this.BOMbtnupdate.Enabled = typePermdt.Rows.Count > 0 && typePermdt.Rows[0]["permvalue"].ToString().Substring(1, 1) == "1";
                         return;
                     }
                     else
