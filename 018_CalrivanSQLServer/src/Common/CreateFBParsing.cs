@@ -102,6 +102,10 @@ namespace Calrivan.SQLServer.Common
                 valueStr.Append(")").Append(" RETURNING ").Append(str);
                 db.AddOutParameter(cmd, outName, GetFbDBType(info.GetValue(obj, null)));
             }
+            else
+            {
+                valueStr.Append(")");
+            }
             sql.Append(")").Append(" values ").Append(valueStr.ToString());
             cmd.CommandText = sql.ToString();
         }
@@ -235,27 +239,34 @@ namespace Calrivan.SQLServer.Common
                     }
                 }
             }
-            // Only the property names of whereObj are used; both the flags and the values are read
-            // from obj, so obj must have every whereObj property.
+            // Both the flags and the values of the Where conditions are read from whereObj; with
+            // none flagged, no statement is set.
             infos = whereObj.GetType().GetProperties();
             if (infos.Length > 0)
             {
-                sql.Append(" Where ");
                 k = 0;
                 for (int i = 0; i < infos.Length; i++) 
                 {
-                    if (IsSetValue(obj.GetType().GetField("_isNull" + infos[i].Name, BindingFlags.NonPublic | BindingFlags.Instance), obj))
+                    if (IsSetValue(whereObj.GetType().GetField("_isNull" + infos[i].Name, BindingFlags.NonPublic | BindingFlags.Instance), whereObj))
                     {
                         if (k > 0)
                         {
                             sql.Append(" and ");
                         }
+                        else
+                        {
+                            sql.Append(" Where ");
+                        }
 
                         sql.Append(infos[i].Name);
-                        sql.Append(" = @").Append(infos[i].Name);
-                        db.AddInParameter(cmd, "@" + infos[i].Name, GetFbDBType(infos[i].GetValue(obj, null)), infos[i].GetValue(obj, null));
+                        sql.Append(" = @w_").Append(infos[i].Name);
+                        db.AddInParameter(cmd, "@w_" + infos[i].Name, GetFbDBType(infos[i].GetValue(whereObj, null)), infos[i].GetValue(whereObj, null));
                         k++;
                     }
+                }
+                if (k == 0)
+                {
+                    return;
                 }
             }
             else
@@ -328,8 +339,8 @@ namespace Calrivan.SQLServer.Common
 
             if (content is int) return FbDbType.Integer;
             
-            // Every DateTime maps to Date, not a timestamp type.
-            if (content is DateTime) return FbDbType.Date;
+            // Every DateTime maps to TimeStamp, so the time of day is kept.
+            if (content is DateTime) return FbDbType.TimeStamp;
             
             if (content is decimal) return FbDbType.Decimal;
             

@@ -358,25 +358,32 @@ namespace Calrivan.SQLServer.Common
 
             #region 组装Where条件
             infos = whereObj.GetType().GetProperties();
-            // When whereObj has properties but none is flagged on obj, the command ends in " Where
-            // " with no condition.
+            // The flags and values of the conditions are read from whereObj; with none flagged,
+            // no statement is set.
             if (infos.Length > 0)
             {
-                sb.Append(" Where ");
                 count = 0;
                 for (int i = 0; i < infos.Length; i++)
                 {
-                    if (IsSetValue(obj.GetType().GetField("_isNull" + infos[i].Name, BindingFlags.Instance | BindingFlags.NonPublic), obj))
+                    if (IsSetValue(whereObj.GetType().GetField("_isNull" + infos[i].Name, BindingFlags.Instance | BindingFlags.NonPublic), whereObj))
                     {
                         if (count > 0)
                         {
                             sb.Append(" and ");
                         }
+                        else
+                        {
+                            sb.Append(" Where ");
+                        }
                         sb.Append(Name(infos[i].Name));
-                        sb.Append(" = @").Append(infos[i].Name);
-                        db.AddInParameter(cmd, "@" + infos[i].Name, this.GetFbDBType(infos[i].GetValue(obj, null)), infos[i].GetValue(obj, null));
+                        sb.Append(" = @w_").Append(infos[i].Name);
+                        db.AddInParameter(cmd, "@w_" + infos[i].Name, this.GetFbDBType(infos[i].GetValue(whereObj, null)), infos[i].GetValue(whereObj, null));
                         count++;
                     }
+                }
+                if (count == 0)
+                {
+                    return;
                 }
             }
             else
