@@ -52,13 +52,14 @@ namespace Calrivan.SQLServer.Common
                 }
             }
 
+            builder2.Append(")");
             if (!string.IsNullOrEmpty(outName))
             {
                 // The identity value is assigned in the same batch as the insert, so the key comes
                 // back through the output parameter. For example, a Users table with key Id and
                 // set fields Name and Age gives "insert into Users (Name,Age) values (@Name,@Age)
                 // set @Id=SCOPE_IDENTITY()".
-                builder2.Append(")").Append(" set ").Append(outName).Append("=SCOPE_IDENTITY()");
+                builder2.Append(" set ").Append(outName).Append("=SCOPE_IDENTITY()");
                 db.AddOutParameter(cmd, outName, GetDBType(_proInfo.GetValue(obj, null)));
             }
             builder.Append(")").Append(" values ").Append(builder2.ToString());
@@ -169,21 +170,28 @@ namespace Calrivan.SQLServer.Common
             propertys=whereObj.GetType().GetProperties();
             if (propertys.Length>0)
             {
-                builder.Append(" Where ");
                 jj=0;
                 for (int i = 0; i < propertys.Length; i++)
                 {
-                    if (IsSetValue(obj.GetType().GetField("_isNull" + propertys[i].Name, BindingFlags.NonPublic | BindingFlags.Instance), obj))
+                    if (IsSetValue(whereObj.GetType().GetField("_isNull" + propertys[i].Name, BindingFlags.NonPublic | BindingFlags.Instance), whereObj))
                     {
                         if (jj > 0)
                         {
                             builder.Append(" and ");
                         }
+                        else
+                        {
+                            builder.Append(" Where ");
+                        }
                         builder.Append(propertys[i].Name);
-                        builder.Append(" = @").Append(propertys[i].Name);
-                        db.AddInParameter(cmd, "@" + propertys[i].Name, GetDBType(propertys[i].GetValue(obj, null)), propertys[i].GetValue(obj, null));
+                        builder.Append(" = @where_").Append(propertys[i].Name);
+                        db.AddInParameter(cmd, "@where_" + propertys[i].Name, GetDBType(propertys[i].GetValue(whereObj, null)), propertys[i].GetValue(whereObj, null));
                         jj++;
                     }
+                }
+                if (jj == 0)
+                {
+                    return;
                 }
             }
             else

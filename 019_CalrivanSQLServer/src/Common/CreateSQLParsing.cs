@@ -296,7 +296,6 @@ namespace Calrivan.SQLServer.Common
             info = whereObj.GetType().GetProperties();
             if (info.Length > 0)
             {
-                sbParam.Append(" Where ");
                 count = 0;
                 for (int i = 0; i < info.Length; i++)
                 {
@@ -306,11 +305,19 @@ namespace Calrivan.SQLServer.Common
                         {
                             sbParam.Append(" and ");
                         }
+                        else
+                        {
+                            sbParam.Append(" Where ");
+                        }
                         sbParam.Append(info[i].Name);
                         sbParam.Append(" = @").Append(info[i].Name);
                         db.AddInParameter(cmd, "@" + info[i].Name, GetDBType(info[i].GetValue(obj, null)), info[i].GetValue(obj, null));
                         count++;
                     }
+                }
+                if (count == 0)
+                {
+                    return;
                 }
             }
             else
