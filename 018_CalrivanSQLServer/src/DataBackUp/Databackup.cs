@@ -14,14 +14,14 @@ namespace Calrivan.SQLServer.DataBackUp
         private int i;
         public void DataBackup(string From, string To,string filename)
         {
-            string cmd = "xcopy " + From + To + " /e /c /h /k /d /y" + "&" + "exit";
+            string cmd = "xcopy " + From + " " + To + " /e /c /h /k /d /y" + "&" + "exit";
             name = filename;
             runcmd(cmd);
         }
 
         public void DataBackup_net(string From, string To, string filename)
         {
-            string cmd = "net use \\\\192.168.1.115\\IPC$  PASSWORD_PLACEHOLDER /user:administrator \n  copy " + From + To + " /e /c /v /r /d /h /k /z /y"; 
+            string cmd = "net use \\\\192.168.1.115\\IPC$  PASSWORD_PLACEHOLDER /user:administrator \n  xcopy " + From + " " + To + " /e /c /v /r /d /h /k /z /y" + "&" + "exit"; 
             name = filename;
             runcmd(cmd);
         }
