@@ -47,7 +47,7 @@ namespace Calrivan.SQLServer.Logic
 		public HG_DataBaseStationEntity SelectCommandReader(HG_DataBaseStationEntity hg_databasestation,string where)
 		{
 			// Only the first row is used; with no row the passed object is returned as given.
-			DbDataReader datareader = dal.SelectCommandReader("HG_DataBaseStation",null);//null是参数对象
+			DbDataReader datareader = dal.SelectCommandReader("select * from HG_DataBaseStation " + where,hg_databasestation);//hg_databasestation是参数对象
 			if(datareader.Read())
 			{
 				try{
