@@ -47,7 +47,7 @@ namespace Calrivan.SQLServer.Logic
 		public HG_DataBaseTypeEntity SelectCommandReader(HG_DataBaseTypeEntity hg_databasetype,string where)
 		{
 			// At most one row is mapped onto the supplied object.
-			DbDataReader datareader = dal.SelectCommandReader("HG_DataBaseType",null);//null是参数对象
+			DbDataReader datareader = dal.SelectCommandReader("select * from HG_DataBaseType " + where,hg_databasetype);//hg_databasetype是参数对象
 			if(datareader.Read())
 			{
 				try{
