@@ -48,7 +48,7 @@ namespace Calrivan.SQLServer.Logic
 		public HG_Data_backupEntity SelectCommandReader(HG_Data_backupEntity hg_data_backup,string where)
 		{
 			// Only the first row returned is mapped onto the supplied object.
-			DbDataReader datareader = dal.SelectCommandReader("select * from HG_Data_backup",null);//null是参数对象
+			DbDataReader datareader = dal.SelectCommandReader("select * from HG_Data_backup " + where,hg_data_backup);//hg_data_backup是参数对象
 			if(datareader.Read())
 			{
 				try{
