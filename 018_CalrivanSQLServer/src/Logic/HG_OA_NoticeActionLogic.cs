@@ -92,9 +92,8 @@ namespace Calrivan.SQLServer.Logic
         public HG_OA_NoticeActionEntity SelectCommandReader(HG_OA_NoticeActionEntity hg_oa_noticeaction, string where)
         {
 
-            // The where argument is not passed on here, so the data layer alone decides which row
-            // is read first.
-            DbDataReader reader = dal.SelectCommandReader("HG_OA_NoticeAction", null);
+            // The where condition (without the keyword) chooses the row that is read.
+            DbDataReader reader = dal.SelectCommandReader("select * from HG_OA_NoticeAction" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
 
             // If no row comes back, the entity passed in is returned unchanged.
             if (reader.Read())
@@ -295,9 +294,10 @@ namespace Calrivan.SQLServer.Logic
                     action.NAction_path = file.file_path;
                     action.NAction_dirverPath = file.file_dirverPath;
                     action.NAction_version = version.version_num;
-                    // This throws when memberid is null, which can happen for groups, positions or
-                    // departments without users. In that case, notices inserted before the failing
-                    // row remain in the table.
+                    // memberid is null for groups, positions or departments without users. Such
+                    // rows are skipped.
+                    if (dt.Rows[i].IsNull("memberid"))
+                        continue;
                     action.user_id = int.Parse(dt.Rows[i]["memberid"].ToString());
                     action.NAction_Action = NAction;
                     action.NAction_time = time;
@@ -329,6 +329,8 @@ namespace Calrivan.SQLServer.Logic
                     action.NAction_dirverPath = folder.folder_dirverPath;
                     // Folders have no version, so the field is set to an empty string.
                     action.NAction_version = "";
+                    if (dt.Rows[i].IsNull("memberid"))
+                        continue;
                     action.user_id = int.Parse(dt.Rows[i]["memberid"].ToString());
                     action.NAction_Action = NAction;
                     action.NAction_time = time;

@@ -263,8 +263,10 @@ namespace Calrivan.SQLServer.Logic
                     hg_oa_notice.NAction_path = hg_dms_file.file_path;	
                     hg_oa_notice.NAction_dirverPath = hg_dms_file.file_dirverPath;	
                     hg_oa_notice.NAction_version = version.version_num;
-                    // memberid comes from left joins. A NULL value turns into empty text, and
-                    // int.Parse then throws. Rows inserted before that point are kept.
+                    // memberid comes from left joins; it is null for groups, positions or
+                    // departments without users. Such rows are skipped.
+                    if (dt.Rows[i].IsNull("memberid"))
+                        continue;
                     hg_oa_notice.user_id = int.Parse(dt.Rows[i]["memberid"].ToString());
                     hg_oa_notice.NAction_Action = NAction;
                     hg_oa_notice.NAction_time = dtime;	
@@ -292,6 +294,8 @@ namespace Calrivan.SQLServer.Logic
                     hg_oa_notice.NAction_dirverPath = hg_dms_folder.folder_dirverPath;	
                     // Folders have no version, so an empty string is stored.
                     hg_oa_notice.NAction_version ="";
+                    if (dt.Rows[i].IsNull("memberid"))
+                        continue;
                     hg_oa_notice.user_id = int.Parse(dt.Rows[i]["memberid"].ToString());
                     hg_oa_notice.NAction_Action = NAction;
                     hg_oa_notice.NAction_time = dtime;	
@@ -344,6 +348,8 @@ namespace Calrivan.SQLServer.Logic
                     hg_oa_notice.NAction_path = path + "\\" + hg_dms_file.file_name;
                     hg_oa_notice.NAction_dirverPath = path.Replace(oldM_IP, newdrive) + "\\" + hg_dms_file.file_name;
                     hg_oa_notice.NAction_version = version.version_num;
+                    if (dt.Rows[i].IsNull("memberid"))
+                        continue;
                     hg_oa_notice.user_id = int.Parse(dt.Rows[i]["memberid"].ToString());
                     hg_oa_notice.NAction_Action = NAction;
                     hg_oa_notice.NAction_time = dtime;
@@ -381,6 +387,8 @@ namespace Calrivan.SQLServer.Logic
                     hg_oa_notice.NAction_path = path + "\\" + hg_dms_folder.folder_name;
                     hg_oa_notice.NAction_dirverPath = path.Replace(oldM_IP1, newdrive1) + "\\" + hg_dms_folder.folder_name;
                     hg_oa_notice.NAction_version = "";
+                    if (dt.Rows[i].IsNull("memberid"))
+                        continue;
                     hg_oa_notice.user_id = int.Parse(dt.Rows[i]["memberid"].ToString());
                     hg_oa_notice.NAction_Action = NAction;
                     hg_oa_notice.NAction_time = dtime;
@@ -433,6 +441,8 @@ namespace Calrivan.SQLServer.Logic
                     hg_oa_notice.NAction_path = path.Replace(newdrive, oldM_IP) + "\\" + hg_dms_file.file_name;
                     hg_oa_notice.NAction_dirverPath = path + "\\" + hg_dms_file.file_name;
                     hg_oa_notice.NAction_version = version.version_num;
+                    if (dt.Rows[i].IsNull("memberid"))
+                        continue;
                     hg_oa_notice.user_id = int.Parse(dt.Rows[i]["memberid"].ToString());
                     hg_oa_notice.NAction_Action = NAction;
                     hg_oa_notice.NAction_time = dtime;
@@ -458,6 +468,8 @@ namespace Calrivan.SQLServer.Logic
                     hg_oa_notice.NAction_path = path.Replace(newdrive, oldM_IP) + "\\" + hg_dms_folder.folder_name;
                     hg_oa_notice.NAction_dirverPath = path + "\\" + hg_dms_folder.folder_name;
                     hg_oa_notice.NAction_version = "";
+                    if (dt.Rows[i].IsNull("memberid"))
+                        continue;
                     hg_oa_notice.user_id = int.Parse(dt.Rows[i]["memberid"].ToString());
                     hg_oa_notice.NAction_Action = NAction;
                     hg_oa_notice.NAction_time = dtime;
