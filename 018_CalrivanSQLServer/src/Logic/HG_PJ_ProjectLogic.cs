@@ -181,12 +181,11 @@ namespace Calrivan.SQLServer.Logic
 
                         hg_pj_project.Project_Space = Convert.ToInt32(dbdataReader["Project_Space"].ToString());
                     }
-                    // This branch writes Project_load into Project_Space. When both columns are
-                    // present, the Project_load value wins because it runs last.
+                    // This branch writes Project_load into its own property.
                     if (!string.IsNullOrEmpty(dbdataReader["Project_load"].ToString()))
                     {
 
-                        hg_pj_project.Project_Space = Convert.ToInt32(dbdataReader["Project_load"].ToString());
+                        hg_pj_project.Project_load = Convert.ToInt32(dbdataReader["Project_load"].ToString());
                     }
 
                 }
