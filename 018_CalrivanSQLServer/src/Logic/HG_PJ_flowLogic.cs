@@ -30,7 +30,7 @@ namespace Calrivan.SQLServer.Logic
         /// </summary>
         public HG_PJ_flowEntity SelectCommandReader(HG_PJ_flowEntity hg_pj_flow, string where)
         {
-            DbDataReader reader = dal.SelectCommandReader("HG_PJ_flow", null);
+            DbDataReader reader = dal.SelectCommandReader("select * from HG_PJ_flow" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if(reader.Read())
             {
                 try
