@@ -40,7 +40,7 @@ namespace Calrivan.SQLServer.Logic
         public HG_WF_PBOMEntity SelectCommandReader(HG_WF_PBOMEntity hg_wf_pbom, string where)
 		{
 			// Only the first row is read. With no rows, the entity comes back unchanged.
-			DbDataReader reader = dal.SelectCommandReader("HG_WF_PBOM", null);
+			DbDataReader reader = dal.SelectCommandReader("select * from HG_WF_PBOM" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
 			if(reader.Read())
             { 
 				try
