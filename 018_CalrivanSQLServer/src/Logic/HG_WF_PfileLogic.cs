@@ -40,7 +40,7 @@ namespace Calrivan.SQLServer.Logic
         public HG_WF_PfileEntity SelectCommandReader(HG_WF_PfileEntity hg_wf_pfile, string where)
 		{
 			// Only the first row fills the entity. An empty result returns the input as is.
-			DbDataReader reader = dal.SelectCommandReader("HG_WF_Pfile", null);
+			DbDataReader reader = dal.SelectCommandReader("select * from HG_WF_Pfile" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
 			if(reader.Read())
             { 
 				try
