@@ -40,7 +40,7 @@ namespace Calrivan.SQLServer.Logic
         public HG_WF_nodeEntity SelectCommandReader(HG_WF_nodeEntity hg_wf_node, string where)
 		{
 			// Only the first row is read. No rows means the entity is returned as given.
-			DbDataReader reader = dal.SelectCommandReader("HG_WF_node", null);
+			DbDataReader reader = dal.SelectCommandReader("select * from HG_WF_node" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
 			if(reader.Read())
             { 
 				try
