@@ -41,7 +41,7 @@ namespace Calrivan.SQLServer.Logic
         public HG_WF_nodeuserEntity SelectCommandReader(HG_WF_nodeuserEntity hg_wf_nodeuser, string where)
 		{
 			// Only the first row is used. An empty result returns the input entity unchanged.
-			DbDataReader reader = dal.SelectCommandReader("HG_WF_nodeuser", null);
+			DbDataReader reader = dal.SelectCommandReader("select * from HG_WF_nodeuser" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
 			if(reader.Read())
             { 
 				try
