@@ -41,7 +41,7 @@ namespace Calrivan.SQLServer.Logic
 		{
 			// Only the first row is read. When there are no rows, the entity is returned without
 			// changes.
-			DbDataReader reader = dal.SelectCommandReader("HG_WF_plate", null);
+			DbDataReader reader = dal.SelectCommandReader("select * from HG_WF_plate" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
 			if(reader.Read())
             { 
 				try
