@@ -41,7 +41,7 @@ namespace Calrivan.SQLServer.Logic
         public HG_WF_platenodeEntity SelectCommandReader(HG_WF_platenodeEntity hg_wf_platenode, string where)
 		{
 			// Only the first row is used. No rows means the input entity is returned unchanged.
-			DbDataReader reader = dal.SelectCommandReader("HG_WF_platenode", null);
+			DbDataReader reader = dal.SelectCommandReader("select * from HG_WF_platenode" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
 			if(reader.Read())
             { 
 				try
