@@ -41,7 +41,7 @@ namespace Calrivan.SQLServer.Logic
         public HG_WF_platespecifiedEntity SelectCommandReader(HG_WF_platespecifiedEntity hg_wf_platespecified, string where)
 		{
 			// Only the first row is read. An empty result returns the input entity as it was.
-			DbDataReader reader = dal.SelectCommandReader("HG_WF_platespecified", null);
+			DbDataReader reader = dal.SelectCommandReader("select * from HG_WF_platespecified" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
 			if(reader.Read())
             { 
 				try
