@@ -42,7 +42,7 @@ namespace Calrivan.SQLServer.Logic
         {
 			// Only the first row fills the entity. With no rows, the passed object comes back
 			// unchanged.
-			DbDataReader reader = dal.SelectCommandReader("HG_WF_processrecords", null);
+			DbDataReader reader = dal.SelectCommandReader("select * from HG_WF_processrecords" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
 			if(reader.Read())
             { 
 				try
