@@ -40,7 +40,7 @@ namespace Calrivan.SQLServer.Logic
         public HG_WF_specifiedEntity SelectCommandReader(HG_WF_specifiedEntity hg_wf_specified, string where)
 		{
 			// Only the first row is read. An empty result returns the input entity unchanged.
-			DbDataReader reader = dal.SelectCommandReader("HG_WF_specified", null);
+			DbDataReader reader = dal.SelectCommandReader("select * from HG_WF_specified" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
 			if(reader.Read())
             { 
 				try
