@@ -49,7 +49,12 @@ namespace Calrivan.SQLServer.Logic
 		public HG_bt_CorrespondingTypeEntity SelectCommandReader(HG_bt_CorrespondingTypeEntity hg_bt_correspondingtype,string where)
 		{
 			// At most one row is read into the supplied object.
-			DbDataReader datareader = dal.SelectCommandReader("HG_bt_CorrespondingType",null);//null是参数对象
+			Hashtable htValues = new Hashtable();
+			foreach (System.Reflection.PropertyInfo property in hg_bt_correspondingtype.GetType().GetProperties())
+			{
+				htValues.Add(property.Name, property.GetValue(hg_bt_correspondingtype, null));
+			}
+			DbDataReader datareader = dal.SelectCommand("select * from HG_bt_CorrespondingType " + where, htValues).CreateDataReader();
 			if(datareader.Read())
 			{
 				try{
