@@ -47,7 +47,7 @@ namespace Calrivan.SQLServer.Logic
 		public HG_bt_ProcessControlEntity SelectCommandReader(HG_bt_ProcessControlEntity hg_bt_processcontrol,string where)
 		{
 			// Only the first row found is mapped onto the passed object.
-			DbDataReader datareader = dal.SelectCommandReader("HG_bt_ProcessControl",null);//null是参数对象
+			DbDataReader datareader = dal.SelectCommandReader("select * from HG_bt_ProcessControl " + where, hg_bt_processcontrol);//hg_bt_processcontrol是参数对象
 			if(datareader.Read())
 			{
 				try{
