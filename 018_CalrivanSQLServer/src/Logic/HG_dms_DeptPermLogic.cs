@@ -35,7 +35,12 @@ namespace Calrivan.SQLServer.Logic
 		{
 		    
 		    // Fills the entity from the first row only; an empty result leaves it untouched.
-		    DbDataReader dr=dal.SelectCommandReader("HG_dms_DeptPerm");
+		    string sql = "select * from HG_dms_DeptPerm";
+		    if (!string.IsNullOrEmpty(where))
+		    {
+		        sql += " where " + where;
+		    }
+		    DbDataReader dr=dal.SelectCommand(sql, new Hashtable()).CreateDataReader();
 		    if(dr.Read())
 			{
 			    try
