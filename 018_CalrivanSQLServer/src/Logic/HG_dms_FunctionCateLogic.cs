@@ -53,7 +53,7 @@ namespace Calrivan.SQLServer.Logic
         public HG_dms_FunctionCateEntity SelectCommandReader(HG_dms_FunctionCateEntity hg_dms_functioncate,string where)
 		{
             // Only the first row the reader yields is copied; any other rows are ignored.
-            DbDataReader Reader = dal.SelectCommandReader("HG_dms_FunctionCate", null);
+            DbDataReader Reader = dal.SelectCommandReader("select * from HG_dms_FunctionCate" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
 			if (Reader.Read())
 			{
 				try
