@@ -137,7 +137,7 @@ namespace Calrivan.SQLServer.Logic
                         from HG_dms_MyFile a
                         inner join HG_dms_folder b on a.file_id=b.folder_id and a.file_type=1
                         left join HG_dms_foldercomment d on b.folder_id=d.folder_id
-                        where a.user_id=@userid and user_action=@action)
+                        where a.user_id=@userid and user_action=@action) t
                         order by MyFile_id desc";
             DataTable dt = dal.SelectCommand(sql, htl);
             return dt;
