@@ -32,8 +32,8 @@ namespace Calrivan.SQLServer.Logic
 		public HG_dms_fileBakCfgEntity  SelectCommandReader(HG_dms_fileBakCfgEntity hg_dms_filebakcfg, string where)
 		{
 		    
-		    // Reads the first row only; an empty table leaves the entity as passed in.
-		    DbDataReader dr=dal.SelectCommandReader("HG_dms_fileBakCfg");
+		    // Reads the first matching row only; no match leaves the entity as passed in.
+		    DbDataReader dr=dal.SelectCommandReader("select * from HG_dms_fileBakCfg" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
 		    if(dr.Read())
 			{
 			    try
