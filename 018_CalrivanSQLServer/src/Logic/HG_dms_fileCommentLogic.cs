@@ -36,7 +36,7 @@ namespace Calrivan.SQLServer.Logic
 		{
 		    
 		    // Only the first row is read; with no rows the caller's entity is returned unchanged.
-		    DbDataReader dr=dal.SelectCommandReader("HG_dms_fileComment");
+		    DbDataReader dr=dal.SelectCommandReader("select * from HG_dms_fileComment" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
 		    if(dr.Read())
 			{
 			    try
