@@ -268,7 +268,7 @@ namespace Calrivan.SQLServer.Logic
             Hashtable h = new Hashtable();
             h["path"] = path;
             string sql = "select file_id from HG_dms_file where file_path = @path";
-            System.Data.Common.DbDataReader Reader = dal.SelectCommandReader(sql, h);//拿到Reader赋值給实体类
+            using (System.Data.Common.DbDataReader Reader = dal.SelectCommandReader(sql, h))//拿到Reader赋值給实体类
             if (Reader.Read())
             {
                 try
@@ -1037,7 +1037,7 @@ namespace Calrivan.SQLServer.Logic
             Hashtable h = new Hashtable();
             h["Id"] = Id;
             string sql = "select file_path from HG_dms_file where file_id = @Id";
-            System.Data.Common.DbDataReader Reader = dal.SelectCommandReader(sql, h);//拿到Reader赋值給实体类
+            using (System.Data.Common.DbDataReader Reader = dal.SelectCommandReader(sql, h))//拿到Reader赋值給实体类
             if (Reader.Read())
             {
                 try

@@ -1036,7 +1036,7 @@ namespace Calrivan.SQLServer.Logic
             ht["path"] = path;
             string sql = "select file_id from HG_dms_file where file_path = @path";
 
-            DbDataReader reader = dal.SelectCommandReader(sql, ht);
+            using (DbDataReader reader = dal.SelectCommandReader(sql, ht))
             if (reader.Read())
             {
                 try
@@ -2434,7 +2434,7 @@ namespace Calrivan.SQLServer.Logic
             ht["Id"] = Id;
             string sql = "select file_path from HG_dms_file where file_id = @Id";
 
-            DbDataReader reader = dal.SelectCommandReader(sql, ht);
+            using (DbDataReader reader = dal.SelectCommandReader(sql, ht))
             if (reader.Read())
             {
                 try
