@@ -24,7 +24,9 @@ namespace Calrivan.SQLServer.Logic
         /// </summary>
         public HG_dms_fileStateEntity SelectCommandReader(HG_dms_fileStateEntity hg_dms_filestate, string where)
         {
-            System.Data.Common.DbDataReader reader = dal.SelectCommandReader("HG_dms_fileState");        
+            System.Data.Common.DbDataReader reader = string.IsNullOrEmpty(where)
+                ? dal.SelectCommandReader("HG_dms_fileState")
+                : dal.SelectCommandReader("select * from HG_dms_fileState where " + where, new Hashtable());
             if (reader.Read())
             {
               try{

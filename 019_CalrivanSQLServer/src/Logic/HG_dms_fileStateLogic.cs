@@ -82,7 +82,7 @@ namespace Calrivan.SQLServer.Logic
         #region 查询
         public HG_dms_fileStateEntity SelectCommandReader(HG_dms_fileStateEntity hg_dms_filestate, string where)
         {
-            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("HG_dms_fileState", null);
+            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("select * from HG_dms_fileState where " + where, null);
             if (dr.Read())
             {
                 try
