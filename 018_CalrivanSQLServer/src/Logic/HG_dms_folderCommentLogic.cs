@@ -24,7 +24,9 @@ namespace Calrivan.SQLServer.Logic
         /// </summary>
         public HG_dms_folderCommentEntity SelectCommandReader(HG_dms_folderCommentEntity hg_dms_foldercomment, string where)
         {
-            System.Data.Common.DbDataReader reader = dal.SelectCommandReader("HG_dms_folderComment");        
+            System.Data.Common.DbDataReader reader = string.IsNullOrEmpty(where)
+                ? dal.SelectCommandReader("HG_dms_folderComment")
+                : dal.SelectCommandReader("select * from HG_dms_folderComment where " + where, new Hashtable());        
             if (reader.Read())
             {
               try{
