@@ -486,7 +486,7 @@ namespace Calrivan.SQLServer.Logic
                 this.SelectCommandReader(folder, oldName);
                 folder.folder_path = newName;
                 folder.folder_dirverPath = this.file.StrPathDrive(newName);                  
-                if (folder.folder_flag != 999 || folder.folder_flag != 0)
+                if (folder.folder_flag != 999 && folder.folder_flag != 0)
                 {
                     modelFolder = new HG_M_FolderEntity();
                     directory = new DirectoryInfo(oldName);

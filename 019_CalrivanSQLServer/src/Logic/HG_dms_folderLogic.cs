@@ -1704,7 +1704,7 @@ namespace Calrivan.SQLServer.Logic
                 this.SelectCommandReader(currentFolder, oldName);
                 currentFolder.folder_path = newName;
                 currentFolder.folder_dirverPath = file.StrPathDrive(newName);
-                if (currentFolder.folder_flag != 999 || currentFolder.folder_flag != 0)
+                if (currentFolder.folder_flag != 999 && currentFolder.folder_flag != 0)
                 {
                     Calrivan.SQLServer.Entity.HG_M_FolderEntity mFolder = new Calrivan.SQLServer.Entity.HG_M_FolderEntity();
                     DirectoryInfo oldFolder = new DirectoryInfo(oldName);
