@@ -54,7 +54,7 @@ namespace Calrivan.SQLServer.Logic
         public HG_dms_folderPermAllEntity SelectCommandReader(HG_dms_folderPermAllEntity hg_dms_folderpermall, string where)
 		{
 			// Only the first row the reader yields is copied; any further rows are ignored.
-			DbDataReader Reader = dal.SelectCommandReader("HG_dms_folderPermAll",null);
+			DbDataReader Reader = dal.SelectCommandReader("select * from HG_dms_folderPermAll where " + where,null);
 			// With no row, the passed entity is returned exactly as it came in.
 			if (Reader.Read())
 			{

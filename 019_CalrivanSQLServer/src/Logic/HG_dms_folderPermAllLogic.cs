@@ -36,9 +36,7 @@ namespace Calrivan.SQLServer.Logic
         /// <param name="hg_dms_folderpermall">实体</param>
         public HG_dms_folderPermAllEntity SelectCommandReader(HG_dms_folderPermAllEntity hg_dms_folderpermall, string where)
         {
-            // The where argument is never used; the reader is opened with only the table name and
-            // no parameters, so the row read is whichever one the data layer returns first.
-            System.Data.Common.DbDataReader reader = dal.SelectCommandReader("HG_dms_folderPermAll", null);
+            System.Data.Common.DbDataReader reader = dal.SelectCommandReader("select * from HG_dms_folderPermAll where " + where, null);
             // Only the first row is read; if there is none, the entity is returned exactly as
             // passed in.
             if (reader.Read())
