@@ -53,7 +53,7 @@ namespace Calrivan.SQLServer.Logic
         public HG_dms_folderPermEntity SelectCommandReader(HG_dms_folderPermEntity hg_dms_folderperm, string where)
 		{
             // Only the first row is read; with no row the entity comes back unchanged.
-            DbDataReader Reader = dal.SelectCommandReader("HG_dms_folderPerm", null);
+            DbDataReader Reader = dal.SelectCommandReader("select * from HG_dms_folderPerm where " + where, null);
 			if (Reader.Read())
 			{
 				try

@@ -33,9 +33,7 @@ namespace Calrivan.SQLServer.Logic
         /// <param name="hg_dms_folderperm">实体</param>
         public HG_dms_folderPermEntity SelectCommandReader(HG_dms_folderPermEntity hg_dms_folderperm, string where)
         {
-            // The where argument is ignored; the query names only the table, so the first row
-            // returned fills the entity.
-            System.Data.Common.DbDataReader reader = dal.SelectCommandReader("HG_dms_folderPerm", null);
+            System.Data.Common.DbDataReader reader = dal.SelectCommandReader("select * from HG_dms_folderPerm where " + where, null);
             // With no row, the passed entity comes back unchanged and every field keeps its prior
             // value.
             if (reader.Read())
