@@ -55,7 +55,7 @@ namespace Calrivan.SQLServer.Logic
         public HG_dms_languageEntity SelectCommandReader(HG_dms_languageEntity hg_dms_language, string where)
         {
             // Only the first row is read; with no row the entity comes back unchanged.
-            DbDataReader Reader = dal.SelectCommandReader("HG_dms_language",null);
+            DbDataReader Reader = dal.SelectCommandReader("select * from HG_dms_language where " + where, null);
 			if (Reader.Read())
 			{
 				try
