@@ -144,13 +144,14 @@ namespace Calrivan.SQLServer.Logic
                 Hashtable ha = new Hashtable();
                 ha["Id"] = id;
                 string sql = "select dept_name from HG_oc_department where dept_Id=@Id";
-                DbDataReader reader = dal.SelectCommandReader(sql, ha);
-
-                if (reader.Read())
+                using (DbDataReader reader = dal.SelectCommandReader(sql, ha))
                 {
-                    return reader["dept_name"].ToString();
+                    if (reader.Read())
+                    {
+                        return reader["dept_name"].ToString();
+                    }
+                    return null;
                 }
-                return null;
             }
             catch
             {
@@ -167,15 +168,16 @@ namespace Calrivan.SQLServer.Logic
                 Hashtable ha = new Hashtable();
                 ha["Id"] = id;
                 string sql = "select dept_parentid from HG_oc_department where dept_Id=@Id";
-                DbDataReader reader = dal.SelectCommandReader(sql, ha);
-
-                if (reader.Read())
+                using (DbDataReader reader = dal.SelectCommandReader(sql, ha))
                 {
-                    // The parent id is returned as text. A null column becomes an empty string,
-                    // which is different from the null returned for a missing department.
-                    return reader["dept_parentid"].ToString();
+                    if (reader.Read())
+                    {
+                        // The parent id is returned as text. A null column becomes an empty string,
+                        // which is different from the null returned for a missing department.
+                        return reader["dept_parentid"].ToString();
+                    }
+                    return null;
                 }
-                return null;
             }
             catch
             {
@@ -283,13 +285,14 @@ namespace Calrivan.SQLServer.Logic
             ha["Id"] = id;
             ha["name"] = name;
             string sql = "select * from HG_oc_department where dept_parentId=@Id AND dept_name=@name";
-            DbDataReader reader = dal.SelectCommandReader(sql, ha);
-
-            if (reader.Read())
+            using (DbDataReader reader = dal.SelectCommandReader(sql, ha))
             {
-                return Convert.ToInt32(reader["dept_id"]);
+                if (reader.Read())
+                {
+                    return Convert.ToInt32(reader["dept_id"]);
+                }
+                return 0;
             }
-            return 0;
         }
         #endregion
         #region 根据id查找部门级别
@@ -303,13 +306,14 @@ namespace Calrivan.SQLServer.Logic
                 Hashtable ha = new Hashtable();
                 ha["Id"] = id;
                 string sql = "select dept_level from HG_oc_department where dept_Id=@Id";
-                DbDataReader reader = dal.SelectCommandReader(sql, ha);
-
-                if (reader.Read())
+                using (DbDataReader reader = dal.SelectCommandReader(sql, ha))
                 {
-                    return Convert.ToInt32(reader["dept_level"]);
+                    if (reader.Read())
+                    {
+                        return Convert.ToInt32(reader["dept_level"]);
+                    }
+                    return -1;
                 }
-                return -1;
             }
             catch
             {

@@ -298,7 +298,7 @@ namespace Calrivan.SQLServer.Logic
                 Hashtable hasTable = new Hashtable();
                 hasTable["Id"] = id;
                 string select = "select dept_name from HG_oc_department where dept_Id=@Id";
-                DbDataReader sdr = dal.SelectCommandReader(select, hasTable);
+                using (DbDataReader sdr = dal.SelectCommandReader(select, hasTable))
                 if (sdr.Read())
                 {
                     return sdr["dept_name"].ToString();
@@ -320,7 +320,7 @@ namespace Calrivan.SQLServer.Logic
                 Hashtable hasTable = new Hashtable();
                 hasTable["Id"] = id;
                 string select = "select dept_parentid from HG_oc_department where dept_Id=@Id";
-                DbDataReader sdr = dal.SelectCommandReader(select, hasTable);
+                using (DbDataReader sdr = dal.SelectCommandReader(select, hasTable))
                 if (sdr.Read())
                 {
                     return sdr["dept_parentid"].ToString();
@@ -505,7 +505,7 @@ namespace Calrivan.SQLServer.Logic
             h["Id"] = id;
             h["name"] = name;
             string str = "select * from HG_oc_department where dept_parentId=@Id AND dept_name=@name";;
-            DbDataReader dr = dal.SelectCommandReader(str,h);
+            using (DbDataReader dr = dal.SelectCommandReader(str,h))
             if (dr.Read())
             {
                 return Convert.ToInt32(dr["dept_id"]);
@@ -525,7 +525,7 @@ namespace Calrivan.SQLServer.Logic
                 Hashtable hasTable = new Hashtable();
                 hasTable["Id"] = id;
                 string select = "select dept_level from HG_oc_department where dept_Id=@Id";
-                DbDataReader sdr = dal.SelectCommandReader(select, hasTable);
+                using (DbDataReader sdr = dal.SelectCommandReader(select, hasTable))
                 if (sdr.Read())
                 {
                     return Convert.ToInt32(sdr["dept_level"]);
