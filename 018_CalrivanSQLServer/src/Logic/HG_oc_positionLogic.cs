@@ -51,9 +51,8 @@ namespace Calrivan.SQLServer.Logic
         public Calrivan.SQLServer.Entity.HG_oc_positionEntity SelectCommandReader(Calrivan.SQLServer.Entity.HG_oc_positionEntity hg_oc_position, string where)
 		{
 
-			// where is not used. Which position row is read is left to the data layer's handling
-			// of the table name.
-			DbDataReader reader = dal.SelectCommandReader("HG_oc_position", null);
+			// where selects the position row.
+			DbDataReader reader = dal.SelectCommandReader("select * from HG_oc_position where " + where, null);
 
 			if (reader.Read())
 			{
@@ -122,11 +121,13 @@ namespace Calrivan.SQLServer.Logic
                             if @@error<>0
                                 begin
                                 rollback tran
+                                return
                                 end
                                 Delete HG_oc_position where position_id in (select ii_pid from @t)     
                             if @@error<>0
                                 begin
                                 rollback tran
+                                return
                                 end 
                             commit tran";
             return dal.DeleteCommand(sql, ha);
@@ -138,11 +139,11 @@ namespace Calrivan.SQLServer.Logic
         public void delectall(string strId)
         {
             DataTable dt = SelectCommandPsnInfo(int.Parse(strId));
+            // Each call already removes the whole subtree under strId, so the later recursive
+            // calls find no children and stop.
+            DeletePositionById(strId);
             foreach (DataRow dr in dt.Rows)
             {
-                // Each call already removes the whole subtree under strId, so the later recursive
-                // calls find no children and stop.
-                DeletePositionById(strId);
                 delectall(dr["position_id"].ToString());
             }
         }

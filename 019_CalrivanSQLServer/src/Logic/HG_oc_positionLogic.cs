@@ -284,10 +284,10 @@ namespace Calrivan.SQLServer.Logic
         public void delectall(string strId)
         {
             DataTable SltPsnInfoDt = SelectCommandPsnInfo(int.Parse(strId));
+            DeletePositionById(strId);
             foreach (DataRow row in SltPsnInfoDt.Rows)
             {
                 //递归删除
-                DeletePositionById(strId);
                 // Recursion goes one level per child, so the depth equals the height of the
                 // position tree below strId.
                 delectall(row["position_id"].ToString());
