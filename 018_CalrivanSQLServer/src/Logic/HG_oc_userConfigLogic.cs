@@ -49,9 +49,9 @@ namespace Calrivan.SQLServer.Logic
         public Calrivan.SQLServer.Entity.HG_oc_userConfigEntity SelectCommandReader(Calrivan.SQLServer.Entity.HG_oc_userConfigEntity hg_oc_userconfig, string where)
         {
 
-            // where is ignored, and only the first row the data layer returns is read. When there
+            // Only the first row matching where that the data layer returns is read. When there
             // are no rows, the passed-in entity is returned unchanged.
-            DbDataReader reader = dal.SelectCommandReader("HG_oc_userConfig", null);
+            DbDataReader reader = dal.SelectCommandReader("select * from HG_oc_userConfig where " + where, null);
 
             if (reader.Read())
             {
