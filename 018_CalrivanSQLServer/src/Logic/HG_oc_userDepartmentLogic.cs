@@ -88,7 +88,7 @@ namespace Calrivan.SQLServer.Logic
 
 
                 dt=dal.SelectCommand(@"select * from HG_oc_user U inner join HG_oc_userDepartment UD on U.user_id=UD.user_id
-                                                  where U.user_id in (select user_id from HG_oc_userDepartment where dept_id=@deptID )
+                                                  where U.user_id in (select user_id from HG_oc_userDepartment where dept_id=@deptID ) and UD.dept_id=@deptID
 			                                     "
                 , ht); 
                 if (flag==1)

@@ -178,12 +178,10 @@ namespace Calrivan.SQLServer.Logic
                 // name, so an empty filter lists the whole department.
                 ht.Add("loginName", "%" + strLoginName + "%");
                 ht.Add("userName", "%" + strUserName + "%");
-                // The user state is 0 for disabled and anything else for normal. The join to
-                // HG_oc_userDepartment returns one row per department link, so a user in two
-                // departments appears twice.
+                // The user state is 0 for disabled and anything else for normal.
                 string strSql = @"select U.*,UD.*,(case when U.user_state=0 then '禁止' else '正常' end) userstate   
                                             from HG_oc_user U inner join HG_oc_userDepartment UD on U.user_id=UD.user_id
-                                            where U.user_id in (select user_id from HG_oc_userDepartment where dept_id=@deptID)
+                                            where U.user_id in (select user_id from HG_oc_userDepartment where dept_id=@deptID) and UD.dept_id=@deptID
 			                                and (user_loginName like @loginName
 			                                or user_realName like @userName)";
                  dt = dal.SelectCommand(strSql, ht);
@@ -235,7 +233,7 @@ namespace Calrivan.SQLServer.Logic
                 {
                     string strSql = @"select U.*,UD.*,(case when U.user_state=0 then '禁止' else '正常' end) userstate   
                                             from HG_oc_user U inner join HG_oc_userDepartment UD on U.user_id=UD.user_id
-                                            where U.user_id in (select user_id from HG_oc_userDepartment where dept_id=@deptID)
+                                            where U.user_id in (select user_id from HG_oc_userDepartment where dept_id=@deptID) and UD.dept_id=@deptID
 			                                and (user_loginName like @loginName
 			                                or user_realName like @userName)";
                     dt = dal.SelectCommand(strSql, ht);
@@ -284,7 +282,7 @@ namespace Calrivan.SQLServer.Logic
                     {
                         string strSql = @"select U.*,UD.*,(case when U.user_state=0 then '禁止' else '正常' end) userstate   
                                             from HG_oc_user U inner join HG_oc_userDepartment UD on U.user_id=UD.user_id
-                                            where U.user_id in (select user_id from HG_oc_userDepartment where dept_id=@deptID)
+                                            where U.user_id in (select user_id from HG_oc_userDepartment where dept_id=@deptID) and UD.dept_id=@deptID
 			                                and (user_loginName like @loginName
 			                                or user_realName like @userName) and U.user_id in ( select isnull(a.user_id,b.user_id) as user_id from (select user_id from HG_PJ_User where ProjectID=@ProjectID) a
                                                 FULL OUTER JOIN (select Project_userid as user_id from HG_PJ_Project where ProjectID=@ProjectID) b on a.user_id=b.user_id )  ";
@@ -336,7 +334,7 @@ namespace Calrivan.SQLServer.Logic
                 {
                     string strSql = @"select U.*,UD.*,(case when U.user_state=0 then '禁止' else '正常' end) userstate   
                                             from HG_oc_user U inner join HG_oc_userDepartment UD on U.user_id=UD.user_id
-                                            where U.user_id in (select user_id from HG_oc_userDepartment where dept_id=@deptID)
+                                            where U.user_id in (select user_id from HG_oc_userDepartment where dept_id=@deptID) and UD.dept_id=@deptID
 			                                and (user_loginName like @loginName
 			                                or user_realName like @userName) and U.user_id in (select user_id from HG_oc_user where user_id  in (select Range_suserid from Hg_oc_range where Range_userid=@user_id) and U.user_id !=1)";
                     dt = dal.SelectCommand(strSql, ht);
@@ -374,7 +372,7 @@ namespace Calrivan.SQLServer.Logic
                 {
                     string strSql = @"select U.*,UD.*,(case when U.user_state=0 then '禁止' else '正常' end) userstate   
                                             from HG_oc_user U inner join HG_oc_userDepartment UD on U.user_id=UD.user_id
-                                            where U.user_id in (select user_id from HG_oc_userDepartment where dept_id=@deptID)
+                                            where U.user_id in (select user_id from HG_oc_userDepartment where dept_id=@deptID) and UD.dept_id=@deptID
 			                                and (user_loginName like @loginName
 			                                or user_realName like @userName) and U.user_id  in (select user_id from HG_oc_user where user_id not in (select Range_suserid from Hg_oc_range where Range_userid=@user_id) and U.user_id !=1)";
                     dt = dal.SelectCommand(strSql, ht);
@@ -411,7 +409,7 @@ namespace Calrivan.SQLServer.Logic
                 ht.Add("userid", userid);
                 string strSql = @"select U.*,UD.*,(case when U.user_state=0 then '禁止' else '正常' end) userstate   
                                             from HG_oc_user U inner join HG_oc_userDepartment UD on U.user_id=UD.user_id
-                                            where U.user_id in (select user_id from HG_oc_userDepartment where dept_id=@deptID)
+                                            where U.user_id in (select user_id from HG_oc_userDepartment where dept_id=@deptID) and UD.dept_id=@deptID
 			                                and (user_loginName like @loginName
 			                                or user_realName like @userName) and U.user_id in (select Range_suserid from HG_oc_range where Range_userid=@userid)";
                 dt = dal.SelectCommand(strSql, ht);
@@ -457,6 +455,7 @@ namespace Calrivan.SQLServer.Logic
                            from HG_oc_user U inner join HG_oc_userDepartment UD on U.user_id=UD.user_id
                            where U.user_id in (select user_id from HG_oc_userDepartment
                            where dept_id in (select dept_id from HG_oc_Department where dept_parentId=@deptID ))
+                           and UD.dept_id in (select dept_id from HG_oc_Department where dept_parentId=@deptID )
 			               and (user_loginName like @loginName
 			               or user_realName like @userName)";
             // This already covers the children's users; each recursive call below adds the next
