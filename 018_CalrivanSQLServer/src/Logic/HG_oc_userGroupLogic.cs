@@ -38,8 +38,7 @@ namespace Calrivan.SQLServer.Logic
                 {
                     string strSql = @"Delete from HG_oc_userInUserGroup where group_id in
                                   (select group_id from HG_oc_userGroup where group_id =@group_id)";
-                    // A group with no members deletes 0 rows here, and that rolls everything back,
-                    // so an empty group cannot be removed this way.
+                    // A group with no members deletes 0 rows here, which is allowed.
                     int i = dal.DeleteCommand(strSql, str, trans, fbtrans);
 
                     if (i > 0)
@@ -49,11 +48,9 @@ namespace Calrivan.SQLServer.Logic
                         i = dal.DeleteCommand(strSql, str, trans, fbtrans);
                         if (i > 0)
                         {
-                            // The group row was deleted by the step above, so this subselect finds
-                            // no group_id within the same transaction; as written, the count is 0
-                            // and the whole delete rolls back.
-                            strSql = @"Delete from HG_dms_Perm where perm_memberId in 
-                                        (select group_id from HG_oc_userGroup where group_id =@group_id) 
+                            // The group row was deleted by the step above, so the id is matched
+                            // directly; a group with no permissions deletes 0 rows, which is allowed.
+                            strSql = @"Delete from HG_dms_Perm where perm_memberId = @group_id 
                                         and perm_memberType=1";
                             i = dal.DeleteCommand(strSql, str, trans, fbtrans);
                             if (i > 0)

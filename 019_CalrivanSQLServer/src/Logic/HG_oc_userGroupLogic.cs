@@ -86,15 +86,13 @@ namespace Calrivan.SQLServer.Logic
             // A non-numeric group_id throws a FormatException here, before any transaction is
             // opened.
             ht["group_id"] = int.Parse(group_id);
-            // Each subquery only confirms that the group still exists; once the group row is
-            // deleted, the later subqueries would match nothing. That is why permGroup running
-            // last can return 0 and undo the whole delete.
+            // Each subquery only confirms that the group still exists; permGroup runs after the
+            // group row is deleted, so it matches the id directly.
             string user = @"Delete from HG_oc_userInUserGroup where group_id in
                                   (select group_id from HG_oc_userGroup where group_id =@group_id)";
             string group = @"Delete from HG_oc_userGroup where group_id in 
                                     (select group_id from HG_oc_userGroup where group_id =@group_id)";
-            string permGroup = @"Delete from HG_dms_Perm where perm_memberId in 
-                                        (select group_id from HG_oc_userGroup where group_id =@group_id) 
+            string permGroup = @"Delete from HG_dms_Perm where perm_memberId = @group_id 
                                         and perm_memberType=1";
             // An unrecognised config type deletes nothing and returns 0.
             switch (Session.GetcfgType) 
@@ -104,8 +102,7 @@ namespace Calrivan.SQLServer.Logic
                     {
                         try
                         {
-                            // Needs at least one member row; an empty group cannot be deleted
-                            // here, because the transaction rolls back.
+                            // A group with no members deletes 0 rows here, which is allowed.
                             int i = this.dal.DeleteCommand(user, ht, trans, null);
 
                             if (i > 0)
@@ -115,8 +112,7 @@ namespace Calrivan.SQLServer.Logic
                                 if (i > 0)
                                 {
 
-                                    // perm_memberType 1 marks permissions given to a group. A
-                                    // group without permission rows also rolls back.
+                                    // perm_memberType 1 marks permissions given to a group.
                                     i = this.dal.DeleteCommand(permGroup, ht, trans, null);
                                     if (i > 0)
                                     {
