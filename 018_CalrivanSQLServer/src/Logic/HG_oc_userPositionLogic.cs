@@ -28,7 +28,7 @@ namespace Calrivan.SQLServer.Logic
         /// </summary>
         public HG_oc_userPositionEntity SelectCommandReader(HG_oc_userPositionEntity hg_oc_userposition, string where)
         {
-            DbDataReader reader = dal.SelectCommandReader("HG_oc_userPosition", null);
+            DbDataReader reader = dal.SelectCommandReader("select * from HG_oc_userPosition where " + where, null);
             if(reader.Read())
             {
                 try

@@ -51,9 +51,7 @@ namespace Calrivan.SQLServer.Logic
 	//通过读取器填充一个实体类......
 	public Calrivan.SQLServer.Entity.HG_oc_userPositionEntity SelectCommandReader(Calrivan.SQLServer.Entity.HG_oc_userPositionEntity hg_oc_userposition,string where)
 	{
-		// The table name is passed without a condition and the where argument is never used, so
-		// the entity is filled from whichever row the reader returns first.
-		System.Data.Common.DbDataReader dr = dal.SelectCommandReader("HG_oc_userPosition",null);
+		System.Data.Common.DbDataReader dr = dal.SelectCommandReader("select * from HG_oc_userPosition where " + where,null);
 		// With no row the entity comes back unchanged; empty or null columns leave their fields as
 		// they were.
 		if (dr.Read())
