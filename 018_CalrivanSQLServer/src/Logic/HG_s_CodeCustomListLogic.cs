@@ -45,7 +45,9 @@ namespace Calrivan.SQLServer.Logic
 		{
 			// Only the first row of the reader is used. When there are no rows, the entity comes
 			// back exactly as it was passed in.
-			DbDataReader reader = dal.SelectCommandReader("HG_s_CodeCustomList", null);
+			System.Collections.Hashtable ht = new System.Collections.Hashtable();
+			ht["CCL_ID"] = where;
+			DbDataReader reader = dal.SelectCommandReader("select * from HG_s_CodeCustomList where CCL_ID=@CCL_ID", ht);
 			if(reader.Read())
             { 
 				try
