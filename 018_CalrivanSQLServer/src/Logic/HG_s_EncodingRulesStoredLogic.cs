@@ -42,7 +42,9 @@ namespace Calrivan.SQLServer.Logic
         public HG_s_EncodingRulesStoredEntity SelectCommandReader(HG_s_EncodingRulesStoredEntity hg_s_encodingrulesstored, string where)
 		{
 			// Only the first row is read. With no rows, the passed entity is returned unchanged.
-			DbDataReader reader = dal.SelectCommandReader("HG_s_EncodingRulesStored", null);
+			System.Collections.Hashtable ht = new System.Collections.Hashtable();
+			ht["ERS_ID"] = where;
+			DbDataReader reader = dal.SelectCommandReader("select * from HG_s_EncodingRulesStored where ERS_ID=@ERS_ID", ht);
 			if(reader.Read())
             { 
 				try
