@@ -42,7 +42,9 @@ namespace Calrivan.SQLServer.Logic
 		{
 			// Only the first row fills the entity. An empty result returns the input object
 			// untouched.
-			DbDataReader reader = dal.SelectCommandReader("HG_s_SelectCustomList", null);
+			System.Collections.Hashtable ht = new System.Collections.Hashtable();
+			ht["SCL_ID"] = where;
+			DbDataReader reader = dal.SelectCommandReader("select * from HG_s_SelectCustomList where SCL_ID=@SCL_ID", ht);
 			if(reader.Read())
             { 
 				try
