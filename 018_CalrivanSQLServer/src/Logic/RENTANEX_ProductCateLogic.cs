@@ -49,7 +49,7 @@ namespace Calrivan.SQLServer.Logic
 		/// <returns></returns>
 		public RENTANEX_ProductCateEntity SelectCommandReader(RENTANEX_ProductCateEntity rentanex_productcate,string where)
 		{
-			DbDataReader datareader = dal.SelectCommandReader("RENTANEX_ProductCate",null);//null是参数对象
+			DbDataReader datareader = dal.SelectCommandReader("select * from RENTANEX_ProductCate " + where, rentanex_productcate);//rentanex_productcate是参数对象
 			// Only the first row is read, and when there is none the caller's object is returned
 			// with its values untouched.
 			if(datareader.Read())
