@@ -48,7 +48,7 @@ namespace Calrivan.SQLServer.Logic
 		{
 			// Only the first row is mapped; with an empty result the input object comes back
 			// unchanged.
-			DbDataReader datareader = dal.SelectCommandReader("RENTANEX_versionrecord",null);//null是参数对象
+			DbDataReader datareader = dal.SelectCommandReader("select * from RENTANEX_versionrecord " + where,rentanex_versionrecord);//rentanex_versionrecord是参数对象
 			if(datareader.Read())
 			{
 				try{

@@ -72,7 +72,7 @@ namespace Calrivan.SQLServer.Logic
         {
             // Only the first row the reader returns is used. If there is no row, the entity passed
             // in is returned unchanged.
-            DbDataReader dr = dal.SelectCommandReader("RENTANEX_versionrecord", null);
+            DbDataReader dr = dal.SelectCommandReader("select * from RENTANEX_versionrecord where " + where, null);
             if (dr.Read())
             {
                 try
