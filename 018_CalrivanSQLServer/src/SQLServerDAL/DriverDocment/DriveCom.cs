@@ -283,10 +283,11 @@ namespace SQLServerDAL.DriverDocment
                     {
                         entityPerm.file_id = fileID;
                         entityPerm.file_type = type;
-                        // Reloads folderEntity from the database, so the caller's object is
-                        // overwritten with the parent folder's current record.
-                        folderLogic.SelectCommandReader(folderEntity, folderID);
-                        if (folderEntity.folder_flag == 3)
+                        // Loads the parent folder's current record into its own entity, so the
+                        // caller's object is kept.
+                        HG_dms_folderEntity parentFolder = new HG_dms_folderEntity();
+                        folderLogic.SelectCommandReader(parentFolder, folderID);
+                        if (parentFolder.folder_flag == 3)
                         {
                             //继承的权限
                             if (_memberid.IndexOf('(') > 0 && _memberid.IndexOf(')') > 0)

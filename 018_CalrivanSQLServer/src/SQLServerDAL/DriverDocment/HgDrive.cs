@@ -505,10 +505,10 @@ namespace SQLServerDAL.DriverDocment
                     {
                         permeEntity.file_id = fileID;
                         permeEntity.file_type = type; //对于文件和文件夹有影响
-                        // This reloads folderEntity with the parent folder, so the flag-3 test
+                        // This loads the parent folder into folder, so the flag-3 test
                         // below checks the parent. typecode still holds the new folder's name.
-                        folderLogic.SelectCommandReader(folderEntity, folderID);
-                        if (folderEntity.folder_flag == 3)
+                        folderLogic.SelectCommandReader(folder, folderID);
+                        if (folder.folder_flag == 3)
                         {
                             if ((typecode.IndexOf('(') > 0) && (typecode.IndexOf(')') > 0))
                             {

@@ -475,10 +475,11 @@ namespace SQLServerDAL.DriverDocment
                     {
                         folderPerm.file_id = fileID;
                         folderPerm.file_type = type;
-                        // Reloads folderEntity from the database, overwriting the caller's object;
-                        // strName was captured before this.
-                        folderLogic.SelectCommandReader(folderEntity, folderID);
-                        if (folderEntity.folder_flag == 3)
+                        // Loads the parent folder into its own entity, so the caller's object is
+                        // kept; strName still holds the item's name.
+                        HG_dms_folderEntity parentFolder = new HG_dms_folderEntity();
+                        folderLogic.SelectCommandReader(parentFolder, folderID);
+                        if (parentFolder.folder_flag == 3)
                         {
                             // For flag-3 folders a name like "x(abc)" yields "abc" as the owner
                             // lookup key; with no brackets, no owner is resolved.
