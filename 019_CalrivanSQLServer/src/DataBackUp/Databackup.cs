@@ -19,6 +19,7 @@ namespace Calrivan.SQLServer.DataBackUp
 			string cmdCode = "xcopy \"" + CleanPath(From) + "\"   \"" + CleanPath(To) + "\"  /e /c /h /k /d /y&exit";
 			name = filename;
 			runcmd(cmdCode);
+			process.WaitForExit();//等待进程结束及输出读取完毕
 		}
 		public void hide(string strpath)//隐藏文件或文件夹
 		{
