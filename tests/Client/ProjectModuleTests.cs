@@ -261,6 +261,40 @@ namespace Tests.Client
             Assert.Equal(name, works.Rows.Cast<DataRow>().Single()["WorksName"]);
         }
 
+        // feedback's save refuses a work whose name a work already has, and one of no workload.
+        [Fact]
+        public void WorkOfATakenNameOrOfNoWorkloadIsNotSaved()
+        {
+            BrameTo.Project.Project page = Open(MouseButtons.Left).proindex.pj;
+            int user = Session.GetUserValue.user_id, type = SeededType("技术改造"), category = Id("PRODUCTTYPE_PRODUCTTYPE_ID"), project = Id("PROJECT_PROJECTID"), stage = Id("PROJECT_PROJECTID");
+            int dept = Convert.ToInt32(new BaseDal().SelectCommand("select dept_id from HG_oc_userDepartment", null).Rows[0][0]);
+            Run("insert into HG_PJ_ProductType (ProductType_id, ProductType_parentid, ProductType_name, user_id) values (@p0, 0, 'works', @p1)", category, user);
+            string insert = "insert into HG_PJ_Project (ProjectID, Project_parentid, ProjectName, ProjectNumer, ProjectTypeID, ProjectDepart, Project_userid, Project_IF, Project_prece, Project_Level, Project_Space) values (@p0, @p1, @p2, 'P-2', @p3, @p4, @p5, @p6, 2, '未启动', 1)";
+            Run(insert, project, category, "dam", type, dept, user, 0);
+            Run(insert, stage, project, "survey", type, dept, user, 1);
+            string taken = "levelling-" + Guid.NewGuid().ToString("N"), unloaded = "levelling-" + Guid.NewGuid().ToString("N");
+            Run("insert into HG_PJ_Works (WorksID, ProjectID, WorksName, works_Load) values (gen_id(WORKS_WORKSID, 1), @p0, @p1, 3)", stage, taken);
+            TreeNodeAdv root = page.tree_Select.Root.Children.Single();
+            root.IsExpandedOnce = false;
+            page.tree_Select.SelectedNode = Child(Child(Child(root, "T" + category), project.ToString()), stage.ToString());
+            Call(page, "toolStripMenuItem1_Click");
+            BrameTo.Project.feedback work = page.pan_main.Controls.OfType<BrameTo.Project.feedback>().Single();
+            Application.DoEvents();
+            ((BasicTextBox)Field(work, "respon")).Texts = Session.GetUserValue.user_realName;
+            BrameTo.Project.SessionUser.responuser_id = user;
+            ((BasicTextBox)Field(work, "P_about")).Texts = "survey the site";
+            foreach (string[] entry in new[] { new[] { taken, "2" }, new[] { unloaded, "0" } })
+            {
+                ((BasicTextBox)Field(work, "WorksName")).Texts = entry[0];
+                ((BasicTextBox)Field(work, "worksload")).Texts = entry[1];
+                Answer<Form>(() => Call(work, "btOK_Click"), f => { });
+            }
+            Hashtable key = new Hashtable();
+            key["p0"] = taken;
+            key["p1"] = unloaded;
+            Assert.Equal(1, Convert.ToInt32(new BaseDal().SelectCommand("select count(*) from HG_PJ_Works where WorksName=@p0 or WorksName=@p1", key).Rows[0][0]));
+        }
+
         // Right-click on the projects button opens the reading room; a borrowing request registered
         // for an archive is listed under 档案借阅 / 我的借阅申请.
         [Fact]
