@@ -276,6 +276,83 @@ namespace Tests.Client
             Assert.Equal(DateTime.Now.AddDays(10).Date, Convert.ToDateTime(row["ReadEndTime"]).Date);
         }
 
+        // A current loan of the user and its renewal of 10 days asked through 申请续借; the reading
+        // room is left on 续借审核, which lists the request.
+        static ReadRenewPage RenewalAsked(out int record, out int request)
+        {
+            i main = ProjectModuleTests.Open(MouseButtons.Right);
+            int user = Session.GetUserValue.user_id, archive = Id("READINFO_ID");
+            record = Id("READRECORD_ID");
+            Run("insert into HG_Read_ReadInfo (ID, ReadNo, ReadName, RollType, ReadSum, ReadLendSum, ReadScrappedSum, ReadState, InserAuthor, UpdateTime, InsertTime) values (@p0, 'A-3', 'charts', 0, 2, 1, 0, 0, @p1, current_timestamp, current_timestamp)", archive, user);
+            Run("insert into HG_Read_ReadRecord (ID, ReadInfoId, ReadUserId, ReadBeginTime, ReadEndTime, OperateUserId, OperateTime, RecordState, RecordSum, RecordTitle, RecordDes, InsertTime) values (@p0, @p1, @p2, current_timestamp, current_timestamp, @p2, current_timestamp, 1, 1, 'loan', '', current_timestamp)", record, archive, user);
+            main.readPanlform.SelectList = "pic_File";
+            main.readPanlform.TabClick();
+            MyRead read = main.readPanlform.MyRead;
+            if (read.tree.Nodes.Count == 0)
+                read.BindTree();
+            DataGridView grid = (DataGridView)F(read, "grdMyFile");
+            read.tree.SelectedNode = read.tree.Nodes.Find("M01", true).Single();
+            read.BindGrd();
+            int loan = record;
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["ID"].Value.ToString() == loan.ToString()).Cells["ID"];
+            ProjectModuleTests.Answer<ReadTRequests>(() => Click(read, "toolStripButton3_Click"), f =>
+            {
+                ((BasicTextBox)F(f, "txtReadDay")).Texts = "10";
+                Click(f, "basicButton1_Click");
+            });
+            request = Convert.ToInt32(Row("select ID from HG_Read_ReadRenew where RecordId=@key", record)[0]);
+            read.tree.SelectedNode = read.tree.Nodes.Find("M12", true).Single();
+            read.BindGrd();
+            return (ReadRenewPage)F(read, "renewPage");
+        }
+
+        // 续借审核: 查看 on a renewal request of 10 days shows 10 days.
+        [Fact]
+        public void RenewalRequestOpenedForReviewShowsTheDaysAsked()
+        {
+            int record, request;
+            ReadRenewPage renew = RenewalAsked(out record, out request);
+            DataGridView grid = (DataGridView)F(renew, "grdMyFile");
+            DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["ID"].Value.ToString() == request.ToString());
+            grid.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            string days = null;
+            ProjectModuleTests.Answer<ReadTRequests>(() => Click(renew, "btnOutOpen_Click"), f => days = ((BasicTextBox)F(f, "txtReadDay")).Texts);
+            Assert.Equal("10", days);
+        }
+
+        // 续借审核: 拒绝 on a ticked renewal request marks the request rejected and leaves its loan
+        // as it was.
+        [Fact]
+        public void RenewalRequestRejectedIsMarkedRejectedAndLeavesTheLoan()
+        {
+            int record, request;
+            ReadRenewPage renew = RenewalAsked(out record, out request);
+            DateTime due = Convert.ToDateTime(Row("select ReadEndTime from HG_Read_ReadRecord where ID=@key", record)[0]);
+            Tick((DataGridView)F(renew, "grdMyFile"), "ckbId", "ID", request);
+            ProjectModuleTests.Answer<Form>(() => Click(renew, "toolStripButton1_Click"), f => { });
+            Assert.Equal(1, Convert.ToInt32(Row("select State from HG_Read_ReadRenew where ID=@key", request)[0]));
+            DataRow loan = Row("select RecordState, ReadEndTime from HG_Read_ReadRecord where ID=@key", record);
+            Assert.Equal(1, Convert.ToInt32(loan["RecordState"]));
+            Assert.Equal(due, Convert.ToDateTime(loan["ReadEndTime"]));
+        }
+
+        // 导入Excel: a sheet whose second row has no 入库数量 is refused whole, its first row
+        // included.
+        [Fact]
+        public void ExcelSheetWithABadRowImportsNoRow()
+        {
+            ClientStartTests.LogIn();
+            string name = "sheet-" + Guid.NewGuid().ToString("N");
+            DataTable sheet = new DataTable();
+            sheet.Columns.Add("档案名称");
+            sheet.Columns.Add("入库数量");
+            sheet.Rows.Add(name, "3");
+            sheet.Rows.Add(name, DBNull.Value);
+            ExcelExport import = new ExcelExport();
+            ProjectModuleTests.Answer<Form>(() => import.InportExcel(sheet), f => { });
+            Assert.Equal(0, Convert.ToInt32(Row("select count(*) from HG_Read_ReadInfo where ReadName=@key", name)[0]));
+        }
+
         // Projects page: 新建项目 on a category makes a project under it (an empty name refused);
         // its 项目属性 shows it, and 修改, a new name and 保存 write it.
         [Fact]
