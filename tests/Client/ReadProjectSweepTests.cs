@@ -336,6 +336,31 @@ namespace Tests.Client
             Assert.Equal(due, Convert.ToDateTime(loan["ReadEndTime"]));
         }
 
+        // 借阅统计: 归还 of the loan of an archive's only copy frees the copy, and the archive can be
+        // lent again.
+        [Fact]
+        public void LoanOfTheLastCopyReturnedUnderStatisticsFreesIt()
+        {
+            i main = ProjectModuleTests.Open(MouseButtons.Right);
+            int user = Session.GetUserValue.user_id, archive = Id("READINFO_ID"), record = Id("READRECORD_ID");
+            Run("insert into HG_Read_ReadInfo (ID, ReadNo, ReadName, RollType, ReadSum, ReadLendSum, ReadScrappedSum, ReadState, InserAuthor, UpdateTime, InsertTime) values (@p0, 'A-4', 'plans', 0, 1, 1, 0, 1, @p1, current_timestamp, current_timestamp)", archive, user);
+            Run("insert into HG_Read_ReadRecord (ID, ReadInfoId, ReadUserId, ReadBeginTime, ReadEndTime, OperateUserId, OperateTime, RecordState, RecordSum, RecordTitle, RecordDes, InsertTime) values (@p0, @p1, @p2, current_timestamp, current_timestamp, @p2, current_timestamp, 1, 1, 'loan', '', current_timestamp)", record, archive, user);
+            main.readPanlform.SelectList = "pic_File";
+            main.readPanlform.TabClick();
+            MyRead read = main.readPanlform.MyRead;
+            if (read.tree.Nodes.Count == 0)
+                read.BindTree();
+            read.tree.SelectedNode = read.tree.Nodes.Find("M16", true).Single();
+            ReadSearch search = (ReadSearch)F(read, "readSearch");
+            search.readName = archive.ToString();
+            search.FillReadListInfoByGrv_readInfolist();
+            Tick((DataGridView)F(search, "grdMyFile"), "ckbId", "ID", record);
+            ProjectModuleTests.Answer<Form>(() => Click(search, "toolStripButton5_Click"), f => { });
+            DataRow info = Row("select ReadLendSum, ReadState from HG_Read_ReadInfo where ID=@key", archive);
+            Assert.Equal(0, Convert.ToInt32(info["ReadLendSum"]));
+            Assert.Equal(0, Convert.ToInt32(info["ReadState"]));
+        }
+
         // 导入Excel: a sheet whose second row has no 入库数量 is refused whole, its first row
         // included.
         [Fact]
