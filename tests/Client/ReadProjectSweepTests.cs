@@ -361,6 +361,39 @@ namespace Tests.Client
             Assert.Equal(0, Convert.ToInt32(info["ReadState"]));
         }
 
+        // 修改 of an archive already linked to one archive: two more linked archives are saved
+        // beside the stored link, which is not saved twice.
+        [Fact]
+        public void ArchiveEditedWithTwoMoreLinksKeepsThemAll()
+        {
+            ClientStartTests.LogIn();
+            int user = Session.GetUserValue.user_id;
+            int[] ids = new int[4];
+            for (int k = 0; k < ids.Length; k++)
+            {
+                ids[k] = Id("READINFO_ID");
+                Run("insert into HG_Read_ReadInfo (ID, ReadNo, ReadName, RollType, ReadSum, ReadLendSum, ReadScrappedSum, ReadState, InserAuthor, UpdateTime, InsertTime) values (@p0, 'A-5', @p1, 0, 2, 0, 0, 0, @p2, current_timestamp, current_timestamp)", ids[k], "linked-" + k, user);
+            }
+            Run("insert into HG_Read_Relation (ID, RID1, RID2, RType, RUID, InsertDatetime) values (gen_id(RELATION_ID, 1), @p0, @p1, 0, @p2, current_timestamp)", ids[0], ids[1], user);
+            ReadInfoPage.operateType = "up";
+            ReadInfoPage page = new ReadInfoPage { rid = ids[0] };
+            ProjectModuleTests.Answer<ReadInfoPage>(() => page.ShowDialog(), f =>
+            {
+                for (int k = 2; k < ids.Length; k++)
+                {
+                    DataRow r = ReadInfoPage.dt.NewRow();
+                    r["ID"] = ids[k].ToString();
+                    r["FileName"] = "linked-" + k;
+                    ReadInfoPage.dt.Rows.Add(r);
+                }
+                Click(f, "btOK_Click");
+            });
+            System.Collections.Hashtable key = new System.Collections.Hashtable();
+            key["key"] = ids[0];
+            DataTable links = new BaseDal().SelectCommand("select RID2 from HG_Read_Relation where RType=0 and RID1=@key", key);
+            Assert.Equal(new[] { ids[1], ids[2], ids[3] }, links.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[0])).OrderBy(x => x).ToArray());
+        }
+
         // 导入Excel: a sheet whose second row has no 入库数量 is refused whole, its first row
         // included.
         [Fact]
