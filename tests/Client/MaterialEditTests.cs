@@ -111,5 +111,41 @@ namespace Tests.Client
             Answering(() => Field<ToolStripButton>(panel, "btnCatesave").PerformClick());
             Assert.Equal(moved, new RENTANEX_MCategoryLogic().SelectCategoryid(id));
         }
+        // 工程借用 on the materials page lists the BOMs that use the selected material, with
+        // nothing selected in the product tree.
+        [Fact]
+        public void MaterialsLinkTabListsTheBomsUsingTheSelectedMaterial()
+        {
+            ClientStartTests.LogIn();
+            int category = new RENTANEX_CategoryLogic().InsertCommand(new RENTANEX_CategoryEntity { Category_name = "标准件", Category_parentid = 0 });
+            string code = "M-" + System.Guid.NewGuid().ToString("N").Substring(0, 8);
+            CreateMaterials f = new CreateMaterials { IfMaterials = true, id = "C" + category };
+            f.Show();
+            Field<Control>(f, "txtcode").Text = code;
+            Field<Control>(f, "txtname").Text = "垫圈";
+            Answering(() => Field<Button>(f, "BtnOK").PerformClick());
+            string id = new RENTANEX_MaterialsLogic().SelectMaterialsCode(code).Rows[0]["Materials_id"].ToString();
+            RENTANEX_ProductLogic products = new RENTANEX_ProductLogic();
+            int top = products.InsertCommand(new RENTANEX_ProductEntity { Product_parentid = 0, Materials_sonid = 1, Product_status = 0 });
+            products.InsertCommand(new RENTANEX_ProductEntity { Product_parentid = top, Materials_sonid = int.Parse(id), Materials_num = 4, Product_status = 0 });
+
+            i main = Application.OpenForms.OfType<i>().Last();
+            main.BmIndex = new BM_Index { Dock = DockStyle.Fill };
+            main.pan_main.Controls.Add(main.BmIndex);
+            main.BmIndex.ErpTab();
+            main.BmIndex.bomIndex.SelectList = "pic_MaterialsPage";
+            main.BmIndex.bomIndex.TabClick();
+            MaterialsPage page = main.BmIndex.bomIndex.MaterialsPage;
+            if (main.BmIndex.bomIndex.ProductPage != null)
+                main.BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode = null;
+            page.treeMaterials.Nodes[0].Expand();
+            TreeNode node = page.treeMaterials.Nodes[0].Nodes["C" + category];
+            node.Expand();
+            page.treeMaterials.SelectedNode = node.Nodes[id];
+            typeof(MaterialsPage).GetField("SelectList", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(page, "pic_MaterialsLink");
+            typeof(MaterialsPage).GetMethod("TabClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, null);
+            DataTable uses = (DataTable)Field<DataGridView>(Field<tbLink>(page, "tbLink"), "grdBorrow").DataSource;
+            Assert.Equal(top, System.Convert.ToInt32(uses.Rows.Cast<DataRow>().Single()["aProduct_parentid"]));
+        }
     }
 }
