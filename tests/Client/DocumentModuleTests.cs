@@ -81,6 +81,34 @@ namespace Tests.Client
         }
 
         [Fact]
+        public void RenamingAnOrdinaryFolderLeavesTheModelFolderOfTheSameName()
+        {
+            ClientStartTests.LogIn();
+            string dir = Path.Combine(Path.GetTempPath(), "rename-" + Guid.NewGuid().ToString("N"));
+            string name = "space-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string old = Path.Combine(dir, name);
+            Directory.CreateDirectory(old);
+            try
+            {
+                // A model folder (a space of the drive) and an ordinary folder (flag 999) of the same name on that drive.
+                int drive = 9000 + new Random().Next(1000);
+                new HG_M_FolderLogic().InsertCommand(new HG_M_FolderEntity { HG_M_ID = drive, FolderName = name, FolderTypeID = 1, P_Enable = 1, FolderEnable = 1, SpacePath = old, Space_Num = 1 });
+                new HG_dms_folderLogic().InsertCommand(new HG_dms_folderEntity { folder_name = name, folder_path = old, folder_parentFolderId = dir, folder_flag = 999, folder_M_ID = drive, folder_state = 1 });
+                BrameTo.Project.SessionUser.Renamepath = old;
+                BrameTo.Project.SessionUser.RenameType = 1;
+                BrameTo.VDM.User_Controls.Rename f = new BrameTo.VDM.User_Controls.Rename();
+                Press(f, "txtname", name + "-2", "BtnOK");
+                f.Close();
+                Assert.Equal(Path.Combine(dir, name + "-2"), Row("select folder_path from HG_dms_folder where folder_M_ID=@key", drive)[0]);
+                Assert.Equal(name, Row("select FolderName from HG_M_Folder where HG_M_ID=@key", drive)[0]);
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
         public void DestroyRequestIsFiledPending()
         {
             ClientStartTests.LogIn();
