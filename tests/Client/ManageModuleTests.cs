@@ -146,6 +146,28 @@ namespace Tests.Client
                 .Invoke(new BrameTo.Manage.ManIndex(), new object[] { rights, "OrganizationManagement" }));
         }
 
+        // A user who also belongs to a second department is listed once under his department, with its link.
+        [Fact]
+        public void UserOfTwoDepartmentsIsListedOnceUnderEach()
+        {
+            ClientStartTests.LogIn();
+            string dept = new HG_oc_userDepartmentLogic().GetDepartID(Session.GetUserValue.user_id).ToString();
+            string login = "d" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            int user = new HG_oc_userLogic().InsertUser(new HG_oc_userEntity { user_loginName = login, user_realName = "王五", user_password = DESEncrypt.Encrypt("x") }, dept);
+            new HG_oc_departmentLogic().InsertCommand(new HG_oc_departmentEntity { dept_name = "二部" + login, dept_parentId = int.Parse(dept) });
+            int other = new HG_oc_departmentLogic().SelectCommandSingleDept(int.Parse(dept), "二部" + login);
+            new HG_oc_userDepartmentLogic().InsertCommand(new HG_oc_userDepartmentEntity { user_id = user, dept_id = other });
+
+            TissueManage page = Show(new TissueManage());
+            TreeView tree = Field<TreeView>(page, "DepartTree");
+            tree.SelectedNode = tree.Nodes[dept];
+            DataGridView grid = Field<DataGridView>(page, "grdUser");
+            Assert.Single(grid.Rows.Cast<DataGridViewRow>().Where(r => (string)r.Cells["clloginName"].Value == login));
+            page.FindForm().Close();
+            DataTable rows = new HG_oc_userDepartmentLogic().SelectCommandUserInfo(other, "", "", 0);
+            Assert.Equal(new object[] { other }, rows.Rows.Cast<DataRow>().Select(r => r["dept_id"]).Cast<object>().ToArray());
+        }
+
         // A plan added through DataupAdds is listed, and deleting it takes it off the list and the table.
         [Fact]
         public void BackupPlanIsAddedThenDeleted()
