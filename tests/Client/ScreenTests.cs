@@ -101,5 +101,52 @@ namespace Tests.Client
                 Run("delete from HG_dms_folder where folder_id=@p0", folder);
             }
         }
+
+        // A user's rights listed (for a folder not on this machine, so the placeholder icon), then a
+        // department with none picked: the pager's first-page button shows the department's empty
+        // list, not the user's rights again.
+        [Fact]
+        public void PagerAfterPickingANodeWithoutRightsShowsNoRights()
+        {
+            ClientStartTests.LogIn();
+            int user = Session.GetUserValue.user_id, folder = Id("FOLDER_FOLDER_ID"), perm = Id("PERM_PERM_ID");
+            string dir = Path.Combine(Path.GetTempPath(), "gone" + Guid.NewGuid().ToString("N"));
+            Run("insert into HG_dms_folder (folder_id, folder_parentID, folder_name, folder_path, folder_typeflag) values (@p0, 0, 'gone', @p1, 1)", folder, dir);
+            Run("insert into HG_dms_Perm (perm_ID, perm_memberId, perm_memberType, file_id, file_type, perm_authorId, perm_ifinherit, perm_code) values (@p0, @p1, 0, @p2, 1, @p1, 1, '1100110110')", perm, user, folder);
+            try
+            {
+                BrameTo.Log.User_Controls.PermList page = new BrameTo.Log.User_Controls.PermList();
+                Form host = new Form();
+                page.Dock = DockStyle.Fill;
+                host.Controls.Add(page);
+                host.Show();
+                TreeViewAdv tree = (TreeViewAdv)page.Controls.Find("tree_Users", true)[0];
+                DataGridView grid = (DataGridView)page.Controls.Find("grdPemList", true)[0];
+                Func<TreeNodeAdv, string, string, TreeNodeAdv> find = null;
+                find = (n, type, id) => n.Children.Select(c => (string)((Hashtable)((Node)c.Tag).Tag)["tpye"] == type
+                    && (id == null ? new Calrivan.SQLServer.Logic.HG_dms_PermLogic().SelectPermByDeptId((string)((Hashtable)((Node)c.Tag).Tag)["id"]).Rows.Count == 0
+                        : (string)((Hashtable)((Node)c.Tag).Tag)["id"] == id) ? c : find(c, type, id)).FirstOrDefault(c => c != null);
+                Action<TreeNodeAdv> pick = n =>
+                {
+                    tree.SelectedNode = n;
+                    typeof(BrameTo.Log.User_Controls.PermList).GetMethod("tree_Users_MouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(page, new object[] { tree, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+                };
+                tree.ExpandAll();
+                pick(find(tree.Root, "user", user.ToString()));
+                Assert.Equal(1, grid.Rows.Count);
+                pick(find(tree.Root, "dept", null));
+                object first = typeof(BrameTo.Log.User_Controls.PermList).GetField("btnFirst", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
+                typeof(BrameTo.Log.User_Controls.PermList).GetMethod("PageList_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(page, new object[] { first, EventArgs.Empty });
+                Assert.Equal(0, grid.Rows.Count);
+                host.Close();
+            }
+            finally
+            {
+                Run("delete from HG_dms_Perm where perm_ID=@p0", perm);
+                Run("delete from HG_dms_folder where folder_id=@p0", folder);
+            }
+        }
     }
 }
