@@ -137,5 +137,35 @@ namespace Tests.Client
             PressOK(new BrameTo.Project.AddFolder { id = "T" + parent }, "btnOK", "txt_name", "球阀");
             Assert.Equal("球阀", logic.SelectCommand(user, parent).Rows.Cast<DataRow>().Single()["ProductType_name"]);
         }
+
+        // A drafted BOM (version records) opened in BOMView: expanding a child assembly lists the
+        // child's own parts, not the root's children again.
+        [Fact]
+        public void ExpandingAChildAssemblyOfADraftBomListsItsOwnParts()
+        {
+            ClientStartTests.LogIn();
+            string name = "装配" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            new RENTANEX_MaterialsTypeLogic().InsertCommand(new RENTANEX_MaterialsTypeEntity { MaterialsType_name = name, MaterialsType_type = 1 });
+            int type = Convert.ToInt32(new Calrivan.SQLServer.Dal.BaseDal().SelectCommand("select max(MaterialsType_id) from RENTANEX_MaterialsType where MaterialsType_name=@name", new System.Collections.Hashtable { { "name", name } }).Rows[0][0]);
+            int user = Session.GetUserValue.user_id, parent = 0;
+            int[] products = new int[3];
+            for (int n = 0; n < 3; n++)
+            {
+                int materials = new RENTANEX_MaterialsLogic().InsertCommand(new RENTANEX_MaterialsEntity { Materials_name = name + n, Materials_code = name + "-" + n, MaterialsType_id = type, user_id = user });
+                products[n] = new RENTANEX_ProductLogic().InsertCommand(new RENTANEX_ProductEntity { Product_parentid = parent, Materials_sonid = materials, Product_status = 0, Pversion_num = 1, Materials_level = n + 1, Materials_num = 1 });
+                new RENTANEX_versionrecordLogic().InsertToBase(products[n], 0, parent, 1, 2, 0, 0, "");
+                parent = products[n];
+            }
+            BrameTo.BPM.BOMView view = new BrameTo.BPM.BOMView { nodeid = products[0].ToString(), ifpublished = true };
+            view.Show();
+            Application.DoEvents();
+            System.Windows.Forms.TreeView tree = (System.Windows.Forms.TreeView)Field(view, "treeBom");
+            tree.Nodes[0].Expand();
+            System.Windows.Forms.TreeNode child = tree.Nodes[0].Nodes.Cast<System.Windows.Forms.TreeNode>().Single();
+            Assert.Equal(products[1].ToString(), child.Name);
+            child.Expand();
+            Assert.Equal(new[] { products[2].ToString() }, child.Nodes.Cast<System.Windows.Forms.TreeNode>().Select(c => c.Name));
+            view.Close();
+        }
     }
 }
