@@ -200,5 +200,41 @@ namespace Tests.Client
             Assert.Equal(1, Convert.ToInt32(new BaseDal().SelectCommand("select Product_status from RENTANEX_Product where Product_id=" + product, null).Rows[0][0]));
             Assert.Contains(code, new HG_PR_ProRecordLogic().SelectRecord(user, 0, code).Rows.Cast<DataRow>().Select(r => r["Precords_taskid"]));
         }
+
+        // 提交 by the first handler of an open BOM release step whose node needs two replies: the
+        // reply is recorded and the step waits for the second one, instead of being refused.
+        [Fact]
+        public void FirstOfTwoRepliesOnABomReleaseStepIsRecorded()
+        {
+            ClientStartTests.LogIn();
+            i main = HGSignin.main;
+            ((Timer)Field(main, "timer_online")).Stop();
+            main.Switching("pic_BPM");
+            ((Timer)Field(main, "timer_load")).Stop();
+            main.Tab_click();
+            Application.DoEvents();
+            int user = SQLServer.Session.Session.GetUserValue.user_id;
+            string name = "BR-" + Guid.NewGuid().ToString("N").Substring(0, 8), plate = Guid.NewGuid().ToString(), node = plate + "N", task = Guid.NewGuid().ToString(), step = Guid.NewGuid().ToString();
+            new RENTANEX_MaterialsTypeLogic().InsertCommand(new RENTANEX_MaterialsTypeEntity { MaterialsType_name = name, MaterialsType_type = 1 });
+            System.Collections.Hashtable key = new System.Collections.Hashtable { { "name", name }, { "task", task } };
+            int type = Convert.ToInt32(new BaseDal().SelectCommand("select max(MaterialsType_id) from RENTANEX_MaterialsType where MaterialsType_name=@name", key).Rows[0][0]);
+            int materials = new RENTANEX_MaterialsLogic().InsertCommand(new RENTANEX_MaterialsEntity { Materials_name = "泵", Materials_code = name, MaterialsType_id = type, user_id = user });
+            int product = new RENTANEX_ProductLogic().InsertCommand(new RENTANEX_ProductEntity { Product_parentid = 0, Materials_sonid = materials, Product_status = 1, Pversion_num = 1, Materials_level = 1, Materials_num = 1 });
+            Run("insert into HG_PR_Plate (PlateGUID, PlateparentGUID, Plate_name, Plate_type, Plate_status, Plate_Del) values (@p0, '0', 'BOM发布', 1, 1, 0)", plate);
+            Run("insert into HG_PR_PlateNode (PlateNodeGUID, PlateGUID, NodeName, NodeImgName, NodePage, MinReplies, NodePoint) values (@p0, @p1, '发布申请', 'User', '11', 2, '40,40')", node, plate);
+            Run("insert into HG_PR_NodeUser (nodeuser_id, PlateNodeGUID, user_id) values (gen_id(NodeUser_nodeuser_id, 1), @p0, @p1)", node, user);
+            new HG_PR_PlateSpecifyLogic().InsertCommand(new HG_PR_PlateSpecifyEntity { PlateGUID = plate, specified_id = Convert.ToInt32(new BaseDal().SelectCommand("select specified_id from HG_WF_specified where specified_ename='BOMPublished'", null).Rows[0][0]) });
+            new HG_WF_PBOMLogic().InsertCommand(new HG_WF_PBOMEntity { Product_id = product, taskid = task });
+            new HG_PR_TrendLogic().InsertCommand(new HG_PR_TrendEntity { PlateGUID = plate, PlateNodeGUID = node, taskid = task, Trend_status = 0, steps_GUID = step, Trend_starttime = DateTime.Now });
+            string trend = new BaseDal().SelectCommand("select Trend_ID from HG_PR_Trend where taskid=@task", key).Rows[0][0].ToString();
+
+            // As WFindex opens the step's page.
+            BrameTo.BPM.BOMReleaseApply apply = new BrameTo.BPM.BOMReleaseApply { Name = "O" + trend, TrendID = trend, userid = user, Dock = DockStyle.Fill, Parent = main.Platform.WFindex.pan_main };
+            apply.BringToFront();
+            Application.DoEvents();
+            Answer<Form>(() => Call(apply, "btOK_Click", null, EventArgs.Empty), f => f.Close());
+            Assert.Equal(1, new HG_PR_ProRecordLogic().ReplyCount(task, step, node));
+            Assert.Equal(0, new HG_PR_TrendLogic().SelectStatus(trend));
+        }
     }
 }
