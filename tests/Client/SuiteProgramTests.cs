@@ -136,6 +136,41 @@ namespace Tests.Client
             }
         }
 
+        // 快速发布 as above, the released file referenced by another file: the reference follows the
+        // published file onto the released path.
+        [Fact]
+        public void PublishedVersionTakesOverTheReferencesOfTheReleasedFile()
+        {
+            ClientStartTests.LogIn();
+            string dir = Path.Combine(Path.GetTempPath(), "vr" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(dir, "new"));
+            try
+            {
+                string released = Path.Combine(dir, "part.txt"), draft = Path.Combine(dir, "new", "part.txt");
+                int old = Registered(released, 1, 2, 0, "1.00", 0);
+                int next = Registered(draft, 2, 0, 1, "2.00", old);
+                int user = Registered(Path.Combine(dir, "asm.txt"), 1, 0, 0, "1.00", 0);
+                new HG_dms_fileRelevanceLogic().InsertCommand(new HG_dms_fileRelevanceEntity { firstFile_id = user, firstFile_type = 0, secondFile_id = old, secondFile_type = 0 });
+                Session.Drive_Type = 0;
+                Session.Drive_id = next;
+                Session.Drive_Path = draft;
+                BrameTo.VDM.User_Controls.Version page = new BrameTo.VDM.User_Controls.Version();
+                new Form().Controls.Add(page);
+                page.VersionBind();
+                DataGridView grid = (DataGridView)page.Controls.Find("VersionGrd", true)[0];
+                grid.CurrentCell = grid.Rows[0].Cells["clfileid"];
+                MethodInfo click = page.GetType().GetMethod("btnRapidRelease_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+                Answering(() => click.Invoke(page, new object[] { null, EventArgs.Empty }));
+
+                Assert.Equal(released, Scalar("select file_path from HG_dms_file where file_id=@key", next));
+                Assert.Equal(new object[] { next }, new BaseDal().SelectCommand("select secondFile_id from HG_dms_fileRelevance where firstFile_id=@key", new Hashtable { { "key", user } }).Rows.Cast<DataRow>().Select(r => (object)Convert.ToInt32(r[0])).ToArray());
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
         // 还原 of a process version (VDM ProcessVersion): SaveRed.exe copies it back over its file.
         [Fact]
         public void ProcessVersionIsRestoredOverItsFile()
