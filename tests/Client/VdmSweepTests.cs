@@ -199,5 +199,20 @@ namespace Tests.Client
                 list.GetType().GetMethod(click, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { null, EventArgs.Empty });
             Assert.Equal("2", ((ToolStripTextBox)part("txtNum")).Text);
         }
+
+        // The recycle list with its page size box emptied and Enter pressed: the list stays as it
+        // was.
+        [Fact]
+        public void RecyclePageSizeLeftEmptyKeepsTheList()
+        {
+            ClientStartTests.LogIn();
+            string root = Scalar("select folder_path from HG_dms_folder where folder_parentID=@key", 0).ToString();
+            BrameTo.VDM.User_Controls.FolderBrowser list = new BrameTo.VDM.User_Controls.FolderBrowser(root, "4");
+            Func<string, object> part = name => typeof(BrameTo.VDM.User_Controls.FolderBrowser).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list);
+            string max = ((ToolStripLabel)part("txt_max")).Text;
+            ((ToolStripTextBox)part("txtPage")).Text = "";
+            list.GetType().GetMethod("txtPage_KeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { null, new KeyPressEventArgs('\r') });
+            Assert.Equal(max, ((ToolStripLabel)part("txt_max")).Text);
+        }
     }
 }
