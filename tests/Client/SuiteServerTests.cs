@@ -87,6 +87,22 @@ namespace Tests.Client
             }
         }
 
+        // 新建文件夹 in a folder that no drive mapping names: the path goes to the server as it is.
+        [Fact]
+        public void ANewFolderOutsideTheMappingsIsCreatedByTheServer()
+        {
+            ClientStartTests.LogIn();
+            string root = Path.Combine(dir, "files");
+            Directory.CreateDirectory(root);
+            Session.Drive_Path = root;
+            var f = new BrameTo.VDM.User_Controls.CreateFolder();
+            f.Show();
+            f.Controls.Find("txtfoldername", true)[0].Text = "图纸";
+            ((Button)f.Controls.Find("BtnOK", true)[0]).PerformClick();
+            Until(() => Directory.Exists(Path.Combine(root, "图纸")));
+            Assert.True(Directory.Exists(Path.Combine(root, "图纸")));
+        }
+
         // 通讯录 lists the logged-in users, and a message another client sends shows in its talk window.
         [Fact]
         public void TalkWindowListsTheOnlineUsersAndShowsAMessageFromAnother()
