@@ -423,6 +423,27 @@ namespace Tests.Client
             SelectPath(page, file);
         }
 
+        // 删除 of a file another file refers to (a shortcut record of it, file_isshortcut 1): refused
+        // with its message; the file stays on disk and in its record.
+        [Fact]
+        public void DeletingAReferencedFileIsRefused()
+        {
+            ReadIndex page = VdmSweepTests.Open();
+            string root = Root(page), file;
+            int id = Uploaded(root, out file);
+            new HG_dms_fileLogic().InsertCommand(new Calrivan.SQLServer.Entity.HG_dms_fileEntity { file_name = "part.lnk", file_path = Path.Combine(root, "r" + id + ".lnk"), file_isshortcut = 1, file_mainFile = id });
+            List<string> said = new List<string>();
+            Serving(root, () =>
+            {
+                SelectPath(page, file);
+                Working(() => page.tm_delete_Click(null, EventArgs.Empty), Telling(said));
+            });
+
+            Assert.Equal(new[] { "确定删除此文件？", "此文件已被引用，请先删除引用" }, said);
+            Assert.True(File.Exists(file));
+            Assert.Equal(1, Scalar("select file_typeflag from HG_dms_file where file_path=@key", file));
+        }
+
         // 发布过程版本 (tm_process) on a file of the tree: SaveRed.exe, started from
         // Application.StartupPath as the page starts it, saves the file beside itself as its process
         // version 1.01, registered under the file.
