@@ -6,6 +6,9 @@ using System.Windows.Forms;
 using BrameTo;
 using BrameTo.Manage.CodeCustom;
 using Calrivan.SQLServer.Dal;
+using Calrivan.SQLServer.Entity;
+using Calrivan.SQLServer.Logic;
+using SQLServer.Session;
 using Xunit;
 
 namespace Tests.Client
@@ -156,6 +159,53 @@ namespace Tests.Client
             Press(page, "tsbtnsavetr");
             Assert.Equal(list, new BaseDal().SelectCommand("select s.SCL_Name from HG_s_CodeCustomList c join HG_s_SelectCustomList s on s.SCL_ID = c.SCL_ID where c.CCL_Name = '专业码'", null).Rows[0][0]);
             host.Close();
+        }
+
+        // 选择编码 (CreateCode) for a file, twice, on a rule whose fixed piece reads like the serial's
+        // first value (fixed "s", then the serial from s with the text "-A"): the serial after the
+        // fixed piece counts up, the fixed piece stays.
+        [Fact]
+        public void CodeWhoseFixedPieceReadsLikeTheSerialCountsTheSerial()
+        {
+            ClientStartTests.LogIn();
+            int s = new Random().Next(10000, 99999);
+            HG_s_CodeCustomListLogic rules = new HG_s_CodeCustomListLogic();
+            int root = Convert.ToInt32(new BaseDal().SelectCommand("select CCL_ID from HG_s_CodeCustomList where CCL_ParentId = 0", null).Rows[0][0]);
+            int category = rules.InsertCommand(new HG_s_CodeCustomListEntity { CCL_Name = "c" + s, CCL_ParentId = root, CCL_Level = 1, Soure_ID = 1 });
+            int piece = rules.InsertCommand(new HG_s_CodeCustomListEntity { CCL_Name = "f", CCL_ParentId = category, CCL_Level = 2, CCL_Type = 1, CCL_Value = s.ToString(), Soure_ID = 1 });
+            int serial = rules.InsertCommand(new HG_s_CodeCustomListEntity { CCL_Name = "n", CCL_ParentId = piece, CCL_Level = 3, CCL_Type = 1, CCL_Value = "-A", CCL_Flag = 1, CCL_Start = s, CCL_End = 99999, CCL_Add = 1, CCL_Len = 5, Soure_ID = 1 });
+            string file, folder = DocumentPathTests.Scalar("select folder_path from HG_dms_folder where folder_parentID=@key", 0).ToString();
+            int id = DocumentPathTests.Uploaded(folder, out file);
+            string path = Session.Drive_Path;
+            int type = Session.Drive_Type, drive = Session.Drive_id;
+            Session.Drive_Path = file;
+            Session.Drive_Type = 0;
+            Session.Drive_id = id;
+            try
+            {
+                Func<string> code = () =>
+                {
+                    CreateCode dialog = new CreateCode { CodeType = "1" };
+                    dialog.Show();
+                    typeof(CreateCode).GetMethod("treeCode_AfterSelect", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, new TreeViewEventArgs(new TreeNode { Name = serial.ToString() }) });
+                    DocumentPathTests.Working(() =>
+                    {
+                        Click(dialog, "tsbtnselsave_Click");
+                        DocumentPathTests.Until(() => dialog.IsDisposed);
+                    });
+                    Assert.Equal("1", dialog.FileRefresh);
+                    return dialog.NewCode;
+                };
+                Assert.Equal(s + "" + s + "-A", code());
+                Assert.Equal(s + "" + (s + 1) + "-A", code());
+                Assert.Equal(s + "" + (s + 1) + "-A", DocumentPathTests.Scalar("select comment_code from HG_dms_fileComment where file_id=@key", id));
+            }
+            finally
+            {
+                Session.Drive_Path = path;
+                Session.Drive_Type = type;
+                Session.Drive_id = drive;
+            }
         }
     }
 }
