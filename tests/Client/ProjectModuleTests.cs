@@ -329,5 +329,31 @@ namespace Tests.Client
             Assert.Equal("survey maps", row.Cells["ReadInfo"].Value);
             Assert.Equal("借阅申请", row.Cells["RecordStateTxt"].Value);
         }
+
+        // 添加项目节点 on a project with its planned end the day before its start: refused with its
+        // message and no node saved (the workload, end - start + 1 days, was 0 and the save
+        // divided by it).
+        [Fact]
+        public void ProjectNodeEndingTheDayBeforeItStartsIsRefused()
+        {
+            ClientStartTests.LogIn();
+            int project = Id("PROJECT_PROJECTID");
+            string name = "stage-" + Guid.NewGuid().ToString("N");
+            Run("insert into HG_PJ_Project (ProjectID, Project_parentid, ProjectName, ProjectNumer, ProjectTypeID, ProjectDepart, Project_userid, Project_IF, Project_prece, Project_Level, Project_Space) values (@p0, 0, 'mill', 'P-2', 1, 1, @p1, 0, 2, '未启动', 1)",
+                project, Session.GetUserValue.user_id);
+            BrameTo.Project.AddeProject dialog = new BrameTo.Project.AddeProject { pid = project.ToString() };
+            dialog.Show();
+            ((BasicTextBox)Field(dialog, "PName")).Texts = name;
+            DateTimePicker start = (DateTimePicker)Field(dialog, "Pstar");
+            ((DateTimePicker)Field(dialog, "Pend")).Value = start.Value.AddDays(-1);
+            List<string> said = new List<string>();
+            DocumentPathTests.Working(() => Call(dialog, "basicButton1_Click"), DocumentPathTests.Telling(said));
+            dialog.Close();
+
+            Assert.Equal(new[] { "计划完成时间不能早于计划开始时间" }, said);
+            Hashtable key = new Hashtable();
+            key["p0"] = name;
+            Assert.Equal(0, new BaseDal().SelectCommand("select ProjectID from HG_PJ_Project where ProjectName=@p0", key).Rows.Count);
+        }
     }
 }
