@@ -207,5 +207,27 @@ namespace Tests.Client
                 Session.Drive_id = drive;
             }
         }
+
+        // 新闻管理 (News): its last item deleted, then 最后一页: the list stays empty (the page count of
+        // the deleted item made it read rows of the emptied table).
+        [Fact]
+        public void PagingAfterTheLastNewsItemIsDeletedKeepsTheListEmpty()
+        {
+            ClientStartTests.LogIn();
+            new BaseDal().UpdateCommand("delete from HG_OA_News", new System.Collections.Hashtable());
+            new BaseDal().UpdateCommand("insert into HG_OA_News (News_ID, News_title, News_time, News_top) values (gen_id(NEWS_NEWS_ID, 1), 'n', current_timestamp, 0)", new System.Collections.Hashtable());
+            BrameTo.Manage.OA.News page = new BrameTo.Manage.OA.News();
+            Form host = new Form();
+            page.Dock = DockStyle.Fill;
+            host.Controls.Add(page);
+            host.Show();
+            Application.DoEvents();
+            DataGridView grid = Field<DataGridView>(page, "NewsGrd");
+            grid.CurrentCell = grid.Rows[0].Cells["clNews_title"];
+            DocumentPathTests.Working(() => DocumentPathTests.Call(page, "btnDelete_Click"));
+            typeof(BrameTo.Manage.OA.News).GetMethod("PageList_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { Field<ToolStripButton>(page, "btnLast"), EventArgs.Empty });
+            Assert.Equal(0, grid.Rows.Count);
+            host.Close();
+        }
     }
 }
