@@ -101,6 +101,25 @@ namespace Tests.ReplaceImg
         }
 
         [Fact]
+        public void RowWithoutImageDataKeepsTheFilesOfLaterRows()
+        {
+            Sql("INSERT INTO HG_SET_Image (id, \"Position\", ImgType, width, height) VALUES (1, 'logo', 'png', 16, 16)");
+            AddRow(2, "title", "png");
+            File.WriteAllText(Path.Combine(Directory.CreateDirectory(Path.Combine(dir, "Resources")).FullName, "title.img"), "earlier");
+            Run();
+            Assert.Equal(new[] { "Resources/title.img" }, Files());
+        }
+
+        [Fact]
+        public void ImageTypeThatCannotBeWrittenDoesNotHang()
+        {
+            AddRow(1, "logo", ".png");
+            AddRow(2, "title", "png");
+            Run();
+            Assert.Equal(new[] { "Resources/title.img" }, Files());
+        }
+
+        [Fact]
         public void MissingResourcesFolderDoesNotHang()
         {
             AddRow(1, "title", "ico");
