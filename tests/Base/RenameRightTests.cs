@@ -44,6 +44,13 @@ namespace Tests.Base
             Assert.Equal("prefix|/srv/share/docs/a.txt|0|", Run("D:/docs/a.txt", true));
         }
 
+        // The menu command passes the path quoted, as one argument.
+        [Fact]
+        public void QuotedPathWithSpaceIsMappedWhole()
+        {
+            Assert.Equal("prefix|/srv/share/my docs/a.txt|", Run("\"D:/my docs/a.txt\"", true));
+        }
+
         [Fact]
         public void WithoutDriveLogRenameIsNotStarted()
         {
