@@ -204,6 +204,27 @@ namespace Tests.Client
             Assert.Equal("热轧钢板", ((BrameTo.BasicTextBox)info8.Controls.Find("txt_cInvName", true).Single()).Texts);
         }
 
+        // 基础数据, 计量单位 before any unit group is defined: the tree still shows its root.
+        [Fact]
+        public void UnitPageWithoutGroupsShowsTheGroupTree()
+        {
+            using (var c = new FirebirdSql.Data.FirebirdClient.FbConnection("database=localhost:" + u8 + ";user=SYSDBA;password=" + pw + ";charset=UTF8"))
+            using (var cmd = new FirebirdSql.Data.FirebirdClient.FbCommand("DELETE FROM ComputationGroup", c))
+            {
+                c.Open();
+                cmd.ExecuteNonQuery();
+            }
+            LogInWithErp("用友U8-ERP");
+            BM_BillOfMaterialInfo info;
+            ManufacturingBom(out info);
+            Call(info, "pic_DesignPage_MouseDown", info.pic_DataBase, null);
+            Call(info.bmdata, "lb_unit_LinkClicked", null, null);
+            Application.DoEvents();
+            TreeViewAdv tree = (TreeViewAdv)Field(Field(info.bmdata, "com"), "tree_Computation");
+            object root = tree.Root.Nodes.Single().Tag;
+            Assert.Equal("计量单位组别", root.GetType().GetProperty("Text").GetValue(root, null));
+        }
+
         // With 畅捷通T6-ERP the tab opens the ProductStructure archive; its BOM list takes its columns from
         // the ERP's voucher fields (VoucherItems 8174, body, shown), after the list's own.
         [Fact]
