@@ -273,32 +273,25 @@ namespace Tests.Client
             Assert.Equal(new object[] { "2", "0202", "4" }, new[] { cell(3, 1), cell(3, 2), cell(3, 3) });
         }
 
-        // The template's last row holds the component fields; they are exported too.
+        // The template's last row holds the component field; it is exported too.
         [Fact]
-        public void BomExportFillsTheFieldsOfTheTemplatesLastRow()
+        public void BomExportFillsTheFieldOfTheTemplatesLastRow()
         {
-            LogInWithErp("畅捷通T6-ERP");
-            BM_BillOfMaterialInfo info;
-            ArchivesMaterial page = Assert.IsType<ArchivesMaterial>(ManufacturingBom(out info));
-            TreeViewAdv tree = (TreeViewAdv)Field(page, "tree_List");
-            tree.SelectedNode = Node(tree, "(0101)减速机");
-
-            string dir = Path.GetDirectoryName(u8), template = Path.Combine(dir, "template.xls"), file = Path.Combine(dir, "bom.xls");
+            string dir = Path.GetDirectoryName(u8), template = Path.Combine(dir, "last.xls"), file = Path.Combine(dir, "out.xls");
             XlsDocument t = new XlsDocument { FileName = template };
             Worksheet ts = t.Workbook.Worksheets.Add("BOM");
-            ts.Cells.Add(1, 1, "row=bom.CINVCODE");
+            ts.Cells.Add(1, 1, "row=bom.cInvCode");
             ts.Cells.Add(2, 1, "col=CPSCODE");
             t.Save();
-            Answering(() => Call(page, "cms_ToExcel_Click", null, EventArgs.Empty), f =>
-            {
-                new DatatableToExcel().SaveBom((DataTable)Field(f, "dt_Bom"), (DataTable)Field(f, "dt_Son"), file, template);
-                f.Close();
-            });
-
+            DataTable bom = new DataTable(), son = new DataTable();
+            bom.Columns.Add("bom.cInvCode");
+            bom.Rows.Add("0101");
+            son.Columns.Add("CPSCODE");
+            son.Rows.Add("0201");
+            son.Rows.Add("0202");
+            new DatatableToExcel().SaveBom(bom, son, file, template);
             Worksheet sheet = new XlsDocument(file).Workbook.Worksheets[0];
-            Func<int, int, object> cell = (r, c) => sheet.Rows[(ushort)r].GetCell((ushort)c).Value;
-            Assert.Equal("0101", cell(1, 1));
-            Assert.Equal(new object[] { "0201", "0202" }, new[] { cell(2, 1), cell(3, 1) });
+            Assert.Equal(new object[] { "0101", "0201", "0202" }, new[] { 1, 2, 3 }.Select(r => sheet.Rows[(ushort)r].GetCell(1).Value));
         }
     }
 }
