@@ -145,6 +145,19 @@ namespace Tests.Client
             Assert.Equal(new[] { "0201 钢板" }, ClickAndList(page, bom));
         }
 
+        // A new effective date rebuilds the tree with nothing selected; the BOM tab then opens empty.
+        [Fact]
+        public void BomTabOpensAfterTheEffectiveDateChanges()
+        {
+            LogInWithErp("用友U8-ERP");
+            BM_BillOfMaterialInfo info;
+            ArchivesMaterial_U8 page = Assert.IsType<ArchivesMaterial_U8>(ManufacturingBom(out info));
+            DateTimePicker date = (DateTimePicker)Field(page, "dateTime_EffDate");
+            date.Value = date.Value.AddDays(1);
+            Call(page, "pic_billMaterial_MouseDown", Field(page, "pic_billMaterial_test"), null);
+            Assert.IsType<BM_BillOfMaterial_U8>(((Panel)Field(page, "pan_main")).Controls.Cast<Control>().Single());
+        }
+
         [Fact]
         public void AU8MaterialIsTakenIntoTheBom()
         {
