@@ -154,7 +154,7 @@ namespace Tests.Client
             ArchivesMaterial_U8 page = Assert.IsType<ArchivesMaterial_U8>(ManufacturingBom(out info));
             DateTimePicker date = (DateTimePicker)Field(page, "dateTime_EffDate");
             date.Value = date.Value.AddDays(1);
-            Call(page, "pic_billMaterial_MouseDown", Field(page, "pic_billMaterial_test"), null);
+            Answering(() => Call(page, "pic_billMaterial_MouseDown", Field(page, "pic_billMaterial_test"), null));
             Assert.IsType<BM_BillOfMaterial_U8>(((Panel)Field(page, "pan_main")).Controls.Cast<Control>().Single());
         }
 
@@ -231,8 +231,7 @@ namespace Tests.Client
             BM_BillOfMaterialInfo info;
             ManufacturingBom(out info);
             Call(info, "pic_DesignPage_MouseDown", info.pic_DataBase, null);
-            Call(info.bmdata, "lb_unit_LinkClicked", null, null);
-            Application.DoEvents();
+            Answering(() => { Call(info.bmdata, "lb_unit_LinkClicked", null, null); Application.DoEvents(); });
             TreeViewAdv tree = (TreeViewAdv)Field(Field(info.bmdata, "com"), "tree_Computation");
             object root = tree.Root.Nodes.Single().Tag;
             Assert.Equal("计量单位组别", root.GetType().GetProperty("Text").GetValue(root, null));
