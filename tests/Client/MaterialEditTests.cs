@@ -36,6 +36,37 @@ namespace Tests.Client
             finally { t.Stop(); }
         }
 
+        // A material made with CreateMaterials in the category; its id.
+        static string NewMaterial(int category, string code, string name)
+        {
+            CreateMaterials f = new CreateMaterials { IfMaterials = true, id = "C" + category };
+            f.Show();
+            Field<Control>(f, "txtcode").Text = code;
+            Field<Control>(f, "txtname").Text = name;
+            Answering(() => Field<Button>(f, "BtnOK").PerformClick());
+            return new RENTANEX_MaterialsLogic().SelectMaterialsCode(code).Rows[0]["Materials_id"].ToString();
+        }
+
+        // The materials page of the main window, as i.Tab_click, BM_Index and BomIndex open it.
+        static MaterialsPage OpenMaterialsPage()
+        {
+            i main = Application.OpenForms.OfType<i>().Last();
+            main.BmIndex = new BM_Index { Dock = DockStyle.Fill };
+            main.pan_main.Controls.Add(main.BmIndex);
+            main.BmIndex.ErpTab();
+            main.BmIndex.bomIndex.SelectList = "pic_MaterialsPage";
+            main.BmIndex.bomIndex.TabClick();
+            return main.BmIndex.bomIndex.MaterialsPage;
+        }
+
+        static void SelectMaterial(MaterialsPage page, int category, string id)
+        {
+            page.treeMaterials.Nodes[0].Expand();
+            TreeNode node = page.treeMaterials.Nodes[0].Nodes["C" + category];
+            node.Expand();
+            page.treeMaterials.SelectedNode = node.Nodes[id];
+        }
+
         [Fact]
         public void NewMaterialIsShownWithItsTypeStageAndCategoryAndItsEditIsSaved()
         {
@@ -49,17 +80,8 @@ namespace Tests.Client
             Answering(() => Field<Button>(f, "BtnOK").PerformClick());
             string id = new RENTANEX_MaterialsLogic().SelectMaterialsCode("M-700").Rows[0]["Materials_id"].ToString();
 
-            i main = Application.OpenForms.OfType<i>().Last();
-            main.BmIndex = new BM_Index { Dock = DockStyle.Fill };
-            main.pan_main.Controls.Add(main.BmIndex);
-            main.BmIndex.ErpTab();
-            main.BmIndex.bomIndex.SelectList = "pic_MaterialsPage";
-            main.BmIndex.bomIndex.TabClick();
-            MaterialsPage page = main.BmIndex.bomIndex.MaterialsPage;
-            page.treeMaterials.Nodes[0].Expand();
-            TreeNode node = page.treeMaterials.Nodes[0].Nodes["C" + category];
-            node.Expand();
-            page.treeMaterials.SelectedNode = node.Nodes[id];
+            MaterialsPage page = OpenMaterialsPage();
+            SelectMaterial(page, category, id);
 
             MaterialsProperty panel = Field<MaterialsProperty>(page, "MaterialsProperty");
             Assert.Equal(type, Field<ComboBox>(panel, "cbCatetypename").SelectedValue);
@@ -80,20 +102,9 @@ namespace Tests.Client
             ClientStartTests.LogIn();
             int category = new RENTANEX_CategoryLogic().InsertCommand(new RENTANEX_CategoryEntity { Category_name = "原料", Category_parentid = 0 });
             string code = "M-" + System.Guid.NewGuid().ToString("N").Substring(0, 8);
-            CreateMaterials f = new CreateMaterials { IfMaterials = true, id = "C" + category };
-            f.Show();
-            Field<Control>(f, "txtcode").Text = code;
-            Field<Control>(f, "txtname").Text = "圆钢";
-            Answering(() => Field<Button>(f, "BtnOK").PerformClick());
-            string id = new RENTANEX_MaterialsLogic().SelectMaterialsCode(code).Rows[0]["Materials_id"].ToString();
+            string id = NewMaterial(category, code, "圆钢");
 
-            i main = Application.OpenForms.OfType<i>().Last();
-            main.BmIndex = new BM_Index { Dock = DockStyle.Fill };
-            main.pan_main.Controls.Add(main.BmIndex);
-            main.BmIndex.ErpTab();
-            main.BmIndex.bomIndex.SelectList = "pic_MaterialsPage";
-            main.BmIndex.bomIndex.TabClick();
-            MaterialsPage page = main.BmIndex.bomIndex.MaterialsPage;
+            MaterialsPage page = OpenMaterialsPage();
             // 添加类别 on the root, as MaterialsPage opens it.
             AddMaterialsFolder add = new AddMaterialsFolder { id = "0" };
             add.Show();
@@ -101,10 +112,7 @@ namespace Tests.Client
             Field<Button>(add, "btn_ok").PerformClick();
             int moved = new RENTANEX_CategoryLogic().SelectAllCategory().Rows.Cast<DataRow>().Where(r => r["Category_name"].ToString() == "型材" + code).Select(r => System.Convert.ToInt32(r["Category_id"])).Single();
 
-            page.treeMaterials.Nodes[0].Expand();
-            TreeNode node = page.treeMaterials.Nodes[0].Nodes["C" + category];
-            node.Expand();
-            page.treeMaterials.SelectedNode = node.Nodes[id];
+            SelectMaterial(page, category, id);
             MaterialsProperty panel = Field<MaterialsProperty>(page, "MaterialsProperty");
             Field<ToolStripButton>(panel, "btnCateupdate").PerformClick();
             Field<ComboBox>(panel, "cbCategory").SelectedValue = moved;
@@ -118,30 +126,16 @@ namespace Tests.Client
         {
             ClientStartTests.LogIn();
             int category = new RENTANEX_CategoryLogic().InsertCommand(new RENTANEX_CategoryEntity { Category_name = "标准件", Category_parentid = 0 });
-            string code = "M-" + System.Guid.NewGuid().ToString("N").Substring(0, 8);
-            CreateMaterials f = new CreateMaterials { IfMaterials = true, id = "C" + category };
-            f.Show();
-            Field<Control>(f, "txtcode").Text = code;
-            Field<Control>(f, "txtname").Text = "垫圈";
-            Answering(() => Field<Button>(f, "BtnOK").PerformClick());
-            string id = new RENTANEX_MaterialsLogic().SelectMaterialsCode(code).Rows[0]["Materials_id"].ToString();
+            string id = NewMaterial(category, "M-" + System.Guid.NewGuid().ToString("N").Substring(0, 8), "垫圈");
             RENTANEX_ProductLogic products = new RENTANEX_ProductLogic();
             int top = products.InsertCommand(new RENTANEX_ProductEntity { Product_parentid = 0, Materials_sonid = 1, Product_status = 0 });
             products.InsertCommand(new RENTANEX_ProductEntity { Product_parentid = top, Materials_sonid = int.Parse(id), Materials_num = 4, Product_status = 0 });
 
-            i main = Application.OpenForms.OfType<i>().Last();
-            main.BmIndex = new BM_Index { Dock = DockStyle.Fill };
-            main.pan_main.Controls.Add(main.BmIndex);
-            main.BmIndex.ErpTab();
-            main.BmIndex.bomIndex.SelectList = "pic_MaterialsPage";
-            main.BmIndex.bomIndex.TabClick();
-            MaterialsPage page = main.BmIndex.bomIndex.MaterialsPage;
-            if (main.BmIndex.bomIndex.ProductPage != null)
-                main.BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode = null;
-            page.treeMaterials.Nodes[0].Expand();
-            TreeNode node = page.treeMaterials.Nodes[0].Nodes["C" + category];
-            node.Expand();
-            page.treeMaterials.SelectedNode = node.Nodes[id];
+            MaterialsPage page = OpenMaterialsPage();
+            BomIndex bom = Application.OpenForms.OfType<i>().Last().BomIndex;
+            if (bom.ProductPage != null)
+                bom.ProductPage.tree_Select.SelectedNode = null;
+            SelectMaterial(page, category, id);
             typeof(MaterialsPage).GetField("SelectList", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(page, "pic_MaterialsLink");
             typeof(MaterialsPage).GetMethod("TabClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, null);
             DataTable uses = (DataTable)Field<DataGridView>(Field<tbLink>(page, "tbLink"), "grdBorrow").DataSource;

@@ -232,24 +232,41 @@ namespace Tests.Client
             Assert.Equal(SeededType("产品研发"), Convert.ToInt32(new BaseDal().SelectCommand("select ProjectTypeID from HG_PJM_Model where ModelName=@p0", key).Rows[0][0]));
         }
 
-        // 任务分配 on a project node opens feedback; its save lists the work under the node's
-        // 项目任务 tab.
-        [Fact]
-        public void WorkAssignedToAProjectNodeIsListedUnderIt()
+        // A project under a new product type and its stage below it, both the user's; the stage's id.
+        static int NewProjectStage(out int category, out int project)
         {
-            BrameTo.Project.Project page = Open(MouseButtons.Left).proindex.pj;
-            int user = Session.GetUserValue.user_id, type = SeededType("技术改造"), category = Id("PRODUCTTYPE_PRODUCTTYPE_ID"), project = Id("PROJECT_PROJECTID"), stage = Id("PROJECT_PROJECTID");
+            category = Id("PRODUCTTYPE_PRODUCTTYPE_ID");
+            project = Id("PROJECT_PROJECTID");
+            int user = Session.GetUserValue.user_id, type = SeededType("技术改造"), stage = Id("PROJECT_PROJECTID");
             int dept = Convert.ToInt32(new BaseDal().SelectCommand("select dept_id from HG_oc_userDepartment", null).Rows[0][0]);
             Run("insert into HG_PJ_ProductType (ProductType_id, ProductType_parentid, ProductType_name, user_id) values (@p0, 0, 'works', @p1)", category, user);
             string insert = "insert into HG_PJ_Project (ProjectID, Project_parentid, ProjectName, ProjectNumer, ProjectTypeID, ProjectDepart, Project_userid, Project_IF, Project_prece, Project_Level, Project_Space) values (@p0, @p1, @p2, 'P-2', @p3, @p4, @p5, @p6, 2, '未启动', 1)";
             Run(insert, project, category, "dam", type, dept, user, 0);
             Run(insert, stage, project, "survey", type, dept, user, 1);
+            return stage;
+        }
+
+        // 任务分配 on the stage's node of the projects tree opens feedback in the page.
+        static BrameTo.Project.feedback AssignWork(BrameTo.Project.Project page, int category, int project, int stage)
+        {
             TreeNodeAdv root = page.tree_Select.Root.Children.Single();
             root.IsExpandedOnce = false;
             page.tree_Select.SelectedNode = Child(Child(Child(root, "T" + category), project.ToString()), stage.ToString());
             Call(page, "toolStripMenuItem1_Click");
             BrameTo.Project.feedback work = page.pan_main.Controls.OfType<BrameTo.Project.feedback>().Single();
             Application.DoEvents();
+            return work;
+        }
+
+        // 任务分配 on a project node opens feedback; its save lists the work under the node's
+        // 项目任务 tab.
+        [Fact]
+        public void WorkAssignedToAProjectNodeIsListedUnderIt()
+        {
+            BrameTo.Project.Project page = Open(MouseButtons.Left).proindex.pj;
+            int user = Session.GetUserValue.user_id, category, project;
+            int stage = NewProjectStage(out category, out project);
+            BrameTo.Project.feedback work = AssignWork(page, category, project, stage);
             string name = "levelling-" + Guid.NewGuid().ToString("N");
             ((BasicTextBox)Field(work, "WorksName")).Texts = name;
             ((BasicTextBox)Field(work, "worksload")).Texts = "3";
@@ -266,20 +283,11 @@ namespace Tests.Client
         public void WorkOfATakenNameOrOfNoWorkloadIsNotSaved()
         {
             BrameTo.Project.Project page = Open(MouseButtons.Left).proindex.pj;
-            int user = Session.GetUserValue.user_id, type = SeededType("技术改造"), category = Id("PRODUCTTYPE_PRODUCTTYPE_ID"), project = Id("PROJECT_PROJECTID"), stage = Id("PROJECT_PROJECTID");
-            int dept = Convert.ToInt32(new BaseDal().SelectCommand("select dept_id from HG_oc_userDepartment", null).Rows[0][0]);
-            Run("insert into HG_PJ_ProductType (ProductType_id, ProductType_parentid, ProductType_name, user_id) values (@p0, 0, 'works', @p1)", category, user);
-            string insert = "insert into HG_PJ_Project (ProjectID, Project_parentid, ProjectName, ProjectNumer, ProjectTypeID, ProjectDepart, Project_userid, Project_IF, Project_prece, Project_Level, Project_Space) values (@p0, @p1, @p2, 'P-2', @p3, @p4, @p5, @p6, 2, '未启动', 1)";
-            Run(insert, project, category, "dam", type, dept, user, 0);
-            Run(insert, stage, project, "survey", type, dept, user, 1);
+            int user = Session.GetUserValue.user_id, category, project;
+            int stage = NewProjectStage(out category, out project);
             string taken = "levelling-" + Guid.NewGuid().ToString("N"), unloaded = "levelling-" + Guid.NewGuid().ToString("N");
             Run("insert into HG_PJ_Works (WorksID, ProjectID, WorksName, works_Load) values (gen_id(WORKS_WORKSID, 1), @p0, @p1, 3)", stage, taken);
-            TreeNodeAdv root = page.tree_Select.Root.Children.Single();
-            root.IsExpandedOnce = false;
-            page.tree_Select.SelectedNode = Child(Child(Child(root, "T" + category), project.ToString()), stage.ToString());
-            Call(page, "toolStripMenuItem1_Click");
-            BrameTo.Project.feedback work = page.pan_main.Controls.OfType<BrameTo.Project.feedback>().Single();
-            Application.DoEvents();
+            BrameTo.Project.feedback work = AssignWork(page, category, project, stage);
             ((BasicTextBox)Field(work, "respon")).Texts = Session.GetUserValue.user_realName;
             BrameTo.Project.SessionUser.responuser_id = user;
             ((BasicTextBox)Field(work, "P_about")).Texts = "survey the site";

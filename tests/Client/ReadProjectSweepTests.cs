@@ -236,6 +236,23 @@ namespace Tests.Client
             Assert.False(grid.DataSource != null && listed());
         }
 
+        // The reading room's 档案借阅 tab (MyRead), its tree bound.
+        static MyRead Loans(i main)
+        {
+            main.readPanlform.SelectList = "pic_File";
+            main.readPanlform.TabClick();
+            MyRead read = main.readPanlform.MyRead;
+            if (read.tree.Nodes.Count == 0)
+                read.BindTree();
+            return read;
+        }
+
+        // A loan record of one copy of the archive to the user, in the state given.
+        static void Lent(int record, int archive, int user, int state)
+        {
+            Run("insert into HG_Read_ReadRecord (ID, ReadInfoId, ReadUserId, ReadBeginTime, ReadEndTime, OperateUserId, OperateTime, RecordState, RecordSum, RecordTitle, RecordDes, InsertTime) values (@p0, @p1, @p2, current_timestamp, current_timestamp, @p2, current_timestamp, @p3, 1, 'loan', '', current_timestamp)", record, archive, user, state);
+        }
+
         // 档案借阅: 我的借阅申请 lists only the user's own requests, also right after 借阅审核 listed
         // everyone's; 申请续借 on a current loan, approved under 续借审核, moves the loan's due date.
         [Fact]
@@ -244,14 +261,9 @@ namespace Tests.Client
             i main = ProjectModuleTests.Open(MouseButtons.Right);
             int user = Session.GetUserValue.user_id, archive = Id("READINFO_ID"), record = Id("READRECORD_ID"), other = Id("READRECORD_ID");
             Run("insert into HG_Read_ReadInfo (ID, ReadNo, ReadName, RollType, ReadSum, ReadLendSum, ReadScrappedSum, ReadState, InserAuthor, UpdateTime, InsertTime) values (@p0, 'A-2', 'deeds', 0, 2, 1, 0, 0, @p1, current_timestamp, current_timestamp)", archive, user);
-            string insert = "insert into HG_Read_ReadRecord (ID, ReadInfoId, ReadUserId, ReadBeginTime, ReadEndTime, OperateUserId, OperateTime, RecordState, RecordSum, RecordTitle, RecordDes, InsertTime) values (@p0, @p1, @p2, current_timestamp, current_timestamp, @p2, current_timestamp, @p3, 1, 'loan', '', current_timestamp)";
-            Run(insert, record, archive, user, 1);
-            Run(insert, other, archive, user + 1000, 0);
-            main.readPanlform.SelectList = "pic_File";
-            main.readPanlform.TabClick();
-            MyRead read = main.readPanlform.MyRead;
-            if (read.tree.Nodes.Count == 0)
-                read.BindTree();
+            Lent(record, archive, user, 1);
+            Lent(other, archive, user + 1000, 0);
+            MyRead read = Loans(main);
             DataGridView grid = (DataGridView)F(read, "grdMyFile");
             // A click on a node lists it once (AfterSelect).
             foreach (string node in new[] { "M11", "M03" })
@@ -284,12 +296,8 @@ namespace Tests.Client
             int user = Session.GetUserValue.user_id, archive = Id("READINFO_ID");
             record = Id("READRECORD_ID");
             Run("insert into HG_Read_ReadInfo (ID, ReadNo, ReadName, RollType, ReadSum, ReadLendSum, ReadScrappedSum, ReadState, InserAuthor, UpdateTime, InsertTime) values (@p0, 'A-3', 'charts', 0, 2, 1, 0, 0, @p1, current_timestamp, current_timestamp)", archive, user);
-            Run("insert into HG_Read_ReadRecord (ID, ReadInfoId, ReadUserId, ReadBeginTime, ReadEndTime, OperateUserId, OperateTime, RecordState, RecordSum, RecordTitle, RecordDes, InsertTime) values (@p0, @p1, @p2, current_timestamp, current_timestamp, @p2, current_timestamp, 1, 1, 'loan', '', current_timestamp)", record, archive, user);
-            main.readPanlform.SelectList = "pic_File";
-            main.readPanlform.TabClick();
-            MyRead read = main.readPanlform.MyRead;
-            if (read.tree.Nodes.Count == 0)
-                read.BindTree();
+            Lent(record, archive, user, 1);
+            MyRead read = Loans(main);
             DataGridView grid = (DataGridView)F(read, "grdMyFile");
             read.tree.SelectedNode = read.tree.Nodes.Find("M01", true).Single();
             read.BindGrd();
@@ -344,12 +352,8 @@ namespace Tests.Client
             i main = ProjectModuleTests.Open(MouseButtons.Right);
             int user = Session.GetUserValue.user_id, archive = Id("READINFO_ID"), record = Id("READRECORD_ID");
             Run("insert into HG_Read_ReadInfo (ID, ReadNo, ReadName, RollType, ReadSum, ReadLendSum, ReadScrappedSum, ReadState, InserAuthor, UpdateTime, InsertTime) values (@p0, 'A-4', 'plans', 0, 1, 1, 0, 1, @p1, current_timestamp, current_timestamp)", archive, user);
-            Run("insert into HG_Read_ReadRecord (ID, ReadInfoId, ReadUserId, ReadBeginTime, ReadEndTime, OperateUserId, OperateTime, RecordState, RecordSum, RecordTitle, RecordDes, InsertTime) values (@p0, @p1, @p2, current_timestamp, current_timestamp, @p2, current_timestamp, 1, 1, 'loan', '', current_timestamp)", record, archive, user);
-            main.readPanlform.SelectList = "pic_File";
-            main.readPanlform.TabClick();
-            MyRead read = main.readPanlform.MyRead;
-            if (read.tree.Nodes.Count == 0)
-                read.BindTree();
+            Lent(record, archive, user, 1);
+            MyRead read = Loans(main);
             read.tree.SelectedNode = read.tree.Nodes.Find("M16", true).Single();
             ReadSearch search = (ReadSearch)F(read, "readSearch");
             search.readName = archive.ToString();

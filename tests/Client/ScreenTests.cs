@@ -64,14 +64,12 @@ namespace Tests.Client
             host.Close();
         }
 
-        // LogIndex's 权限 node shows PermList; picking a user in its tree lists his rights with the
-        // shipped images and the folder's icon.
-        [Fact]
-        public void PermissionListShowsThePickedUsersRights()
+        // PermList shown in a window, the logged-in user holding rights on a folder at dir; act gets the
+        // list and the user. The rows are removed after it.
+        static void WithPermList(string dir, Action<BrameTo.Log.User_Controls.PermList, int> act)
         {
             ClientStartTests.LogIn();
             int user = Session.GetUserValue.user_id, folder = Id("FOLDER_FOLDER_ID"), perm = Id("PERM_PERM_ID");
-            string dir = Path.GetTempPath();
             Run("insert into HG_dms_folder (folder_id, folder_parentID, folder_name, folder_path, folder_typeflag) values (@p0, 0, 'rights', @p1, 1)", folder, dir);
             Run("insert into HG_dms_Perm (perm_ID, perm_memberId, perm_memberType, file_id, file_type, perm_authorId, perm_ifinherit, perm_code) values (@p0, @p1, 0, @p2, 1, @p1, 1, '1100110110')", perm, user, folder);
             try
@@ -81,18 +79,7 @@ namespace Tests.Client
                 page.Dock = DockStyle.Fill;
                 host.Controls.Add(page);
                 host.Show();
-                TreeViewAdv tree = (TreeViewAdv)page.Controls.Find("tree_Users", true)[0];
-                Func<TreeNodeAdv, TreeNodeAdv> find = null;
-                find = n => n.Children.Select(c => (string)((Hashtable)((Node)c.Tag).Tag)["id"] == user.ToString()
-                    && (string)((Hashtable)((Node)c.Tag).Tag)["tpye"] == "user" ? c : find(c)).FirstOrDefault(c => c != null);
-                tree.ExpandAll();
-                tree.SelectedNode = find(tree.Root);
-                typeof(BrameTo.Log.User_Controls.PermList).GetMethod("tree_Users_MouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(page, new object[] { tree, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
-                DataGridView grid = (DataGridView)page.Controls.Find("grdPemList", true)[0];
-                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single();
-                Assert.IsAssignableFrom<Image>(row.Cells["climage"].FormattedValue);
-                Assert.NotNull(((DataRowView)row.DataBoundItem)["Rad"] as Image);
+                act(page, user);
                 host.Close();
             }
             finally
@@ -102,51 +89,58 @@ namespace Tests.Client
             }
         }
 
+        // The first node below n in PermList's tree of the type whose id passes the test.
+        static TreeNodeAdv Find(TreeNodeAdv n, string type, Func<string, bool> id)
+        {
+            return n.Children.Select(c => (string)((Hashtable)((Node)c.Tag).Tag)["tpye"] == type
+                && id((string)((Hashtable)((Node)c.Tag).Tag)["id"]) ? c : Find(c, type, id)).FirstOrDefault(c => c != null);
+        }
+
+        // A node of PermList's tree picked as a click picks it.
+        static void Pick(BrameTo.Log.User_Controls.PermList page, TreeNodeAdv node)
+        {
+            TreeViewAdv tree = (TreeViewAdv)page.Controls.Find("tree_Users", true)[0];
+            tree.SelectedNode = node;
+            typeof(BrameTo.Log.User_Controls.PermList).GetMethod("tree_Users_MouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(page, new object[] { tree, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+        }
+
+        // LogIndex's 权限 node shows PermList; picking a user in its tree lists his rights with the
+        // shipped images and the folder's icon.
+        [Fact]
+        public void PermissionListShowsThePickedUsersRights()
+        {
+            WithPermList(Path.GetTempPath(), (page, user) =>
+            {
+                TreeViewAdv tree = (TreeViewAdv)page.Controls.Find("tree_Users", true)[0];
+                tree.ExpandAll();
+                Pick(page, Find(tree.Root, "user", id => id == user.ToString()));
+                DataGridView grid = (DataGridView)page.Controls.Find("grdPemList", true)[0];
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single();
+                Assert.IsAssignableFrom<Image>(row.Cells["climage"].FormattedValue);
+                Assert.NotNull(((DataRowView)row.DataBoundItem)["Rad"] as Image);
+            });
+        }
+
         // A user's rights listed (for a folder not on this machine, so the placeholder icon), then a
         // department with none picked: the pager's first-page button shows the department's empty
         // list, not the user's rights again.
         [Fact]
         public void PagerAfterPickingANodeWithoutRightsShowsNoRights()
         {
-            ClientStartTests.LogIn();
-            int user = Session.GetUserValue.user_id, folder = Id("FOLDER_FOLDER_ID"), perm = Id("PERM_PERM_ID");
-            string dir = Path.Combine(Path.GetTempPath(), "gone" + Guid.NewGuid().ToString("N"));
-            Run("insert into HG_dms_folder (folder_id, folder_parentID, folder_name, folder_path, folder_typeflag) values (@p0, 0, 'gone', @p1, 1)", folder, dir);
-            Run("insert into HG_dms_Perm (perm_ID, perm_memberId, perm_memberType, file_id, file_type, perm_authorId, perm_ifinherit, perm_code) values (@p0, @p1, 0, @p2, 1, @p1, 1, '1100110110')", perm, user, folder);
-            try
+            WithPermList(Path.Combine(Path.GetTempPath(), "gone" + Guid.NewGuid().ToString("N")), (page, user) =>
             {
-                BrameTo.Log.User_Controls.PermList page = new BrameTo.Log.User_Controls.PermList();
-                Form host = new Form();
-                page.Dock = DockStyle.Fill;
-                host.Controls.Add(page);
-                host.Show();
                 TreeViewAdv tree = (TreeViewAdv)page.Controls.Find("tree_Users", true)[0];
                 DataGridView grid = (DataGridView)page.Controls.Find("grdPemList", true)[0];
-                Func<TreeNodeAdv, string, string, TreeNodeAdv> find = null;
-                find = (n, type, id) => n.Children.Select(c => (string)((Hashtable)((Node)c.Tag).Tag)["tpye"] == type
-                    && (id == null ? new Calrivan.SQLServer.Logic.HG_dms_PermLogic().SelectPermByDeptId((string)((Hashtable)((Node)c.Tag).Tag)["id"]).Rows.Count == 0
-                        : (string)((Hashtable)((Node)c.Tag).Tag)["id"] == id) ? c : find(c, type, id)).FirstOrDefault(c => c != null);
-                Action<TreeNodeAdv> pick = n =>
-                {
-                    tree.SelectedNode = n;
-                    typeof(BrameTo.Log.User_Controls.PermList).GetMethod("tree_Users_MouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
-                        .Invoke(page, new object[] { tree, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
-                };
                 tree.ExpandAll();
-                pick(find(tree.Root, "user", user.ToString()));
+                Pick(page, Find(tree.Root, "user", id => id == user.ToString()));
                 Assert.Equal(1, grid.Rows.Count);
-                pick(find(tree.Root, "dept", null));
+                Pick(page, Find(tree.Root, "dept", id => new Calrivan.SQLServer.Logic.HG_dms_PermLogic().SelectPermByDeptId(id).Rows.Count == 0));
                 object first = typeof(BrameTo.Log.User_Controls.PermList).GetField("btnFirst", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
                 typeof(BrameTo.Log.User_Controls.PermList).GetMethod("PageList_Click", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(page, new object[] { first, EventArgs.Empty });
                 Assert.Equal(0, grid.Rows.Count);
-                host.Close();
-            }
-            finally
-            {
-                Run("delete from HG_dms_Perm where perm_ID=@p0", perm);
-                Run("delete from HG_dms_folder where folder_id=@p0", folder);
-            }
+            });
         }
     }
 }

@@ -98,6 +98,21 @@ namespace Tests.Client
             }
         }
 
+        // 快速发布 on the version page (VDM Version) of the new version at draft, as the page opens for it.
+        static void RapidRelease(int next, string draft)
+        {
+            Session.Drive_Type = 0;
+            Session.Drive_id = next;
+            Session.Drive_Path = draft;
+            BrameTo.VDM.User_Controls.Version page = new BrameTo.VDM.User_Controls.Version();
+            new Form().Controls.Add(page);
+            page.VersionBind();
+            DataGridView grid = (DataGridView)page.Controls.Find("VersionGrd", true)[0];
+            grid.CurrentCell = grid.Rows[0].Cells["clfileid"];
+            MethodInfo click = page.GetType().GetMethod("btnRapidRelease_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+            Answering(() => click.Invoke(page, new object[] { null, EventArgs.Empty }));
+        }
+
         // 快速发布 of a new version kept in another folder (VDM Version): REPLACE.exe archives the
         // released file and moves the new one onto its path; the records follow. The tree reload
         // that ends the job needs the main window i, which stops at its licence check.
@@ -113,16 +128,7 @@ namespace Tests.Client
                 string archive = Path.Combine(dir, "part[HG][1-00].txt");
                 int old = Registered(released, 1, 2, 0, "1.00", 0);
                 int next = Registered(draft, 2, 0, 1, "2.00", old);
-                Session.Drive_Type = 0;
-                Session.Drive_id = next;
-                Session.Drive_Path = draft;
-                BrameTo.VDM.User_Controls.Version page = new BrameTo.VDM.User_Controls.Version();
-                new Form().Controls.Add(page);
-                page.VersionBind();
-                DataGridView grid = (DataGridView)page.Controls.Find("VersionGrd", true)[0];
-                grid.CurrentCell = grid.Rows[0].Cells["clfileid"];
-                MethodInfo click = page.GetType().GetMethod("btnRapidRelease_Click", BindingFlags.NonPublic | BindingFlags.Instance);
-                Answering(() => click.Invoke(page, new object[] { null, EventArgs.Empty }));
+                RapidRelease(next, draft);
 
                 Assert.Equal("v2.00", File.ReadAllText(released));
                 Assert.Equal("v1.00", File.ReadAllText(archive));
@@ -151,16 +157,7 @@ namespace Tests.Client
                 int next = Registered(draft, 2, 0, 1, "2.00", old);
                 int user = Registered(Path.Combine(dir, "asm.txt"), 1, 0, 0, "1.00", 0);
                 new HG_dms_fileRelevanceLogic().InsertCommand(new HG_dms_fileRelevanceEntity { firstFile_id = user, firstFile_type = 0, secondFile_id = old, secondFile_type = 0 });
-                Session.Drive_Type = 0;
-                Session.Drive_id = next;
-                Session.Drive_Path = draft;
-                BrameTo.VDM.User_Controls.Version page = new BrameTo.VDM.User_Controls.Version();
-                new Form().Controls.Add(page);
-                page.VersionBind();
-                DataGridView grid = (DataGridView)page.Controls.Find("VersionGrd", true)[0];
-                grid.CurrentCell = grid.Rows[0].Cells["clfileid"];
-                MethodInfo click = page.GetType().GetMethod("btnRapidRelease_Click", BindingFlags.NonPublic | BindingFlags.Instance);
-                Answering(() => click.Invoke(page, new object[] { null, EventArgs.Empty }));
+                RapidRelease(next, draft);
 
                 Assert.Equal(released, Scalar("select file_path from HG_dms_file where file_id=@key", next));
                 Assert.Equal(new object[] { next }, new BaseDal().SelectCommand("select secondFile_id from HG_dms_fileRelevance where firstFile_id=@key", new Hashtable { { "key", user } }).Rows.Cast<DataRow>().Select(r => (object)Convert.ToInt32(r[0])).ToArray());

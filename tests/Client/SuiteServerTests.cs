@@ -63,6 +63,17 @@ namespace Tests.Client
             return new HG.Comm.SocketTable.Serialization().SendKey(key, text);
         }
 
+        // 新建文件夹 of 图纸 in root, as the documents page opens it; waits for the server to make it.
+        static void NewFolder(string root)
+        {
+            Session.Drive_Path = root;
+            var f = new BrameTo.VDM.User_Controls.CreateFolder();
+            f.Show();
+            f.Controls.Find("txtfoldername", true)[0].Text = "图纸";
+            ((Button)f.Controls.Find("BtnOK", true)[0]).PerformClick();
+            Until(() => Directory.Exists(Path.Combine(root, "图纸")));
+        }
+
         [Fact]
         public void ANewFolderIsCreatedByTheServer()
         {
@@ -73,12 +84,7 @@ namespace Tests.Client
             int id = mapping.InsertCommand(new HG_MappingInfoEntity { HG_M_IP = root, HG_M_Mark = root, HG_M_Name = "Y:" });
             try
             {
-                Session.Drive_Path = root;
-                var f = new BrameTo.VDM.User_Controls.CreateFolder();
-                f.Show();
-                f.Controls.Find("txtfoldername", true)[0].Text = "图纸";
-                ((Button)f.Controls.Find("BtnOK", true)[0]).PerformClick();
-                Until(() => Directory.Exists(Path.Combine(root, "图纸")));
+                NewFolder(root);
                 Assert.True(Directory.Exists(Path.Combine(root, "图纸")));
             }
             finally
@@ -94,12 +100,7 @@ namespace Tests.Client
             ClientStartTests.LogIn();
             string root = Path.Combine(dir, "files");
             Directory.CreateDirectory(root);
-            Session.Drive_Path = root;
-            var f = new BrameTo.VDM.User_Controls.CreateFolder();
-            f.Show();
-            f.Controls.Find("txtfoldername", true)[0].Text = "图纸";
-            ((Button)f.Controls.Find("BtnOK", true)[0]).PerformClick();
-            Until(() => Directory.Exists(Path.Combine(root, "图纸")));
+            NewFolder(root);
             Assert.True(Directory.Exists(Path.Combine(root, "图纸")));
         }
 
