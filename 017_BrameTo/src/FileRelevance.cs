@@ -127,17 +127,8 @@ namespace BrameTo
         {
             // A page size that fails to convert falls back to 20, and the box is corrected to
             // match.
-            int n = 0;
-            try
-            {
-                n = Convert.ToInt32(txtPage.Text);
-            }  
-            catch
-            {
-                n= 20;
-                txtPage.Text = n.ToString();
-            }
-            if (n <= 0)
+            int n;
+            if (!int.TryParse(txtPage.Text, out n) || n <= 0)
             {
                 n = 20;
                 txtPage.Text = n.ToString();

@@ -105,17 +105,8 @@ namespace BrameTo.KL
         {
          
 
-            int n = 0;
-            try
-            {
-                n = Convert.ToInt32(this.txtPage.Text);
-            }
-            catch
-            {
-                n = 20;
-                this.txtPage.Text = n.ToString();
-            }
-            if (n <= 0)
+            int n;
+            if (!int.TryParse(this.txtPage.Text, out n) || n <= 0)
             {
                 n = 20;
                 this.txtPage.Text = n.ToString();

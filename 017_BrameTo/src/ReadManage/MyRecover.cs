@@ -63,18 +63,9 @@ namespace BrameTo.ReadManage
         /// </summary>
         private void InitDataSet()
         {
-            try
-            {
-                // A non-numeric or non-positive page size falls back to 15 and is written back to
-                // txtPage, so the box always shows the size actually used.
-                pageSize = Convert.ToInt32(txtPage.Text);
-            }
-            catch
-            {
-                pageSize = 15;
-                txtPage.Text = pageSize.ToString();
-            }
-            if (pageSize <= 0)
+            // A non-numeric or non-positive page size falls back to 15 and is written back to
+            // txtPage, so the box always shows the size actually used.
+            if (!int.TryParse(txtPage.Text, out pageSize) || pageSize <= 0)
             {
                 pageSize = 15;
                 txtPage.Text = pageSize.ToString();

@@ -107,15 +107,8 @@ namespace BrameTo.BM.WindowPopup
         /// </summary>
         private void InitDataSet()
         {
-            int page = 0;
-            try
-            { page = Convert.ToInt32(txtPage.Text); }
-            catch
-            {
-                page = 20;
-                txtPage.Text = page.ToString();
-            }
-            if (page <= 0)
+            int page;
+            if (!int.TryParse(txtPage.Text, out page) || page <= 0)
             {
                 page = 20;
                 txtPage.Text = page.ToString();

@@ -85,17 +85,8 @@ namespace BrameTo.BOM.WindowPopup
         {
             // Page size comes from the page-size box. Text that does not parse falls back to 20
             // and is written back to the box.
-            int pagesize = 0;
-            try
-            {
-                pagesize = Convert.ToInt32(this.txtPage.Text);
-            }
-            catch
-            {
-                pagesize = 20;
-                this.txtPage.Text = pagesize.ToString();
-            }
-            if (pagesize <= 0)
+            int pagesize;
+            if (!int.TryParse(this.txtPage.Text, out pagesize) || pagesize <= 0)
             {
                 pagesize = 20;
                 this.txtPage.Text = pagesize.ToString();

@@ -162,22 +162,10 @@ namespace BrameTo.ReadManage.User_Controls
         /// </summary>
         private void InitDataSet()
         {
-            int pageSizeOld = 0;
-            try
-            {
-                // txtPage holds the page size, not a page number.
-                pageSizeOld = Convert.ToInt32(txtPage.Text);
-
-            }
-            catch
-            {
-                // Text that is not a whole number falls back to 15 rows and is written back, so
-                // the box shows the size in use.
-                pageSizeOld = 15;
-                txtPage.Text = pageSizeOld.ToString();
-            }
-
-            if (pageSizeOld <= 0)
+            // txtPage holds the page size, not a page number. Text that is not a positive whole
+            // number falls back to 15 rows and is written back, so the box shows the size in use.
+            int pageSizeOld;
+            if (!int.TryParse(txtPage.Text, out pageSizeOld) || pageSizeOld <= 0)
             {
                 pageSizeOld = 15;
                 txtPage.Text = pageSizeOld.ToString();

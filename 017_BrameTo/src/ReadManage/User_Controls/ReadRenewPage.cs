@@ -64,19 +64,10 @@ namespace BrameTo.ReadManage.User_Controls
             toolStripButton4.Enabled = false;
 
             // 读取每页条数
-            int size = 0;
-            // Text that is empty, non-numeric or too large for an int falls back to 15. The
-            // fallback is written back so the box shows the size actually used.
-            try
-            {
-                size = Convert.ToInt32(txtPage.Text);
-            }
-            catch
-            {
-                size = 15;
-                txtPage.Text = size.ToString();
-            }
-            if (size <= 0)
+            int size;
+            // Text that is empty, non-numeric, not positive or too large for an int falls back to
+            // 15. The fallback is written back so the box shows the size actually used.
+            if (!int.TryParse(txtPage.Text, out size) || size <= 0)
             {
                 size = 15;
                 txtPage.Text = size.ToString();

@@ -57,19 +57,10 @@ namespace BrameTo.ReadManage.User_Controls
         /// </summary>
         private void InitDataSet()
         {
-            int recordCount = 0;
-            try
-            {
-                // A page size that is not a positive number falls back to 20 and is written back
-                // into the box. The designer default is 25.
-                recordCount = Convert.ToInt32(txtPage.Text);
-            }
-            catch
-            {
-                recordCount = 20;
-                txtPage.Text = recordCount.ToString();
-            }
-            if (recordCount <= 0)
+            // A page size that is not a positive number falls back to 20 and is written back
+            // into the box. The designer default is 25.
+            int recordCount;
+            if (!int.TryParse(txtPage.Text, out recordCount) || recordCount <= 0)
             {
                 recordCount = 20;
                 txtPage.Text = recordCount.ToString();

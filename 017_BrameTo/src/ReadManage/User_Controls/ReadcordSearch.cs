@@ -68,19 +68,10 @@ namespace BrameTo.ReadManage.User_Controls
         /// </summary>
         private void InitDataSet()
         {
-            int pageNum = 0;
-            try
-            {
-                pageNum = Convert.ToInt32(txtPage.Text);
-            }
-            catch
-            {
-                // Any page size that is not a number falls back to 20, and that value is written
-                // back to the box.
-                pageNum = 20;
-                txtPage.Text = pageNum.ToString();
-            }
-            if (pageNum <= 0)
+            // Any page size that is not a positive number falls back to 20, and that value is
+            // written back to the box.
+            int pageNum;
+            if (!int.TryParse(txtPage.Text, out pageNum) || pageNum <= 0)
             {
                 pageNum = 20;
                 txtPage.Text = pageNum.ToString();
