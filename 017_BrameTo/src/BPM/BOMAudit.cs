@@ -257,13 +257,10 @@ namespace BrameTo.BPM
                             // These values are passed only when the view is first added. Later
                             // changes to iffinished or TrendID do not reach it.
                             this.BOMRelation.iffinished = iffinished;
-                            if (TrendID != "")
-                            {
-                                this.BOMRelation.Product_id = InfoTable.Rows[0]["Product_id"].ToString();
-                            }
                             this.BOMRelation.TrendID = TrendID;
                             if (TrendID != "")
                             {
+                                this.BOMRelation.Product_id = InfoTable.Rows[0]["Product_id"].ToString();
                                 this.BOMRelation.Trend_status = InfoTable.Rows[0]["Trend_status"].ToString();
                             }
                             pan_main.Controls.Add(this.BOMRelation);

@@ -299,13 +299,10 @@ namespace BrameTo.BPM
                             // These properties are set only when the control is first added. Later
                             // switches only call SelectRelevanceFile, so the first values stay.
                             this.BOMRelation.iffinished = this.iffinished;//是否完成
-                            if (TrendID != "")
-                            {
-                                this.BOMRelation.Product_id = InfoTable.Rows[0]["Product_id"].ToString();
-                            }
                             this.BOMRelation.TrendID = TrendID;
                             if (TrendID != "")
                             {
+                                this.BOMRelation.Product_id = InfoTable.Rows[0]["Product_id"].ToString();
                                 this.BOMRelation.Trend_status = InfoTable.Rows[0]["Trend_status"].ToString();
                             }
                             pan_main.Controls.Add(this.BOMRelation);

@@ -289,13 +289,10 @@ namespace BrameTo.BPM
                                 // These values are copied only when the control is first added.
                                 // Later changes to iffinished or the trend are not passed on.
                                 BOMRelation.iffinished = iffinished;
-                                if (TrendID != "")
-                                {
-                                    BOMRelation.Product_id = InfoTable.Rows[0]["Product_id"].ToString();
-                                }
                                 BOMRelation.TrendID = TrendID;
                                 if (TrendID != "")
                                 {
+                                    BOMRelation.Product_id = InfoTable.Rows[0]["Product_id"].ToString();
                                     BOMRelation.Trend_status = InfoTable.Rows[0]["Trend_status"].ToString();
                                 }
                                 pan_main.Controls.Add(BOMRelation);

@@ -259,11 +259,12 @@ namespace BrameTo.BPM
                         if (!se.ShowChildrenForm(pan_main, this.BOMRelation))
                         {
                             BOMRelation.iffinished = iffinished;
-                            if (TrendID != "")
-                                BOMRelation.Product_id = InfoTable.Rows[0]["Product_id"].ToString();
                             BOMRelation.TrendID = TrendID;
                             if (TrendID != "")
+                            {
+                                BOMRelation.Product_id = InfoTable.Rows[0]["Product_id"].ToString();
                                 BOMRelation.Trend_status = InfoTable.Rows[0]["Trend_status"].ToString();
+                            }
                             pan_main.Controls.Add(BOMRelation);
                             BOMRelation.Dock = DockStyle.Fill;
                         }
