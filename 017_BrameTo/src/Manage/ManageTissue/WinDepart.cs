@@ -363,28 +363,12 @@ namespace BrameTo.Manage.ManageTissue
                         {
                             if (mfolder.selcount(drT["HG_M_ID"].ToString(), "3") == "1")
                             {
-                                // Builds the new path (strpath) with the ancestor walk, and the
-                                // old path (name1) from the name loaded in WinDepart_Load under
-                                // the parent held before the update. The server receives them as
-                                // an old|new pair.
-                                if (entity.dept_parentId != 1 && entity.dept_parentId != 0)
-                                {
-                                    deptLogic.SelectCommandReader(deptEntity, entity.dept_parentId);
-                                    strpath = deptEntity.dept_name;
-                                    while (deptEntity.dept_parentId != 1)
-                                    {
-                                        deptLogic.SelectCommandReader(deptEntity, deptEntity.dept_parentId);
-                                        strpath = deptEntity.dept_name + "\\" + strpath;
-                                    }
-                                    strpath = mfolder.selstr(drT["HG_M_ID"].ToString(), "3") + "\\" + strpath;
-                                    name1 = deptFolderPath(drT, oldParentId, name);
-                                    strpath = drT["HG_M_IP"].ToString() + "\\" + strpath + "\\" + entity.dept_name;
-                                }
-                                else
-                                {
-                                    strpath = drT["HG_M_IP"].ToString() + "\\" + mfolder.selstr(drT["HG_M_ID"].ToString(), "3") + "\\" + entity.dept_name;
-                                    name1 = deptFolderPath(drT, oldParentId, name);
-                                }
+                                // The new path (strpath) and the old path (name1, from the name
+                                // loaded in WinDepart_Load under the parent held before the
+                                // update) come from the same ancestor walk. The server receives
+                                // them as an old|new pair.
+                                strpath = deptFolderPath(drT, entity.dept_parentId, entity.dept_name);
+                                name1 = deptFolderPath(drT, oldParentId, name);
                                 // senddept collects the pair from every qualifying drive for the
                                 // send below.
                                 senddept += name1 + "|" + strpath + ";";
