@@ -773,7 +773,6 @@ namespace BrameTo.ReadManage.User_Controls
                         int count = recordLogic.UpdateRecordById(record);
                         if (count != 0)
                         {
-                            int max = info.ReadSum - info.ReadScrappedSum - info.ReadLendSum;
                             if (info.ReadLendSum > 0)
                             {
                                 HG_Read_ReadInfo info1 = new HG_Read_ReadInfo();
