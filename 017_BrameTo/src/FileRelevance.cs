@@ -125,8 +125,8 @@ namespace BrameTo
         /// </summary>
         void InitDataSet()
         {
-            // A page size that fails to convert falls back to 20, and the box is corrected to
-            // match.
+            // A page size that fails to convert or is not positive falls back to 20, and the box
+            // is corrected to match.
             int n;
             if (!int.TryParse(txtPage.Text, out n) || n <= 0)
             {
