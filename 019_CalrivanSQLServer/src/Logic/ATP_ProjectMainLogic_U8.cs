@@ -20,12 +20,11 @@ namespace Calrivan.SQLServer.Logic
             return dal.UpdateCommand(atp_projectmain, "ATP_ProjectMain");
         }
         /// <summary>
-        /// Passes only the table name to the reader helper with no parameters, so the where
-        /// argument is never used here.
+        /// Reads the rows matching the where condition (all rows when it is empty).
         /// </summary>
         public Calrivan.SQLServer.Entity.ATP_ProjectMainEntity_U8 SelectCommandReader(Calrivan.SQLServer.Entity.ATP_ProjectMainEntity_U8 atp_projectmain, string where)
         {
-            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("ATP_ProjectMain", null);
+            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("select * from ATP_ProjectMain" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             // Only the first row the reader returns is copied into the passed entity, which is
             // then returned.
             if (dr.Read())
