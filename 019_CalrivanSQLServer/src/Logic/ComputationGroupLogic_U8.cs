@@ -47,7 +47,7 @@ namespace Calrivan.SQLServer.Logic
         {
             // Only the first row the reader returns is copied into the entity. Any further rows
             // are never read.
-            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("ComputationGroup", null);
+            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("select * from ComputationGroup" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dr.Read())
             {
                 try
