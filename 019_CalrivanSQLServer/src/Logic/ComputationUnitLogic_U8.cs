@@ -43,7 +43,7 @@ namespace Calrivan.SQLServer.Logic
         public ComputationUnitEntity_U8 SelectCommandReader(ComputationUnitEntity_U8 computationunit, string where)
         {
             // Only the first row read is mapped into the entity.
-            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("ComputationUnit", null);
+            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("select * from ComputationUnit" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dr.Read())
             {
                 try
@@ -76,7 +76,7 @@ namespace Calrivan.SQLServer.Logic
        
 			        if (!string.IsNullOrEmpty(dr["bMainUnit"].ToString()))
 			        {
-			            computationunit.bMainUnit = System.Convert.ToInt32(dr["bMainUnit"].ToString());
+			            computationunit.bMainUnit = System.Convert.ToInt32(dr["bMainUnit"]);
        
 			        }
        

@@ -41,9 +41,6 @@ namespace Calrivan.SQLServer.Logic
                         hg_bm_computationunit.cGroupCode = Convert.ToString(dr["cGroupCode"].ToString());
                     if (!string.IsNullOrEmpty(dr["cBarCode"].ToString()))
                         hg_bm_computationunit.cBarCode = Convert.ToString(dr["cBarCode"].ToString());
-                    // Here bMainUnit is converted from its string form with Convert.ToInt32, while
-                    // ComputationUnitLogic casts the column to bool. The column type decides which
-                    // of the two reads works.
                     if (!string.IsNullOrEmpty(dr["bMainUnit"].ToString()))
                         hg_bm_computationunit.bMainUnit = Convert.ToInt32(dr["bMainUnit"].ToString());
                     if (!string.IsNullOrEmpty(dr["iChangRate"].ToString()))
