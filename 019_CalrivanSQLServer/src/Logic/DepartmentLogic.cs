@@ -27,12 +27,12 @@ namespace Calrivan.SQLServer.Logic
         }
 
         /// <summary>
-        /// The where argument is never used. The reader is opened on the Department table with no
-        /// filter, so the entity is filled from whichever row is read first.
+        /// The reader is opened on the Department table filtered by the where argument, and the
+        /// entity is filled from the first row read.
         /// </summary>
         public DepartmentEntity SelectCommandReader(DepartmentEntity department , string where)
         {
-            DbDataReader dr = this.dal.SelectCommandReader("Department",null);
+            DbDataReader dr = this.dal.SelectCommandReader("select * from Department" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dr.Read())
             {
                 try
