@@ -42,7 +42,7 @@ namespace Calrivan.SQLServer.Logic
         public DepartmentEntity_U8 SelectCommandReader(DepartmentEntity_U8 department, string where)
         {
             // Only the first row the reader yields is copied into the entity.
-            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("Department", null);
+            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("select * from Department" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dr.Read())
             {
                 try
