@@ -41,11 +41,11 @@ namespace Calrivan.SQLServer.Logic
         /// 查询一条库存分类数据
         /// </summary>
         /// <param name="hg_bm_inventoryclass">实体类</param>
-        /// <param name="where">id</param>
+        /// <param name="where">查询条件</param>
         /// <returns>实体类</returns>
         public HG_BM_InventoryClassEntity SelectCommandReader(HG_BM_InventoryClassEntity hg_bm_inventoryclass, String where)
         {
-            DbDataReader dr = dal.SelectCommandReader("HG_BM_InventoryClass", null);
+            DbDataReader dr = dal.SelectCommandReader("select * from HG_BM_InventoryClass" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
 
             // When no row is read, the passed entity is returned unchanged.
             if (dr.Read())
