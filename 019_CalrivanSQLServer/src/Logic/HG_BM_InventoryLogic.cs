@@ -47,9 +47,8 @@ namespace Calrivan.SQLServer.Logic
         /// </summary>
         public HG_BM_InventoryEntity SelectCommandReader(HG_BM_InventoryEntity hg_bm_inventory, string where)
         {
-            // The second argument is null, so which row Read() lands on is decided by BaseDal and
-            // the database, not by this method.
-            DbDataReader dbdr = dal.SelectCommandReader("HG_BM_Inventory", null);
+            // The caller's where condition (none when empty) decides which rows come back.
+            DbDataReader dbdr = dal.SelectCommandReader("select * from HG_BM_Inventory" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             // Read() is called only once, so only the first row is mapped and any later rows are
             // ignored. If there are no rows, the method skips straight to the close below and
             // returns the input.
