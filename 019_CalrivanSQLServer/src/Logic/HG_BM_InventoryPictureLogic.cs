@@ -36,7 +36,7 @@ namespace Calrivan.SQLServer.Logic
         public HG_BM_InventoryPictureEntity SelectCommandReader(HG_BM_InventoryPictureEntity hg_bm_inventorypicture, string where)
         {
             // Only the first row the reader returns is used, and any further rows are ignored.
-            DbDataReader dr = dal.SelectCommandReader("HG_BM_InventoryPicture", null);
+            DbDataReader dr = dal.SelectCommandReader("select * from HG_BM_InventoryPicture" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
 
             // If no row comes back, the entity is returned exactly as the caller passed it in.
             if (dr.Read())
