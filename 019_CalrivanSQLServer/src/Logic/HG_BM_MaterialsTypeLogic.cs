@@ -36,7 +36,7 @@ namespace Calrivan.SQLServer.Logic
         {
             // Only the first row is mapped, and with no row the passed entity is returned
             // unchanged.
-            DbDataReader dr = dal.SelectCommandReader("HG_BM_MaterialsType", null);
+            DbDataReader dr = dal.SelectCommandReader("select * from HG_BM_MaterialsType" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
 
             if (dr.Read())
             {
