@@ -35,7 +35,7 @@ namespace Calrivan.SQLServer.Logic
         public HG_BM_ProductCateEntity SelectCommandReader(HG_BM_ProductCateEntity hg_bm_productcate, string where)
         {
             // Only the first returned row fills the entity.
-            DbDataReader dr = dal.SelectCommandReader("HG_BM_ProductCate", null);
+            DbDataReader dr = dal.SelectCommandReader("select * from HG_BM_ProductCate" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
 
             if (dr.Read())
             {
