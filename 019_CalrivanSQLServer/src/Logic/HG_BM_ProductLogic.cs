@@ -35,7 +35,7 @@ namespace Calrivan.SQLServer.Logic
         public HG_BM_ProductEntity SelectCommandReader(HG_BM_ProductEntity hg_bm_product, string where)
         {
             // At most one row is mapped, and with no row the entity comes back unchanged.
-            DbDataReader dr = dal.SelectCommandReader("HG_BM_Product", null);
+            DbDataReader dr = dal.SelectCommandReader("select * from HG_BM_Product" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
 
             if (dr.Read())
             {
