@@ -35,7 +35,7 @@ namespace Calrivan.SQLServer.Logic
         public HG_BM_ProductTypeEntity SelectCommandReader(HG_BM_ProductTypeEntity hg_bm_producttype, string where)
         {
             // Only the first row returned is mapped into the entity.
-            DbDataReader dr = dal.SelectCommandReader("HG_BM_ProductType", null);
+            DbDataReader dr = dal.SelectCommandReader("select * from HG_BM_ProductType" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
 
             if (dr.Read())
             {
