@@ -35,7 +35,7 @@ namespace Calrivan.SQLServer.Logic
         public HG_BM_RelCategoryEntity SelectCommandReader(HG_BM_RelCategoryEntity hg_bm_relcategory, string where)
         {
             // Only the first row is used, and with no row the passed entity is returned as is.
-            DbDataReader dr = dal.SelectCommandReader("HG_BM_RelCategory", null);
+            DbDataReader dr = dal.SelectCommandReader("select * from HG_BM_RelCategory" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
 
             if (dr.Read())
             {
