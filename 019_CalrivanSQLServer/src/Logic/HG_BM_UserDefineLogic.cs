@@ -35,7 +35,7 @@ namespace Calrivan.SQLServer.Logic
         public HG_BM_UserDefineEntity SelectCommandReader(HG_BM_UserDefineEntity hg_bm_userdefine, string where)
         {
             // Only the first returned row fills the entity.
-            DbDataReader dr = dal.SelectCommandReader("HG_BM_UserDefine", null);
+            DbDataReader dr = dal.SelectCommandReader("select * from HG_BM_UserDefine" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
 
             if (dr.Read())
             {
