@@ -38,7 +38,7 @@ namespace Calrivan.SQLServer.Logic
         {
             // Only the first row is mapped, and further rows are ignored. With no row, the
             // caller's entity is returned untouched.
-            DbDataReader dr = dal.SelectCommandReader("HG_BM_versionrecord", null);
+            DbDataReader dr = dal.SelectCommandReader("select * from HG_BM_versionrecord" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
 
             if (dr.Read())
             {
