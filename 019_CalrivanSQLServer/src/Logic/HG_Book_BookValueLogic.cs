@@ -24,9 +24,8 @@ namespace Calrivan.SQLServer.Logic
         }
         public HG_Book_BookValueEntity SelectCommandReader(HG_Book_BookValueEntity hg_book_bookvalue, string where)
         {
-            // The where argument is never used. The table name is passed where the other readers
-            // pass SQL text, so what this selects depends on how BaseDal handles that string.
-            DbDataReader reader = dal.SelectCommandReader("HG_Book_BookValue", null);
+            // The where argument, when given, filters the rows of HG_Book_BookValue.
+            DbDataReader reader = dal.SelectCommandReader("select * from HG_Book_BookValue" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             // Only the first row is read. When there are none, the passed entity is returned
             // unchanged.
             if (reader.Read())
