@@ -35,9 +35,9 @@ namespace Calrivan.SQLServer.Logic
         #region 根据ID查找
         public HG_DataBaseStationEntity SelectCommandReader(HG_DataBaseStationEntity hg_databasestation, string where)
         {
-            // The where argument is ignored; the entity is filled from the first row read for the
-            // table, or left as passed in when no row is found.
-            DbDataReader reader = dal.SelectCommandReader("HG_DataBaseStation", null);
+            // The entity is filled from the first row matching the where argument, or left as
+            // passed in when no row is found.
+            DbDataReader reader = dal.SelectCommandReader("select * from HG_DataBaseStation" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (reader.Read())
             {
                 try
