@@ -34,8 +34,8 @@ namespace Calrivan.SQLServer.Logic
         #region 根据ID查找
         public HG_DataBaseTypeEntity SelectCommandReader(HG_DataBaseTypeEntity hg_databasetype, string where)
         {
-            // The where argument is not used; the first row read for the table fills the entity.
-            DbDataReader reader = dal.SelectCommandReader("HG_DataBaseType", null);
+            // The where argument filters the rows; the first row read fills the entity.
+            DbDataReader reader = dal.SelectCommandReader("select * from HG_DataBaseType" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (reader.Read())
             {
                 try
