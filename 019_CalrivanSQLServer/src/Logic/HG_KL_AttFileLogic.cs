@@ -107,7 +107,7 @@ namespace Calrivan.SQLServer.Logic
         /// <param name="where"></param>
         public HG_KL_AttFileEntity SelectCommandReader(HG_KL_AttFileEntity hg_kl_attfile, string where)
         {
-            DbDataReader reader = dal.SelectCommandReader("HG_KL_AttFile", null);
+            DbDataReader reader = dal.SelectCommandReader("select * from HG_KL_AttFile" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (reader.Read())
             {
                 try
