@@ -39,7 +39,7 @@ namespace Calrivan.SQLServer.Logic
         /// <param name="where"></param>
         public HG_KL_AttPermEntity SelectCommandReader(HG_KL_AttPermEntity hg_kl_attperm, string where)
         {
-            DbDataReader reader = dal.SelectCommandReader("HG_KL_AttPerm", null);
+            DbDataReader reader = dal.SelectCommandReader("select * from HG_KL_AttPerm" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (reader.Read())
             {
                 try
