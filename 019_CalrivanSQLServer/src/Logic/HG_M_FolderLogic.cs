@@ -53,7 +53,7 @@ namespace Calrivan.SQLServer.Logic
         /// <param name="where">条件</param>
         public Calrivan.SQLServer.Entity.HG_M_FolderEntity SelectCommandReader(Calrivan.SQLServer.Entity.HG_M_FolderEntity hg_m_folder, string where)
         {
-            DbDataReader dr = this.dal.SelectCommandReader("HG_M_Folder", null);
+            DbDataReader dr = this.dal.SelectCommandReader("select * from HG_M_Folder" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             // Only the first row is read; if there is none, the entity passed in comes back
             // unchanged.
             if (dr.Read())
