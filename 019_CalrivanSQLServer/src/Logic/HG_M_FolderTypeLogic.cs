@@ -45,7 +45,7 @@ namespace Calrivan.SQLServer.Logic
         /// <param name="where">条件</param>
         public Calrivan.SQLServer.Entity.HG_M_FolderTypeEntity SelectCommandReader(Calrivan.SQLServer.Entity.HG_M_FolderTypeEntity hg_m_foldertype, string where)
         {
-            System.Data.Common.DbDataReader dr = this.dal.SelectCommandReader("HG_M_FolderType", null);
+            System.Data.Common.DbDataReader dr = this.dal.SelectCommandReader("select * from HG_M_FolderType" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dr.Read())
             {
                 try
