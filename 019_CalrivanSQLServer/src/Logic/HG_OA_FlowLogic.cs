@@ -86,7 +86,7 @@ namespace Calrivan.SQLServer.Logic
         /// <param name="where">条件</param>
         public Calrivan.SQLServer.Entity.HG_OA_FlowEntity SelectCommandReader(Calrivan.SQLServer.Entity.HG_OA_FlowEntity hg_oa_flow, string where)
         {
-            System.Data.Common.DbDataReader dr = this.dal.SelectCommandReader("HG_OA_Flow", null);
+            System.Data.Common.DbDataReader dr = this.dal.SelectCommandReader("select * from HG_OA_Flow" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dr.Read())
             {
                 try
