@@ -85,7 +85,7 @@ namespace Calrivan.SQLServer.Logic
         /// <param name="where">条件</param>
         public Calrivan.SQLServer.Entity.HG_OA_FlowModuleEntity SelectCommandReader(Calrivan.SQLServer.Entity.HG_OA_FlowModuleEntity hg_oa_flowmodule, string where)
         {
-            System.Data.Common.DbDataReader dr = this.dal.SelectCommandReader("HG_OA_FlowModule", null);
+            System.Data.Common.DbDataReader dr = this.dal.SelectCommandReader("select * from HG_OA_FlowModule" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dr.Read())
             {
                 try
