@@ -45,7 +45,7 @@ namespace Calrivan.SQLServer.Logic
         /// <param name="where">条件</param>
         public Calrivan.SQLServer.Entity.HG_OA_ModuleEntity SelectCommandReader(Calrivan.SQLServer.Entity.HG_OA_ModuleEntity hg_oa_module, string where)
         {
-            System.Data.Common.DbDataReader dr = this.dal.SelectCommandReader("HG_OA_Module", null);
+            System.Data.Common.DbDataReader dr = this.dal.SelectCommandReader("select * from HG_OA_Module" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dr.Read())
             {
                 try
@@ -80,7 +80,7 @@ namespace Calrivan.SQLServer.Logic
                 {
                     // An unknown name, an empty Module_id or a parse failure all return 0, so
                     // callers cannot tell these apart from a stored id of 0.
-                    if (!string.IsNullOrEmpty(dr["Module_id"].ToString())){ return  Convert.ToInt32(dr["Module_id"].ToString());}
+                    if (!string.IsNullOrEmpty(dr["Module_id"].ToString())){ int id = Convert.ToInt32(dr["Module_id"].ToString()); dr.Close(); return id;}
                 }
                 catch (Exception)
                 {
