@@ -105,12 +105,12 @@ namespace Calrivan.SQLServer.Logic
 
         }
         /// <summary>
-        /// The where parameter is never used: the reader is opened on the table name alone, so the
-        /// fields come from whatever row the DAL returns first.
+        /// The where parameter limits the rows read; the fields come from the first row the DAL
+        /// returns for that condition.
         /// </summary>
         public HG_OA_NoticeUserEntity SelectCommandReader(HG_OA_NoticeUserEntity hg_oa_noticeuser, string where)
         {
-            DbDataReader dr = this.dal.SelectCommandReader("HG_OA_NoticeUser");
+            DbDataReader dr = this.dal.SelectCommandReader("select * from HG_OA_NoticeUser" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             // With no row the passed entity comes back untouched, so callers cannot tell "not
             // found" from an entity they filled themselves.
             if (dr.Read())
