@@ -56,9 +56,8 @@ namespace Calrivan.SQLServer.Logic
 
         public HG_PJM_ModelEntity SelectCommandReader(HG_PJM_ModelEntity hg_pjm_model, string where)
         {
-            // A bare table name is passed with no parameters, and the where argument is never
-            // read, so the first row returned fills the entity.
-            DbDataReader dataReader = dal.SelectCommandReader("HG_PJM_Model", null);
+            // The where condition selects the rows; the first matching row fills the entity.
+            DbDataReader dataReader = dal.SelectCommandReader("select * from HG_PJM_Model" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dataReader.Read())
             {
                 try
