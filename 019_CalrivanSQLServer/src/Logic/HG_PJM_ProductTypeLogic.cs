@@ -34,13 +34,13 @@ namespace Calrivan.SQLServer.Logic
 
 
         /// <summary>
-        /// Reads the first row only. The where argument is never used, and the reader is opened on
-        /// the HG_PJ_ProductType table rather than HG_PJM_ProductType.
+        /// Reads the first row only. The where argument, when given, is applied as the condition,
+        /// and the reader is opened on the HG_PJM_ProductType table.
         /// </summary>
         public Calrivan.SQLServer.Entity.HG_PJM_ProductTypeEntity SelectCommandReader(Calrivan.SQLServer.Entity.HG_PJM_ProductTypeEntity hg_pj_producttype, string where)
         {
 
-            DbDataReader reader = dal.SelectCommandReader("HG_PJ_ProductType", null);
+            DbDataReader reader = dal.SelectCommandReader("select * from HG_PJM_ProductType" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             // With no rows, the passed entity comes back unchanged.
             if (reader.Read())
             {
@@ -137,7 +137,11 @@ namespace Calrivan.SQLServer.Logic
                 {
                     // Returns null when the row is missing or the name is empty.
                     if (!string.IsNullOrEmpty(reader["ProductType_name"].ToString()))
-                        return Convert.ToString(reader["ProductType_name"].ToString());
+                    {
+                        string name = Convert.ToString(reader["ProductType_name"].ToString());
+                        reader.Close();
+                        return name;
+                    }
 
                 }
                 catch (Exception ex)
@@ -161,8 +165,8 @@ namespace Calrivan.SQLServer.Logic
 
             Hashtable ht = new Hashtable();
             ht["ProductTypeid"] = ProductTypeid;
-            // Unlike the name lookup above, this reads the parent from HG_PJ_ProductType.
-            DbDataReader reader = dal.SelectCommandReader("select * from HG_PJ_ProductType where ProductType_id=@ProductTypeid", ht);
+            // Like the name lookup above, this reads the parent from HG_PJM_ProductType.
+            DbDataReader reader = dal.SelectCommandReader("select * from HG_PJM_ProductType where ProductType_id=@ProductTypeid", ht);
             if (reader.Read())
             {
                 try
@@ -170,7 +174,11 @@ namespace Calrivan.SQLServer.Logic
                     // The parent id comes back as a string. Null means the row was not found or
                     // the parent is empty.
                     if (!string.IsNullOrEmpty(reader["ProductType_parentid"].ToString()))
-                        return Convert.ToString(reader["ProductType_parentid"].ToString());
+                    {
+                        string parentid = Convert.ToString(reader["ProductType_parentid"].ToString());
+                        reader.Close();
+                        return parentid;
+                    }
 
                 }
                 catch (Exception ex)
@@ -211,7 +219,7 @@ namespace Calrivan.SQLServer.Logic
             ht["ProductTypeid"] = ProductTypeid;
 
             System.Data.DataTable dataTable = new System.Data.DataTable();
-            dataTable = dal.SelectCommand("select * from HG_PJ_ProductType where ProductType_parentid=@ProductTypeid", ht);
+            dataTable = dal.SelectCommand("select * from HG_PJM_ProductType where ProductType_parentid=@ProductTypeid", ht);
             return dataTable;
         }
 
@@ -226,7 +234,7 @@ namespace Calrivan.SQLServer.Logic
             ht["ProductTypename"] = ProductTypeid;
 
             System.Data.DataTable dataTable = new System.Data.DataTable();
-            dataTable = dal.SelectCommand("select * from HG_PJ_ProductType where ProductType_name=@ProductTypename", ht);
+            dataTable = dal.SelectCommand("select * from HG_PJM_ProductType where ProductType_name=@ProductTypename", ht);
             return dataTable;
         }
 
