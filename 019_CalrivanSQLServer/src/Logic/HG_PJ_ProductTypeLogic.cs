@@ -29,12 +29,12 @@ namespace Calrivan.SQLServer.Logic
 
 
         /// <summary>
-        /// Reads the first row of the table. The where argument is ignored.
+        /// Reads the first row matching the where argument.
         /// </summary>
         public Calrivan.SQLServer.Entity.HG_PJ_ProductTypeEntity SelectCommandReader(Calrivan.SQLServer.Entity.HG_PJ_ProductTypeEntity hg_pj_producttype, string where)
         {
 
-            DbDataReader reader = dal.SelectCommandReader("HG_PJ_ProductType", null);
+            DbDataReader reader = dal.SelectCommandReader("select * from HG_PJ_ProductType" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (reader.Read())
             {
                 try
@@ -183,7 +183,7 @@ namespace Calrivan.SQLServer.Logic
             ht["ProductTypeid"] = ProductTypeid;
 
             System.Data.DataTable dataTable = new System.Data.DataTable();
-            dataTable = dal.SelectCommand("select * from HG_PJM_ProductType where ProductType_parentid=@ProductTypeid", ht);
+            dataTable = dal.SelectCommand("select * from HG_PJ_ProductType where ProductType_parentid=@ProductTypeid", ht);
             return dataTable;
         }
 
