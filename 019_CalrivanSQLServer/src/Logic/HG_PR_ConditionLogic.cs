@@ -44,8 +44,8 @@ namespace Calrivan.SQLServer.Logic
 	//通过读取器填充一个实体类......
 	public Calrivan.SQLServer.Entity.HG_PR_ConditionEntity SelectCommandReader(Calrivan.SQLServer.Entity.HG_PR_ConditionEntity hg_pr_condition,string where)
 	{
-		// The where argument is unused; the entity is filled from the first row returned.
-		System.Data.Common.DbDataReader dr = dal.SelectCommandReader("HG_PR_Condition",null);
+		// The entity is filled from the first row matching the where argument.
+		System.Data.Common.DbDataReader dr = dal.SelectCommandReader("select * from HG_PR_Condition" + (string.IsNullOrEmpty(where) ? "" : " where " + where),null);
 		if (dr.Read())
 		{
 		   try
