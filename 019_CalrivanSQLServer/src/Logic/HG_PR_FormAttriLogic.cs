@@ -30,8 +30,8 @@ namespace Calrivan.SQLServer.Logic
 	//通过读取器填充一个实体类......
 	public Calrivan.SQLServer.Entity.HG_PR_FormAttriEntity SelectCommandReader(Calrivan.SQLServer.Entity.HG_PR_FormAttriEntity hg_pr_formattri,string where)
 	{
-		// The where argument is unused; the first row fills the entity.
-		System.Data.Common.DbDataReader dr = dal.SelectCommandReader("HG_PR_FormAttri",null);
+		// The where argument selects the row that fills the entity.
+		System.Data.Common.DbDataReader dr = dal.SelectCommandReader("select * from HG_PR_FormAttri" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
 		if (dr.Read())
 		{
 		   try
