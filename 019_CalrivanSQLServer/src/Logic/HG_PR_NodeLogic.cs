@@ -80,7 +80,7 @@ namespace Calrivan.SQLServer.Logic
         Hashtable ht = new Hashtable();
         ht["Pnode_pagepath"] = Pnode_pagepath;
         // If several nodes share a page path, only the first one found counts.
-        System.Data.Common.DbDataReader dr = dal.SelectCommandReader("select * from HG_PR_Node where Pnode_pagepath=@Pnode_pagepath", ht);
+        using (System.Data.Common.DbDataReader dr = dal.SelectCommandReader("select * from HG_PR_Node where Pnode_pagepath=@Pnode_pagepath", ht))
         if (dr.Read())
         {
             try
@@ -106,13 +106,13 @@ namespace Calrivan.SQLServer.Logic
     }
     /// <summary>
     /// Returns an empty string for a missing node, an empty type or a read error alike. The reader
-    /// is left open here too.
+    /// is closed on every path.
     /// </summary>
     public string GetNodeType(string Pnode_id)
     {
         Hashtable ht = new Hashtable();
         ht["Pnode_id"] = Pnode_id;
-        System.Data.Common.DbDataReader dr = dal.SelectCommandReader("select * from HG_PR_Node where Pnode_id=@Pnode_id", ht);
+        using (System.Data.Common.DbDataReader dr = dal.SelectCommandReader("select * from HG_PR_Node where Pnode_id=@Pnode_id", ht))
         if (dr.Read())
         {
             try
