@@ -42,17 +42,17 @@ namespace Calrivan.SQLServer.Logic
 	//通过读取器填充一个实体类......
 	public Calrivan.SQLServer.Entity.HG_PR_NodeMailEntity SelectCommandReader(Calrivan.SQLServer.Entity.HG_PR_NodeMailEntity hg_pr_nodemail,string where)
 	{
-		// The where argument is unused; the first row of the table fills the entity.
-		System.Data.Common.DbDataReader dr = dal.SelectCommandReader("HG_PR_NodeMail",null);
+		// The first row matching the where argument fills the entity.
+		System.Data.Common.DbDataReader dr = dal.SelectCommandReader("select * from HG_PR_NodeMail" + (string.IsNullOrEmpty(where) ? "" : " where " + where),null);
 		if (dr.Read())
 		{
 		   try
 			  {
 				
-				 if (!string.IsNullOrEmpty(dr["nodemail_id"].ToString()))
+				 if (!string.IsNullOrEmpty(dr["nodeuser_id"].ToString()))
 					   {
-						// Column nodemail_id is stored in the entity's nodeuser_id field.
-						hg_pr_nodemail.nodeuser_id=System.Convert.ToInt32(dr["nodemail_id"].ToString());
+						// Column nodeuser_id is stored in the entity's nodeuser_id field.
+						hg_pr_nodemail.nodeuser_id=System.Convert.ToInt32(dr["nodeuser_id"].ToString());
 					   }
 				 
 				 if (!string.IsNullOrEmpty(dr["PlateNodeGUID"].ToString()))
