@@ -126,11 +126,14 @@ namespace Calrivan.SQLServer.Logic
                 {
                     if (!string.IsNullOrEmpty(dr["MinReplies"].ToString()))
                     {
-                        // This return leaves the reader open; only the catch and the no-row branch
-                        // close it.
-                        return Convert.ToInt32(dr["MinReplies"].ToString());
+                        // The reader is closed on this path too, as in the catch and the no-row
+                        // branch.
+                        int minReplies = Convert.ToInt32(dr["MinReplies"].ToString());
+                        dr.Close();
+                        return minReplies;
 
                     }
+                    dr.Close();
                     return 0;
                 }
                 catch (Exception ex)
@@ -163,18 +166,23 @@ namespace Calrivan.SQLServer.Logic
 
                     if (!string.IsNullOrEmpty(dr["NodeName"].ToString()))
                     {
-                        return Convert.ToString(dr["NodeName"].ToString());
+                        string nodeName = Convert.ToString(dr["NodeName"].ToString());
+                        dr.Close();
+                        return nodeName;
 
                     }
+                    dr.Close();
                     return "";
                 }
                 catch (Exception ex)
                 {
+                    dr.Close();
                     return "";
                 }
             }
             else
             {
+                dr.Close();
                 return "";
             }
         }
@@ -272,18 +280,23 @@ namespace Calrivan.SQLServer.Logic
 
                     if (!string.IsNullOrEmpty(dr["PlateNodeGUID"].ToString()))
                     {
-                        return dr["PlateNodeGUID"].ToString();
+                        string plateNodeGuid = dr["PlateNodeGUID"].ToString();
+                        dr.Close();
+                        return plateNodeGuid;
 
                     }
+                    dr.Close();
                     return "";
                 }
                 catch (Exception ex)
                 {
+                    dr.Close();
                     return "";
                 }
             }
             else
             {
+                dr.Close();
                 return "";
             }
         }
