@@ -37,12 +37,12 @@ namespace Calrivan.SQLServer.Logic
         }
 
         /// <summary>
-        /// The where argument is ignored, and the table name alone is passed as the command text,
-        /// so whatever row the data layer returns first fills the entity.
+        /// The where argument is applied as the query condition, and the first matching row
+        /// fills the entity.
         /// </summary>
         public HG_PR_PlateSpecifyEntity SelectCommandReader(HG_PR_PlateSpecifyEntity hg_pr_platespecify, string where)
         {
-            DbDataReader dr = dal.SelectCommandReader("HG_PR_PlateSpecify", null);
+            DbDataReader dr = dal.SelectCommandReader("select * from HG_PR_PlateSpecify" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dr.Read())
             {
                 try
