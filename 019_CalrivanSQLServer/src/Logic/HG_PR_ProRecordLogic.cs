@@ -46,7 +46,7 @@ namespace Calrivan.SQLServer.Logic
         #region SELECT
         public HG_PR_ProRecordEntity SelectCommandReader(HG_PR_ProRecordEntity hg_pr_prorecord, String where)
         {
-            DbDataReader dataReader = dal.SelectCommandReader("HG_PR_ProRecord", null);
+            DbDataReader dataReader = dal.SelectCommandReader("select * from HG_PR_ProRecord" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dataReader.Read())
             {
                 try
