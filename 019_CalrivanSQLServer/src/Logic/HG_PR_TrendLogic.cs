@@ -145,12 +145,16 @@ namespace Calrivan.SQLServer.Logic
                 {
                     if (!string.IsNullOrEmpty(reader["Trend_status"].ToString()))
                     {
-                        // This return leaves the reader open, because only the catch and the
-                        // no-row branches call Close.
-                        return Convert.ToInt32(reader["Trend_status"].ToString());
+                        // The reader is closed before the status is returned.
+                        int status = Convert.ToInt32(reader["Trend_status"].ToString());
+                        reader.Close();
+                        return status;
                     }
                     else
+                    {
+                        reader.Close();
                         return 0;
+                    }
                 }
                 catch (Exception)
                 {
@@ -263,12 +267,11 @@ namespace Calrivan.SQLServer.Logic
         {
             Hashtable prams = new Hashtable();
             prams["file_ID"] = file_ID;
-            // The unqualified file_id in the where clause exists in both b and c, so the database
-            // may reject this query as ambiguous.
+            // The where clause filters on the task file id from b.
             DataTable reader = this.dal.SelectCommand(@"select * from HG_PR_Trend a
                                                 left join HG_WF_Pfile b on a.taskid=b.taskid
                                                 left join HG_dms_file c on b.file_id=c.file_id and b.file_type=0
-                                                where file_id=@file_ID", prams);
+                                                where b.file_id=@file_ID", prams);
             return reader;
         }
 
