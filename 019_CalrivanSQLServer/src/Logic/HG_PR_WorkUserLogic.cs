@@ -48,9 +48,8 @@ namespace Calrivan.SQLServer.Logic
         public Calrivan.SQLServer.Entity.HG_PR_WorkUserEntity SelectCommandReader(Calrivan.SQLServer.Entity.HG_PR_WorkUserEntity hg_pr_workuser,string where)
         {
            
-            // The where parameter is ignored and no statement is built from it; the call passes
-            // only the table name.
-            DbDataReader reader = this.dal.SelectCommandReader("HG_PR_WorkUser",null);
+            // The where condition selects the row the entity is filled from.
+            DbDataReader reader = this.dal.SelectCommandReader("select * from HG_PR_WorkUser" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (reader.Read())
             {
                 try
