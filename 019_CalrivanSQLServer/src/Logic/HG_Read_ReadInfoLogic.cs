@@ -70,10 +70,9 @@ namespace Calrivan.SQLServer.Logic
                         // Number of rows before this page, e.g. count 20 on page 3 gives 40.
                         index = int.Parse(ht["count"].ToString()) * (int.Parse(ht["page"].ToString()) - 1);
 
-                        // Rows on later pages are those whose ID is below the smallest ID among
-                        // the first index rows, so this only pages correctly when ID falls as
-                        // UpdateTime falls.
-                        sql = "SELECT TOP " + int.Parse(ht["count"].ToString()) + " * FROM HG_Read_ReadInfo WHERE ID <(SELECT ISNULL(MIN(ID),0) FROM " + "(SELECT TOP " + index + " ID FROM HG_Read_ReadInfo WHERE 1=1";
+                        // Rows on later pages are those whose ID is not among the first index
+                        // rows in UpdateTime order.
+                        sql = "SELECT TOP " + int.Parse(ht["count"].ToString()) + " * FROM HG_Read_ReadInfo WHERE ID NOT IN(SELECT TOP " + index + " ID FROM HG_Read_ReadInfo WHERE 1=1";
 
                         if (!string.IsNullOrEmpty(ht["state"] as string))
                             sql += " AND ReadState IN(" + state + ")";
@@ -84,8 +83,8 @@ namespace Calrivan.SQLServer.Logic
                             sql += " AND(ReadNo LIKE @rnameLike OR ReadName LIKE @rnameLike)";
 
                         // The outer query repeats the same filters, so rows outside the filter are
-                        // not taken when their ID is low.
-                        sql += " ORDER BY UpdateTime DESC) A) ";
+                        // not taken when their ID is not among the first rows.
+                        sql += " ORDER BY UpdateTime DESC) ";
 
                         if (!string.IsNullOrEmpty(ht["state"] as string))
                             sql += " AND ReadState IN(" + state + ")";
