@@ -23,6 +23,10 @@ namespace Calrivan.SQLServer.Logic
         /// <returns></returns>
         public DataTable GetReadRecorSum10ByReadId(Hashtable ht)
         {
+            //校验条件参数
+            CheckIdList(ht["Top"]);
+            CheckIdList(ht["Rid"]);
+            CheckIdList(ht["State"]);
             //查询的Sql语句 
             string strSql = string.Empty;
 
@@ -95,6 +99,9 @@ namespace Calrivan.SQLServer.Logic
         /// <returns>返回一个DataTable</returns>
         public DataTable GetReadRecordByUserIdAndRecordState(Hashtable ht)
         {
+            //校验条件参数
+            CheckIdList(ht["count"]);
+            CheckFilter(ht);
             //查询的Sql语句 
             string strSql = string.Empty;
 
@@ -168,7 +175,7 @@ namespace Calrivan.SQLServer.Logic
                         //计算子集查询值
                         Top = int.Parse(ht["count"].ToString()) * (int.Parse(ht["page"].ToString()) - 1);
                         //拼句  
-                        strSql = "SELECT TOP " + ht["count"] + " * FROM HG_Read_ReadRecord WHERE ID <(SELECT ISNULL(MIN(ID),0) FROM "
+                        strSql = "SELECT TOP " + ht["count"] + " * FROM HG_Read_ReadRecord WHERE ID NOT IN(SELECT ID FROM "
                                + "(SELECT TOP " + Top + " ID FROM HG_Read_ReadRecord WHERE 1=1";
                         #region 如果是以上三种情况中的一种则追加查询条件
                         //根据借阅类型查询
@@ -345,6 +352,8 @@ namespace Calrivan.SQLServer.Logic
         /// <returns>返回记录总数</returns>
         public String GetReadRecordSumByUserIdAndRecordState(Hashtable ht)
         {
+            //校验条件参数
+            CheckFilter(ht);
             //查询的Sql语句 
             string strSql = string.Empty;
             //拼句           
@@ -418,6 +427,7 @@ namespace Calrivan.SQLServer.Logic
         /// <returns>影响行数</returns>
         public int DeleteRecordByIds(string ids)
         {
+            CheckIdList(ids);
             return dal.DeleteCommand("DELETE FROM HG_Read_ReadRecord WHERE ID IN(" + ids + ")");
         }
 
@@ -429,6 +439,37 @@ namespace Calrivan.SQLServer.Logic
         public int UpdateRecordById(HG_Read_ReadRecord record)
         {
             return dal.UpdateCommand(record, "HG_Read_ReadRecord");
+        }
+
+        /// <summary>
+        /// 校验以逗号分隔的整数列表
+        /// </summary>
+        private static void CheckIdList(object value)
+        {
+            foreach (string part in Convert.ToString(value).Split(','))
+            {
+                int n;
+                if (!int.TryParse(part.Trim(), out n))
+                    throw new ArgumentException("参数格式不正确");
+            }
+        }
+
+        /// <summary>
+        /// 校验查询条件哈希表中的条件值
+        /// </summary>
+        private static void CheckFilter(Hashtable ht)
+        {
+            foreach (string key in new string[] { "state", "id", "aId", "oId", "rName", "rNo" })
+            {
+                if (!string.IsNullOrEmpty(ht[key] as string))
+                    CheckIdList(ht[key]);
+            }
+            foreach (string key in new string[] { "dDeleteTimeBegin", "dDeleteTimeEnd" })
+            {
+                DateTime d;
+                if (!string.IsNullOrEmpty(ht[key] as string) && !DateTime.TryParse(ht[key].ToString().Trim().Trim('\''), out d))
+                    throw new ArgumentException("参数格式不正确");
+            }
         }
 
     }
