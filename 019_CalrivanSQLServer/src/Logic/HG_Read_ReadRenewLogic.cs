@@ -17,6 +17,17 @@ namespace Calrivan.SQLServer.Logic
         //初始化数据层操作类
         private BaseDal dal = new BaseDal();
 
+        //将逗号分隔的ID列表规范为整数列表
+        private static string ToIdList(object value)
+        {
+            string[] parts = value.ToString().Split(',');
+            for (int i = 0; i < parts.Length; i++)
+            {
+                parts[i] = int.Parse(parts[i].Trim()).ToString();
+            }
+            return string.Join(",", parts);
+        }
+
         /// <summary>
         /// 获取对象
         /// </summary>
@@ -94,12 +105,12 @@ namespace Calrivan.SQLServer.Logic
                         //根据续借记录状态查询
                         if (!string.IsNullOrEmpty(ht["state"] as string))
                         {
-                            strSql = strSql + " AND State IN(" + ht["state"] + ")";
+                            strSql = strSql + " AND State IN(" + ToIdList(ht["state"]) + ")";
                         }
                         //根据申请续借借阅人Id进行查询
                         if (!string.IsNullOrEmpty(ht["uid"] as string))
                         {
-                            strSql = strSql + " AND RenewReadUserId=" + ht["uid"];
+                            strSql = strSql + " AND RenewReadUserId=" + int.Parse(ht["uid"].ToString());
                         }
                         #endregion
                         //按操作时间降序排列
@@ -112,18 +123,18 @@ namespace Calrivan.SQLServer.Logic
                         //计算子集查询值
                         Top = int.Parse(ht["count"].ToString()) * (int.Parse(ht["page"].ToString()) - 1);
                         //拼句  
-                        strSql = "SELECT TOP " + ht["count"] + " * FROM HG_Read_ReadRenew WHERE ID <(SELECT ISNULL(MIN(ID),0) FROM "
+                        strSql = "SELECT TOP " + ht["count"] + " * FROM HG_Read_ReadRenew WHERE ID NOT IN(SELECT ID FROM "
                                + "(SELECT TOP " + Top + " ID FROM HG_Read_ReadRenew WHERE 1=1";
                         #region 如果是以上三种情况中的一种则追加查询条件
                         //根据操作状态查询
                         if (!string.IsNullOrEmpty(ht["state"] as string))
                         {
-                            strSql = strSql + " AND State IN(" + ht["state"] + ")";
+                            strSql = strSql + " AND State IN(" + ToIdList(ht["state"]) + ")";
                         }
                         //根据申请续借借阅人Id进行查询
                         if (!string.IsNullOrEmpty(ht["uid"] as string))
                         {
-                            strSql = strSql + " AND RenewReadUserId=" + ht["uid"];
+                            strSql = strSql + " AND RenewReadUserId=" + int.Parse(ht["uid"].ToString());
                         }
                         #endregion
                         //按操作时间降序排列
@@ -132,12 +143,12 @@ namespace Calrivan.SQLServer.Logic
                         //根据操作状态查询
                         if (!string.IsNullOrEmpty(ht["state"] as string))
                         {
-                            strSql = strSql + " AND State IN(" + ht["state"] + ")";
+                            strSql = strSql + " AND State IN(" + ToIdList(ht["state"]) + ")";
                         }
                         //根据申请续借借阅人Id进行查询
                         if (!string.IsNullOrEmpty(ht["uid"] as string))
                         {
-                            strSql = strSql + " AND RenewReadUserId=" + ht["uid"];
+                            strSql = strSql + " AND RenewReadUserId=" + int.Parse(ht["uid"].ToString());
                         }
                         #endregion
                         //按操作时间降序排列
@@ -160,12 +171,12 @@ namespace Calrivan.SQLServer.Logic
                     //根据操作状态查询
                     if (!string.IsNullOrEmpty(ht["state"] as string))
                     {
-                        strSql = strSql + " AND State IN(" + ht["state"] + ")";
+                        strSql = strSql + " AND State IN(" + ToIdList(ht["state"]) + ")";
                     }
                     //根据申请续借借阅人Id进行查询
                     if (!string.IsNullOrEmpty(ht["uid"] as string))
                     {
-                        strSql = strSql + " AND RenewReadUserId=" + ht["uid"];
+                        strSql = strSql + " AND RenewReadUserId=" + int.Parse(ht["uid"].ToString());
                     }
                     #endregion
                     //按操作时间降序排列
@@ -192,12 +203,12 @@ namespace Calrivan.SQLServer.Logic
             //根据操作状态查询
             if (!string.IsNullOrEmpty(ht["state"] as string))
             {
-                strSql = strSql + " AND State IN(" + ht["state"] + ")";
+                strSql = strSql + " AND State IN(" + ToIdList(ht["state"]) + ")";
             }
             //根据申请续借借阅人Id进行查询
             if (!string.IsNullOrEmpty(ht["uid"] as string))
             {
-                strSql = strSql + " AND RenewReadUserId=" + ht["uid"];
+                strSql = strSql + " AND RenewReadUserId=" + int.Parse(ht["uid"].ToString());
             }
             #endregion
             //调用BaseDal类中的SelectCommandScalar方法并返回总数
@@ -222,7 +233,7 @@ namespace Calrivan.SQLServer.Logic
         /// <returns>影响行数</returns>
         public int DeleteRecordByIds(string ids)
         {
-            return dal.DeleteCommand("DELETE FROM HG_Read_ReadRenew WHERE ID IN(" + ids + ")");
+            return dal.DeleteCommand("DELETE FROM HG_Read_ReadRenew WHERE ID IN(" + ToIdList(ids) + ")");
         }
 
         /// <summary>
