@@ -16,6 +16,17 @@ namespace Calrivan.SQLServer.Logic
         //初始化数据层操作类
         private BaseDal dal = new BaseDal();
 
+        //将逗号分隔的Id串转换为整数列表
+        private static string ToIdList(string ids)
+        {
+            string[] parts = ids.Split(',');
+            for (int i = 0; i < parts.Length; i++)
+            {
+                parts[i] = int.Parse(parts[i].Trim()).ToString();
+            }
+            return string.Join(",", parts);
+        }
+
 
         /// <summary>
         /// 增加RollType
@@ -44,7 +55,7 @@ namespace Calrivan.SQLServer.Logic
         /// <returns></returns>
         public DataTable GetRollTypeByParentId(string parId)
         {
-            return dal.SelectCommand("SELECT * FROM HG_Read_RollType WHERE ParentId IN(" + parId + ")", null);
+            return dal.SelectCommand("SELECT * FROM HG_Read_RollType WHERE ParentId IN(" + ToIdList(parId) + ")", null);
         }
 
         /// <summary>
@@ -62,7 +73,7 @@ namespace Calrivan.SQLServer.Logic
         /// <returns>影响行数</returns>
         public int DeleteRollTypeById(string id)
         {
-            return dal.DeleteCommand("DELETE FROM HG_Read_RollType WHERE ID IN(" + id + ")");
+            return dal.DeleteCommand("DELETE FROM HG_Read_RollType WHERE ID IN(" + ToIdList(id) + ")");
         }
 
         /// <summary>
