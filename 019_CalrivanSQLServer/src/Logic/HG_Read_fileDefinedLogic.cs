@@ -48,9 +48,8 @@ namespace Calrivan.SQLServer.Logic
         /// <returns></returns>
         public HG_Read_fileDefinedEntity SelectCommandReader(HG_Read_fileDefinedEntity hg_Read_filedefined, string where)
         {
-            // The where argument is never used; the reader is opened on the table name alone, so
-            // the first row returned is the one mapped.
-            DbDataReader dataReader = this.dal.SelectCommandReader("HG_Read_fileDefined");
+            // The where argument filters the rows; the first matching row is the one mapped.
+            DbDataReader dataReader = this.dal.SelectCommandReader("select * from HG_Read_fileDefined" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             // With no row the passed entity is returned unchanged, so callers cannot tell an empty
             // table from a hit.
             if (dataReader.Read())
