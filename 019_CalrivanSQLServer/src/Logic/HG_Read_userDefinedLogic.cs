@@ -44,9 +44,9 @@ namespace Calrivan.SQLServer.Logic
         /// <returns></returns>
         public HG_Read_userDefinedEntity SelectCommandReader(HG_Read_userDefinedEntity hg_Read_userdefined, string @where)
         {
-            // The where argument is never used: the reader is opened on the table name alone with
-            // no parameters. The entity takes whatever row comes back first.
-            System.Data.Common.DbDataReader reader = dal.SelectCommandReader("HG_Read_userDefined", null);
+            // The where argument, when given, is appended as the filter of the select. The entity
+            // takes the first row that comes back.
+            System.Data.Common.DbDataReader reader = dal.SelectCommandReader("select * from HG_Read_userDefined" + (string.IsNullOrEmpty(@where) ? "" : " where " + @where), null);
             // Only the first row is read. If there are no rows, the entity comes back unchanged.
             if (reader.Read())
             {
@@ -108,8 +108,8 @@ namespace Calrivan.SQLServer.Logic
 
 
         /// <summary>
-        /// Returns 1 only when all three deletes each removed at least one row. In every other case
-        /// it rolls back and returns 0.
+        /// Returns 1 when all three deletes ran; DeleteCommand gives 0 only on an error, so rows
+        /// that are absent do not count as a failure. On an error it rolls back and returns 0.
         /// </summary>
         public int DelateDefined(string id)
         {
@@ -123,8 +123,8 @@ namespace Calrivan.SQLServer.Logic
             {
                 try
                 {
-                    // Value rows go first. An entry that has no value rows, or no file-link rows,
-                    // can never be deleted here, because a zero count makes the method roll back.
+                    // Value rows go first. An entry with no value rows or no file-link rows is still
+                    // deleted, because DeleteCommand returns 1 whenever the statement ran.
                     val = dal.DeleteCommand(delete2, ht, tran, null);
                     if (val > 0)
                     {
