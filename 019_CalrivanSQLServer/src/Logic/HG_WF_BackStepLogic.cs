@@ -59,9 +59,8 @@ namespace Calrivan.SQLServer.Logic
         /// <param name="hg_wf_backstep">实体类</param>
         public HG_WF_BackStepEntity SelectCommandReader(HG_WF_BackStepEntity hg_wf_backstep, string where)
         {
-            // Only the table name is passed and the where argument is not used, so the entity gets
-            // filled from whichever row the reader returns first.
-            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("HG_WF_BackStep", null);
+            // The where argument selects the row the entity gets filled from.
+            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("select * from HG_WF_BackStep" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dr.Read())
             {
                 try
