@@ -82,27 +82,29 @@ namespace Calrivan.SQLServer.Logic
         {
             System.Collections.Hashtable parameters = new System.Collections.Hashtable();
             parameters["Pnode_pagepath"] = Pnode_pagepath;
-            // The reader is never closed on any return path here; the first row decides the
+            // The reader is closed on every return path; the first row decides the
             // result.
-            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("select * from HG_WF_node where Pnode_pagepath=@Pnode_pagepath", parameters);
-            while (dr.Read())
+            using (System.Data.Common.DbDataReader dr = dal.SelectCommandReader("select * from HG_WF_node where Pnode_pagepath=@Pnode_pagepath", parameters))
             {
-                try
+                while (dr.Read())
                 {
-                    if (!string.IsNullOrEmpty(dr["Pnode_id"].ToString()))
+                    try
                     {
-                        return Convert.ToInt32(dr["Pnode_id"].ToString());
+                        if (!string.IsNullOrEmpty(dr["Pnode_id"].ToString()))
+                        {
+                            return Convert.ToInt32(dr["Pnode_id"].ToString());
+                        }
+                        // 0 stands for "not found", an empty id and a conversion error alike, so
+                        // callers cannot tell these apart.
+                        return 0;
                     }
-                    // 0 stands for "not found", an empty id and a conversion error alike, so
-                    // callers cannot tell these apart.
-                    return 0;
+                    catch (Exception)
+                    {
+                        return 0;
+                    }
                 }
-                catch (Exception)
-                {
-                    return 0;
-                }
+                return 0;
             }
-            return 0;
         }
         /// <summary>
         /// 获取工序集合
