@@ -69,9 +69,8 @@ namespace Calrivan.SQLServer.Logic
         /// <param name="hg_wf_nodeuser">实体类</param>
         public HG_WF_nodeuserEntity SelectCommandReader(HG_WF_nodeuserEntity hg_wf_nodeuser, string where)
         {
-            // The where argument is not used; the first row returned for the table name fills the
-            // entity.
-            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("HG_WF_nodeuser", null);
+            // The where argument filters the rows; the first row returned fills the entity.
+            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("select * from HG_WF_nodeuser" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dr.Read())
             {
                 try
