@@ -124,7 +124,9 @@ namespace Calrivan.SQLServer.Logic
                     // error while reading. An empty string is never returned.
                     if (!string.IsNullOrEmpty(read["plate_name"].ToString()))
                     {
-                        return System.Convert.ToString(read["plate_name"].ToString());
+                        string name = System.Convert.ToString(read["plate_name"].ToString());
+                        read.Close();
+                        return name;
                     }
                 }
                 catch (System.Exception)
