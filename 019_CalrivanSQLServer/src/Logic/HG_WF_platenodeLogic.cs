@@ -197,9 +197,14 @@ namespace Calrivan.SQLServer.Logic
                 {
                     return 0;
                 }
+                finally
+                {
+                    read.Close();
+                }
             }
             else
             {
+                read.Close();
                 return 0;
             }
         }
@@ -244,9 +249,14 @@ namespace Calrivan.SQLServer.Logic
                 {
                     return 0;
                 }
+                finally
+                {
+                    read.Close();
+                }
             }
             else
             {
+                read.Close();
                 return 0;
             }
         }
@@ -266,7 +276,9 @@ namespace Calrivan.SQLServer.Logic
                     // 0 is returned for no matching row, a NULL plate_id, or a conversion error.
                     if (!string.IsNullOrEmpty(read["plate_id"].ToString()))
                     {
-                        return System.Convert.ToInt32(read["plate_id"].ToString());
+                        int plateid = System.Convert.ToInt32(read["plate_id"].ToString());
+                        read.Close();
+                        return plateid;
                     }
                 }
                 catch (System.Exception)
@@ -306,9 +318,14 @@ namespace Calrivan.SQLServer.Logic
                 {
                     return "";
                 }
+                finally
+                {
+                    read.Close();
+                }
             }
             else
             {
+                read.Close();
                 return "";
             }
         }
@@ -341,9 +358,14 @@ namespace Calrivan.SQLServer.Logic
                 {
                     return 0;
                 }
+                finally
+                {
+                    read.Close();
+                }
             }
             else
             {
+                read.Close();
                 return 0;
             }
         }
