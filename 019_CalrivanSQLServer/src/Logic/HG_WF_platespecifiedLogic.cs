@@ -45,7 +45,7 @@ namespace Calrivan.SQLServer.Logic
         /// </summary>
         public Calrivan.SQLServer.Entity.HG_WF_platespecifiedEntity SelectCommandReader(Calrivan.SQLServer.Entity.HG_WF_platespecifiedEntity hg_wf_platespecified,string where)
         {
-            System.Data.Common.DbDataReader read = dal.SelectCommandReader("HG_WF_platespecified",null);
+            System.Data.Common.DbDataReader read = dal.SelectCommandReader("select * from HG_WF_platespecified" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             // Only the first row read is copied. Each field is copied only when its text is
             // non-empty, so NULL columns keep the entity's existing values.
             if (read.Read())
