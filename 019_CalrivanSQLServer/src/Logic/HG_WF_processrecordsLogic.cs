@@ -450,7 +450,7 @@ namespace Calrivan.SQLServer.Logic
             ht["Precordid"] = Precordid;
             // Returns null both when no record exists and when the column is empty or fails to
             // convert.
-            System.Data.Common.DbDataReader Reader = this.dal.SelectCommandReader("select * from HG_WF_processrecords where Precords_id=@Precordid", ht);
+            using (System.Data.Common.DbDataReader Reader = this.dal.SelectCommandReader("select * from HG_WF_processrecords where Precords_id=@Precordid", ht))
 
             if (Reader.Read())
             {
@@ -475,7 +475,7 @@ namespace Calrivan.SQLServer.Logic
 
             ht["Precordid"] = Precordid;
             // Reads the task's taskid column. This is a different column from Precords_taskid.
-            System.Data.Common.DbDataReader Reader = this.dal.SelectCommandReader("select * from HG_WF_processrecords where Precords_id=@Precordid", ht);
+            using (System.Data.Common.DbDataReader Reader = this.dal.SelectCommandReader("select * from HG_WF_processrecords where Precords_id=@Precordid", ht))
 
             if (Reader.Read())
             {
@@ -499,7 +499,7 @@ namespace Calrivan.SQLServer.Logic
             Hashtable ht = new Hashtable();
 
             ht["Precordid"] = Precordid;
-            System.Data.Common.DbDataReader Reader = this.dal.SelectCommandReader("select * from HG_WF_processrecords where Precords_id=@Precordid", ht);
+            using (System.Data.Common.DbDataReader Reader = this.dal.SelectCommandReader("select * from HG_WF_processrecords where Precords_id=@Precordid", ht))
 
             if (Reader.Read())
             {
@@ -557,7 +557,7 @@ namespace Calrivan.SQLServer.Logic
             ht["Precordid"] = Precordid;
             // Returns -1 when the record is missing, empty or unreadable, so callers can tell that
             // apart from a real status of 0.
-            System.Data.Common.DbDataReader Reader = this.dal.SelectCommandReader("select * from HG_WF_processrecords where Precords_id=@Precordid", ht);
+            using (System.Data.Common.DbDataReader Reader = this.dal.SelectCommandReader("select * from HG_WF_processrecords where Precords_id=@Precordid", ht))
 
             if (Reader.Read())
             {
@@ -585,7 +585,7 @@ namespace Calrivan.SQLServer.Logic
             ht["taskid"] = taskid;
             // Only the first matching row is read. If several people hold records at this node,
             // the user id returned depends on row order. Returns 0 when there is none.
-            System.Data.Common.DbDataReader Reader = this.dal.SelectCommandReader("select * from HG_WF_processrecords where HG_WF_processrecords.platenode_id=@platenodeid and taskid=@taskid", ht);
+            using (System.Data.Common.DbDataReader Reader = this.dal.SelectCommandReader("select * from HG_WF_processrecords where HG_WF_processrecords.platenode_id=@platenodeid and taskid=@taskid", ht))
             if (Reader.Read())
             {
                 try
@@ -616,7 +616,7 @@ namespace Calrivan.SQLServer.Logic
             ht["taskid"] = taskid;
             // Only the first matching row's id is returned, as a string. Returns null when there
             // is none.
-            System.Data.Common.DbDataReader Reader = this.dal.SelectCommandReader("select * from HG_WF_processrecords where platenode_id=@platenodeid and taskid=@taskid", ht);
+            using (System.Data.Common.DbDataReader Reader = this.dal.SelectCommandReader("select * from HG_WF_processrecords where platenode_id=@platenodeid and taskid=@taskid", ht))
             if (Reader.Read())
             {
                 try
