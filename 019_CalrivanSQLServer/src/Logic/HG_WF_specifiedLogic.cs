@@ -40,7 +40,7 @@ namespace Calrivan.SQLServer.Logic
         public HG_WF_specifiedEntity SelectCommandReader(HG_WF_specifiedEntity hg_wf_specified, string where)
         {
             // 查询特殊处理表是否有相应数据
-            DbDataReader ddr = dal.SelectCommandReader("HG_WF_specified");
+            DbDataReader ddr = dal.SelectCommandReader("select * from HG_WF_specified" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             // 读取DataReader表对象
             if (ddr.Read())
             {
