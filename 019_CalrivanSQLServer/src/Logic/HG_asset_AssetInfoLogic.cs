@@ -255,10 +255,10 @@ namespace Calrivan.SQLServer.Logic
             Hashtable ht = new Hashtable();
             ht["ClassID"] = ClassID;
             // Takes the given class plus its direct children, one level only. The child IDs come
-            // from HG_asset_AssetInfo.ParentId, while the deeper search in the next method walks
-            // HG_asset_AssetClass.
+            // from HG_asset_AssetClass.ParentId, the same table the deeper search in the next
+            // method walks.
             string sql = @"select * from HG_doc_DocInfo 
-                                  where ClassID in(select ID from HG_asset_AssetInfo where ParentId=@ClassID union all select @ClassID)";
+                                  where ClassID in(select ID from HG_asset_AssetClass where ParentId=@ClassID union all select @ClassID)";
             return dal.SelectCommand(sql, ht);
         }
 
