@@ -55,7 +55,7 @@ namespace Calrivan.SQLServer.Logic
         {
             // Only the first row is mapped. If there is no row, the passed entity comes back
             // unchanged.
-            DbDataReader dr = dal.SelectCommandReader("HG_bt_CorrespondingType", null);
+            DbDataReader dr = dal.SelectCommandReader("select * from HG_bt_CorrespondingType" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dr.Read())
             {
                 try
