@@ -38,9 +38,8 @@ namespace Calrivan.SQLServer.Logic
         #region 根据ID查找
         public HG_bt_UserApplicationEntity SelectCommandReader(HG_bt_UserApplicationEntity hg_bt_userapplication, string where)
         {
-            // The where argument is not passed on, so the result depends only on what BaseDal
-            // returns for the table name with no filter; only the first row read is used.
-            DbDataReader reader = dal.SelectCommandReader("HG_bt_UserApplication", null);
+            // The where argument is passed on as the filter; only the first row read is used.
+            DbDataReader reader = dal.SelectCommandReader("select * from HG_bt_UserApplication" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             // With no row the entity comes back unchanged, so callers cannot tell "not found" from
             // a row that matches the passed-in values.
             if (reader.Read())
