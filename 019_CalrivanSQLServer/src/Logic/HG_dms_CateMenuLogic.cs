@@ -31,9 +31,8 @@ namespace Calrivan.SQLServer.Logic
         #region 根据ID查找
         public HG_dms_CateMenuEntity SelectCommandReader(HG_dms_CateMenuEntity hg_dms_catemenu, string where)
         {
-            // The where argument is not passed on; only the first row read for the table is
-            // mapped.
-            DbDataReader reader = dal.SelectCommandReader("HG_dms_CateMenu", null);
+            // Only the first row matching the where argument is mapped.
+            DbDataReader reader = dal.SelectCommandReader("select * from HG_dms_CateMenu" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (reader.Read())
             {
                 try
