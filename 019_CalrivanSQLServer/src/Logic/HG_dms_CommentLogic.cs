@@ -54,9 +54,9 @@ namespace Calrivan.SQLServer.Logic
         #region 根据ID查找
         public HG_dms_CommentEntity SelectCommandReader(HG_dms_CommentEntity hg_dms_comment, string where)
         {
-            // The where argument is ignored; only the first row read for the table fills the
+            // Only the first row matching the where argument fills the
             // entity.
-            DbDataReader reader = dal.SelectCommandReader("HG_dms_Comment", null);
+            DbDataReader reader = dal.SelectCommandReader("select * from HG_dms_Comment" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (reader.Read())
             {
                 try
