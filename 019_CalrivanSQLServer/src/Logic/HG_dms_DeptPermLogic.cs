@@ -49,7 +49,7 @@ namespace Calrivan.SQLServer.Logic
         public Calrivan.SQLServer.Entity.HG_dms_DeptPermEntity SelectCommandReader(Calrivan.SQLServer.Entity.HG_dms_DeptPermEntity hg_dms_deptperm, string where)
         {
             //执行sql
-            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("HG_dms_DeptPerm");
+            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("select * from HG_dms_DeptPerm" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dr.Read())
             {
                 try
