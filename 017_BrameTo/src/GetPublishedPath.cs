@@ -250,7 +250,7 @@ namespace BrameTo
                         // permSum is written as ten binary digits and then reversed, so index 0
                         // holds the lowest bit. For example, permSum 5 becomes "0000000101",
                         // reversed to "1010000000", and index 2 is '1'.
-                        perm = Convert.ToString(Convert.ToInt32(dt.Rows[0]["permSum"]), 2).PadLeft(10, '0');
+                        perm = Convert.ToString(Convert.ToInt32(dt.Rows[0]["permSum"].ToString() == "" ? "0" : dt.Rows[0]["permSum"].ToString()), 2).PadLeft(10, '0');
                         perm = Strings.StrReverse(perm);
                     }
 
@@ -658,7 +658,7 @@ namespace BrameTo
                 System.Data.DataTable dt = create.GetSonDirInfo(Session.GetUserValue.user_id, (int)PowerType.ptUpload, -1, file.FullName, 0);
                 // The file is published only when the user has the upload right, bit 2 (value 4)
                 // of permSum, read as btnOK_Click reads it.
-                if (dt.Rows.Count > 0 && Strings.StrReverse(Convert.ToString(Convert.ToInt32(dt.Rows[0]["permSum"]), 2).PadLeft(10, '0')).Substring(2, 1) == "1")
+                if (dt.Rows.Count > 0 && Strings.StrReverse(Convert.ToString(Convert.ToInt32(dt.Rows[0]["permSum"].ToString() == "" ? "0" : dt.Rows[0]["permSum"].ToString()), 2).PadLeft(10, '0')).Substring(2, 1) == "1")
                 {
                     if (fileid == 0)
                     {

@@ -1664,11 +1664,10 @@ namespace BrameTo
                     string strPerm = "0000000000";
                     if (PermTb.Rows.Count > 0)
                     {
-                        // Same decoding as SetPermValues, but without the empty-value guard; an
-                        // empty or null permSum throws and ends in the silent catch. Position 9 is
+                        // Same decoding as SetPermValues, an empty permSum counting as 0. Position 9 is
                         // bit value 512: permSum 512 gives 1000000000, which reverses to
                         // 0000000001.
-                        strPerm = Convert.ToString(Convert.ToInt32(PermTb.Rows[0]["permSum"]), 2).PadLeft(10, '0');
+                        strPerm = Convert.ToString(Convert.ToInt32(PermTb.Rows[0]["permSum"].ToString() == "" ? "0" : PermTb.Rows[0]["permSum"].ToString()), 2).PadLeft(10, '0');
                         strPerm = Strings.StrReverse(strPerm);
                     }
                     // PermTb is whatever the last selection or move handler loaded.

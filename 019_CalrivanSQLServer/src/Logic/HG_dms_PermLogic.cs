@@ -532,8 +532,8 @@ namespace Calrivan.SQLServer.Logic
         }
 
         /// <summary>
-        /// Returns the whole reversed bit string, with bit n at index n. Unlike the overload above,
-        /// an empty permSum here is not mapped to 0 before Convert.ToInt32.
+        /// Returns the whole reversed bit string, with bit n at index n. As in the overload above,
+        /// an empty permSum here is mapped to 0 before Convert.ToInt32.
         /// </summary>
         public string StrPerm(int userID, string strpath, int type)
         {
@@ -541,7 +541,7 @@ namespace Calrivan.SQLServer.Logic
             string strPerm = "0000000000";
             if (dt.Rows.Count > 0)
             {
-                strPerm = Convert.ToString(Convert.ToInt32(dt.Rows[0]["permSum"]), 2).PadLeft(10, '0');
+                strPerm = Convert.ToString(Convert.ToInt32(dt.Rows[0]["permSum"].ToString() == "" ? "0" : dt.Rows[0]["permSum"].ToString()), 2).PadLeft(10, '0');
                 strPerm = Strings.StrReverse(strPerm);
             }
             return strPerm;
@@ -1628,10 +1628,9 @@ namespace Calrivan.SQLServer.Logic
                         msg = "";
                         return true;
                     }
-                    // With state_cycle 0, deletion is refused only when FileIfRecords finds
-                    // workflow records. Otherwise control reaches the final return true without
-                    // the apply, reset, relevance or BOM checks. Those are only reached when
-                    // state_cycle is outside 0 to 2.
+                    // With state_cycle 0, deletion is refused when FileIfRecords finds
+                    // workflow records. Otherwise the apply, reset, relevance and BOM checks
+                    // below still apply.
                     if (filestateinfo.state_cycle == 0)//未发起审核，判断当前是否有审核流程（流程启动中，流程审核不通过，撤回）
                     {
                         DataTable drecords = _Vdm_recordsLogic.FileIfRecords(fileinfo.file_id, 0, 0);   //判断文件        是否在流程中
@@ -1641,7 +1640,7 @@ namespace Calrivan.SQLServer.Logic
                             return false;
                         }
                     }
-                    else if (filestateinfo.state_cycle == 1)
+                    if (filestateinfo.state_cycle == 1)
                     {
                         msg = "文件在审核状态，无法删除";
                         return false;

@@ -1009,7 +1009,7 @@ namespace BrameTo.VDM.User_Controls
                 if (dt1.Rows.Count > 0)
                 {
                     //permSum权限累加和转成二进制字符串
-                    perLimit = Convert.ToString(Convert.ToInt32(dt1.Rows[0]["permSum"]), 2).PadLeft(10, '0');
+                    perLimit = Convert.ToString(Convert.ToInt32(dt1.Rows[0]["permSum"].ToString() == "" ? "0" : dt1.Rows[0]["permSum"].ToString()), 2).PadLeft(10, '0');
                     perLimit = Strings.StrReverse(perLimit);//反转
                 }
                 if (Project.SessionUser.copypath == "")
@@ -1094,7 +1094,7 @@ namespace BrameTo.VDM.User_Controls
                 if (dt.Rows.Count > 0)
                 {
                     //权限的累加和转成二进制字符串
-                    perLimit = Convert.ToString(Convert.ToInt32(dt.Rows[0]["permSum"]), 2).PadLeft(10, '0');
+                    perLimit = Convert.ToString(Convert.ToInt32(dt.Rows[0]["permSum"].ToString() == "" ? "0" : dt.Rows[0]["permSum"].ToString()), 2).PadLeft(10, '0');
                     perLimit = Strings.StrReverse(perLimit);//反转
                     typeflag = dt.Rows[0]["typeflag"].ToString();
                 }

@@ -548,7 +548,7 @@ namespace BrameTo.VDM.User_Controls
             if (dt.Rows.Count > 0)
             {
                 //确认修改权限单式转换为二进制字符串
-                strperm = Convert.ToString(Convert.ToInt32(dt.Rows[0]["permSum"]), 2).PadLeft(10, '0');
+                strperm = Convert.ToString(Convert.ToInt32(dt.Rows[0]["permSum"].ToString() == "" ? "0" : dt.Rows[0]["permSum"].ToString()), 2).PadLeft(10, '0');
                 // Reversing the string puts bit 0 at index 0, so strperm[i] is the flag for
                 // permission bit i. Continuing the example, "0000000101" becomes "1010000000".
                 strperm = Strings.StrReverse(strperm);
@@ -621,7 +621,7 @@ namespace BrameTo.VDM.User_Controls
             if (dt.Rows.Count > 0)
             {
                 //确认修改权限单式转换为二进制字符串
-                strperm = Convert.ToString(Convert.ToInt32(dt.Rows[0]["permSum"]), 2).PadLeft(10, '0');
+                strperm = Convert.ToString(Convert.ToInt32(dt.Rows[0]["permSum"].ToString() == "" ? "0" : dt.Rows[0]["permSum"].ToString()), 2).PadLeft(10, '0');
                 strperm = Strings.StrReverse(strperm);
             }
             if (strperm != "0000000000")

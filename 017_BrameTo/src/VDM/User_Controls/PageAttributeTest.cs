@@ -782,7 +782,7 @@ namespace BrameTo.VDM.User_Controls
                 // n. Example: permSum 5 gives "0000000101", reversed to "1010000000".
                 // Substring(2,1) is then "1" because bit 2 is set. If there are no rows, Str stays
                 // all "0" and nothing happens.
-                Str = Convert.ToString(Convert.ToInt32(dt.Rows[0]["permSum"]), 2).PadLeft(10, '0');//权限代码
+                Str = Convert.ToString(Convert.ToInt32(dt.Rows[0]["permSum"].ToString() == "" ? "0" : dt.Rows[0]["permSum"].ToString()), 2).PadLeft(10, '0');//权限代码
                 Str = Microsoft.VisualBasic.Strings.StrReverse(Str);//倒序
             }
             if (dt.Rows.Count > 0)

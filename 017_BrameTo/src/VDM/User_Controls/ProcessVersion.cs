@@ -64,7 +64,7 @@ namespace BrameTo.VDM.User_Controls
                 // Convert permSum to a 9-digit binary string and reverse it, so index i holds bit
                 // i. For example, permSum 8 gives "1000", then "000001000", then "000100000", and
                 // index 3 is "1".
-                s = Convert.ToString(Convert.ToInt32(treeInfoView.Rows[0]["permSum"]), 2).PadLeft(9, '0');
+                s = Convert.ToString(Convert.ToInt32(treeInfoView.Rows[0]["permSum"].ToString() == "" ? "0" : treeInfoView.Rows[0]["permSum"].ToString()), 2).PadLeft(9, '0');
                 s = Strings.StrReverse(s);
             }
             if (treeInfoView.Rows.Count > 0)
