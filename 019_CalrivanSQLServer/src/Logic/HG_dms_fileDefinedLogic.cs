@@ -40,7 +40,7 @@ namespace Calrivan.SQLServer.Logic
         public Calrivan.SQLServer.Entity.HG_dms_fileDefinedEntity SelectCommandReader(Calrivan.SQLServer.Entity.HG_dms_fileDefinedEntity hg_dms_filedefined, string where)
         {
             //执行sql
-            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("HG_dms_fileDefined");
+            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("select * from HG_dms_fileDefined" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dr.Read())
             {
                 try
