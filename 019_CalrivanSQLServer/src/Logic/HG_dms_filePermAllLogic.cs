@@ -29,7 +29,7 @@ namespace Calrivan.SQLServer.Logic
         /// </summary>
         public HG_dms_filePermAllEntity SelectCommandReader(HG_dms_filePermAllEntity hg_dms_filepermall, string where)
         {
-            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("HG_dms_filePermAll", null);
+            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("select * from HG_dms_filePermAll" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dr.Read())
             {
                 try
