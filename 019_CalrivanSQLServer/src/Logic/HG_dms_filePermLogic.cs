@@ -28,7 +28,7 @@ namespace Calrivan.SQLServer.Logic
         /// </summary>
         public HG_dms_filePermEntity SelectCommandReader(HG_dms_filePermEntity hg_dms_fileperm, string where)
         {
-            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("HG_dms_filePerm", null);
+            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("select * from HG_dms_filePerm" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dr.Read())
             {
                 try
