@@ -95,7 +95,7 @@ namespace Calrivan.SQLServer.Logic
         #region 查询
         public HG_dms_fileRelevanceEntity SelectCommandReader(HG_dms_fileRelevanceEntity hg_dms_filerelevance, string where)
         {
-            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("HG_dms_fileRelevance", null);
+            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("select * from HG_dms_fileRelevance" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dr.Read())
             {
                 try
