@@ -17,9 +17,7 @@ namespace Calrivan.SQLServer.Logic
             return dal.InsertCommand(hg_book_epccfg, "HG_book_EpcCfg");
         }
         /// <summary>
-        /// Adds one Attr/Value pair with parameterised SQL. The insert goes through SelectCommand,
-        /// so the value returned is the row count of the result table, not a count of inserted
-        /// rows.
+        /// Adds one Attr/Value pair with parameterised SQL and returns the number of rows inserted.
         /// </summary>
         public int InsertCommand(string attr, string value)
         {
@@ -32,8 +30,7 @@ namespace Calrivan.SQLServer.Logic
                 // Firebird 无自增列，主键取自序列
                 sqlstr = "insert into HG_book_EpcCfg(ID,Attr,\"Value\") values(gen_id(EpcCfg_ID,1),@attr,@value)";
             }
-            DataTable dt = dal.SelectCommand(sqlstr, hs);
-            return dt.Rows.Count;
+            return dal.UpdateCommand(sqlstr, hs, null);
         }
         public int UpdateCommand(HG_book_EpcCfgEntity hg_book_epccfg)
         {

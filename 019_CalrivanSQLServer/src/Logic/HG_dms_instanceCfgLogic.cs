@@ -54,10 +54,9 @@ namespace Calrivan.SQLServer.Logic
             Hashtable parameters = new Hashtable();
             parameters["name"] = name;
             parameters["value"] = value;
-            // The insert runs through a select call, so the returned count is the rows of an empty
-            // result, normally 0, not the rows inserted.
-            DataTable tab = dal.SelectCommand("insert into HG_dms_instanceCfg values(0,@name,@value)", parameters);
-            return tab.Rows.Count;
+            // The returned count is the number of rows inserted.
+            int li_returnCode = dal.UpdateCommand("insert into HG_dms_instanceCfg values(0,@name,@value)", parameters, null);
+            return li_returnCode;
         }
 
         /// <summary>
@@ -72,8 +71,8 @@ namespace Calrivan.SQLServer.Logic
             parameters["id"] = id;
             // Column order is assumed to be instance id, name, value; a schema change would
             // misplace the values.
-            DataTable tab = dal.SelectCommand("insert into HG_dms_instanceCfg values(@id,@name,@value)", parameters);
-            return tab.Rows.Count;
+            int li_returnCode = dal.UpdateCommand("insert into HG_dms_instanceCfg values(@id,@name,@value)", parameters, null);
+            return li_returnCode;
         }
         ///<summary>
         /// 读取数据库
