@@ -39,14 +39,12 @@ namespace Calrivan.SQLServer.Logic
         }
 
         /// <summary>
-        /// The where argument is never read. Which row fills the entity depends on how BaseDal
-        /// treats a bare table name.
+        /// The where argument selects the row that fills the entity.
         /// </summary>
         public HG_dms_localdiskEntity SelectCommandReader(HG_dms_localdiskEntity hg_dms_localdisk, string where)
         {
-            // There are no parameters, so the first row the reader yields is used no matter which
-            // user it belongs to.
-            DbDataReader dataReader = dal.SelectCommandReader("HG_dms_localdisk", null);
+            // The first row matching the where condition fills the entity.
+            DbDataReader dataReader = dal.SelectCommandReader("select * from HG_dms_localdisk" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dataReader.Read())
             {
                 try
