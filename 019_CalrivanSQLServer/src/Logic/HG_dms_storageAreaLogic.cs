@@ -34,13 +34,13 @@ namespace Calrivan.SQLServer.Logic
 		#region 读取一条数据
 
 		/// <summary>
-		/// The where argument is never used and the reader is opened on the table name only, so
-		/// this fills the entity from the first row returned. Columns that read as empty keep the
+		/// The where argument, when given, filters the rows of the table, and this fills the
+		/// entity from the first matching row returned. Columns that read as empty keep the
 		/// entity's current value.
 		/// </summary>
 		public HG_dms_storageAreaEntity SelectCommandReader(HG_dms_storageAreaEntity hg_dms_storagearea, string where)
 		{
-			using (System.Data.Common.DbDataReader read = dal.SelectCommandReader("HG_dms_storageArea", null))
+			using (System.Data.Common.DbDataReader read = dal.SelectCommandReader("select * from HG_dms_storageArea" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null))
 			{
 				if (read.Read())
 				{
