@@ -425,26 +425,28 @@ namespace Calrivan.SQLServer.Logic
             Hashtable ht = new Hashtable();
             ht["fileid"] = fileid;
             string strsql = "select version_id from HG_dms_version where file_id = @fileid";
-            DbDataReader dr = dal.SelectCommandReader(strsql, ht);
-            if (dr.Read())
+            using (DbDataReader dr = dal.SelectCommandReader(strsql, ht))
             {
-                try
+                if (dr.Read())
                 {
-                    if (!string.IsNullOrEmpty(dr["version_id"].ToString()))
+                    try
                     {
-                        return Convert.ToInt32(dr["version_id"].ToString());
+                        if (!string.IsNullOrEmpty(dr["version_id"].ToString()))
+                        {
+                            return Convert.ToInt32(dr["version_id"].ToString());
+                        }
+                        else
+                        {
+                            return 0;
+                        }
                     }
-                    else
+                    catch
                     {
                         return 0;
                     }
                 }
-                catch
-                {
-                    return 0;
-                }
+                return 0;
             }
-            return 0;
         }
         
         /// <summary>
@@ -456,26 +458,28 @@ namespace Calrivan.SQLServer.Logic
             Hashtable ht = new Hashtable();
             ht["fileid"] = fileid;
             string strsql = "select version_flag from HG_dms_version where file_id = @fileid";
-            DbDataReader dr = dal.SelectCommandReader(strsql, ht);
-            if (dr.Read())
+            using (DbDataReader dr = dal.SelectCommandReader(strsql, ht))
             {
-                try
+                if (dr.Read())
                 {
-                    if (!string.IsNullOrEmpty(dr["version_flag"].ToString()))
+                    try
                     {
-                        return Convert.ToInt32(dr["version_flag"].ToString());
+                        if (!string.IsNullOrEmpty(dr["version_flag"].ToString()))
+                        {
+                            return Convert.ToInt32(dr["version_flag"].ToString());
+                        }
+                        else
+                        {
+                            return -1;
+                        }
                     }
-                    else
+                    catch
                     {
                         return -1;
                     }
                 }
-                catch
-                {
-                    return -1;
-                }
+                return -1;
             }
-            return -1;
         }
         /// <summary>
         /// Finds the first file whose version names the given id as its source. It returns 0 when
@@ -486,26 +490,28 @@ namespace Calrivan.SQLServer.Logic
             Hashtable ht = new Hashtable();
             ht["version_fromfile"] = version_fromfile;
             string strsql = "select file_id from HG_dms_version where version_fromfile = @version_fromfile";
-            DbDataReader dr = dal.SelectCommandReader(strsql, ht);
-            if (dr.Read())
+            using (DbDataReader dr = dal.SelectCommandReader(strsql, ht))
             {
-                try
+                if (dr.Read())
                 {
-                    if (!string.IsNullOrEmpty(dr["file_id"].ToString()))
+                    try
                     {
-                        return Convert.ToInt32(dr["file_id"].ToString());
+                        if (!string.IsNullOrEmpty(dr["file_id"].ToString()))
+                        {
+                            return Convert.ToInt32(dr["file_id"].ToString());
+                        }
+                        else
+                        {
+                            return 0;
+                        }
                     }
-                    else
+                    catch
                     {
                         return 0;
                     }
                 }
-                catch
-                {
-                    return 0;
-                }
+                return 0;
             }
-            return 0;
         }
 
         /// <summary>
