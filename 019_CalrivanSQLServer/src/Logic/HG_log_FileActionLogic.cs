@@ -68,9 +68,9 @@ namespace Calrivan.SQLServer.Logic
         /// <param name="where">查询条件</param> 
         public Calrivan.SQLServer.Entity.HG_log_FileActionEntity SelectCommandReader(Calrivan.SQLServer.Entity.HG_log_FileActionEntity hg_log_fileaction, string where)
         {
-            // The where argument is never used here; the reader is asked for by table name alone,
-            // and only the first row read fills the entity.
-            DbDataReader reader = dal.SelectCommandReader("HG_log_FileAction");
+            // The where argument filters the table when given, and only the first row read fills
+            // the entity.
+            DbDataReader reader = dal.SelectCommandReader("select * from HG_log_FileAction" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (reader.Read())
             {
                 try
