@@ -63,9 +63,9 @@ namespace Calrivan.SQLServer.Logic
         /// <param name="where">查询条件</param> 
         public Calrivan.SQLServer.Entity.HG_log_FunctionEntity SelectCommandReader(Calrivan.SQLServer.Entity.HG_log_FunctionEntity hg_log_function, string where)
         {
-            // The where argument is ignored; only the first row of the table is read, and NULL
+            // Only the first row matching the where argument is read, and NULL
             // columns leave the entity's values unchanged.
-            DbDataReader reader = dal.SelectCommandReader("HG_log_Function");
+            DbDataReader reader = dal.SelectCommandReader("select * from HG_log_Function" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (reader.Read())
             {
                 try
