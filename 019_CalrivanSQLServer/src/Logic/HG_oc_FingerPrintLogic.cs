@@ -32,7 +32,7 @@ namespace Calrivan.SQLServer.Logic
         /// </summary>
         public HG_oc_FingerprintEntity SelectCommandReader(HG_oc_FingerprintEntity hg_oc_fingerprint, string where)
         {
-            DbDataReader SDR = dal.SelectCommandReader("HG_oc_Fingerprint", null);
+            DbDataReader SDR = dal.SelectCommandReader("select * from HG_oc_Fingerprint" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (SDR.Read())
             {
                 try
