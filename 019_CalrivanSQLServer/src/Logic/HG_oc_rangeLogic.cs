@@ -49,7 +49,7 @@ namespace Calrivan.SQLServer.Logic
         /// <returns></returns>
         public HG_oc_rangeEntity SelectCommandReader(HG_oc_rangeEntity hg_oc_range, string where)
         {
-            DbDataReader dbreader = dal.SelectCommandReader("HG_oc_range");
+            DbDataReader dbreader = dal.SelectCommandReader("select * from HG_oc_range" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
 
             if (dbreader.Read())
             {
