@@ -407,6 +407,14 @@ namespace Calrivan.SQLServer.Logic
                 ht.Add("loginName", "%" + strLoginName + "%");
                 ht.Add("userName", "%" + strUserName + "%");
                 ht.Add("userid", userid);
+                Hashtable htr = new Hashtable();
+                htr["userid"] = userid;
+                DataTable dtr = dal.SelectCommand("select Range_suserid from HG_oc_range where Range_userid=@userid", htr);
+                HashSet<string> range = new HashSet<string>();
+                for (int r = 0; r < dtr.Rows.Count; r++)
+                {
+                    range.Add(dtr.Rows[r]["Range_suserid"].ToString());
+                }
                 string strSql = @"select U.*,UD.*,(case when U.user_state=0 then '禁止' else '正常' end) userstate   
                                             from HG_oc_user U inner join HG_oc_userDepartment UD on U.user_id=UD.user_id
                                             where U.user_id in (select user_id from HG_oc_userDepartment where dept_id=@deptID) and UD.dept_id=@deptID
@@ -421,6 +429,10 @@ namespace Calrivan.SQLServer.Logic
                     object[] values = new object[dts.Columns.Count];
                     for (int item = 0; item < dts.Rows.Count; item++)
                     {
+                        if (!range.Contains(dts.Rows[item]["user_id"].ToString()))
+                        {
+                            continue;
+                        }
                         dts.Rows[item].ItemArray.CopyTo(values, 0);
                         dt.Rows.Add(values);
                     }
@@ -493,7 +505,7 @@ namespace Calrivan.SQLServer.Logic
         {
             Hashtable ht = new Hashtable();
             ht["userID"] = userID;
-            // The reader is never closed on any path, and only the first department row is used.
+            // Only the first department row is used.
             System.Data.Common.DbDataReader dr = dal.SelectCommandReader("select * from HG_oc_userDepartment where user_id=@userID", ht);
             if (dr.Read())
             {
@@ -511,7 +523,12 @@ namespace Calrivan.SQLServer.Logic
                     // found".
                     return 0;
                 }
+                finally
+                {
+                    dr.Close();
+                }
             }
+            dr.Close();
             return 0;
         }
         #endregion
