@@ -33,9 +33,8 @@ namespace Calrivan.SQLServer.Logic
         /// </summary>
         public HG_oc_userInUserGroupEntity SelectCommandReader(HG_oc_userInUserGroupEntity hg_oc_userinusergroup, string where)
         {
-            // The where argument is not passed on, so the reader returns rows without that filter
-            // and only the first row is copied.
-            DbDataReader datareader = dal.SelectCommandReader("HG_oc_userInUserGroup", null);
+            // The where argument is passed on to the reader, and only the first matching row is copied.
+            DbDataReader datareader = dal.SelectCommandReader("select * from HG_oc_userInUserGroup" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             // With no row, the passed entity comes back unchanged rather than null.
             if (datareader.Read())
             {
