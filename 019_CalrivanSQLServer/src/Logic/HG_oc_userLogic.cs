@@ -165,14 +165,16 @@ namespace Calrivan.SQLServer.Logic
             Hashtable ht = new Hashtable();
             ht["name"] = name;
             string sqlText = "select * from HG_oc_user where user_loginName=@name";
-            DbDataReader reader = dal.SelectCommandReader(sqlText, ht);
-            if (reader.Read())
+            using (DbDataReader reader = dal.SelectCommandReader(sqlText, ht))
             {
-                return Convert.ToInt32(reader["user_id"]);
-            }
-            else
-            {
-                return 0;
+                if (reader.Read())
+                {
+                    return Convert.ToInt32(reader["user_id"]);
+                }
+                else
+                {
+                    return 0;
+                }
             }
         }
 
@@ -653,16 +655,18 @@ namespace Calrivan.SQLServer.Logic
             Hashtable ht = new Hashtable();
             ht["userid"] = userid;
             string sqlText = "select * from HG_oc_user where user_id=@userid";
-            DbDataReader reader = dal.SelectCommandReader(sqlText, ht);
-            if (reader.Read())
+            using (DbDataReader reader = dal.SelectCommandReader(sqlText, ht))
             {
-                // Convert.ToString turns a null real name into an empty string. So null from this
-                // method means no user, and an empty string means a user without a real name.
-                return Convert.ToString(reader["user_realName"]);
-            }
-            else
-            {
-                return null;
+                if (reader.Read())
+                {
+                    // Convert.ToString turns a null real name into an empty string. So null from this
+                    // method means no user, and an empty string means a user without a real name.
+                    return Convert.ToString(reader["user_realName"]);
+                }
+                else
+                {
+                    return null;
+                }
             }
         }
 
