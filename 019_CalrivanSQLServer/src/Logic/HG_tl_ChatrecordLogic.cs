@@ -150,13 +150,13 @@ namespace Calrivan.SQLServer.Logic
             // Group messages (cr_type=2) record who has read them in cr_users as slash-delimited
             // login names. For login "alice", ";/alice/" is appended, after which the pattern
             // "%/alice/%" matches and the message no longer counts as unread for her.
-            string strSql = @"Update HG_tl_Chatrecord set cr_users=cr_users+@loginame where cr_username=@deptID and cr_type=2
+            string strSql = @"Update HG_tl_Chatrecord set cr_users=coalesce(cr_users,'')+@loginame where cr_username=@deptID and cr_type=2
                 and (cr_users not like @loginname or cr_users is null)";
             // Firebird joins strings with || where SQL Server uses +, so the same update needs a
             // per-engine text.
             if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
             {
-                strSql = @"Update HG_tl_Chatrecord set cr_users=cr_users || @loginame where cr_username=@deptID and cr_type=2
+                strSql = @"Update HG_tl_Chatrecord set cr_users=coalesce(cr_users,'') || @loginame where cr_username=@deptID and cr_type=2
                 and (cr_users not like @loginname or cr_users is null)";
             }
             return dal.UpdateCommand(strSql, ht);
@@ -191,9 +191,9 @@ namespace Calrivan.SQLServer.Logic
                 {
                     dt.Rows[j].Delete();
                 }
-
+                dt.AcceptChanges();
             }
-            return dal.SelectCommand(strSql, ht);
+            return dt;
         }
 
         public DataTable SelectHisInfomsg(string userlogin, string strSend)
@@ -304,7 +304,7 @@ namespace Calrivan.SQLServer.Logic
             // is listed with membership type 2.
             string strSql = @"select distinct cr_username,cr_name,cr_suid,cr_susername,cr_sname 
             from HG_tl_Chatrecord where cr_type=2 and (cr_users not like @loginname or cr_users is null)
-            and cr_username in (select user_loginName from hg_oc_user where user_id in (select t_tid from HG_tl_userInGroup where t_uid=@loginid and t_type=2))";
+            and cr_username in (select user_loginName from hg_oc_user where user_id in (select t_tid from HG_tl_userInGroup where t_uid in (select user_id from hg_oc_user where user_loginname=@loginid) and t_type=2))";
             return dal.SelectCommand(strSql, ht);
         }
 
