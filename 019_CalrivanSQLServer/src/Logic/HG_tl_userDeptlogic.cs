@@ -120,7 +120,7 @@ namespace Calrivan.SQLServer.Logic
                 left join HG_oc_userConfig uc on uu.user_id=uc.user_id
                 left join HG_tl_userInGroup uig on uu.user_id=uig.t_uid 
                 inner join HG_tl_userGroup ug on uig.t_tid=ug.t_ugid
-                where t_type=1 and ug.t_ugCreat=@uid";
+                where t_type=1 and ug.t_ugCreat=@uid and ug.t_ugid=@ugid";
             // ugid "0" selects users who are in none of the given user's own groups.
             if (ugid == "0")
             {
