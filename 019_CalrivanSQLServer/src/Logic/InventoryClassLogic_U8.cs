@@ -40,7 +40,7 @@ namespace Calrivan.SQLServer.Logic
         /// <returns></returns>
         public InventoryClassEntity_U8 SelectCommandReader(InventoryClassEntity_U8 inventoryclass, string where)
         {
-            DbDataReader dr = dal.SelectCommandReader("InventoryClass", null);
+            DbDataReader dr = dal.SelectCommandReader("select * from InventoryClass" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             // If no row is read, the entity is returned unchanged.
             if (dr.Read())
             {
@@ -78,10 +78,10 @@ namespace Calrivan.SQLServer.Logic
             ht["key"] = Key;
             // The key is passed as a parameter and wrapped in wildcards, so any code or name
             // containing it matches.
-            string sql = "select * from InventoryClass where cInvCCode like '%'+@key+'%' or cInvCName like '%'+@key+'%' and bInvCEnd='1'";
+            string sql = "select * from InventoryClass where (cInvCCode like '%'+@key+'%' or cInvCName like '%'+@key+'%') and bInvCEnd='1'";
             if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
             {
-                sql = "select * from InventoryClass where cInvCCode like '%' || @key || '%' or cInvCName like '%' || @key || '%' and bInvCEnd='1'";
+                sql = "select * from InventoryClass where (cInvCCode like '%' || @key || '%' or cInvCName like '%' || @key || '%') and bInvCEnd='1'";
             }
             return dal.SelectCommand(sql, ht);
         }
