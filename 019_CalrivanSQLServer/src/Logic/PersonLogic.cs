@@ -42,9 +42,9 @@ namespace Calrivan.SQLServer.Logic
         /// </summary>
         public PersonEntity SelectCommandReader(PersonEntity person, string where)
         {
-            // The where argument is not passed on; the reader is opened with only the table name
-            // and a null parameter set.
-            DbDataReader dr = dal.SelectCommandReader("Person", null);
+            // The where argument is appended as the query condition; the reader is opened with
+            // a null parameter set.
+            DbDataReader dr = dal.SelectCommandReader("select * from Person" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             // Only the first row the reader returns is copied into the entity; if there is no row,
             // the entity is returned untouched.
             if (dr.Read())
