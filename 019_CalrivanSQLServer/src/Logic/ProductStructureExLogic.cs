@@ -41,9 +41,9 @@ namespace Calrivan.SQLServer.Logic
         /// </summary>
         public ProductStructureExEntity SelectCommandReader(ProductStructureExEntity productstructureex, string where)
         {
-            // Only the table name is given and the where argument is not used; the first row
+            // The table name and the where argument are passed on; the first row
             // returned fills the entity.
-            DbDataReader dr = dal.SelectCommandReader("ProductStructureEx", null);
+            DbDataReader dr = dal.SelectCommandReader("select * from ProductStructureEx" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dr.Read())
             {
                 try
