@@ -45,8 +45,8 @@ namespace Calrivan.SQLServer.Logic
         /// </summary>
         public ProductStructureEntity SelectCommandReader(ProductStructureEntity productstructure, string where)
         {
-            // The where argument is not forwarded; the first row of the table fills the entity.
-            DbDataReader dr = dal.SelectCommandReader("ProductStructure", null);
+            // The where argument is forwarded; the first matching row fills the entity.
+            DbDataReader dr = dal.SelectCommandReader("select * from ProductStructure" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dr.Read())
             {
                 try
@@ -322,7 +322,7 @@ namespace Calrivan.SQLServer.Logic
 						 sql = @"select p.cCheck,ps.*,iv.cInvName, iv.cInvCode ,iv.cInvCCode StrId,cInvCName Name,'0' pid,ic.cInvCCode from ProductStructures ps 
 		                inner join Inventory iv on ps.cPSCode=iv.cInvCode 
 		                inner join InventoryClass ic on ic.cInvCCode=iv.cInvCCode
-                        left join ProductStructure p on ps.cPSCode=p.cPSPCode     
+                        left join (select cPSPCode, max(cCheck) cCheck from ProductStructure group by cPSPCode) p on ps.cPSCode=p.cPSPCode     
 		                where ps.iPId=@strid";
 					}
 					  // strbm "3" gives the same query as "2". Any other value keeps the level 1
@@ -332,7 +332,7 @@ namespace Calrivan.SQLServer.Logic
 						 sql = @"select p.cCheck,ps.*,iv.cInvName, iv.cInvCode ,iv.cInvCCode StrId,cInvCName Name,'0' pid,ic.cInvCCode from ProductStructures ps 
 		                inner join Inventory iv on ps.cPSCode=iv.cInvCode 
 		                inner join InventoryClass ic on ic.cInvCCode=iv.cInvCCode
-                        left join ProductStructure p on ps.cPSCode=p.cPSPCode     
+                        left join (select cPSPCode, max(cCheck) cCheck from ProductStructure group by cPSPCode) p on ps.cPSCode=p.cPSPCode     
 		                where ps.iPId=@strid";
 					}
             // Only strid is bound; strbm chooses the SQL text and is never sent to the database.
@@ -393,7 +393,7 @@ namespace Calrivan.SQLServer.Logic
                         inner join ComputationUnit cu on cu.cComUnitCode=iv.cComUnitCode
                         left join Department de on ps.cDepCode=de.cDepCode
                         left join Warehouse wh on  ps.cWhCode=wh.cWhCode        
-                        left join ProductStructure p on ps.cPSCode=p.cPSPCode                 
+                        left join (select cPSPCode, max(cCheck) cCheck from ProductStructure group by cPSPCode) p on ps.cPSCode=p.cPSPCode                 
 		                where ps.iPId=@strid";
 					 }
 					  // Level 3 filters on ps.cPSpCode instead of iPId, so here strid must be a
@@ -408,7 +408,7 @@ namespace Calrivan.SQLServer.Logic
                         inner join ComputationUnit cu on cu.cComUnitCode=iv.cComUnitCode
                         left join Department de on ps.cDepCode=de.cDepCode
                         left join Warehouse wh on  ps.cWhCode=wh.cWhCode  
-                        left join ProductStructure p on ps.cPSCode=p.cPSPCode                       
+                        left join (select cPSPCode, max(cCheck) cCheck from ProductStructure group by cPSPCode) p on ps.cPSCode=p.cPSPCode                       
 		                where ps.cPSpCode=@strid";
 					  }
             // Only strid is bound; strbm chooses the SQL text and is never sent to the database.
