@@ -41,9 +41,9 @@ namespace Calrivan.SQLServer.Logic
        /// <returns>实体</returns>
         public ProductStructuresExEntity SelectCommandReader(ProductStructuresExEntity productstructuresex,string where)
         {
-            // The where argument is never passed on, so this reads the first row the unfiltered
-            // table query returns, not a row matching any condition.
-            DbDataReader reader = dal.SelectCommandReader("ProductStructuresEx", null);
+            // The where argument is passed on, so this reads the first row the table query returns
+            // for that condition.
+            DbDataReader reader = dal.SelectCommandReader("select * from ProductStructuresEx" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             // With no rows the entity comes back exactly as passed in, so callers cannot tell "not
             // found" from "found with the same values".
             if (reader.Read())
