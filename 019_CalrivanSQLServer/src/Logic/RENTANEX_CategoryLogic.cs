@@ -63,8 +63,8 @@ namespace Calrivan.SQLServer.Logic
             return dt;
         }
         /// <summary>
-        /// Returns null when the id is unknown or the name is empty. The early return leaves the
-        /// reader open.
+        /// Returns null when the id is unknown or the name is empty. The reader is closed on every
+        /// path.
         /// </summary>
         public String SelectCategoryname(String id)
         {
@@ -78,7 +78,9 @@ namespace Calrivan.SQLServer.Logic
                 {
                     if (!string.IsNullOrEmpty(reader["Category_name"].ToString()))
                     {
-                        return Convert.ToString(reader["Category_name"].ToString());
+                        string name = Convert.ToString(reader["Category_name"].ToString());
+                        reader.Close();
+                        return name;
                     }
                 }
                 catch (Exception e) { reader.Close(); throw e; }
@@ -103,7 +105,9 @@ namespace Calrivan.SQLServer.Logic
                 {
                     if (!string.IsNullOrEmpty(reader["Category_parentid"].ToString()))
                     {
-                        return Convert.ToString(reader["Category_parentid"].ToString());
+                        string parentid = Convert.ToString(reader["Category_parentid"].ToString());
+                        reader.Close();
+                        return parentid;
                     }
                 }
                 catch (Exception e) { reader.Close(); throw e; }
