@@ -131,7 +131,9 @@ namespace Calrivan.SQLServer.Logic
                     // converted, so 0 cannot be told apart from a real category id of 0.
                     if (!string.IsNullOrEmpty(reader["Category_id"].ToString()))
                     {
-                        return Convert.ToInt32(reader["Category_id"].ToString());
+                        int categoryId = Convert.ToInt32(reader["Category_id"].ToString());
+                        reader.Close();
+                        return categoryId;
                     }
                 }
                 catch (Exception)
