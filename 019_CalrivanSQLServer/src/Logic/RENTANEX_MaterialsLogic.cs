@@ -56,9 +56,9 @@ namespace Calrivan.SQLServer.Logic
             string sql = string.Empty;
             using (SQLServerDAL.Helper.Trans trans = new SQLServerDAL.Helper.Trans())
             {
-                // The transaction is not passed to this call or to the category update, so any tie
-                // to the transaction must come from BaseDal.
-                result = dal.UpdateCommand(rentanex_materials, "RENTANEX_Materials", null,null);
+                // The transaction is passed to this call and to the category update, so on SQL
+                // Server both commit or roll back together.
+                result = dal.UpdateCommand(rentanex_materials, "RENTANEX_Materials", trans,null);
                 if (result == 1)
                 {
                     // An empty Category_id leaves the category link untouched and counts as a
@@ -71,7 +71,7 @@ namespace Calrivan.SQLServer.Logic
                         // This expects exactly one category row per material. If there are none or
                         // several, the result is not 1 and the whole update rolls back.
                         sql = "UPDATE  RENTANEX_MCategory SET Category_id=@Category_id WHERE Materials_id=@Materials_id";
-                        result = dal.UpdateCommand(sql, hash,null,null);
+                        result = dal.UpdateCommand(sql, hash,trans,null);
                     }
                     else
                     {
