@@ -396,14 +396,17 @@ BEGIN
 END^
 
 /* Rights on node NODEID of kind TYPE (0 product type, 1 product) per user: a grant to the user
-   itself wins; otherwise the highest grant through groups, positions and departments. */
+   itself wins; otherwise the flags of its grants through groups, positions and departments combined. */
 CREATE PROCEDURE RENTANEX_USERSPERM (NODEID INTEGER, TYPE INTEGER)
   RETURNS (fileid INTEGER, filetype INTEGER, userid INTEGER, permSum INTEGER, permBottom INTEGER, permValue VARCHAR(255)) AS
 BEGIN
   FOR SELECT MP_id, MP_type, Permissions_memberid, Permissions_All, Permissions_bottom, Permissions_code
       FROM RENTANEX_Permissions WHERE MP_id = :NODEID AND MP_type = :TYPE AND Permissions_membertype = 0
     INTO :fileid, :filetype, :userid, :permSum, :permBottom, :permValue DO SUSPEND;
-  FOR SELECT p.MP_id, p.MP_type, m.user_id, MAX(p.Permissions_All), MAX(p.Permissions_bottom), MAX(p.Permissions_code)
+  FOR SELECT p.MP_id, p.MP_type, m.user_id,
+        MAX(BIN_AND(p.Permissions_All, 4)) + MAX(BIN_AND(p.Permissions_All, 2)) + MAX(BIN_AND(p.Permissions_All, 1)),
+        MAX(BIN_AND(p.Permissions_bottom, 4)) + MAX(BIN_AND(p.Permissions_bottom, 2)) + MAX(BIN_AND(p.Permissions_bottom, 1)),
+        MAX(SUBSTRING(p.Permissions_code FROM 1 FOR 1)) || MAX(SUBSTRING(p.Permissions_code FROM 2 FOR 1)) || MAX(SUBSTRING(p.Permissions_code FROM 3 FOR 1))
       FROM RENTANEX_Permissions p JOIN (
         SELECT 1 t, group_id id, user_id FROM HG_oc_userInUserGroup
         UNION ALL SELECT 2, position_id, user_id FROM HG_oc_userPosition

@@ -454,11 +454,19 @@ namespace Calrivan.SQLServer.Logic
 	                        inner join [HG_oc_user]   uu   on uu.user_id=Perm.Permissions_memberid 
 	                        and MP_id =@nodeID 
                           where Perm.Permissions_membertype=0 and ((@uID=0) or uu.user_id=@uID)
+                        declare @bits table(bitValue int)
+                        declare @i int
+                        set @i=0
+                        while @i<31
+                        begin
+                            insert into @bits values(power(2,@i))
+                            set @i=@i+1
+                        end
                         insert into @rPerm 
-                        select MP_id,MP_type,userID,dbo.Bin2Dec(max(dbo.to2(permSum))) permApp,
-								                        dbo.Bin2Dec(max(dbo.to2(permBottom))) permBtt,
-								                        max(dbo.to2(permSum)) [permvalue]
-                         from @dPerm d where not exists(select 1 from @rPerm r where r.MP_id=d.MP_id and r.MP_type=d.MP_type and r.userID=d.userID)  group by MP_id,MP_type,userID 
+                        select MP_id,MP_type,userID,permApp,permBtt,dbo.to2(permApp) [permvalue] from
+                        (select MP_id,MP_type,userID,sum(distinct d.permSum & b.bitValue) permApp,
+								                        sum(distinct d.permBottom & b.bitValue) permBtt
+                         from @dPerm d cross join @bits b where not exists(select 1 from @rPerm r where r.MP_id=d.MP_id and r.MP_type=d.MP_type and r.userID=d.userID)  group by MP_id,MP_type,userID) t
                         select *
                         from    @rPerm p
                        inner join  RENTANEX_Product on p.MP_id= RENTANEX_Product.Product_id
@@ -470,8 +478,7 @@ namespace Calrivan.SQLServer.Logic
                     // A direct user grant (membertype 0) goes into @rPerm first. Inherited rows
                     // are only added for MP_id, MP_type and user triples with no direct grant, so
                     // a direct grant overrides group, position and department grants. The
-                    // inherited rights are merged by taking the max of the to2 form, then
-                    // converting back with Bin2Dec.
+                    // inherited rights are merged by combining their bit flags with a bitwise OR.
                     return dal.SelectCommand(strCommandText, paramHashtable);
                 // The Firebird branch delegates to the RENTANEX_USERSPERM procedure and filters
                 // perm.userid=@uID without the SQL Server branch's 0-means-all rule.
@@ -579,11 +586,19 @@ namespace Calrivan.SQLServer.Logic
 	                        inner join [HG_oc_user]   uu   on uu.user_id=Perm.Permissions_memberid 
 	                        and MP_id =@nodeID 
                           where Perm.Permissions_membertype=0 and ((@uID=0) or uu.user_id=@uID)
+                        declare @bits table(bitValue int)
+                        declare @i int
+                        set @i=0
+                        while @i<31
+                        begin
+                            insert into @bits values(power(2,@i))
+                            set @i=@i+1
+                        end
                         insert into @rPerm 
-                        select MP_id,MP_type,userID,dbo.Bin2Dec(max(dbo.to2(permSum))) permApp,
-								                        dbo.Bin2Dec(max(dbo.to2(permBottom))) permBtt,
-								                        max(dbo.to2(permSum)) [permvalue]
-                         from @dPerm d where not exists(select 1 from @rPerm r where r.MP_id=d.MP_id and r.MP_type=d.MP_type and r.userID=d.userID)  group by MP_id,MP_type,userID 
+                        select MP_id,MP_type,userID,permApp,permBtt,dbo.to2(permApp) [permvalue] from
+                        (select MP_id,MP_type,userID,sum(distinct d.permSum & b.bitValue) permApp,
+								                        sum(distinct d.permBottom & b.bitValue) permBtt
+                         from @dPerm d cross join @bits b where not exists(select 1 from @rPerm r where r.MP_id=d.MP_id and r.MP_type=d.MP_type and r.userID=d.userID)  group by MP_id,MP_type,userID) t
                         select *
                         from    @rPerm p
                        inner join  RENTANEX_ProductType on p.MP_id= RENTANEX_ProductType.ProductType_id
