@@ -95,9 +95,10 @@ namespace Calrivan.SQLServer.Logic
                    
                     if ((dataReader["ProductType_id"].ToString()) != "")
                     {
-                        // An early return here leaves the reader open, since Close is never
-                        // reached.
-                        return System.Convert.ToInt32(dataReader["ProductType_id"].ToString());
+                        // The reader is closed before the early return.
+                        int typeId = System.Convert.ToInt32(dataReader["ProductType_id"].ToString());
+                        dataReader.Close();
+                        return typeId;
                     }
 
                 }
