@@ -154,7 +154,9 @@ namespace Calrivan.SQLServer.Logic
                 {
                     if (!string.IsNullOrEmpty(readerd["Product_parentid"].ToString()))
                     {
-                        return Convert.ToInt32(readerd["Product_parentid"].ToString());
+                        int result = Convert.ToInt32(readerd["Product_parentid"].ToString());
+                        readerd.Close();
+                        return result;
                     }
                 }
                 catch (Exception)
@@ -184,7 +186,9 @@ namespace Calrivan.SQLServer.Logic
                 {
                     if (!string.IsNullOrEmpty(readerd["Materials_sonid"].ToString()))
                     {
-                        return Convert.ToInt32(readerd["Materials_sonid"].ToString());
+                        int result = Convert.ToInt32(readerd["Materials_sonid"].ToString());
+                        readerd.Close();
+                        return result;
                     }
                 }
                 catch (Exception)
@@ -400,7 +404,9 @@ namespace Calrivan.SQLServer.Logic
                 {
                     if (!string.IsNullOrEmpty(readerd["Pversion_num"].ToString()))
                     {
-                        return Convert.ToInt32(readerd["Pversion_num"].ToString());
+                        int result = Convert.ToInt32(readerd["Pversion_num"].ToString());
+                        readerd.Close();
+                        return result;
                     }
                 }
                 catch (Exception)
@@ -428,7 +434,9 @@ namespace Calrivan.SQLServer.Logic
                 {
                     if (!string.IsNullOrEmpty(readerd["Materials_level"].ToString()))
                     {
-                        return Convert.ToInt32(readerd["Materials_level"].ToString());
+                        int result = Convert.ToInt32(readerd["Materials_level"].ToString());
+                        readerd.Close();
+                        return result;
                     }
                 }
                 catch (Exception)
@@ -683,9 +691,9 @@ namespace Calrivan.SQLServer.Logic
                 fullparent = "T" + hbptentity.ProductType_id + fullparent;
                 if (hbptentity.ProductType_parentid != 0)
                 {
-                    // The parent id is passed without the "T" prefix, so the recursion treats it
-                    // as a BOM node id rather than a category.
-                    fullparent = GetFullParent(hbptentity.ProductType_parentid.ToString()) + fullparent;
+                    // The parent id is passed with the "T" prefix, so the recursion treats it
+                    // as a category.
+                    fullparent = GetFullParent("T" + hbptentity.ProductType_parentid.ToString()) + @"\" + fullparent;
                 }
                 else
                 {
