@@ -143,7 +143,9 @@ namespace Calrivan.SQLServer.Logic
                 {
                     if (!string.IsNullOrEmpty(readerd["ProductType_name"].ToString()))
                     {
-                        return Convert.ToString(readerd["ProductType_name"].ToString());
+                        string name = Convert.ToString(readerd["ProductType_name"].ToString());
+                        readerd.Close();
+                        return name;
                     }
                 }
                 catch (Exception E)
@@ -201,7 +203,9 @@ namespace Calrivan.SQLServer.Logic
                 {
                     if (!string.IsNullOrEmpty(readerd["ProductType_parentid"].ToString()))
                     {
-                        return Convert.ToString(readerd["ProductType_parentid"].ToString());
+                        string parentid = Convert.ToString(readerd["ProductType_parentid"].ToString());
+                        readerd.Close();
+                        return parentid;
                     }
                 }
                 catch (Exception E)
