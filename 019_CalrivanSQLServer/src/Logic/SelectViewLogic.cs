@@ -117,9 +117,9 @@ namespace Calrivan.SQLServer.Logic
         {
             Hashtable tbs = new Hashtable();
             tbs["BomId"] = bomID;
-            // The date is sent as two-digit-year text, so the comparison with VersionEffDate
-            // depends on how the server parses that string.
-            tbs["date"] = date.ToString("yy-MM-dd");
+            // The date is sent as yyyyMMdd text, which the server reads the same way under any
+            // date setting when comparing with VersionEffDate.
+            tbs["date"] = date.ToString("yyyyMMdd");
 
             string sql = "";
             DataTable dt1 = SelectBomChildId(bomID);
@@ -163,7 +163,7 @@ namespace Calrivan.SQLServer.Logic
         {
             Hashtable tbs = new Hashtable();
             tbs["par_id"] = par_id;
-            tbs["date"] = date.ToString("yy-MM-dd");
+            tbs["date"] = date.ToString("yyyyMMdd");
 
 
             string sql = @"select top 1 b.*,a.*,d.AutoId from v_BOM_BomParent a 
@@ -190,7 +190,7 @@ namespace Calrivan.SQLServer.Logic
         {
             Hashtable tbs = new Hashtable();
             tbs["partId"] = partId;
-            tbs["date"] = date.ToString("yy-MM-dd");
+            tbs["date"] = date.ToString("yyyyMMdd");
 
             string sql = @"select top 1 b.*,a.*,d.AutoId from v_BOM_BomParent a 
                                   left join Inventory b on a.InvCode=b.cInvCode     
