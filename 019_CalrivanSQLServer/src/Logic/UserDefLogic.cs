@@ -38,9 +38,9 @@ namespace Calrivan.SQLServer.Logic
         /// <returns>实体</returns>
         public UserDefEntity SelectCommandReader(UserDefEntity userdef, string where)
         {
-            // The where argument is not used, so this maps the first row the unfiltered query
-            // returns and leaves the entity untouched when there is none.
-            DbDataReader reader = dal.SelectCommandReader("UserDef", null);
+            // This maps the first row the query filtered by where returns and leaves the entity
+            // untouched when there is none.
+            DbDataReader reader = dal.SelectCommandReader("select * from UserDef" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (reader.Read())
             {
 
