@@ -39,9 +39,9 @@ namespace Calrivan.SQLServer.Logic
         /// <returns>实体</returns>
         public UserDefineEntity SelectCommandReader(UserDefineEntity userdefine, string where)
         {
-            // The where argument is not used; the first row of the unfiltered table is mapped, and
-            // an empty table returns the entity as passed in.
-            DbDataReader reader = dal.SelectCommandReader("UserDefine", null);
+            // The first row matching the where argument is mapped, and an empty result returns
+            // the entity as passed in.
+            DbDataReader reader = dal.SelectCommandReader("select * from UserDefine" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (reader.Read())
             {
 
