@@ -33,8 +33,8 @@ namespace Calrivan.SQLServer.Logic
         /// </summary>
         public UserDefineEntity_U8 SelectCommandReader(UserDefineEntity_U8 userdefine, string where)
         {
-            // The where argument is not passed on; the query is built from the table name alone.
-            System.Data.Common.DbDataReader reader = dal.SelectCommandReader("UserDefine", null);
+            // The where argument, when given, filters the query.
+            System.Data.Common.DbDataReader reader = dal.SelectCommandReader("select * from UserDefine" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
           
             if (reader.Read())
             {
