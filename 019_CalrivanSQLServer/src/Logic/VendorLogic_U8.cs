@@ -37,9 +37,9 @@ namespace Calrivan.SQLServer.Logic
         /// </summary>
         public VendorEntity_U8 SelectCommandReader(VendorEntity_U8 vendor, string where)
         {
-            // Only the table name goes to the reader call. The where argument is not passed on, so
-            // the row that gets read is whatever the reader yields first.
-            DbDataReader dr = this.dal.SelectCommandReader("Vendor", null);//操作数据库
+            // The where argument, when given, filters the query, so the row that gets read is the
+            // first one matching the caller's filter.
+            DbDataReader dr = this.dal.SelectCommandReader("select * from Vendor" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);//操作数据库
             // Only one row is consumed. Any further rows are left unread when the reader is
             // closed.
             if (dr.Read())
