@@ -28,14 +28,12 @@ namespace Calrivan.SQLServer.Logic
             return dal.UpdateCommand(voucheritems, "VoucherItems", (SQLServerDAL.Helper.Trans)null, (SQLServerDAL.Helper.FbTrans)null);
         }
         /// <summary>
-        /// The where argument is never used. The reader is opened with the bare table name
-        /// "VoucherItems" and no parameters, so what comes back depends entirely on how
-        /// BaseDal.SelectCommandReader treats a non-SELECT string. Only the first row returned is
-        /// copied into the entity.
+        /// A non-empty where argument is applied as the WHERE clause of a SELECT on VoucherItems.
+        /// Only the first row returned is copied into the entity.
         /// </summary>
         public Calrivan.SQLServer.Entity.VoucherItemsEntity SelectCommandReader(Calrivan.SQLServer.Entity.VoucherItemsEntity voucheritems, string where)
         {
-            DbDataReader sdr = dal.SelectCommandReader("VoucherItems", null);
+            DbDataReader sdr = dal.SelectCommandReader("select * from VoucherItems" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (sdr.Read())
             {
                 try
