@@ -35,14 +35,14 @@ namespace Calrivan.SQLServer.Logic
 
         /// <summary>
         /// Fills the entity passed in from the first row the reader returns and hands back that
-        /// same instance. The where argument is never passed on, so the row is not filtered by it.
+        /// same instance. Rows are filtered by the where argument when one is given.
         /// If no row comes back, the entity is returned unchanged.
         /// </summary>
         public VoucherItemsEntity_U8 SelectCommandReader(VoucherItemsEntity_U8 voucheritems, string where)
         {
             // The reader is closed by hand on both the success path and the error path. Any new
             // early return must also close it, or the connection stays open.
-            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("VoucherItems");
+            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("select * from VoucherItems" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             // Only one row is read. Any later rows are ignored.
             if (dr.Read())
             {
