@@ -44,14 +44,13 @@ namespace Calrivan.SQLServer.Logic
         /// <summary>
         /// Fills the passed-in entity from the first row the reader returns and then returns that
         /// same object. If there is no row, the entity comes back unchanged. The where argument is
-        /// never read.
+        /// used as the filter condition of the query.
         /// </summary>
         public VoucherTemplatesEntity SelectCommandReader(VoucherTemplatesEntity vouchertemplates, string where)
         {
-            // The table name and a null parameter set are passed where the Warehouse variant
-            // passes a full query, so which row comes back depends on how BaseDal treats that
-            // text.
-            DbDataReader dataReader = dal.SelectCommandReader("VoucherTemplates", null);
+            // A full query is built from the table name and the where condition, as in the
+            // Warehouse variant; no parameter set is passed.
+            DbDataReader dataReader = dal.SelectCommandReader("select * from VoucherTemplates" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dataReader.Read())
             {
                 try
