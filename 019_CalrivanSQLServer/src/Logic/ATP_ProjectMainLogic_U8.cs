@@ -45,67 +45,67 @@ namespace Calrivan.SQLServer.Logic
                     {
                         // The b-prefixed flags are read as integers; any non-numeric text raises a
                         // FormatException, which closes the reader before being rethrown.
-                        atp_projectmain.bSafeStock = Convert.ToInt32(dr["bSafeStock"].ToString());
+                        atp_projectmain.bSafeStock = Convert.ToInt32(dr["bSafeStock"]);
                     }
                     if (!string.IsNullOrEmpty(dr["bMPS"].ToString()))
                     {
-                        atp_projectmain.bMPS = Convert.ToInt32(dr["bMPS"].ToString());
+                        atp_projectmain.bMPS = Convert.ToInt32(dr["bMPS"]);
                     }
                     if (!string.IsNullOrEmpty(dr["bMRP"].ToString()))
                     {
-                        atp_projectmain.bMRP = Convert.ToInt32(dr["bMRP"].ToString());
+                        atp_projectmain.bMRP = Convert.ToInt32(dr["bMRP"]);
                     }
                     if (!string.IsNullOrEmpty(dr["bPurchaseOrder"].ToString()))
                     {
-                        atp_projectmain.bPurchaseOrder = Convert.ToInt32(dr["bPurchaseOrder"].ToString());
+                        atp_projectmain.bPurchaseOrder = Convert.ToInt32(dr["bPurchaseOrder"]);
                     }
                     if (!string.IsNullOrEmpty(dr["bApplyOrder"].ToString()))
                     {
-                        atp_projectmain.bApplyOrder = Convert.ToInt32(dr["bApplyOrder"].ToString());
+                        atp_projectmain.bApplyOrder = Convert.ToInt32(dr["bApplyOrder"]);
                     }
                     if (!string.IsNullOrEmpty(dr["bArriveTest"].ToString()))
                     {
-                        atp_projectmain.bArriveTest = Convert.ToInt32(dr["bArriveTest"].ToString());
+                        atp_projectmain.bArriveTest = Convert.ToInt32(dr["bArriveTest"]);
                     }
                     if (!string.IsNullOrEmpty(dr["bProductOrder"].ToString()))
                     {
-                        atp_projectmain.bProductOrder = Convert.ToInt32(dr["bProductOrder"].ToString());
+                        atp_projectmain.bProductOrder = Convert.ToInt32(dr["bProductOrder"]);
                     }
                     if (!string.IsNullOrEmpty(dr["bEntrustOrder"].ToString()))
                     {
-                        atp_projectmain.bEntrustOrder = Convert.ToInt32(dr["bEntrustOrder"].ToString());
+                        atp_projectmain.bEntrustOrder = Convert.ToInt32(dr["bEntrustOrder"]);
                     }
                     if (!string.IsNullOrEmpty(dr["bAttemperNoArrive"].ToString()))
                     {
-                        atp_projectmain.bAttemperNoArrive = Convert.ToInt32(dr["bAttemperNoArrive"].ToString());
+                        atp_projectmain.bAttemperNoArrive = Convert.ToInt32(dr["bAttemperNoArrive"]);
                     }
                     if (!string.IsNullOrEmpty(dr["bSaleOrder"].ToString()))
                     {
-                        atp_projectmain.bSaleOrder = Convert.ToInt32(dr["bSaleOrder"].ToString());
+                        atp_projectmain.bSaleOrder = Convert.ToInt32(dr["bSaleOrder"]);
                     }
                     if (!string.IsNullOrEmpty(dr["bWaitSend"].ToString()))
                     {
-                        atp_projectmain.bWaitSend = Convert.ToInt32(dr["bWaitSend"].ToString());
+                        atp_projectmain.bWaitSend = Convert.ToInt32(dr["bWaitSend"]);
                     }
                     if (!string.IsNullOrEmpty(dr["bWkNoAskMateriel"].ToString()))
                     {
-                        atp_projectmain.bWkNoAskMateriel = Convert.ToInt32(dr["bWkNoAskMateriel"].ToString());
+                        atp_projectmain.bWkNoAskMateriel = Convert.ToInt32(dr["bWkNoAskMateriel"]);
                     }
                     if (!string.IsNullOrEmpty(dr["bEtNoAskMateriel"].ToString()))
                     {
-                        atp_projectmain.bEtNoAskMateriel = Convert.ToInt32(dr["bEtNoAskMateriel"].ToString());
+                        atp_projectmain.bEtNoAskMateriel = Convert.ToInt32(dr["bEtNoAskMateriel"]);
                     }
                     if (!string.IsNullOrEmpty(dr["bAttemperNoOut"].ToString()))
                     {
-                        atp_projectmain.bAttemperNoOut = Convert.ToInt32(dr["bAttemperNoOut"].ToString());
+                        atp_projectmain.bAttemperNoOut = Convert.ToInt32(dr["bAttemperNoOut"]);
                     }
                     if (!string.IsNullOrEmpty(dr["bFreeze"].ToString()))
                     {
-                        atp_projectmain.bFreeze = Convert.ToInt32(dr["bFreeze"].ToString());
+                        atp_projectmain.bFreeze = Convert.ToInt32(dr["bFreeze"]);
                     }
                     if (!string.IsNullOrEmpty(dr["bAllWareHouse"].ToString()))
                     {
-                        atp_projectmain.bAllWareHouse = Convert.ToInt32(dr["bAllWareHouse"].ToString());
+                        atp_projectmain.bAllWareHouse = Convert.ToInt32(dr["bAllWareHouse"]);
                     }
                     if (!string.IsNullOrEmpty(dr["Ufts"].ToString()))
                     {

@@ -89,7 +89,7 @@ namespace Calrivan.SQLServer.Logic
        
 			        if (!string.IsNullOrEmpty(dr["bDefaultGroup"].ToString()))
 			        {
-			            computationgroup.bDefaultGroup = System.Convert.ToInt32(dr["bDefaultGroup"].ToString());
+			            computationgroup.bDefaultGroup = System.Convert.ToInt32(dr["bDefaultGroup"]);
        
 			        }
        

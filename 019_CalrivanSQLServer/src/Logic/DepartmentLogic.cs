@@ -43,7 +43,7 @@ namespace Calrivan.SQLServer.Logic
                     if (!string.IsNullOrEmpty(dr["cDepCode"].ToString()))
                         department.cDepCode = Convert.ToString(dr["cDepCode"].ToString());
                     if (!string.IsNullOrEmpty(dr["bDepEnd"].ToString()))
-                        department.bDepEnd = Convert.ToInt32(dr["bDepEnd"].ToString());
+                        department.bDepEnd = Convert.ToInt32(dr["bDepEnd"]);
                     if (!string.IsNullOrEmpty(dr["cDepName"].ToString()))
                         department.cDepName = Convert.ToString(dr["cDepName"].ToString());
                     if (!string.IsNullOrEmpty(dr["iDepGrade"].ToString()))

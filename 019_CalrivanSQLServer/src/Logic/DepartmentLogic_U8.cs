@@ -58,7 +58,7 @@ namespace Calrivan.SQLServer.Logic
        
 			        if (!string.IsNullOrEmpty(dr["bDepEnd"].ToString()))
 			        {
-			            department.bDepEnd = System.Convert.ToInt32(dr["bDepEnd"].ToString());
+			            department.bDepEnd = System.Convert.ToInt32(dr["bDepEnd"]);
        
 			        }
        
@@ -144,7 +144,7 @@ namespace Calrivan.SQLServer.Logic
        
 			        if (!string.IsNullOrEmpty(dr["bShop"].ToString()))
 			        {
-			            department.bShop = System.Convert.ToInt32(dr["bShop"].ToString());
+			            department.bShop = System.Convert.ToInt32(dr["bShop"]);
        
 			        }
        

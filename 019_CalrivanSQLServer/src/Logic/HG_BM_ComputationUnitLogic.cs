@@ -42,7 +42,7 @@ namespace Calrivan.SQLServer.Logic
                     if (!string.IsNullOrEmpty(dr["cBarCode"].ToString()))
                         hg_bm_computationunit.cBarCode = Convert.ToString(dr["cBarCode"].ToString());
                     if (!string.IsNullOrEmpty(dr["bMainUnit"].ToString()))
-                        hg_bm_computationunit.bMainUnit = Convert.ToInt32(dr["bMainUnit"].ToString());
+                        hg_bm_computationunit.bMainUnit = Convert.ToInt32(dr["bMainUnit"]);
                     if (!string.IsNullOrEmpty(dr["iChangRate"].ToString()))
                         hg_bm_computationunit.iChangRate = Convert.ToDecimal(dr["iChangRate"].ToString());
                     if (!string.IsNullOrEmpty(dr["iProportion"].ToString()))

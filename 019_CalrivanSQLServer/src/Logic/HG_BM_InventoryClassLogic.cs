@@ -64,7 +64,7 @@ namespace Calrivan.SQLServer.Logic
                         hg_bm_inventoryclass.iInvCGrade = Convert.ToInt32(dr["iInvCGrade"].ToString());
 
                     if (!string.IsNullOrEmpty(dr["bInvCEnd"].ToString()))
-                        hg_bm_inventoryclass.bInvCEnd = Convert.ToInt32(dr["bInvCEnd"].ToString());
+                        hg_bm_inventoryclass.bInvCEnd = Convert.ToInt32(dr["bInvCEnd"]);
 
                     if (!string.IsNullOrEmpty(dr["cEcoCode"].ToString()))
                         hg_bm_inventoryclass.cEcoCode = Convert.ToString(dr["cEcoCode"].ToString());

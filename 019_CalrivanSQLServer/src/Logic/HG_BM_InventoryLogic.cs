@@ -86,24 +86,22 @@ namespace Calrivan.SQLServer.Logic
                     hg_bm_inventory.cReplaceItem = Convert.ToString(dbdr["cReplaceItem"].ToString());
                     if(!string.IsNullOrEmpty(dbdr["cPosition"].ToString()))                   
                     hg_bm_inventory.cPosition = Convert.ToString(dbdr["cPosition"].ToString());
-                    // The b-prefixed flags are parsed as Int32, so the column must come back as
-                    // numeric text such as "0" or "1". If the provider returns a boolean instead,
-                    // its text is "True" or "False", which Convert.ToInt32 rejects with a
-                    // FormatException.
+                    // The b-prefixed flags are converted to Int32 from the value itself, so a
+                    // number or a boolean (bit column) both map to an integer.
                     if(!string.IsNullOrEmpty(dbdr["bSale"].ToString()))                   
-                    hg_bm_inventory.bSale = Convert.ToInt32(dbdr["bSale"].ToString());
+                    hg_bm_inventory.bSale = Convert.ToInt32(dbdr["bSale"]);
                     if(!string.IsNullOrEmpty(dbdr["bPurchase"].ToString()))                   
-                    hg_bm_inventory.bPurchase = Convert.ToInt32(dbdr["bPurchase"].ToString());
+                    hg_bm_inventory.bPurchase = Convert.ToInt32(dbdr["bPurchase"]);
                     if(!string.IsNullOrEmpty(dbdr["bSelf"].ToString()))                   
-                    hg_bm_inventory.bSelf = Convert.ToInt32(dbdr["bSelf"].ToString());
+                    hg_bm_inventory.bSelf = Convert.ToInt32(dbdr["bSelf"]);
                     if(!string.IsNullOrEmpty(dbdr["bComsume"].ToString()))                   
-                    hg_bm_inventory.bComsume = Convert.ToInt32(dbdr["bComsume"].ToString());
+                    hg_bm_inventory.bComsume = Convert.ToInt32(dbdr["bComsume"]);
                     if(!string.IsNullOrEmpty(dbdr["bProducing"].ToString()))                   
-                    hg_bm_inventory.bProducing = Convert.ToInt32(dbdr["bProducing"].ToString());
+                    hg_bm_inventory.bProducing = Convert.ToInt32(dbdr["bProducing"]);
                     if(!string.IsNullOrEmpty(dbdr["bService"].ToString()))                   
-                    hg_bm_inventory.bService = Convert.ToInt32(dbdr["bService"].ToString());
+                    hg_bm_inventory.bService = Convert.ToInt32(dbdr["bService"]);
                     if(!string.IsNullOrEmpty(dbdr["bAccessary"].ToString()))                   
-                    hg_bm_inventory.bAccessary = Convert.ToInt32(dbdr["bAccessary"].ToString());
+                    hg_bm_inventory.bAccessary = Convert.ToInt32(dbdr["bAccessary"]);
                     // Decimals make a round trip through text. ToString() and Convert.ToDecimal
                     // both use the current thread culture, so they agree with each other: for
                     // example 17.50 becomes "17.50" and then 17.50m, and the scale is kept. A
@@ -139,13 +137,13 @@ namespace Calrivan.SQLServer.Logic
                     if(!string.IsNullOrEmpty(dbdr["cInvABC"].ToString()))                   
                     hg_bm_inventory.cInvABC = Convert.ToString(dbdr["cInvABC"].ToString());
                     if(!string.IsNullOrEmpty(dbdr["bInvQuality"].ToString()))                   
-                    hg_bm_inventory.bInvQuality = Convert.ToInt32(dbdr["bInvQuality"].ToString());
+                    hg_bm_inventory.bInvQuality = Convert.ToInt32(dbdr["bInvQuality"]);
                     if(!string.IsNullOrEmpty(dbdr["bInvBatch"].ToString()))                   
-                    hg_bm_inventory.bInvBatch = Convert.ToInt32(dbdr["bInvBatch"].ToString());
+                    hg_bm_inventory.bInvBatch = Convert.ToInt32(dbdr["bInvBatch"]);
                     if(!string.IsNullOrEmpty(dbdr["bInvEntrust"].ToString()))                   
-                    hg_bm_inventory.bInvEntrust = Convert.ToInt32(dbdr["bInvEntrust"].ToString());
+                    hg_bm_inventory.bInvEntrust = Convert.ToInt32(dbdr["bInvEntrust"]);
                     if(!string.IsNullOrEmpty(dbdr["bInvOverStock"].ToString()))                   
-                    hg_bm_inventory.bInvOverStock = Convert.ToInt32(dbdr["bInvOverStock"].ToString());
+                    hg_bm_inventory.bInvOverStock = Convert.ToInt32(dbdr["bInvOverStock"]);
                     // Dates also round-trip through text in the current culture.
                     // DateTime.ToString() prints only whole seconds, so a stored 10:15:30.750
                     // comes back as 10:15:30 and the fraction is lost.
@@ -166,7 +164,7 @@ namespace Calrivan.SQLServer.Logic
                     if(!string.IsNullOrEmpty(dbdr["I_id"].ToString()))                   
                     hg_bm_inventory.I_id = Convert.ToInt32(dbdr["I_id"].ToString());
                     if(!string.IsNullOrEmpty(dbdr["bInvType"].ToString()))                   
-                    hg_bm_inventory.bInvType = Convert.ToInt32(dbdr["bInvType"].ToString());
+                    hg_bm_inventory.bInvType = Convert.ToInt32(dbdr["bInvType"]);
                     if(!string.IsNullOrEmpty(dbdr["iInvMPCost"].ToString()))                   
                     hg_bm_inventory.iInvMPCost = Convert.ToDecimal(dbdr["iInvMPCost"].ToString());
                     if(!string.IsNullOrEmpty(dbdr["cQuality"].ToString()))                   
@@ -211,7 +209,7 @@ namespace Calrivan.SQLServer.Logic
                     if(!string.IsNullOrEmpty(dbdr["cValueType"].ToString()))                   
                     hg_bm_inventory.cValueType = Convert.ToString(dbdr["cValueType"].ToString());
                     if(!string.IsNullOrEmpty(dbdr["bFixExch"].ToString()))                   
-                    hg_bm_inventory.bFixExch = Convert.ToInt32(dbdr["bFixExch"].ToString());
+                    hg_bm_inventory.bFixExch = Convert.ToInt32(dbdr["bFixExch"]);
                     if(!string.IsNullOrEmpty(dbdr["fOutExcess"].ToString()))                   
                     hg_bm_inventory.fOutExcess = Convert.ToDecimal(dbdr["fOutExcess"].ToString());
                     if(!string.IsNullOrEmpty(dbdr["fInExcess"].ToString()))                   
@@ -226,11 +224,11 @@ namespace Calrivan.SQLServer.Logic
                     if(!string.IsNullOrEmpty(dbdr["fExpensesExch"].ToString()))                   
                     hg_bm_inventory.fExpensesExch = Convert.ToDecimal(dbdr["fExpensesExch"].ToString());
                     if(!string.IsNullOrEmpty(dbdr["bTrack"].ToString()))                   
-                    hg_bm_inventory.bTrack = Convert.ToInt32(dbdr["bTrack"].ToString());
+                    hg_bm_inventory.bTrack = Convert.ToInt32(dbdr["bTrack"]);
                     if(!string.IsNullOrEmpty(dbdr["bSerial"].ToString()))                   
-                    hg_bm_inventory.bSerial = Convert.ToInt32(dbdr["bSerial"].ToString());
+                    hg_bm_inventory.bSerial = Convert.ToInt32(dbdr["bSerial"]);
                     if(!string.IsNullOrEmpty(dbdr["bBarCode"].ToString()))                   
-                    hg_bm_inventory.bBarCode = Convert.ToInt32(dbdr["bBarCode"].ToString());
+                    hg_bm_inventory.bBarCode = Convert.ToInt32(dbdr["bBarCode"]);
                     if(!string.IsNullOrEmpty(dbdr["iId"].ToString()))                   
                     hg_bm_inventory.iId = Convert.ToInt32(dbdr["iId"].ToString());
                     if(!string.IsNullOrEmpty(dbdr["cBarCode"].ToString()))                   
@@ -295,7 +293,7 @@ namespace Calrivan.SQLServer.Logic
                     if(!string.IsNullOrEmpty(dbdr["iWastage"].ToString()))                   
                     hg_bm_inventory.iWastage = Convert.ToDecimal(dbdr["iWastage"].ToString());
                     if(!string.IsNullOrEmpty(dbdr["bSolitude"].ToString()))                   
-                    hg_bm_inventory.bSolitude = Convert.ToInt32(dbdr["bSolitude"].ToString());
+                    hg_bm_inventory.bSolitude = Convert.ToInt32(dbdr["bSolitude"]);
                     if(!string.IsNullOrEmpty(dbdr["cEnterprise"].ToString()))                   
                     hg_bm_inventory.cEnterprise = Convert.ToString(dbdr["cEnterprise"].ToString());
                     if(!string.IsNullOrEmpty(dbdr["cAddress"].ToString()))                   
@@ -309,7 +307,7 @@ namespace Calrivan.SQLServer.Logic
                     if(!string.IsNullOrEmpty(dbdr["cLicence"].ToString()))                   
                     hg_bm_inventory.cLicence = Convert.ToString(dbdr["cLicence"].ToString());
                     if(!string.IsNullOrEmpty(dbdr["bSpecialties"].ToString()))                   
-                    hg_bm_inventory.bSpecialties = Convert.ToInt32(dbdr["bSpecialties"].ToString());
+                    hg_bm_inventory.bSpecialties = Convert.ToInt32(dbdr["bSpecialties"]);
                     if(!string.IsNullOrEmpty(dbdr["cDefWareHouse"].ToString()))                   
                     hg_bm_inventory.cDefWareHouse = Convert.ToString(dbdr["cDefWareHouse"].ToString());
                     if(!string.IsNullOrEmpty(dbdr["iHighPrice"].ToString()))                   
@@ -341,7 +339,7 @@ namespace Calrivan.SQLServer.Logic
                     if(!string.IsNullOrEmpty(dbdr["cEnglishName"].ToString()))                   
                     hg_bm_inventory.cEnglishName = Convert.ToString(dbdr["cEnglishName"].ToString());
                     if(!string.IsNullOrEmpty(dbdr["bPropertyCheck"].ToString()))                   
-                    hg_bm_inventory.bPropertyCheck = Convert.ToInt32(dbdr["bPropertyCheck"].ToString());
+                    hg_bm_inventory.bPropertyCheck = Convert.ToInt32(dbdr["bPropertyCheck"]);
                     if(!string.IsNullOrEmpty(dbdr["cPreparationType"].ToString()))                   
                     hg_bm_inventory.cPreparationType = Convert.ToString(dbdr["cPreparationType"].ToString());
                     if(!string.IsNullOrEmpty(dbdr["cCommodity"].ToString()))                   
@@ -355,7 +353,7 @@ namespace Calrivan.SQLServer.Logic
                     if(!string.IsNullOrEmpty(dbdr["pubufts"].ToString()))                   
                     hg_bm_inventory.pubufts = Convert.ToString(dbdr["pubufts"].ToString());
                     if(!string.IsNullOrEmpty(dbdr["bPromotSales"].ToString()))                   
-                    hg_bm_inventory.bPromotSales = Convert.ToInt32(dbdr["bPromotSales"].ToString());
+                    hg_bm_inventory.bPromotSales = Convert.ToInt32(dbdr["bPromotSales"]);
                     if(!string.IsNullOrEmpty(dbdr["iPlanPolicy"].ToString()))                   
                     hg_bm_inventory.iPlanPolicy = Convert.ToString(dbdr["iPlanPolicy"].ToString());
                     if(!string.IsNullOrEmpty(dbdr["iROPMethod"].ToString()))                   
@@ -383,15 +381,15 @@ namespace Calrivan.SQLServer.Logic
                     if(!string.IsNullOrEmpty(dbdr["iQTMethod"].ToString()))                   
                     hg_bm_inventory.iQTMethod = Convert.ToInt32(dbdr["iQTMethod"].ToString());
                     if(!string.IsNullOrEmpty(dbdr["bProxyForeign"].ToString()))                   
-                    hg_bm_inventory.bProxyForeign = Convert.ToInt32(dbdr["bProxyForeign"].ToString());
+                    hg_bm_inventory.bProxyForeign = Convert.ToInt32(dbdr["bProxyForeign"]);
                     // bSynchroBom is the only b-prefixed field copied as text instead of parsed as
                     // Int32, so its stored form is passed through as it is.
                     if(!string.IsNullOrEmpty(dbdr["bSynchroBom"].ToString()))                   
                     hg_bm_inventory.bSynchroBom = Convert.ToString(dbdr["bSynchroBom"].ToString());
                     if(!string.IsNullOrEmpty(dbdr["bKCCutMantissa"].ToString()))                   
-                    hg_bm_inventory.bKCCutMantissa = Convert.ToInt32(dbdr["bKCCutMantissa"].ToString());
+                    hg_bm_inventory.bKCCutMantissa = Convert.ToInt32(dbdr["bKCCutMantissa"]);
                     if(!string.IsNullOrEmpty(dbdr["bRequireGroup"].ToString()))                   
-                    hg_bm_inventory.bRequireGroup = Convert.ToInt32(dbdr["bRequireGroup"].ToString());
+                    hg_bm_inventory.bRequireGroup = Convert.ToInt32(dbdr["bRequireGroup"]);
                     if(!string.IsNullOrEmpty(dbdr["cReplaceItemcode"].ToString()))                   
                     hg_bm_inventory.cReplaceItemcode = Convert.ToString(dbdr["cReplaceItemcode"].ToString());
                     if(!string.IsNullOrEmpty(dbdr["iMassType"].ToString()))                   

@@ -51,7 +51,7 @@ namespace Calrivan.SQLServer.Logic
                     if (!string.IsNullOrEmpty(dr["cInvCCode"].ToString())) { inventoryclass.cInvCCode = Convert.ToString(dr["cInvCCode"].ToString()); }
                     if (!string.IsNullOrEmpty(dr["cInvCName"].ToString())) { inventoryclass.cInvCName = Convert.ToString(dr["cInvCName"].ToString()); }
                     if (!string.IsNullOrEmpty(dr["iInvCGrade"].ToString())) { inventoryclass.iInvCGrade = Convert.ToInt32(dr["iInvCGrade"].ToString()); }
-                    if (!string.IsNullOrEmpty(dr["bInvCEnd"].ToString())) { inventoryclass.bInvCEnd = Convert.ToInt32(dr["bInvCEnd"].ToString()); }
+                    if (!string.IsNullOrEmpty(dr["bInvCEnd"].ToString())) { inventoryclass.bInvCEnd = Convert.ToInt32(dr["bInvCEnd"]); }
                     if (!string.IsNullOrEmpty(dr["cEcoCode"].ToString())) { inventoryclass.cEcoCode = Convert.ToString(dr["cEcoCode"].ToString()); }
                     if (!string.IsNullOrEmpty(dr["cBarCode"].ToString())) { inventoryclass.cBarCode = Convert.ToString(dr["cBarCode"].ToString()); }
                     if (!string.IsNullOrEmpty(dr["pubufts"].ToString())) { inventoryclass.pubufts = Convert.ToString(dr["pubufts"].ToString()); }

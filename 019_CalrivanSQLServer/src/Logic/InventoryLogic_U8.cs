@@ -98,36 +98,36 @@ namespace Calrivan.SQLServer.Logic
                     }
                     if (!string.IsNullOrEmpty(reader["bSale"].ToString()))
                     {
-                        // Numbers and dates are parsed from their string form. Convert.ToDecimal,
-                        // ToInt32 and ToDateTime on a string use the current culture, so the
-                        // thread culture must be able to read back what the database's ToString()
-                        // produced. A bit column gives "True"/"False" here, which Convert.ToInt32
-                        // cannot parse.
-                        inventory.bSale = Convert.ToInt32(reader["bSale"].ToString());
+                        // Numbers and dates are parsed from their string form. Convert.ToDecimal
+                        // and ToDateTime on a string use the current culture, so the thread
+                        // culture must be able to read back what the database's ToString()
+                        // produced. The b-prefixed flags are converted from the value itself, so
+                        // a bit column maps to 0 or 1.
+                        inventory.bSale = Convert.ToInt32(reader["bSale"]);
                     }
                     if (!string.IsNullOrEmpty(reader["bPurchase"].ToString()))
                     {
-                        inventory.bPurchase = Convert.ToInt32(reader["bPurchase"].ToString());
+                        inventory.bPurchase = Convert.ToInt32(reader["bPurchase"]);
                     }
                     if (!string.IsNullOrEmpty(reader["bSelf"].ToString()))
                     {
-                        inventory.bSelf = Convert.ToInt32(reader["bSelf"].ToString());
+                        inventory.bSelf = Convert.ToInt32(reader["bSelf"]);
                     }
                     if (!string.IsNullOrEmpty(reader["bComsume"].ToString()))
                     {
-                        inventory.bComsume = Convert.ToInt32(reader["bComsume"].ToString());
+                        inventory.bComsume = Convert.ToInt32(reader["bComsume"]);
                     }
                     if (!string.IsNullOrEmpty(reader["bProducing"].ToString()))
                     {
-                        inventory.bProducing = Convert.ToInt32(reader["bProducing"].ToString());
+                        inventory.bProducing = Convert.ToInt32(reader["bProducing"]);
                     }
                     if (!string.IsNullOrEmpty(reader["bService"].ToString()))
                     {
-                        inventory.bService = Convert.ToInt32(reader["bService"].ToString());
+                        inventory.bService = Convert.ToInt32(reader["bService"]);
                     }
                     if (!string.IsNullOrEmpty(reader["bAccessary"].ToString()))
                     {
-                        inventory.bAccessary = Convert.ToInt32(reader["bAccessary"].ToString());
+                        inventory.bAccessary = Convert.ToInt32(reader["bAccessary"]);
                     }
                     if (!string.IsNullOrEmpty(reader["iTaxRate"].ToString()))
                     {
@@ -191,19 +191,19 @@ namespace Calrivan.SQLServer.Logic
                     }
                     if (!string.IsNullOrEmpty(reader["bInvQuality"].ToString()))
                     {
-                        inventory.bInvQuality = Convert.ToInt32(reader["bInvQuality"].ToString());
+                        inventory.bInvQuality = Convert.ToInt32(reader["bInvQuality"]);
                     }
                     if (!string.IsNullOrEmpty(reader["bInvBatch"].ToString()))
                     {
-                        inventory.bInvBatch = Convert.ToInt32(reader["bInvBatch"].ToString());
+                        inventory.bInvBatch = Convert.ToInt32(reader["bInvBatch"]);
                     }
                     if (!string.IsNullOrEmpty(reader["bInvEntrust"].ToString()))
                     {
-                        inventory.bInvEntrust = Convert.ToInt32(reader["bInvEntrust"].ToString());
+                        inventory.bInvEntrust = Convert.ToInt32(reader["bInvEntrust"]);
                     }
                     if (!string.IsNullOrEmpty(reader["bInvOverStock"].ToString()))
                     {
-                        inventory.bInvOverStock = Convert.ToInt32(reader["bInvOverStock"].ToString());
+                        inventory.bInvOverStock = Convert.ToInt32(reader["bInvOverStock"]);
                     }
                     if (!string.IsNullOrEmpty(reader["dSDate"].ToString()))
                     {
@@ -239,7 +239,7 @@ namespace Calrivan.SQLServer.Logic
                     }
                     if (!string.IsNullOrEmpty(reader["bInvType"].ToString()))
                     {
-                        inventory.bInvType = Convert.ToInt32(reader["bInvType"].ToString());
+                        inventory.bInvType = Convert.ToInt32(reader["bInvType"]);
                     }
                     if (!string.IsNullOrEmpty(reader["iInvMPCost"].ToString()))
                     {
@@ -323,7 +323,7 @@ namespace Calrivan.SQLServer.Logic
                     }
                     if (!string.IsNullOrEmpty(reader["bFixExch"].ToString()))
                     {
-                        inventory.bFixExch = Convert.ToInt32(reader["bFixExch"].ToString());
+                        inventory.bFixExch = Convert.ToInt32(reader["bFixExch"]);
                     }
                     if (!string.IsNullOrEmpty(reader["fOutExcess"].ToString()))
                     {
@@ -347,15 +347,15 @@ namespace Calrivan.SQLServer.Logic
                     }
                     if (!string.IsNullOrEmpty(reader["bTrack"].ToString()))
                     {
-                        inventory.bTrack = Convert.ToInt32(reader["bTrack"].ToString());
+                        inventory.bTrack = Convert.ToInt32(reader["bTrack"]);
                     }
                     if (!string.IsNullOrEmpty(reader["bSerial"].ToString()))
                     {
-                        inventory.bSerial = Convert.ToInt32(reader["bSerial"].ToString());
+                        inventory.bSerial = Convert.ToInt32(reader["bSerial"]);
                     }
                     if (!string.IsNullOrEmpty(reader["bBarCode"].ToString()))
                     {
-                        inventory.bBarCode = Convert.ToInt32(reader["bBarCode"].ToString());
+                        inventory.bBarCode = Convert.ToInt32(reader["bBarCode"]);
                     }
                     if (!string.IsNullOrEmpty(reader["iId"].ToString()))
                     {
@@ -474,7 +474,7 @@ namespace Calrivan.SQLServer.Logic
                     }
                     if (!string.IsNullOrEmpty(reader["bSolitude"].ToString()))
                     {
-                        inventory.bSolitude = Convert.ToInt32(reader["bSolitude"].ToString());
+                        inventory.bSolitude = Convert.ToInt32(reader["bSolitude"]);
                     }
                     if (!string.IsNullOrEmpty(reader["cEnterprise"].ToString()))
                     {
@@ -502,7 +502,7 @@ namespace Calrivan.SQLServer.Logic
                     }
                     if (!string.IsNullOrEmpty(reader["bSpecialties"].ToString()))
                     {
-                        inventory.bSpecialties = Convert.ToInt32(reader["bSpecialties"].ToString());
+                        inventory.bSpecialties = Convert.ToInt32(reader["bSpecialties"]);
                     }
                     if (!string.IsNullOrEmpty(reader["cDefWareHouse"].ToString()))
                     {
@@ -566,7 +566,7 @@ namespace Calrivan.SQLServer.Logic
                     }
                     if (!string.IsNullOrEmpty(reader["bPropertyCheck"].ToString()))
                     {
-                        inventory.bPropertyCheck = Convert.ToInt32(reader["bPropertyCheck"].ToString());
+                        inventory.bPropertyCheck = Convert.ToInt32(reader["bPropertyCheck"]);
                     }
                     if (!string.IsNullOrEmpty(reader["cPreparationType"].ToString()))
                     {
@@ -590,7 +590,7 @@ namespace Calrivan.SQLServer.Logic
                     }
                     if (!string.IsNullOrEmpty(reader["bPromotSales"].ToString()))
                     {
-                        inventory.bPromotSales = Convert.ToInt32(reader["bPromotSales"].ToString());
+                        inventory.bPromotSales = Convert.ToInt32(reader["bPromotSales"]);
                     }
                     if (!string.IsNullOrEmpty(reader["iPlanPolicy"].ToString()))
                     {
@@ -646,27 +646,27 @@ namespace Calrivan.SQLServer.Logic
                     }
                     if (!string.IsNullOrEmpty(reader["bPlanInv"].ToString()))
                     {
-                        inventory.bPlanInv = Convert.ToInt32(reader["bPlanInv"].ToString());
+                        inventory.bPlanInv = Convert.ToInt32(reader["bPlanInv"]);
                     }
                     if (!string.IsNullOrEmpty(reader["bProxyForeign"].ToString()))
                     {
-                        inventory.bProxyForeign = Convert.ToInt32(reader["bProxyForeign"].ToString());
+                        inventory.bProxyForeign = Convert.ToInt32(reader["bProxyForeign"]);
                     }
                     if (!string.IsNullOrEmpty(reader["bATOModel"].ToString()))
                     {
-                        inventory.bATOModel = Convert.ToInt32(reader["bATOModel"].ToString());
+                        inventory.bATOModel = Convert.ToInt32(reader["bATOModel"]);
                     }
                     if (!string.IsNullOrEmpty(reader["bCheckItem"].ToString()))
                     {
-                        inventory.bCheckItem = Convert.ToInt32(reader["bCheckItem"].ToString());
+                        inventory.bCheckItem = Convert.ToInt32(reader["bCheckItem"]);
                     }
                     if (!string.IsNullOrEmpty(reader["bPTOModel"].ToString()))
                     {
-                        inventory.bPTOModel = Convert.ToInt32(reader["bPTOModel"].ToString());
+                        inventory.bPTOModel = Convert.ToInt32(reader["bPTOModel"]);
                     }
                     if (!string.IsNullOrEmpty(reader["bEquipment"].ToString()))
                     {
-                        inventory.bEquipment = Convert.ToInt32(reader["bEquipment"].ToString());
+                        inventory.bEquipment = Convert.ToInt32(reader["bEquipment"]);
                     }
                     if (!string.IsNullOrEmpty(reader["cProductUnit"].ToString()))
                     {
@@ -702,15 +702,15 @@ namespace Calrivan.SQLServer.Logic
                     }
                     if (!string.IsNullOrEmpty(reader["bMPS"].ToString()))
                     {
-                        inventory.bMPS = Convert.ToInt32(reader["bMPS"].ToString());
+                        inventory.bMPS = Convert.ToInt32(reader["bMPS"]);
                     }
                     if (!string.IsNullOrEmpty(reader["bROP"].ToString()))
                     {
-                        inventory.bROP = Convert.ToInt32(reader["bROP"].ToString());
+                        inventory.bROP = Convert.ToInt32(reader["bROP"]);
                     }
                     if (!string.IsNullOrEmpty(reader["bRePlan"].ToString()))
                     {
-                        inventory.bRePlan = Convert.ToInt32(reader["bRePlan"].ToString());
+                        inventory.bRePlan = Convert.ToInt32(reader["bRePlan"]);
                     }
                     if (!string.IsNullOrEmpty(reader["cSRPolicy"].ToString()))
                     {
@@ -718,7 +718,7 @@ namespace Calrivan.SQLServer.Logic
                     }
                     if (!string.IsNullOrEmpty(reader["bBillUnite"].ToString()))
                     {
-                        inventory.bBillUnite = Convert.ToInt32(reader["bBillUnite"].ToString());
+                        inventory.bBillUnite = Convert.ToInt32(reader["bBillUnite"]);
                     }
                     if (!string.IsNullOrEmpty(reader["iSupplyDay"].ToString()))
                     {
@@ -734,7 +734,7 @@ namespace Calrivan.SQLServer.Logic
                     }
                     if (!string.IsNullOrEmpty(reader["bCutMantissa"].ToString()))
                     {
-                        inventory.bCutMantissa = Convert.ToInt32(reader["bCutMantissa"].ToString());
+                        inventory.bCutMantissa = Convert.ToInt32(reader["bCutMantissa"]);
                     }
                     if (!string.IsNullOrEmpty(reader["cInvPersonCode"].ToString()))
                     {
@@ -750,7 +750,7 @@ namespace Calrivan.SQLServer.Logic
                     }
                     if (!string.IsNullOrEmpty(reader["bInTotalCost"].ToString()))
                     {
-                        inventory.bInTotalCost = Convert.ToInt32(reader["bInTotalCost"].ToString());
+                        inventory.bInTotalCost = Convert.ToInt32(reader["bInTotalCost"]);
                     }
                     if (!string.IsNullOrEmpty(reader["iSupplyType"].ToString()))
                     {
@@ -806,7 +806,7 @@ namespace Calrivan.SQLServer.Logic
                     }
                     if (!string.IsNullOrEmpty(reader["bPeriodDT"].ToString()))
                     {
-                        inventory.bPeriodDT = Convert.ToInt32(reader["bPeriodDT"].ToString());
+                        inventory.bPeriodDT = Convert.ToInt32(reader["bPeriodDT"]);
                     }
                     if (!string.IsNullOrEmpty(reader["cDTPeriod"].ToString()))
                     {
@@ -830,11 +830,11 @@ namespace Calrivan.SQLServer.Logic
                     }
                     if (!string.IsNullOrEmpty(reader["bOutInvDT"].ToString()))
                     {
-                        inventory.bOutInvDT = Convert.ToInt32(reader["bOutInvDT"].ToString());
+                        inventory.bOutInvDT = Convert.ToInt32(reader["bOutInvDT"]);
                     }
                     if (!string.IsNullOrEmpty(reader["bBackInvDT"].ToString()))
                     {
-                        inventory.bBackInvDT = Convert.ToInt32(reader["bBackInvDT"].ToString());
+                        inventory.bBackInvDT = Convert.ToInt32(reader["bBackInvDT"]);
                     }
                     if (!string.IsNullOrEmpty(reader["iEndDTStyle"].ToString()))
                     {
@@ -842,7 +842,7 @@ namespace Calrivan.SQLServer.Logic
                     }
                     if (!string.IsNullOrEmpty(reader["bDTWarnInv"].ToString()))
                     {
-                        inventory.bDTWarnInv = Convert.ToInt32(reader["bDTWarnInv"].ToString());
+                        inventory.bDTWarnInv = Convert.ToInt32(reader["bDTWarnInv"]);
                     }
                     if (!string.IsNullOrEmpty(reader["fBackTaxRate"].ToString()))
                     {
@@ -906,15 +906,15 @@ namespace Calrivan.SQLServer.Logic
                     }
                     if (!string.IsNullOrEmpty(reader["bImportMedicine"].ToString()))
                     {
-                        inventory.bImportMedicine = Convert.ToInt32(reader["bImportMedicine"].ToString());
+                        inventory.bImportMedicine = Convert.ToInt32(reader["bImportMedicine"]);
                     }
                     if (!string.IsNullOrEmpty(reader["bFirstBusiMedicine"].ToString()))
                     {
-                        inventory.bFirstBusiMedicine = Convert.ToInt32(reader["bFirstBusiMedicine"].ToString());
+                        inventory.bFirstBusiMedicine = Convert.ToInt32(reader["bFirstBusiMedicine"]);
                     }
                     if (!string.IsNullOrEmpty(reader["bForeExpland"].ToString()))
                     {
-                        inventory.bForeExpland = Convert.ToInt32(reader["bForeExpland"].ToString());
+                        inventory.bForeExpland = Convert.ToInt32(reader["bForeExpland"]);
                     }
                     if (!string.IsNullOrEmpty(reader["cInvPlanCode"].ToString()))
                     {
@@ -930,15 +930,15 @@ namespace Calrivan.SQLServer.Logic
                     }
                     if (!string.IsNullOrEmpty(reader["bInvModel"].ToString()))
                     {
-                        inventory.bInvModel = Convert.ToInt32(reader["bInvModel"].ToString());
+                        inventory.bInvModel = Convert.ToInt32(reader["bInvModel"]);
                     }
                     if (!string.IsNullOrEmpty(reader["bKCCutMantissa"].ToString()))
                     {
-                        inventory.bKCCutMantissa = Convert.ToInt32(reader["bKCCutMantissa"].ToString());
+                        inventory.bKCCutMantissa = Convert.ToInt32(reader["bKCCutMantissa"]);
                     }
                     if (!string.IsNullOrEmpty(reader["bReceiptByDT"].ToString()))
                     {
-                        inventory.bReceiptByDT = Convert.ToInt32(reader["bReceiptByDT"].ToString());
+                        inventory.bReceiptByDT = Convert.ToInt32(reader["bReceiptByDT"]);
                     }
                     if (!string.IsNullOrEmpty(reader["iImpTaxRate"].ToString()))
                     {
@@ -950,7 +950,7 @@ namespace Calrivan.SQLServer.Logic
                     }
                     if (!string.IsNullOrEmpty(reader["bExpSale"].ToString()))
                     {
-                        inventory.bExpSale = Convert.ToInt32(reader["bExpSale"].ToString());
+                        inventory.bExpSale = Convert.ToInt32(reader["bExpSale"]);
                     }
                     if (!string.IsNullOrEmpty(reader["iDrawBatch"].ToString()))
                     {
@@ -958,7 +958,7 @@ namespace Calrivan.SQLServer.Logic
                     }
                     if (!string.IsNullOrEmpty(reader["bCheckBSATP"].ToString()))
                     {
-                        inventory.bCheckBSATP = Convert.ToInt32(reader["bCheckBSATP"].ToString());
+                        inventory.bCheckBSATP = Convert.ToInt32(reader["bCheckBSATP"]);
                     }
                     if (!string.IsNullOrEmpty(reader["cInvProjectCode"].ToString()))
                     {
@@ -1014,15 +1014,15 @@ namespace Calrivan.SQLServer.Logic
                     }
                     if (!string.IsNullOrEmpty(reader["bBomMain"].ToString()))
                     {
-                        inventory.bBomMain = Convert.ToInt32(reader["bBomMain"].ToString());
+                        inventory.bBomMain = Convert.ToInt32(reader["bBomMain"]);
                     }
                     if (!string.IsNullOrEmpty(reader["bBomSub"].ToString()))
                     {
-                        inventory.bBomSub = Convert.ToInt32(reader["bBomSub"].ToString());
+                        inventory.bBomSub = Convert.ToInt32(reader["bBomSub"]);
                     }
                     if (!string.IsNullOrEmpty(reader["bProductBill"].ToString()))
                     {
-                        inventory.bProductBill = Convert.ToInt32(reader["bProductBill"].ToString());
+                        inventory.bProductBill = Convert.ToInt32(reader["bProductBill"]);
                     }
                     if (!string.IsNullOrEmpty(reader["iCheckATP"].ToString()))
                     {
@@ -1042,15 +1042,15 @@ namespace Calrivan.SQLServer.Logic
                     }
                     if (!string.IsNullOrEmpty(reader["bPiece"].ToString()))
                     {
-                        inventory.bPiece = Convert.ToInt32(reader["bPiece"].ToString());
+                        inventory.bPiece = Convert.ToInt32(reader["bPiece"]);
                     }
                     if (!string.IsNullOrEmpty(reader["bSrvItem"].ToString()))
                     {
-                        inventory.bSrvItem = Convert.ToInt32(reader["bSrvItem"].ToString());
+                        inventory.bSrvItem = Convert.ToInt32(reader["bSrvItem"]);
                     }
                     if (!string.IsNullOrEmpty(reader["bSrvFittings"].ToString()))
                     {
-                        inventory.bSrvFittings = Convert.ToInt32(reader["bSrvFittings"].ToString());
+                        inventory.bSrvFittings = Convert.ToInt32(reader["bSrvFittings"]);
                     }
                     if (!string.IsNullOrEmpty(reader["fMaxSupply"].ToString()))
                     {
@@ -1062,11 +1062,11 @@ namespace Calrivan.SQLServer.Logic
                     }
                     if (!string.IsNullOrEmpty(reader["bSpecialOrder"].ToString()))
                     {
-                        inventory.bSpecialOrder = Convert.ToInt32(reader["bSpecialOrder"].ToString());
+                        inventory.bSpecialOrder = Convert.ToInt32(reader["bSpecialOrder"]);
                     }
                     if (!string.IsNullOrEmpty(reader["bTrackSaleBill"].ToString()))
                     {
-                        inventory.bTrackSaleBill = Convert.ToInt32(reader["bTrackSaleBill"].ToString());
+                        inventory.bTrackSaleBill = Convert.ToInt32(reader["bTrackSaleBill"]);
                     }
                 }
                 catch (Exception e)

@@ -72,9 +72,9 @@ namespace Calrivan.SQLServer.Logic
                     }
                     if (!string.IsNullOrEmpty(dr["bPosEnd"].ToString()))
                     {
-                        // bPosEnd is converted to Int32 from its text, so a value such as "True"
-                        // would throw here rather than map to 1.
-                        position.bPosEnd = Convert.ToInt32(dr["bPosEnd"].ToString());
+                        // bPosEnd is converted to Int32 from the value itself, so a bit column
+                        // maps to 0 or 1.
+                        position.bPosEnd = Convert.ToInt32(dr["bPosEnd"]);
                     }
                     if (!string.IsNullOrEmpty(dr["cWhCode"].ToString()))
                     {

@@ -103,7 +103,7 @@ namespace Calrivan.SQLServer.Logic
                     }
 					if (!string.IsNullOrEmpty(dr["bExpand"].ToString()))
                     {
-                        productstructure.bExpand = Convert.ToInt32(dr["bExpand"].ToString());
+                        productstructure.bExpand = Convert.ToInt32(dr["bExpand"]);
                     }
                     if (!string.IsNullOrEmpty(dr["iFinishExch"].ToString()))
                     {
@@ -235,7 +235,7 @@ namespace Calrivan.SQLServer.Logic
                     }
                     if (!string.IsNullOrEmpty(dr["bMRCBBOM"].ToString()))
                     {
-                        productstructure.bMRCBBOM = Convert.ToInt32(dr["bMRCBBOM"].ToString());
+                        productstructure.bMRCBBOM = Convert.ToInt32(dr["bMRCBBOM"]);
                     }
                     // ID is read as Int32, while iAutoId above is kept as a string on the entity.
                     if (!string.IsNullOrEmpty(dr["ID"].ToString()))
@@ -244,7 +244,7 @@ namespace Calrivan.SQLServer.Logic
                     }
                     if (!string.IsNullOrEmpty(dr["bStopFlag"].ToString()))
                     {
-                        productstructure.bStopFlag = Convert.ToInt32(dr["bStopFlag"].ToString());
+                        productstructure.bStopFlag = Convert.ToInt32(dr["bStopFlag"]);
                     }
                     if (!string.IsNullOrEmpty(dr["ivtid"].ToString()))
                     {

@@ -81,19 +81,19 @@ namespace Calrivan.SQLServer.Logic
                     // reader and rethrows.
                     if (!string.IsNullOrEmpty(reader["bFixLength"].ToString()))
                     {
-                        userdef.bFixLength = System.Convert.ToInt32(reader["bFixLength"].ToString());
+                        userdef.bFixLength = System.Convert.ToInt32(reader["bFixLength"]);
                     }
                     if (!string.IsNullOrEmpty(reader["bCheckVal"].ToString()))
                     {
-                        userdef.bCheckVal = System.Convert.ToInt32(reader["bCheckVal"].ToString());
+                        userdef.bCheckVal = System.Convert.ToInt32(reader["bCheckVal"]);
                     }
                     if (!string.IsNullOrEmpty(reader["bInput"].ToString()))
                     {
-                        userdef.bInput = System.Convert.ToInt32(reader["bInput"].ToString());
+                        userdef.bInput = System.Convert.ToInt32(reader["bInput"]);
                     }
                     if (!string.IsNullOrEmpty(reader["bArchive"].ToString()))
                     {
-                        userdef.bArchive = System.Convert.ToInt32(reader["bArchive"].ToString());
+                        userdef.bArchive = System.Convert.ToInt32(reader["bArchive"]);
                     }
                     if (!string.IsNullOrEmpty(reader["iDataSource"].ToString()))
                     {

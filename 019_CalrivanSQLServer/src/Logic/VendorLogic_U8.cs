@@ -246,7 +246,7 @@ namespace Calrivan.SQLServer.Logic
 
                     if (!string.IsNullOrEmpty(dr["bVenTax"].ToString()))
                     {
-                        vendor.bVenTax= System.Convert.ToInt32(dr["bVenTax"].ToString());
+                        vendor.bVenTax= System.Convert.ToInt32(dr["bVenTax"]);
                     }
 
                     if (!string.IsNullOrEmpty(dr["cVenDefine1"].ToString()))
@@ -394,7 +394,7 @@ namespace Calrivan.SQLServer.Logic
                     // digit text. Text such as "True" throws.
                     if (!string.IsNullOrEmpty(dr["bLicenceDate"].ToString()))
                     {
-                        vendor.bLicenceDate= System.Convert.ToInt32(dr["bLicenceDate"].ToString());
+                        vendor.bLicenceDate= System.Convert.ToInt32(dr["bLicenceDate"]);
                     }
 
                     if (!string.IsNullOrEmpty(dr["dLicenceSDate"].ToString()))
@@ -414,7 +414,7 @@ namespace Calrivan.SQLServer.Logic
 
                     if (!string.IsNullOrEmpty(dr["bBusinessDate"].ToString()))
                     {
-                        vendor.bBusinessDate= System.Convert.ToInt32(dr["bBusinessDate"].ToString());
+                        vendor.bBusinessDate= System.Convert.ToInt32(dr["bBusinessDate"]);
                     }
 
                     if (!string.IsNullOrEmpty(dr["dBusinessSDate"].ToString()))
@@ -434,7 +434,7 @@ namespace Calrivan.SQLServer.Logic
 
                     if (!string.IsNullOrEmpty(dr["bProxyDate"].ToString()))
                     {
-                        vendor.bProxyDate= System.Convert.ToInt32(dr["bProxyDate"].ToString());
+                        vendor.bProxyDate= System.Convert.ToInt32(dr["bProxyDate"]);
                     }
 
                     if (!string.IsNullOrEmpty(dr["dProxySDate"].ToString()))
@@ -454,22 +454,22 @@ namespace Calrivan.SQLServer.Logic
 
                     if (!string.IsNullOrEmpty(dr["bPassGMP"].ToString()))
                     {
-                        vendor.bPassGMP= System.Convert.ToInt32(dr["bPassGMP"].ToString());
+                        vendor.bPassGMP= System.Convert.ToInt32(dr["bPassGMP"]);
                     }
 
                     if (!string.IsNullOrEmpty(dr["bVenCargo"].ToString()))
                     {
-                        vendor.bVenCargo= System.Convert.ToInt32(dr["bVenCargo"].ToString());
+                        vendor.bVenCargo= System.Convert.ToInt32(dr["bVenCargo"]);
                     }
 
                     if (!string.IsNullOrEmpty(dr["bProxyForeign"].ToString()))
                     {
-                        vendor.bProxyForeign= System.Convert.ToInt32(dr["bProxyForeign"].ToString());
+                        vendor.bProxyForeign= System.Convert.ToInt32(dr["bProxyForeign"]);
                     }
 
                     if (!string.IsNullOrEmpty(dr["bVenService"].ToString()))
                     {
-                        vendor.bVenService= System.Convert.ToInt32(dr["bVenService"].ToString());
+                        vendor.bVenService= System.Convert.ToInt32(dr["bVenService"]);
                     }
 
                     if (!string.IsNullOrEmpty(dr["cVenTradeCCode"].ToString()))
@@ -514,12 +514,12 @@ namespace Calrivan.SQLServer.Logic
 
                     if (!string.IsNullOrEmpty(dr["bVenOverseas"].ToString()))
                     {
-                        vendor.bVenOverseas= System.Convert.ToInt32(dr["bVenOverseas"].ToString());
+                        vendor.bVenOverseas= System.Convert.ToInt32(dr["bVenOverseas"]);
                     }
 
                     if (!string.IsNullOrEmpty(dr["bVenAccPeriodMng"].ToString()))
                     {
-                        vendor.bVenAccPeriodMng= System.Convert.ToInt32(dr["bVenAccPeriodMng"].ToString());
+                        vendor.bVenAccPeriodMng= System.Convert.ToInt32(dr["bVenAccPeriodMng"]);
                     }
 
                     if (!string.IsNullOrEmpty(dr["cVenPUOMProtocol"].ToString()))
@@ -584,7 +584,7 @@ namespace Calrivan.SQLServer.Logic
 
                     if (!string.IsNullOrEmpty(dr["bVenHomeBranch"].ToString()))
                     {
-                        vendor.bVenHomeBranch= System.Convert.ToInt32(dr["bVenHomeBranch"].ToString());
+                        vendor.bVenHomeBranch= System.Convert.ToInt32(dr["bVenHomeBranch"]);
                     }
 
                     if (!string.IsNullOrEmpty(dr["cVenBranchAddr"].ToString()))

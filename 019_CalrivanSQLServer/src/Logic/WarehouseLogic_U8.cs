@@ -75,7 +75,7 @@ namespace Calrivan.SQLServer.Logic
                     }
                     if (!string.IsNullOrEmpty(dr["bWhPos"].ToString()))
                     {
-                        warehouse.bWhPos = Convert.ToInt32(dr["bWhPos"].ToString());
+                        warehouse.bWhPos = Convert.ToInt32(dr["bWhPos"]);
                     }
                     if (!string.IsNullOrEmpty(dr["iWhFundQuota"].ToString()))
                     {
@@ -94,7 +94,7 @@ namespace Calrivan.SQLServer.Logic
                     }
                     if (!string.IsNullOrEmpty(dr["bFreeze"].ToString()))
                     {
-                        warehouse.bFreeze = Convert.ToInt32(dr["bFreeze"].ToString());
+                        warehouse.bFreeze = Convert.ToInt32(dr["bFreeze"]);
                     }
                     if (!string.IsNullOrEmpty(dr["cBarCode"].ToString()))
                     {
@@ -102,7 +102,7 @@ namespace Calrivan.SQLServer.Logic
                     }
                     if (!string.IsNullOrEmpty(dr["bMRP"].ToString()))
                     {
-                        warehouse.bMRP = Convert.ToInt32(dr["bMRP"].ToString());
+                        warehouse.bMRP = Convert.ToInt32(dr["bMRP"]);
                     }
                     if (!string.IsNullOrEmpty(dr["pubufts"].ToString()))
                     {
@@ -110,7 +110,7 @@ namespace Calrivan.SQLServer.Logic
                     }
                     if (!string.IsNullOrEmpty(dr["bROP"].ToString()))
                     {
-                        warehouse.bROP = Convert.ToInt32(dr["bROP"].ToString());
+                        warehouse.bROP = Convert.ToInt32(dr["bROP"]);
                     }
                     if (!string.IsNullOrEmpty(dr["iFrequency"].ToString()))
                     {
@@ -136,23 +136,23 @@ namespace Calrivan.SQLServer.Logic
                     }
                     if (!string.IsNullOrEmpty(dr["bShop"].ToString()))
                     {
-                        warehouse.bShop = Convert.ToInt32(dr["bShop"].ToString());
+                        warehouse.bShop = Convert.ToInt32(dr["bShop"]);
                     }
                     if (!string.IsNullOrEmpty(dr["bControlSerial"].ToString()))
                     {
-                        warehouse.bControlSerial = Convert.ToInt32(dr["bControlSerial"].ToString());
+                        warehouse.bControlSerial = Convert.ToInt32(dr["bControlSerial"]);
                     }
                     if (!string.IsNullOrEmpty(dr["bInCost"].ToString()))
                     {
-                        warehouse.bInCost = Convert.ToInt32(dr["bInCost"].ToString());
+                        warehouse.bInCost = Convert.ToInt32(dr["bInCost"]);
                     }
                     if (!string.IsNullOrEmpty(dr["bInAvailCalcu"].ToString()))
                     {
-                        warehouse.bInAvailCalcu = Convert.ToInt32(dr["bInAvailCalcu"].ToString());
+                        warehouse.bInAvailCalcu = Convert.ToInt32(dr["bInAvailCalcu"]);
                     }
                     if (!string.IsNullOrEmpty(dr["bProxyWh"].ToString()))
                     {
-                        warehouse.bProxyWh = Convert.ToInt32(dr["bProxyWh"].ToString());
+                        warehouse.bProxyWh = Convert.ToInt32(dr["bProxyWh"]);
                     }
                     if (!string.IsNullOrEmpty(dr["iSAConMode"].ToString()))
                     {
@@ -168,11 +168,11 @@ namespace Calrivan.SQLServer.Logic
                     }
                     if (!string.IsNullOrEmpty(dr["bBondedWh"].ToString()))
                     {
-                        warehouse.bBondedWh = Convert.ToInt32(dr["bBondedWh"].ToString());
+                        warehouse.bBondedWh = Convert.ToInt32(dr["bBondedWh"]);
                     }
                     if (!string.IsNullOrEmpty(dr["bWhAsset"].ToString()))
                     {
-                        warehouse.bWhAsset = Convert.ToInt32(dr["bWhAsset"].ToString());
+                        warehouse.bWhAsset = Convert.ToInt32(dr["bWhAsset"]);
                     }
                     if (!string.IsNullOrEmpty(dr["fWhQuota"].ToString()))
                     {

@@ -105,7 +105,7 @@ namespace Calrivan.SQLServer.Logic
                     }
                     if (!string.IsNullOrEmpty(dr["bVirtual"].ToString()))
                     {
-                        bas_part.bVirtual = Convert.ToInt32(dr["bVirtual"].ToString());
+                        bas_part.bVirtual = Convert.ToInt32(dr["bVirtual"]);
                     }
                     if (!string.IsNullOrEmpty(dr["DrawCode"].ToString()))
                     {
