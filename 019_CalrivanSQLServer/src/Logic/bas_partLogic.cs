@@ -199,12 +199,12 @@ namespace Calrivan.SQLServer.Logic
         }
 
         /// <summary>
-        /// MAX over an empty table gives DBNull, which becomes an empty string and makes int.Parse
-        /// throw.
+        /// MAX over an empty table gives DBNull, which is turned into 0 so that int.Parse
+        /// succeeds.
         /// </summary>
         public int SelectMaxId()
         {
-            string strSql = "select MAX(partid) id from bas_part ";
+            string strSql = "select COALESCE(MAX(partid),0) id from bas_part ";
             DataTable id = dal.SelectCommand(strSql, null);
             int userId = int.Parse(id.Rows[0][0].ToString());
             return userId;
