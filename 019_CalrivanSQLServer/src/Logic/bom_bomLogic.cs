@@ -286,6 +286,9 @@ namespace Calrivan.SQLServer.Logic
             int count = 0;
             Hashtable ht = new Hashtable();
             ht["opId"] = opId;
+            // The options id is looked up before the substitutes are deleted, as SelectOp runs
+            // outside the transaction.
+            DataTable opop = opLogic.SelectOp(opId);
             //删除子件
             string sql = "delete from bom_opcomponentsub where OpComponentId=@opId";
 
@@ -294,9 +297,6 @@ namespace Calrivan.SQLServer.Logic
             count = dal.DeleteCommand(sql, ht, trans);
             if (count > 0)
             {
-                // The options id is looked up after the substitutes are deleted; the join is a
-                // left join, so the operation row still comes back.
-                DataTable opop = opLogic.SelectOp(opId);
 
                 //删除操作选项
                 Hashtable htOpt = new Hashtable();

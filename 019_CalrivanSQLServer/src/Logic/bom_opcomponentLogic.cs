@@ -187,12 +187,12 @@ namespace Calrivan.SQLServer.Logic
                 //删除子件
                 string sql = "delete from bom_opcomponentsub where OpComponentId=@opId";
 
-                // An operation without any substitutes makes this return 0 and nothing is deleted.
+                // SelectOp runs outside this transaction, so it reads before any row is deleted.
+                DataTable opop = SelectOp(opId);
+
                 count = dal.DeleteCommand(sql, ht, tran);
                 if (count > 0)
                 {
-                    // SelectOp runs outside this transaction.
-                    DataTable opop = SelectOp(opId);
 
                     //删除操作选项
                     Hashtable htOpt = new Hashtable();
