@@ -31,8 +31,8 @@ namespace Calrivan.SQLServer.Logic
 
         public bom_opcomponentoptEntity SelectCommandReader(bom_opcomponentoptEntity bom_opcomponentopt, string where)
 		{
-            // The where argument is not used; only the first row of the table is copied.
-            DbDataReader tmpReader = dal.SelectCommandReader("bom_opcomponentopt");
+            // Only the first row matching the where argument is copied.
+            DbDataReader tmpReader = dal.SelectCommandReader("select * from bom_opcomponentopt" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
 
 
 			if (tmpReader.Read())
