@@ -31,9 +31,9 @@ namespace Calrivan.SQLServer.Logic
 
         public bom_parentEntity SelectCommandReader(bom_parentEntity bom_parent, string where)
 		{
-            // The where argument is not used; the reader covers the whole table and only its first
+            // The reader covers the rows matching the where argument and only its first
             // row is copied.
-            DbDataReader tmpReader = dal.SelectCommandReader("bom_parent");
+            DbDataReader tmpReader = dal.SelectCommandReader("select * from bom_parent" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
 
 
 			if (tmpReader.Read())
