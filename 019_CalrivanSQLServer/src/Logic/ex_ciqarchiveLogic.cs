@@ -44,7 +44,7 @@ namespace Calrivan.SQLServer.Logic
         public ex_ciqarchiveEntity SelectCommandReader(ex_ciqarchiveEntity ex_ciqarchive, string where)
         {
             // Only the first row returned is mapped into the entity.
-            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("ex_ciqarchive", null);
+            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("select * from ex_ciqarchive" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dr.Read())
             {
                 try
