@@ -44,7 +44,7 @@ namespace Calrivan.SQLServer.Logic
         public ex_ciqbookexEntity SelectCommandReader(ex_ciqbookexEntity ex_ciqbookex, string where)
         {
             // Only the first row returned is mapped into the entity.
-            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("ex_ciqbookex", null);
+            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("select * from ex_ciqbookex" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dr.Read())
             {
                 try
