@@ -44,7 +44,7 @@ namespace Calrivan.SQLServer.Logic
         public ex_ciqbookimEntity SelectCommandReader(ex_ciqbookimEntity ex_ciqbookim, string where)
         {
             // Only the first row the reader returns is copied into the entity.
-            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("ex_ciqbookim", null);
+            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("select * from ex_ciqbookim" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dr.Read())
             {
                 try
