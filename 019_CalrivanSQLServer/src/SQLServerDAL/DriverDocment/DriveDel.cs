@@ -81,9 +81,9 @@ namespace SQLServerDAL.DriverDocment
                     DirectoryInfo[] dirsCon = directory.GetDirectories();
                     foreach (DirectoryInfo di in dirsCon)
                     {
-                        // A failing subfolder's own message is discarded in favour of the generic
-                        // permission/BOM text whenever scrollStringName is still empty.
-                        if (SelectFolderall(userID, fileLogic.StrContraryPath(di.FullName.Trim()), perm, out msg) == false)
+                        // A failing subfolder's own message is returned; the generic permission/BOM
+                        // text is used only when that message is empty.
+                        if (SelectFolderall(userID, fileLogic.StrContraryPath(di.FullName.Trim()), perm, out scrollStringName) == false)
                         {
                             if (scrollStringName == "")
                             {
