@@ -52,6 +52,7 @@ namespace SQLServerDAL.FixedDisk
             }
             catch(Exception Ex)
             {
+                throw;
             }
 
         }
@@ -95,6 +96,7 @@ namespace SQLServerDAL.FixedDisk
             }
             catch (Exception ex)
             {
+                throw;
             }
         }
 
