@@ -7,7 +7,8 @@ namespace SQLServerDAL.Helper
 
         public GlobalParams()
         {
-            factoryType = "abcd";
+            if (string.IsNullOrEmpty(factoryType))
+                factoryType = "abcd";
         }
 
         /// <summary>
