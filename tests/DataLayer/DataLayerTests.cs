@@ -60,6 +60,14 @@ namespace Tests.DataLayer
             Assert.Equal(42, read.AttFile_fileid);
         }
 
+        // A U8 material saved into an ERP without parts yet gets part id SelectMaxId() + 1.
+        [Fact]
+        public void MaxPartIdOfAnEmptyPartTableIsZero()
+        {
+            new Calrivan.SQLServer.Dal.BaseDal().DeleteCommand("delete from bas_part");
+            Assert.Equal(0, new bas_partLogic().SelectMaxId());
+        }
+
         [Fact]
         public void StoredProcedureExpandsTheProductTree()
         {
