@@ -368,7 +368,7 @@ namespace Calrivan.SQLServer.Logic
         {
             Hashtable hash = new Hashtable();
             hash["path"] = path;
-            DbDataReader reader = dal.SelectCommandReader("select * from HG_dms_file where file_path=@path", hash);
+            using (DbDataReader reader = dal.SelectCommandReader("select * from HG_dms_file where file_path=@path", hash))
             if (reader.Read())
             {
                 return 1;
@@ -1073,7 +1073,7 @@ namespace Calrivan.SQLServer.Logic
             ht["path"] = path.Replace(@"\\", @"\");
             string sql = "select file_id from HG_dms_file where file_dirverPath= @path";
 
-            DbDataReader reader = dal.SelectCommandReader(sql, ht);
+            using (DbDataReader reader = dal.SelectCommandReader(sql, ht))
             if (reader.Read())
             {
                 try
@@ -2223,6 +2223,10 @@ namespace Calrivan.SQLServer.Logic
                             sql = sql + @")allfile";
                             //以上为文件夹和文件的组合,并没有定义属性
                         }
+                        if (ht_defined != null && ht_defined.Count > 0)
+                        {
+                            sql = sql + " where 1=1" + where(ht_defined);
+                        }
                         break;
                 }
 
@@ -2332,7 +2336,7 @@ namespace Calrivan.SQLServer.Logic
                             DataTable dt = _fileDefinedLogic.SelectFileByAttribute(ht["name"].ToString());
                             if (dt.Rows.Count > 0)
                             {
-                                sql += "or files.file_id in (";
+                                sql += " or files.file_id in (";
                                 foreach (DataRow row in dt.Rows)
                                 {
                                     sql = sql + row["fileId"].ToString().Split('_')[1];
@@ -2395,7 +2399,7 @@ namespace Calrivan.SQLServer.Logic
 
                             sql += " or com.comment_code like @like_name";
                             sql += " or (file_extName like @like_name and file_extName<>'.hgoo'and file_extName<>'.bak'and file_extName<>'.tmp')";
-                            sql += @" and (modify.user_loginName like @like_name or  modify.user_realName like @like_name  or  createuser.user_loginName like @like_name or createuser.user_realName like @like_name)";
+                            sql += @" or (modify.user_loginName like @like_name or  modify.user_realName like @like_name  or  createuser.user_loginName like @like_name or createuser.user_realName like @like_name)";
 
                             sql += ")allfile";
                         }
@@ -2465,7 +2469,7 @@ namespace Calrivan.SQLServer.Logic
             ht["Id"] = Id;
             string sql = "select file_typeflag from HG_dms_file where file_id = @Id";
 
-            DbDataReader reader = dal.SelectCommandReader(sql, ht);
+            using (DbDataReader reader = dal.SelectCommandReader(sql, ht))
             if (reader.Read())
             {
                 try
