@@ -800,7 +800,7 @@ namespace Calrivan.SQLServer.Logic
             Hashtable hash = new Hashtable();
             hash["path"] = path;
             string sql = "select folder_id from HG_dms_folder where folder_path= @path";
-            DbDataReader dr = dal.SelectCommandReader(sql, hash);
+            using (DbDataReader dr = dal.SelectCommandReader(sql, hash))
             if (dr.Read())
             {
                 try
@@ -1377,7 +1377,7 @@ namespace Calrivan.SQLServer.Logic
             // cannot tell these apart from a real type 0.
             Hashtable hash = new Hashtable();
             hash["path"] = path;
-            DbDataReader dr = dal.SelectCommandReader("select folder_typeflag from HG_dms_folder where folder_path=@path", hash);
+            using (DbDataReader dr = dal.SelectCommandReader("select folder_typeflag from HG_dms_folder where folder_path=@path", hash))
             if (dr.Read())
             {
 
@@ -1389,11 +1389,9 @@ namespace Calrivan.SQLServer.Logic
                 }
                 catch (Exception e)
                 {
-                    dr.Close();
                     return 0;
                 }
             }
-            dr.Close();
             return 0;
         }
         #endregion 
@@ -1445,9 +1443,9 @@ namespace Calrivan.SQLServer.Logic
                         System.Data.DataTable historyTable = SelectCommanfile(fileRow["file_id"].ToString());
                         foreach (System.Data.DataRow historyRow in historyTable.Rows)
                         {
-                            // Versions are removed one row at a time before their file, using
-                            // version_id from the history table.
-                            DeleteCommand(Int32.Parse(historyRow["version_id"].ToString()));
+                            // Versions are removed before their file, using file_id from the
+                            // history table.
+                            DeleteCommand(Int32.Parse(historyRow["file_id"].ToString()));
                         }
                         file.DeleteFile(fileRow["file_id"].ToString());
                     }
