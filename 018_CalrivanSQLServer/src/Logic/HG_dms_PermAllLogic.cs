@@ -21,12 +21,11 @@ namespace Calrivan.SQLServer.Logic
         }
 
         /// <summary>
-        /// The where argument is never used. Only the table name goes to the reader, so the first
-        /// row it returns fills the entity.
+        /// The first row matching the where argument fills the entity.
         /// </summary>
         public Calrivan.SQLServer.Entity.HG_dms_PermAllEntity SelectCommandReader(Calrivan.SQLServer.Entity.HG_dms_PermAllEntity hg_dms_permall, string where)
         {
-            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("HG_dms_PermAll");
+            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("select * from HG_dms_PermAll" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             // If no row comes back, the entity is returned unchanged. Fields whose column is empty
             // or NULL also keep their earlier values.
             if (dr.Read())
