@@ -21,12 +21,12 @@ namespace Calrivan.SQLServer.Logic
         }
 
         /// <summary>
-        /// The where argument is ignored. Only the first row the table-name reader returns is
-        /// copied onto the passed entity, which is also the return value.
+        /// Only the first row matching the where argument is copied onto the passed entity, which is
+        /// also the return value.
         /// </summary>
         public Calrivan.SQLServer.Entity.HG_dms_permissionEntity SelectCommandReader(Calrivan.SQLServer.Entity.HG_dms_permissionEntity hg_dms_permission, string where)
         {
-            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("HG_dms_permission");
+            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("select * from HG_dms_permission" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dr.Read())
             {
                 try
