@@ -20,13 +20,12 @@ namespace Calrivan.SQLServer.Logic
             return dal.UpdateCommand(autosettableinf, "AutoSetTableInf",null,null);
         }
         /// <summary>
-        /// The where argument is not used. Only the first row BaseDal returns for the bare table
-        /// name is mapped onto the caller's entity, which is returned unchanged if there are no
-        /// rows.
+        /// Only the first row matching the where argument is mapped onto the caller's entity, which
+        /// is returned unchanged if there are no rows.
         /// </summary>
         public AutoSetTableInfEntity SelectCommandReader(AutoSetTableInfEntity autosettableinf, string where)
         {
-            DbDataReader sdr = dal.SelectCommandReader("AutoSetTableInf", null);
+            DbDataReader sdr = dal.SelectCommandReader("select * from AutoSetTableInf" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (sdr.Read())
             {
                 try
