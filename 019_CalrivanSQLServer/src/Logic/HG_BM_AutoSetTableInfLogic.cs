@@ -23,12 +23,12 @@ namespace Calrivan.SQLServer.Logic
         }
 
         /// <summary>
-        /// The where argument is not used. The entity is filled from the first row the reader
-        /// returns, and is returned unchanged if the table is empty.
+        /// The entity is filled from the first row matching the where argument, and is returned
+        /// unchanged if there is none.
         /// </summary>
         public HG_BM_AutoSetTableInfEntity SelectCommandReader(HG_BM_AutoSetTableInfEntity hg_bm_autosettableinf , string where)
         {
-            DbDataReader dr = this.dal.SelectCommandReader("HG_BM_AutoSetTableInf",null);
+            DbDataReader dr = this.dal.SelectCommandReader("select * from HG_BM_AutoSetTableInf" + (string.IsNullOrEmpty(where) ? "" : " where " + where),null);
             if (dr.Read())
             {
                 try
