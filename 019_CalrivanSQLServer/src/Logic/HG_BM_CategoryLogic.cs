@@ -23,12 +23,12 @@ namespace Calrivan.SQLServer.Logic
         }
 
         /// <summary>
-        /// The where argument is not used. The first row read fills the entity, and empty columns
-        /// leave its properties as they were.
+        /// The first row matching the where argument fills the entity, and empty columns leave its
+        /// properties as they were.
         /// </summary>
         public HG_BM_CategoryEntity SelectCommandReader(HG_BM_CategoryEntity hg_bm_category , string where)
         {
-            DbDataReader dr = this.dal.SelectCommandReader("HG_BM_Category",null);
+            DbDataReader dr = this.dal.SelectCommandReader("select * from HG_BM_Category" + (string.IsNullOrEmpty(where) ? "" : " where " + where),null);
             if (dr.Read())
             {
                 try
