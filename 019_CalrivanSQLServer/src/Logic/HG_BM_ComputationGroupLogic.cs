@@ -23,11 +23,11 @@ namespace Calrivan.SQLServer.Logic
         }
 
         /// <summary>
-        /// The where argument is not used, so the entity is filled from the first row of the table.
+        /// The entity is filled from the first row matching the where argument.
         /// </summary>
         public HG_BM_ComputationGroupEntity SelectCommandReader(HG_BM_ComputationGroupEntity hg_bm_computationgroup , string where)
         {
-            DbDataReader dr = this.dal.SelectCommandReader("HG_BM_ComputationGroup",null);
+            DbDataReader dr = this.dal.SelectCommandReader("select * from HG_BM_ComputationGroup" + (string.IsNullOrEmpty(where) ? "" : " where " + where),null);
             if (dr.Read())
             {
                 try
