@@ -23,11 +23,11 @@ namespace Calrivan.SQLServer.Logic
         }
 
         /// <summary>
-        /// The where argument is not used, so the entity is filled from the first row read.
+        /// The entity is filled from the first row matching the where argument.
         /// </summary>
         public HG_BM_ComputationUnitEntity SelectCommandReader(HG_BM_ComputationUnitEntity hg_bm_computationunit , string where)
         {
-            DbDataReader dr = this.dal.SelectCommandReader("HG_BM_ComputationUnit",null);
+            DbDataReader dr = this.dal.SelectCommandReader("select * from HG_BM_ComputationUnit" + (string.IsNullOrEmpty(where) ? "" : " where " + where),null);
             if (dr.Read())
             {
                 try
