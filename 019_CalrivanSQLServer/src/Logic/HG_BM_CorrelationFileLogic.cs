@@ -26,12 +26,12 @@ namespace Calrivan.SQLServer.Logic
         }
 
         /// <summary>
-        /// The where argument is not used. The entity is filled from the first row of the table, or
-        /// returned unchanged if the table is empty.
+        /// The entity is filled from the first row matching the where argument, or returned
+        /// unchanged if there is none.
         /// </summary>
         public HG_BM_CorrelationFileEntity SelectCommandReader(HG_BM_CorrelationFileEntity hg_bm_correlationfile , string where)
         {
-            DbDataReader dr = this.dal.SelectCommandReader("HG_BM_CorrelationFile",null);
+            DbDataReader dr = this.dal.SelectCommandReader("select * from HG_BM_CorrelationFile" + (string.IsNullOrEmpty(where) ? "" : " where " + where),null);
             if (dr.Read())
             {
                 try
