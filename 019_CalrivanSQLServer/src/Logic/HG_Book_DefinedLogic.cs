@@ -28,7 +28,7 @@ namespace Calrivan.SQLServer.Logic
         /// </summary>
         public HG_Book_DefinedEntity SelectCommandReader(HG_Book_DefinedEntity hg_book_defined,string where)
         {           
-            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("HG_Book_Defined");
+            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("select * from HG_Book_Defined" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dr.Read())
             {
                 try
