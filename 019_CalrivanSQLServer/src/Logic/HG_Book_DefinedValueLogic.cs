@@ -28,7 +28,7 @@ namespace Calrivan.SQLServer.Logic
         /// </summary>
         public HG_Book_DefinedValueEntity SelectCommandReader(HG_Book_DefinedValueEntity hg_book_definedvalue,string where)
         {           
-            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("HG_Book_DefinedValue");
+            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("select * from HG_Book_DefinedValue" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dr.Read())
             {
                 try
