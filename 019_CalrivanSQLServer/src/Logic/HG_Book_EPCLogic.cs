@@ -23,7 +23,7 @@ namespace Calrivan.SQLServer.Logic
         }
         public HG_Book_EPCEntity SelectCommandReader(HG_Book_EPCEntity hg_book_epc,string where)
         {           
-            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("HG_Book_EPC");
+            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("select * from HG_Book_EPC" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dr.Read())
             {
                 try
