@@ -32,9 +32,7 @@ namespace Calrivan.SQLServer.Logic
         #region 根据ID查找
         public HG_Data_backupEntity SelectCommandReader(HG_Data_backupEntity hg_data_backup, string where)
         {
-            // The where argument is ignored here as well; SelectCommandByDatab_ID is the lookup
-            // that actually filters by ID.
-            DbDataReader reader = dal.SelectCommandReader("HG_Data_backup", null);
+            DbDataReader reader = dal.SelectCommandReader("select * from HG_Data_backup" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (reader.Read())
             {
                 try
