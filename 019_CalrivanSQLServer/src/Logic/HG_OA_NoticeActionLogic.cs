@@ -51,7 +51,7 @@ namespace Calrivan.SQLServer.Logic
         #region 行为列表
         public HG_OA_NoticeActionEntity SelectCommandReader(HG_OA_NoticeActionEntity hg_oa_noticeaction, string where)
         {
-            DbDataReader reader = dal.SelectCommandReader("HG_OA_NoticeAction", null);
+            DbDataReader reader = dal.SelectCommandReader("select * from HG_OA_NoticeAction" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (reader.Read())
             {
                 try
