@@ -116,11 +116,11 @@ namespace Calrivan.SQLServer.Logic
         
         }
         /// <summary>
-        /// The where parameter is never used; the reader is opened on the table name alone.
+        /// The reader is opened on the table filtered by the where argument.
         /// </summary>
         public HG_OA_UserActionEntity SelectCommandReader(HG_OA_UserActionEntity hg_oa_useraction, string where)
         {
-            DbDataReader dr = this.dal.SelectCommandReader("HG_OA_UserAction");
+            DbDataReader dr = this.dal.SelectCommandReader("select * from HG_OA_UserAction" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             // With no row the passed entity comes back untouched.
             if (dr.Read())
             {
