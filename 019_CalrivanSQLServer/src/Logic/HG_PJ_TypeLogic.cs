@@ -29,12 +29,12 @@ namespace Calrivan.SQLServer.Logic
 
 
         /// <summary>
-        /// Fills the entity from the first row of HG_PJ_Type. The where argument is unused.
+        /// Fills the entity from the first row of HG_PJ_Type matching the where argument.
         /// </summary>
         public Calrivan.SQLServer.Entity.HG_PJ_TypeEntity SelectCommandReader(Calrivan.SQLServer.Entity.HG_PJ_TypeEntity hg_pj_type, string where)
         {
 
-            DbDataReader reader = dal.SelectCommandReader("HG_PJ_Type", null);
+            DbDataReader reader = dal.SelectCommandReader("select * from HG_PJ_Type" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (reader.Read())
             {
                 try
