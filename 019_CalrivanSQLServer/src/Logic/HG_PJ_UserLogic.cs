@@ -29,12 +29,12 @@ namespace Calrivan.SQLServer.Logic
 
 
         /// <summary>
-        /// Reads the first row only, and where is ignored.
+        /// Reads only the first row matching where.
         /// </summary>
         public Calrivan.SQLServer.Entity.HG_PJ_UserEntity SelectCommandReader(Calrivan.SQLServer.Entity.HG_PJ_UserEntity hg_pj_user, string where)
         {
 
-            DbDataReader reader = dal.SelectCommandReader("HG_PJ_User", null);
+            DbDataReader reader = dal.SelectCommandReader("select * from HG_PJ_User" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (reader.Read())
             {
                 try
