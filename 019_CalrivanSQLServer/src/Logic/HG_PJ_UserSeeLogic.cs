@@ -29,12 +29,12 @@ namespace Calrivan.SQLServer.Logic
 
 
         /// <summary>
-        /// Reads the first row only, and where is unused.
+        /// Reads only the first row matching where.
         /// </summary>
         public Calrivan.SQLServer.Entity.HG_PJ_UserSeeEntity SelectCommandReader(Calrivan.SQLServer.Entity.HG_PJ_UserSeeEntity hg_pj_usersee, string where)
         {
 
-            DbDataReader reader = dal.SelectCommandReader("HG_PJ_UserSee", null);
+            DbDataReader reader = dal.SelectCommandReader("select * from HG_PJ_UserSee" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (reader.Read())
             {
                 try
