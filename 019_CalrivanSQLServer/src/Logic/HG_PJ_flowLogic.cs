@@ -29,13 +29,13 @@ namespace Calrivan.SQLServer.Logic
 
 
         /// <summary>
-        /// Maps the first row only, and where is unused. Both flowLevel (int) and flow_Level
+        /// Maps only the first row matching where. Both flowLevel (int) and flow_Level
         /// (string) are read.
         /// </summary>
         public Calrivan.SQLServer.Entity.HG_PJ_flowEntity SelectCommandReader(Calrivan.SQLServer.Entity.HG_PJ_flowEntity hg_pj_flow, string where)
         {
 
-            DbDataReader reader = dal.SelectCommandReader("HG_PJ_flow", null);
+            DbDataReader reader = dal.SelectCommandReader("select * from HG_PJ_flow" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (reader.Read())
             {
                 try
