@@ -30,8 +30,8 @@ namespace Calrivan.SQLServer.Logic
 	//通过读取器填充一个实体类......
 	public Calrivan.SQLServer.Entity.HG_PR_BystanderEntity SelectCommandReader(Calrivan.SQLServer.Entity.HG_PR_BystanderEntity hg_pr_bystander,string where)
 	{
-		// The where argument is ignored; the first row of the table fills the entity.
-		System.Data.Common.DbDataReader dr = dal.SelectCommandReader("HG_PR_Bystander",null);
+		// The first row matching the where argument fills the entity.
+		System.Data.Common.DbDataReader dr = dal.SelectCommandReader("select * from HG_PR_Bystander" + (string.IsNullOrEmpty(where) ? "" : " where " + where),null);
 		if (dr.Read())
 		{
 		   try
