@@ -39,8 +39,8 @@ namespace Calrivan.SQLServer.Logic
 	//通过读取器填充一个实体类......
 	public Calrivan.SQLServer.Entity.HG_PR_NodeUserEntity SelectCommandReader(Calrivan.SQLServer.Entity.HG_PR_NodeUserEntity hg_pr_nodeuser,string where)
 	{
-		// The where argument is unused; the entity comes from the first row returned.
-		System.Data.Common.DbDataReader dr = dal.SelectCommandReader("HG_PR_NodeUser",null);
+		// The entity comes from the first row matching the where argument.
+		System.Data.Common.DbDataReader dr = dal.SelectCommandReader("select * from HG_PR_NodeUser" + (string.IsNullOrEmpty(where) ? "" : " where " + where),null);
 		if (dr.Read())
 		{
 		   try
