@@ -43,9 +43,8 @@ namespace Calrivan.SQLServer.Logic {
 		/// </summary>
 		public Calrivan.SQLServer.Entity.HG_PR_PlateLineEntity SelectCommandReader(Calrivan.SQLServer.Entity.HG_PR_PlateLineEntity hg_pr_plateline,string where)
 		{
-			// The where argument is not used, and null is passed as the condition, so the row read
-			// is whichever one the reader returns first.
-			System.Data.Common.DbDataReader rd = dal.SelectCommandReader( "HG_PR_PlateLine", null);
+			// The entity comes from the first row matching the where argument.
+			System.Data.Common.DbDataReader rd = dal.SelectCommandReader("select * from HG_PR_PlateLine" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
 			if (rd.Read())
 			{
 				try
