@@ -22,12 +22,11 @@ namespace Calrivan.SQLServer.Logic
         }
 
         /// <summary>
-        /// The where argument is ignored, and the reader is opened over the table name with no
-        /// parameters. The entity is filled from whichever row is read first, if any.
+        /// The entity is filled from the first row matching the where argument, if any.
         /// </summary>
         public Calrivan.SQLServer.Entity.HG_PR_TZDYUserEntity SelectCommandReader(Calrivan.SQLServer.Entity.HG_PR_TZDYUserEntity hg_pr_tzdyuser, string where)
         {
-            System.Data.Common.DbDataReader reader = dal.SelectCommandReader("HG_PR_TZDYUser",null);
+            System.Data.Common.DbDataReader reader = dal.SelectCommandReader("select * from HG_PR_TZDYUser" + (string.IsNullOrEmpty(where) ? "" : " where " + where),null);
             if (reader.Read()) { 
        try{
        if (!string.IsNullOrEmpty(reader["nodeuser_id"].ToString())) {
