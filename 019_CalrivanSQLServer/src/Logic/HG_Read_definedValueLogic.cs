@@ -23,9 +23,7 @@ namespace Calrivan.SQLServer.Logic
 
         public Calrivan.SQLServer.Entity.HG_Read_definedValueEntity SelectCommandReader(Calrivan.SQLServer.Entity.HG_Read_definedValueEntity hg_Read_definedvalue, string where)
         {
-            // The where argument is not used; the reader is opened with the table name and no
-            // parameters.
-            System.Data.Common.DbDataReader reader = this.dal.SelectCommandReader("HG_Read_definedValue", null);
+            System.Data.Common.DbDataReader reader = this.dal.SelectCommandReader("select * from HG_Read_definedValue" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (reader.Read())
             {
                 try
