@@ -39,9 +39,8 @@ namespace Calrivan.SQLServer.Logic
         /// <param name="hg_wf_pbom">实体类</param>
         public HG_WF_PBOMEntity SelectCommandReader(HG_WF_PBOMEntity hg_wf_pbom, string where)
         {
-            // The where argument is ignored, so the entity comes from the first row the reader
-            // returns for the table name.
-            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("HG_WF_PBOM", null);
+            // The entity comes from the first row matching the where argument.
+            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("select * from HG_WF_PBOM" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dr.Read())
             {
                 try
