@@ -39,9 +39,8 @@ namespace Calrivan.SQLServer.Logic
         /// <param name="hg_wf_pfile">实体类</param>
         public HG_WF_PfileEntity SelectCommandReader(HG_WF_PfileEntity hg_wf_pfile, string where)
         {
-            // As in the other readers, the where argument is not used and only the first row is
-            // copied.
-            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("HG_WF_Pfile", null);
+            // Only the first row matching the where argument is copied.
+            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("select * from HG_WF_Pfile" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dr.Read())
             {
                 try
