@@ -58,7 +58,7 @@ namespace Calrivan.SQLServer.Logic
         /// </summary>
         public HG_book_EpcCfgEntity SelectCommandReader(HG_book_EpcCfgEntity hg_book_epccfg,string where)
         {           
-            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("HG_book_EpcCfg");
+            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("select * from HG_book_EpcCfg" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dr.Read())
             {
                 try
