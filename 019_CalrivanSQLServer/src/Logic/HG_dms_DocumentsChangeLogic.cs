@@ -43,7 +43,7 @@ namespace Calrivan.SQLServer.Logic
         public Calrivan.SQLServer.Entity.HG_dms_DocumentsChangeEntity SelectCommandReader(Calrivan.SQLServer.Entity.HG_dms_DocumentsChangeEntity hg_dms_documentschange, string where)
         {
             //执行sql
-            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("HG_dms_DocumentsChange");
+            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("select * from HG_dms_DocumentsChange" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             // Only the first row is read. A table with no rows returns the passed entity
             // untouched.
             if (dr.Read())
