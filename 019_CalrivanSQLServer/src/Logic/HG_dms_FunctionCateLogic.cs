@@ -38,9 +38,9 @@ namespace Calrivan.SQLServer.Logic
         /// <param name="hg_dms_functioncate">实体</param>
         public HG_dms_FunctionCateEntity SelectCommandReader(HG_dms_FunctionCateEntity hg_dms_functioncate, string where)
         {
-            // The where argument is unused; the entity gets the first row of the whole table, or
-            // stays unchanged if the table is empty.
-            System.Data.Common.DbDataReader reader = dal.SelectCommandReader("HG_dms_FunctionCate", null);
+            // The entity gets the first row matching the where argument, or stays unchanged if there is
+            // none.
+            System.Data.Common.DbDataReader reader = dal.SelectCommandReader("select * from HG_dms_FunctionCate" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (reader.Read())
             {
                 try
