@@ -31,9 +31,9 @@ namespace Calrivan.SQLServer.Logic
         #region 根据ID查找
         public HG_dms_convertEntity SelectCommandReader(HG_dms_convertEntity hg_dms_convert, string where)
         {
-            // The where argument is not used; the first row read for the table fills the entity,
-            // or it is returned unchanged when no row exists.
-            DbDataReader reader = dal.SelectCommandReader("HG_dms_convert", null);
+            // The first row matching the where argument fills the entity, or it is returned unchanged
+            // when no row exists.
+            DbDataReader reader = dal.SelectCommandReader("select * from HG_dms_convert" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (reader.Read())
             {
                 try
