@@ -47,7 +47,7 @@ namespace Calrivan.SQLServer.Logic
         public Calrivan.SQLServer.Entity.HG_dms_definedValueEntity SelectCommandReader(Calrivan.SQLServer.Entity.HG_dms_definedValueEntity hg_dms_definedvalue, string where)
         {
             //执行sql
-            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("HG_dms_definedValue");
+            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("select * from HG_dms_definedValue" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             // Only the first row is copied into the passed entity. If there is no row, the entity
             // comes back unchanged.
             if (dr.Read())
