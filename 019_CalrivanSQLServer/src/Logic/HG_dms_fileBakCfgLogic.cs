@@ -43,7 +43,7 @@ namespace Calrivan.SQLServer.Logic
         public Calrivan.SQLServer.Entity.HG_dms_fileBakCfgEntity SelectCommandReader(Calrivan.SQLServer.Entity.HG_dms_fileBakCfgEntity hg_dms_filebakcfg, string where)
         {
             //执行sql
-            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("HG_dms_fileBakCfg");
+            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("select * from HG_dms_fileBakCfg" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             // Only the first row is copied. With no rows, the entity is returned as passed.
             if (dr.Read())
             {
