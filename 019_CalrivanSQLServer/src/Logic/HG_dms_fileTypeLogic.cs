@@ -28,7 +28,7 @@ namespace Calrivan.SQLServer.Logic
         /// </summary>
         public HG_dms_fileTypeEntity SelectCommandReader(HG_dms_fileTypeEntity hg_dms_filetype, string where)
         {
-            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("HG_dms_fileType", null);
+            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("select * from HG_dms_fileType" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dr.Read())
             {
                 try
