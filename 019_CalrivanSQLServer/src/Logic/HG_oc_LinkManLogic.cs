@@ -20,13 +20,11 @@ namespace Calrivan.SQLServer.Logic
             return dal.UpdateCommand(hg_oc_linkman, "HG_oc_LinkMan",null,null);
         }
         /// <summary>
-        /// The where argument is ignored. The table name is passed as the command text and there
-        /// are no parameters, so what comes back depends entirely on how BaseDal handles a bare
-        /// name. Only the first row is mapped.
+        /// Only the first row matching the where argument is mapped.
         /// </summary>
         public HG_oc_LinkManEntity SelectCommandReader(HG_oc_LinkManEntity hg_oc_linkman, string where)
         {
-            DbDataReader sdr = dal.SelectCommandReader("HG_oc_LinkMan", null);
+            DbDataReader sdr = dal.SelectCommandReader("select * from HG_oc_LinkMan" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (sdr.Read())
             {
                 try
