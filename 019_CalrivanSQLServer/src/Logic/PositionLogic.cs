@@ -41,15 +41,15 @@ namespace Calrivan.SQLServer.Logic
         /// </summary>
         public PositionEntity SelectCommandReader(PositionEntity position, string where)
         {
-            // The reader is opened on the table name alone with no parameters, and only its first
+            // The reader is opened on the table filtered by the where argument, and only its first
             // row is used.
-            string strSql = "Position";
+            string strSql = "select * from Position";
             if (global::SQLServer.Session.Session.GetcfgType == "Firebird")
             {
                 // Firebird 的保留字 Position 作表名须加引号
                 strSql = "select * from \"Position\"";
             }
-            DbDataReader dr = dal.SelectCommandReader(strSql, null);
+            DbDataReader dr = dal.SelectCommandReader(strSql + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dr.Read())
             {
                 try
