@@ -40,9 +40,9 @@ namespace Calrivan.SQLServer.Logic
         /// <returns>实体</returns>
         public ProductStructuresEntity SelectCommandReader(ProductStructuresEntity productstructures, string where)
         {
-            // The where argument is ignored, so the first row of the whole table is mapped, not a
-            // filtered one; an empty table returns the entity unchanged.
-            DbDataReader reader = dal.SelectCommandReader("ProductStructures", null);
+            // The first row matching the where argument is mapped; with none the entity is returned
+            // unchanged.
+            DbDataReader reader = dal.SelectCommandReader("select * from ProductStructures" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (reader.Read())
             {
 
