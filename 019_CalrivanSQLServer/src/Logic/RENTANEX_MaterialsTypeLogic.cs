@@ -26,12 +26,12 @@ namespace Calrivan.SQLServer.Logic
             return dal.UpdateCommand(rentanex_materialstype, "RENTANEX_MaterialsType", null,null);
         }
         /// <summary>
-        /// The where argument is never used. This reads the first row that SelectCommandReader
-        /// returns for the table name, and leaves the entity unchanged if there are no rows.
+        /// This reads the first row matching the where argument, and leaves the entity unchanged if
+        /// there are no rows.
         /// </summary>
         public RENTANEX_MaterialsTypeEntity SelectCommandReader(RENTANEX_MaterialsTypeEntity rentanex_materialstype, string where)
         {
-            System.Data.Common.DbDataReader reader = dal.SelectCommandReader("RENTANEX_MaterialsType", null);
+            System.Data.Common.DbDataReader reader = dal.SelectCommandReader("select * from RENTANEX_MaterialsType" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (reader.Read())
             {
                 try
