@@ -58,12 +58,11 @@ namespace Calrivan.SQLServer.Logic
         }
 
         /// <summary>
-        /// The where argument is ignored. The entity is filled from the first row the reader
-        /// returns, if any.
+        /// The entity is filled from the first row matching the where argument, if any.
         /// </summary>
         public Calrivan.SQLServer.Entity.RENTANEX_bomfileEntity SelectCommandReader(Calrivan.SQLServer.Entity.RENTANEX_bomfileEntity rentanex_bomfile, string where)
         {
-            System.Data.Common.DbDataReader reader = dal.SelectCommandReader("RENTANEX_bomfile",null);
+            System.Data.Common.DbDataReader reader = dal.SelectCommandReader("select * from RENTANEX_bomfile" + (string.IsNullOrEmpty(where) ? "" : " where " + where),null);
             if (reader.Read()) { 
        try{
        if (!string.IsNullOrEmpty(reader["bomfile_id"].ToString())) {
