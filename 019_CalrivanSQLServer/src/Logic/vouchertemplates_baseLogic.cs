@@ -34,13 +34,13 @@ namespace Calrivan.SQLServer.Logic
         }
 
         /// <summary>
-        /// Copies the first row from vouchertemplates_base into the entity passed in and returns
-        /// that same instance. The where argument is ignored, so the row chosen does not depend on
-        /// it. With no rows, the entity is returned untouched.
+        /// Copies the first row from vouchertemplates_base matching the where argument into the
+        /// entity passed in and returns that same instance. With no rows, the entity is returned
+        /// untouched.
         /// </summary>
         public vouchertemplates_baseEntity SelectCommandReader(vouchertemplates_baseEntity vouchertemplates_base, string where)
         {
-            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("vouchertemplates_base");
+            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("select * from vouchertemplates_base" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             // Only the first row is used. Any further rows are dropped.
             if (dr.Read())
             {
