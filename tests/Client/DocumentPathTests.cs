@@ -201,6 +201,18 @@ namespace Tests.Client
             host.Close();
         }
 
+        // 关键字搜索 (SearchFile's query) by the name of admin, who registered the file below the root:
+        // the file, whose path doesn't hold the name, is found through its creator
+        [Fact]
+        public void KeywordSearchFindsAFileByItsCreator()
+        {
+            ClientStartTests.LogIn();
+            string root = Scalar("select folder_path from HG_dms_folder where folder_parentID=@key", 0).ToString(), file;
+            Uploaded(root, out file);
+            Hashtable ht = new Hashtable { { "name", "Administrator" }, { "page", 1 }, { "count", 1000 } };
+            Assert.Contains(new HG_dms_fileLogic().SearchFiles(ht).Rows.Cast<DataRow>(), r => r["fullname"].ToString() == file);
+        }
+
         // 快速签出 on the version page of a released file, 原地签出, 确定: PlaceOUT.exe archives the file
         // under its version; the copy at its path is the new file, reset, its version 2.00, which
         // 快速发布 then applies. The
