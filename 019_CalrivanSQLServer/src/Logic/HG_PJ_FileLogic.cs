@@ -30,12 +30,12 @@ namespace Calrivan.SQLServer.Logic
 
 
         /// <summary>
-        /// The where argument is ignored, and only the first row of HG_PJ_File is mapped.
+        /// Only the first row of HG_PJ_File matching the where argument is mapped.
         /// </summary>
         public Calrivan.SQLServer.Entity.HG_PJ_FileEntity SelectCommandReader(Calrivan.SQLServer.Entity.HG_PJ_FileEntity hg_pj_file, string where)
         {
 
-            DbDataReader reader = dal.SelectCommandReader("HG_PJ_File", null);
+            DbDataReader reader = dal.SelectCommandReader("select * from HG_PJ_File" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (reader.Read())
             {
                 try
