@@ -138,6 +138,16 @@ namespace Tests.Client
             Assert.Equal("球阀", logic.SelectCommand(user, parent).Rows.Cast<DataRow>().Single()["ProductType_name"]);
         }
 
+        // Project.DeletefolderItems_Click refuses a category whose SelectSonType has rows.
+        [Fact]
+        public void ACategoryListsItsSubCategoryAsItsSon()
+        {
+            HG_PJ_ProductTypeLogic logic = new HG_PJ_ProductTypeLogic();
+            int parent = logic.InsertCommand(new HG_PJ_ProductTypeEntity { ProductType_parentid = 0, ProductType_name = "泵" });
+            logic.InsertCommand(new HG_PJ_ProductTypeEntity { ProductType_parentid = parent, ProductType_name = "离心泵" });
+            Assert.Equal("离心泵", logic.SelectSonType(parent).Rows.Cast<DataRow>().Single()["ProductType_name"]);
+        }
+
         // A drafted BOM (version records) opened in BOMView: expanding a child assembly lists the
         // child's own parts, not the root's children again.
         [Fact]
