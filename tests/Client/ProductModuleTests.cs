@@ -148,6 +148,16 @@ namespace Tests.Client
             Assert.Equal("离心泵", logic.SelectSonType(parent).Rows.Cast<DataRow>().Single()["ProductType_name"]);
         }
 
+        // ProjectModel.DeletefolderItems_Click refuses a template category whose SelectSonType has rows.
+        [Fact]
+        public void ATemplateCategoryListsItsSubCategoryAsItsSon()
+        {
+            HG_PJM_ProductTypeLogic logic = new HG_PJM_ProductTypeLogic();
+            int parent = logic.InsertCommand(new HG_PJM_ProductTypeEntity { ProductType_parentid = 0, ProductType_name = "模板" });
+            logic.InsertCommand(new HG_PJM_ProductTypeEntity { ProductType_parentid = parent, ProductType_name = "子模板" });
+            Assert.Equal("子模板", logic.SelectSonType(parent).Rows.Cast<DataRow>().Single()["ProductType_name"]);
+        }
+
         // A drafted BOM (version records) opened in BOMView: expanding a child assembly lists the
         // child's own parts, not the root's children again.
         [Fact]
