@@ -82,6 +82,18 @@ namespace Tests.DataLayer
             Assert.Equal("1", dt.Rows[1]["Product_status"].ToString());
         }
 
+        // The path of a category under another category goes through the parent category, as
+        // the tree's location expects ("0\T<parent>\T<child>").
+        [Fact]
+        public void PathOfANestedCategoryGoesThroughItsParentCategory()
+        {
+            RENTANEX_ProductTypeLogic types = new RENTANEX_ProductTypeLogic();
+            int parent = types.InsertCommand(new RENTANEX_ProductTypeEntity { ProductType_parentid = 0, ProductType_name = "泵类" });
+            int child = types.InsertCommand(new RENTANEX_ProductTypeEntity { ProductType_parentid = parent, ProductType_name = "离心泵" });
+            Assert.True(child > parent, FirebirdDatabase.Log());
+            Assert.Equal("0\\T" + parent + "\\T" + child, new RENTANEX_ProductLogic().GetFullParent("T" + child));
+        }
+
         [Fact]
         public void SeededPasswordIsTheDesEncryptedPassword()
         {
