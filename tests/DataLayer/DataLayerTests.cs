@@ -94,6 +94,17 @@ namespace Tests.DataLayer
             Assert.Equal("0\\T" + parent + "\\T" + child, new RENTANEX_ProductLogic().GetFullParent("T" + child));
         }
 
+        // The class search lists only end classes, also when the key matches a class that has
+        // sub-classes.
+        [Fact]
+        public void ClassSearchListsOnlyEndClasses()
+        {
+            new Calrivan.SQLServer.Dal.BaseDal().UpdateCommand("insert into InventoryClass (cInvCCode, cInvCName, iInvCGrade, bInvCEnd) values ('Q7', '阀门', 1, 0)", null);
+            new Calrivan.SQLServer.Dal.BaseDal().UpdateCommand("insert into InventoryClass (cInvCCode, cInvCName, iInvCGrade, bInvCEnd) values ('Q701', '球阀', 2, 1)", null);
+            DataTable found = new InventoryClassLogic_U8().SearchtInventoryclass("Q7");
+            Assert.Equal(new[] { "Q701" }, found.Rows.Cast<DataRow>().Select(r => r["cInvCCode"].ToString()));
+        }
+
         [Fact]
         public void SeededPasswordIsTheDesEncryptedPassword()
         {
