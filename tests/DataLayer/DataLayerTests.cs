@@ -105,6 +105,21 @@ namespace Tests.DataLayer
             Assert.Equal(new[] { "Q701" }, found.Rows.Cast<DataRow>().Select(r => r["cInvCCode"].ToString()));
         }
 
+        // A component that is the parent of two BOM headers (one per sales order) is listed once
+        // under its own header.
+        [Fact]
+        public void ComponentWithTwoHeadersIsListedOnce()
+        {
+            Calrivan.SQLServer.Dal.BaseDal dal = new Calrivan.SQLServer.Dal.BaseDal();
+            dal.UpdateCommand("insert into InventoryClass (cInvCCode, cInvCName, iInvCGrade, bInvCEnd) values ('W3', '泵组', 1, 1)", null);
+            dal.UpdateCommand("insert into Inventory (I_id, cInvCode, cInvName, cInvCCode) values (93001, 'W3-P', '泵', 'W3')", null);
+            dal.UpdateCommand("insert into Inventory (I_id, cInvCode, cInvName, cInvCCode) values (93002, 'W3-C', '叶轮', 'W3')", null);
+            dal.UpdateCommand("insert into ProductStructure (ID, cPSPCode, iAutoId, cCheck) values (93001, 'W3-C', '93001', '1')", null);
+            dal.UpdateCommand("insert into ProductStructure (ID, cPSPCode, iAutoId, cCheck, csocode) values (93002, 'W3-C', '93002', '1', 'SO-1')", null);
+            dal.UpdateCommand("insert into ProductStructures (AutoID, cPSPCode, cPSCode, iPId) values (93001, 'W3-P', 'W3-C', '93000')", null);
+            Assert.Equal(1, new ProductStructureLogic().BMTree_SonRoot("93000", "2").Rows.Count);
+        }
+
         [Fact]
         public void SeededPasswordIsTheDesEncryptedPassword()
         {
