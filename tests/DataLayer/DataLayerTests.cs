@@ -68,6 +68,17 @@ namespace Tests.DataLayer
             Assert.Equal(0, new bas_partLogic().SelectMaxId());
         }
 
+        // A read given a condition fills the entity from the row it selects, not the table's first.
+        [Fact]
+        public void ReadWithAConditionFillsTheRowItSelects()
+        {
+            HG_BM_ProductTypeLogic logic = new HG_BM_ProductTypeLogic();
+            logic.InsertCommand(new HG_BM_ProductTypeEntity { ProductType_name = "first" });
+            int id = logic.InsertCommand(new HG_BM_ProductTypeEntity { ProductType_name = "second" });
+            Assert.True(id > 0, FirebirdDatabase.Log());
+            Assert.Equal("second", logic.SelectCommandReader(new HG_BM_ProductTypeEntity(), "ProductType_id=" + id).ProductType_name);
+        }
+
         [Fact]
         public void StoredProcedureExpandsTheProductTree()
         {
