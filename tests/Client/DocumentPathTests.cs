@@ -456,6 +456,27 @@ namespace Tests.Client
             Assert.Equal(1, Scalar("select file_typeflag from HG_dms_file where file_path=@key", file));
         }
 
+        // 删除 of a file related to another file (a fileRelevance row), never sent to review: refused
+        // with its message; the file stays on disk and in its record.
+        [Fact]
+        public void DeletingARelatedFileIsRefused()
+        {
+            ReadIndex page = VdmSweepTests.Open();
+            string root = Root(page), file, other;
+            int id = Uploaded(root, out file);
+            new HG_dms_fileRelevanceLogic().InsertCommand(new Calrivan.SQLServer.Entity.HG_dms_fileRelevanceEntity { firstFile_id = id, firstFile_type = 0, secondFile_id = Uploaded(root, out other), secondFile_type = 0 });
+            List<string> said = new List<string>();
+            Serving(root, () =>
+            {
+                SelectPath(page, file);
+                Working(() => page.tm_delete_Click(null, EventArgs.Empty), Telling(said));
+            });
+
+            Assert.Equal(new[] { "确定删除此文件？", "文件已关联，无法删除" }, said);
+            Assert.True(File.Exists(file));
+            Assert.Equal(1, Scalar("select file_typeflag from HG_dms_file where file_path=@key", file));
+        }
+
         // 发布过程版本 (tm_process) on a file of the tree: SaveRed.exe, started from
         // Application.StartupPath as the page starts it, saves the file beside itself as its process
         // version 1.01, registered under the file.
