@@ -79,6 +79,20 @@ namespace Tests.DataLayer
             Assert.Equal("second", logic.SelectCommandReader(new HG_BM_ProductTypeEntity(), "ProductType_id=" + id).ProductType_name);
         }
 
+        // file_id is in both joined tables (the task's file and the document), so the filter must
+        // name the task's; unqualified, Firebird rejects the query as ambiguous.
+        [Fact]
+        public void TrendFileInfoIsFoundByTheTaskFile()
+        {
+            string task = System.Guid.NewGuid().ToString();
+            new HG_PR_TrendLogic().InsertCommand(new HG_PR_TrendEntity { taskid = task, Trend_status = 0 });
+            new HG_WF_PfileLogic().InsertCommand(new HG_WF_PfileEntity { file_id = 4711, file_type = 0, taskid = task });
+
+            DataTable dt = new HG_PR_TrendLogic().SelectfileinfoByFile("4711");
+            Assert.True(dt != null, FirebirdDatabase.Log());
+            Assert.Equal(task, dt.Rows.Cast<DataRow>().Single()["taskid"].ToString());
+        }
+
         [Fact]
         public void StoredProcedureExpandsTheProductTree()
         {
