@@ -13,8 +13,8 @@ namespace Calrivan.SQLServer.Logic
         private BaseDal dal = new BaseDal();
 
         /// <summary>
-        /// Returns 0 without inserting when the pair already exists in either order, so (a,b) and
-        /// (b,a) count as one link.
+        /// Inserts nothing when the pair already exists in either order, so (a,b) and (b,a) count
+        /// as one link; it then returns the existing count, which callers take as success.
         /// </summary>
         public int InsertCommand(Calrivan.SQLServer.Entity.HG_Read_Relation Read_Relation)
         {
