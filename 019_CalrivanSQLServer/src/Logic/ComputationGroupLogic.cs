@@ -121,8 +121,8 @@ namespace Calrivan.SQLServer.Logic
             {
                 try
                 {
-                    // The group row is deleted first. If it does not exist, nothing further runs
-                    // and the rollback leaves the units untouched.
+                    // The group row is deleted first. If that statement fails, nothing further
+                    // runs and the rollback leaves the units untouched.
                     count = dal.DeleteCommand(strSql1, ht,trans,null);
                     if (count > 0)
                     {

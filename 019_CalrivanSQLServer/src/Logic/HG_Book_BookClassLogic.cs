@@ -140,8 +140,8 @@ namespace Calrivan.SQLServer.Logic
             {
                 //1、先插入一条记录
                 result = InsertCommand(_BookClassEntity,trans);
-                // The parent update has to affect a row. For a top-level category whose ParentId
-                // matches no row, it affects none, so the insert is rolled back and 0 is returned.
+                // UpdateCommand gives 1 whenever the statement ran, also for a top-level category
+                // whose ParentId matches no row, so only a failed statement rolls the insert back.
                 if (result > 0)
                 {
                     //2、把父级ID的那条记录IsLast改为0

@@ -231,9 +231,8 @@ namespace Calrivan.SQLServer.Logic
                 {
                     sql = @"Delete from HG_Book_EPC where ISBN=@ISBN";
                     result = dal.DeleteCommand(sql, ht, trans);
-                    // A book with no tag rows deletes nothing at this step. The whole delete is
-                    // then rolled back and 0 is returned, so such a book cannot be removed this
-                    // way.
+                    // DeleteCommand gives 1 whenever the statement ran, also for a book with no tag
+                    // rows, so only a failed statement rolls the whole delete back.
                     if (result > 0)
                     {
                         dbTrans.TransCommit(trans);

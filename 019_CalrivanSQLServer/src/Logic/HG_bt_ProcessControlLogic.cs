@@ -312,9 +312,8 @@ namespace Calrivan.SQLServer.Logic
                         try
                         {
                             count = dal.DeleteCommand(sql1, ht, trans, null);
-                            // If the item has no links, nothing is deleted at all and the
-                            // transaction is rolled back. An item must have at least one link to
-                            // be removed here.
+                            // DeleteCommand gives 1 whenever the statement ran, also for an item
+                            // with no links, so only a failed statement rolls the transaction back.
                             if (count > 0)
                             {
                                 count = dal.DeleteCommand(sql, ht, trans, null);

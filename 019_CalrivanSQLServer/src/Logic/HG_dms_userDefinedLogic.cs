@@ -120,8 +120,8 @@ namespace Calrivan.SQLServer.Logic
         }
 
         /// <summary>
-        /// Returns 1 only if all three deletes each removed at least one row, otherwise 0 after a
-        /// rollback. Values are deleted first, then the field, then the file links.
+        /// Returns 1 when all three deletes ran, otherwise 0 after a rollback. Values are deleted
+        /// first, then the field, then the file links.
         /// </summary>
         public int DelateDefined(string id)
         {
@@ -135,16 +135,12 @@ namespace Calrivan.SQLServer.Logic
             {
                 try
                 {
-                    // This step must remove at least one value row. A field with no values is
-                    // therefore never deleted.
                     i = dal.DeleteCommand(sql1, ht, trans, null);
                 if (i > 0)
                 {
                     i = dal.DeleteCommand(sql, ht, trans, null);
                     if (i > 0)
                     { 
-                    // A field with values but no file links also rolls back, so all three tables
-                    // must hold rows for the id.
                     i=dal.DeleteCommand(sql2, ht, trans, null);
                     if (i > 0)
                     {

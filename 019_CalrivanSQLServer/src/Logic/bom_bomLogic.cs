@@ -233,7 +233,7 @@ namespace Calrivan.SQLServer.Logic
                     sql = "delete from bom_parent where BomId =@bomid";
 
                     count = dal.DeleteCommand(sql, ht, tran);
-                    // A BOM with a header but no parent link is rolled back and not deleted.
+                    // DeleteCommand gives 1 whenever the statement ran, with or without a parent link.
                     if (count > 0)
                     {
 
@@ -292,8 +292,8 @@ namespace Calrivan.SQLServer.Logic
             //删除子件
             string sql = "delete from bom_opcomponentsub where OpComponentId=@opId";
 
-            // An operation with no rows in bom_opcomponentsub returns 0 here, which makes
-            // DeleteBom roll back everything.
+            // DeleteCommand gives 1 whenever the statement ran, also for an operation with no
+            // rows in bom_opcomponentsub; only a failed statement makes DeleteBom roll back.
             count = dal.DeleteCommand(sql, ht, trans);
             if (count > 0)
             {
