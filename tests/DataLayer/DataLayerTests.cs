@@ -107,6 +107,24 @@ namespace Tests.DataLayer
             Assert.Equal("1", dt.Rows[1]["Product_status"].ToString());
         }
 
+        // A user in two groups, one granting view and download (101), the other view and modify
+        // (011), holds all three rights on the material (111), as PermGroup reads them.
+        [Fact]
+        public void RightsInheritedFromTwoGroupsAreCombined()
+        {
+            int product = new RENTANEX_ProductLogic().InsertCommand(new RENTANEX_ProductEntity { Product_parentid = 0, Materials_sonid = 1, Product_status = 0 });
+            HG_oc_userInUserGroupLogic members = new HG_oc_userInUserGroupLogic();
+            members.InsertCommand(new HG_oc_userInUserGroupEntity { user_id = 9101, group_id = 9201 });
+            members.InsertCommand(new HG_oc_userInUserGroupEntity { user_id = 9101, group_id = 9202 });
+            RENTANEX_PermissionsLogic perms = new RENTANEX_PermissionsLogic();
+            perms.InsertPermissions(9201, 1, product, 1, 1, product, 5, 5, "101", 0);
+            perms.InsertPermissions(9202, 1, product, 1, 1, product, 3, 3, "011", 0);
+            DataTable dt = perms.SelectMaterPerm(9101, product, 1);
+            Assert.True(dt != null, FirebirdDatabase.Log());
+            Assert.Equal("111", dt.Rows.Cast<DataRow>().Single()["permvalue"].ToString());
+            Assert.Equal(7, (int)dt.Rows[0]["permSum"]);
+        }
+
         // The path of a category under another category goes through the parent category, as
         // the tree's location expects ("0\T<parent>\T<child>").
         [Fact]
