@@ -293,7 +293,7 @@ namespace Calrivan.SQLServer.Logic
         /// Normalises a comma-separated id list, e.g. " 3, 05 ,7" becomes "3,5,7"; null or empty
         /// gives "", and a blank entry such as "1,,2" throws FormatException.
         /// </summary>
-        private static string ToIdList(object value)
+        internal static string ToIdList(object value)
         {
             string text = Convert.ToString(value);
             if (string.IsNullOrEmpty(text))

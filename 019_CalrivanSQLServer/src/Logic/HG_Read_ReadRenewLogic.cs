@@ -17,17 +17,6 @@ namespace Calrivan.SQLServer.Logic
         //初始化数据层操作类
         private BaseDal dal = new BaseDal();
 
-        //将逗号分隔的ID列表规范为整数列表
-        private static string ToIdList(object value)
-        {
-            string[] parts = value.ToString().Split(',');
-            for (int i = 0; i < parts.Length; i++)
-            {
-                parts[i] = int.Parse(parts[i].Trim()).ToString();
-            }
-            return string.Join(",", parts);
-        }
-
         /// <summary>
         /// 获取对象
         /// </summary>
@@ -105,7 +94,7 @@ namespace Calrivan.SQLServer.Logic
                         //根据续借记录状态查询
                         if (!string.IsNullOrEmpty(ht["state"] as string))
                         {
-                            strSql = strSql + " AND State IN(" + ToIdList(ht["state"]) + ")";
+                            strSql = strSql + " AND State IN(" + HG_Read_ReadInfoLogic.ToIdList(ht["state"]) + ")";
                         }
                         //根据申请续借借阅人Id进行查询
                         if (!string.IsNullOrEmpty(ht["uid"] as string))
@@ -129,7 +118,7 @@ namespace Calrivan.SQLServer.Logic
                         //根据操作状态查询
                         if (!string.IsNullOrEmpty(ht["state"] as string))
                         {
-                            strSql = strSql + " AND State IN(" + ToIdList(ht["state"]) + ")";
+                            strSql = strSql + " AND State IN(" + HG_Read_ReadInfoLogic.ToIdList(ht["state"]) + ")";
                         }
                         //根据申请续借借阅人Id进行查询
                         if (!string.IsNullOrEmpty(ht["uid"] as string))
@@ -143,7 +132,7 @@ namespace Calrivan.SQLServer.Logic
                         //根据操作状态查询
                         if (!string.IsNullOrEmpty(ht["state"] as string))
                         {
-                            strSql = strSql + " AND State IN(" + ToIdList(ht["state"]) + ")";
+                            strSql = strSql + " AND State IN(" + HG_Read_ReadInfoLogic.ToIdList(ht["state"]) + ")";
                         }
                         //根据申请续借借阅人Id进行查询
                         if (!string.IsNullOrEmpty(ht["uid"] as string))
@@ -171,7 +160,7 @@ namespace Calrivan.SQLServer.Logic
                     //根据操作状态查询
                     if (!string.IsNullOrEmpty(ht["state"] as string))
                     {
-                        strSql = strSql + " AND State IN(" + ToIdList(ht["state"]) + ")";
+                        strSql = strSql + " AND State IN(" + HG_Read_ReadInfoLogic.ToIdList(ht["state"]) + ")";
                     }
                     //根据申请续借借阅人Id进行查询
                     if (!string.IsNullOrEmpty(ht["uid"] as string))
@@ -203,7 +192,7 @@ namespace Calrivan.SQLServer.Logic
             //根据操作状态查询
             if (!string.IsNullOrEmpty(ht["state"] as string))
             {
-                strSql = strSql + " AND State IN(" + ToIdList(ht["state"]) + ")";
+                strSql = strSql + " AND State IN(" + HG_Read_ReadInfoLogic.ToIdList(ht["state"]) + ")";
             }
             //根据申请续借借阅人Id进行查询
             if (!string.IsNullOrEmpty(ht["uid"] as string))
@@ -233,7 +222,7 @@ namespace Calrivan.SQLServer.Logic
         /// <returns>影响行数</returns>
         public int DeleteRecordByIds(string ids)
         {
-            return dal.DeleteCommand("DELETE FROM HG_Read_ReadRenew WHERE ID IN(" + ToIdList(ids) + ")");
+            return dal.DeleteCommand("DELETE FROM HG_Read_ReadRenew WHERE ID IN(" + HG_Read_ReadInfoLogic.ToIdList(ids) + ")");
         }
 
         /// <summary>

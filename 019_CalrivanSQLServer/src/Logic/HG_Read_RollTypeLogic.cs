@@ -16,17 +16,6 @@ namespace Calrivan.SQLServer.Logic
         //初始化数据层操作类
         private BaseDal dal = new BaseDal();
 
-        //将逗号分隔的Id串转换为整数列表
-        private static string ToIdList(string ids)
-        {
-            string[] parts = ids.Split(',');
-            for (int i = 0; i < parts.Length; i++)
-            {
-                parts[i] = int.Parse(parts[i].Trim()).ToString();
-            }
-            return string.Join(",", parts);
-        }
-
 
         /// <summary>
         /// 增加RollType
@@ -55,7 +44,7 @@ namespace Calrivan.SQLServer.Logic
         /// <returns></returns>
         public DataTable GetRollTypeByParentId(string parId)
         {
-            return dal.SelectCommand("SELECT * FROM HG_Read_RollType WHERE ParentId IN(" + ToIdList(parId) + ")", null);
+            return dal.SelectCommand("SELECT * FROM HG_Read_RollType WHERE ParentId IN(" + HG_Read_ReadInfoLogic.ToIdList(parId) + ")", null);
         }
 
         /// <summary>
@@ -73,7 +62,7 @@ namespace Calrivan.SQLServer.Logic
         /// <returns>影响行数</returns>
         public int DeleteRollTypeById(string id)
         {
-            return dal.DeleteCommand("DELETE FROM HG_Read_RollType WHERE ID IN(" + ToIdList(id) + ")");
+            return dal.DeleteCommand("DELETE FROM HG_Read_RollType WHERE ID IN(" + HG_Read_ReadInfoLogic.ToIdList(id) + ")");
         }
 
         /// <summary>
