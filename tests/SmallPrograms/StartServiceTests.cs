@@ -40,7 +40,7 @@ namespace Tests.SmallPrograms
             start.EnvironmentVariables["CDLL_LOG"] = cdll;
             using (Process service = Process.Start(start))
             {
-                for (int i = 0; i < 100 && !File.Exists(log); i++)
+                for (int i = 0; i < 100 && !(File.Exists(log) && new FileInfo(log).Length > 0); i++)
                     Thread.Sleep(200);
                 service.Kill();
             }
