@@ -45,7 +45,7 @@ namespace CALRIVAN.Skins
             #region  背景图片
                 if (this.BackgroundImage == null)
                 {
-                    this.BackgroundImage = (System.Drawing.Image)ResClass.GetResObj("tabcontrolBackRound");
+                    this.BackgroundImage = ResClass.GetResObj("tabcontrolBackRound");
                 }
 
             this.Width = 86;
