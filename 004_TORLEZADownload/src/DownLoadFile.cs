@@ -222,21 +222,21 @@ namespace TORLEZADownload {
                         byte[] by = new byte[(1024 * 1024)];
                         // For an empty file this first Read returns 0. The loop still writes 0
                         // bytes once, and the filelen > 0 guard avoids dividing by zero.
-                        int something = fr.Read(by, 0, num);
+                        int readLen = fr.Read(by, 0, num);
                         do  {
-                            nCopyLen = (nCopyLen + something);
+                            nCopyLen = (nCopyLen + readLen);
                             // The copy runs on the UI thread, so this pumps messages to let the
                             // progress bar repaint between chunks.
                             System.Windows.Forms.Application.DoEvents();
-                            fs.Write(by, 0, something);
+                            fs.Write(by, 0, readLen);
                             if (((nCopyLen <= filelen)
                                         && (filelen > 0))) {
                                 decimal result = (System.Convert.ToDecimal(nCopyLen) / System.Convert.ToDecimal(filelen));
                                 this.progressBar1.Value = System.Convert.ToInt32(100m * result);
                             }
-                            something = fr.Read(by, 0, num);
+                            readLen = fr.Read(by, 0, num);
                         }
-                        while ((something > 0));
+                        while ((readLen > 0));
                         this.progressBar1.Value = 100;
                         fr.Close();
                         fs.Close();
