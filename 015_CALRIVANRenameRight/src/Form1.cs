@@ -133,8 +133,8 @@ namespace CALRIVAN.RenameRight
             IntPtr hWnd = FindWindow(null, "云盘重命名");
 
             // Another window titled 云盘重命名 already exists, so the path goes to it and this copy
-            // exits. Line 148 retitles this form to something else, so this copy never finds
-            // itself.
+            // exits. The else branch retitles this form to something else, so this copy never
+            // finds itself.
             if (hWnd.ToInt32() != 0)
             {
                 byte[] messageSource;
