@@ -103,7 +103,7 @@ namespace Calrivan.SQLServer.Dal
                             }
                             else
                             {
-                                string r = ((FbParameter)fbcmd.Parameters[Out]).Value.ToString();
+                                string r = fbcmd.Parameters[Out].Value.ToString();
                                 returnvalue = int.Parse(r);
                             }
                             break;
@@ -190,7 +190,7 @@ namespace Calrivan.SQLServer.Dal
                             }
                             else
                             {
-                                returnvalue = ((int)((FbParameter)fbcmd.Parameters[Out]).Value);
+                                returnvalue = ((int)fbcmd.Parameters[Out].Value);
                             }
                             break;
                     default:
@@ -273,7 +273,7 @@ namespace Calrivan.SQLServer.Dal
                             }
                             else
                             {
-                                returnvalue = ((FbParameter)fbcmd.Parameters["@" + outName]).Value.ToString();
+                                returnvalue = fbcmd.Parameters["@" + outName].Value.ToString();
                             }
                             break;
                     default:

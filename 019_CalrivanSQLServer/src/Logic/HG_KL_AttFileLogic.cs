@@ -29,7 +29,7 @@ namespace Calrivan.SQLServer.Logic
         {
             // The entity is passed as object with the table name; BaseDal decides which columns
             // are written.
-            return dal.InsertCommand((object)hg_kl_attfile, "HG_KL_AttFile");
+            return dal.InsertCommand(hg_kl_attfile, "HG_KL_AttFile");
         }
 
         /// <summary>
@@ -38,7 +38,7 @@ namespace Calrivan.SQLServer.Logic
         /// <param name="hg_kl_attfile"></param>
         public int UpdateCommand(HG_KL_AttFileEntity hg_kl_attfile)
         {
-            return dal.UpdateCommand((object)hg_kl_attfile, "HG_KL_AttFile");
+            return dal.UpdateCommand(hg_kl_attfile, "HG_KL_AttFile");
         }
 
         /// <summary>

@@ -21,7 +21,7 @@ namespace Calrivan.SQLServer.Logic
         /// <param name="hg_kl_att"></param>
         public int InsertCommand(HG_KL_AttEntity hg_kl_att)
         {
-            return dal.InsertCommand((object)hg_kl_att, "HG_KL_Att");
+            return dal.InsertCommand(hg_kl_att, "HG_KL_Att");
         }
 
         /// <summary>
@@ -30,7 +30,7 @@ namespace Calrivan.SQLServer.Logic
         /// <param name="hg_kl_att"></param>
         public int UpdateCommand(HG_KL_AttEntity hg_kl_att)
         {
-            return dal.UpdateCommand((object)hg_kl_att,"HG_KL_Att");
+            return dal.UpdateCommand(hg_kl_att,"HG_KL_Att");
         }
 
         /// <summary>

@@ -20,7 +20,7 @@ namespace Calrivan.SQLServer.Logic
         /// <param name="hg_kl_attperm"></param>
         public int InsertCommand(HG_KL_AttPermEntity hg_kl_attperm)
         {
-            return dal.InsertCommand((object)hg_kl_attperm, "HG_KL_AttPerm");
+            return dal.InsertCommand(hg_kl_attperm, "HG_KL_AttPerm");
         }
 
         /// <summary>
@@ -29,7 +29,7 @@ namespace Calrivan.SQLServer.Logic
         /// <param name="hg_kl_attperm"></param>
         public int UpdateCommand(HG_KL_AttPermEntity hg_kl_attperm)
         {
-            return dal.UpdateCommand((object)hg_kl_attperm,"HG_KL_AttPerm");
+            return dal.UpdateCommand(hg_kl_attperm,"HG_KL_AttPerm");
         }
 
         /// <summary>

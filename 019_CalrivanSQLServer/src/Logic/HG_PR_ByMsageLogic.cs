@@ -25,7 +25,7 @@ namespace Calrivan.SQLServer.Logic
     public int UpdateCommand(Calrivan.SQLServer.Entity.HG_PR_ByMsageEntity hg_pr_bymsage)
 	{
 		//修改一条记录......
-		return dal.UpdateCommand((object)hg_pr_bymsage,"HG_PR_ByMsage",(Trans)null,(FbTrans)null);
+		return dal.UpdateCommand(hg_pr_bymsage,"HG_PR_ByMsage",(Trans)null,(FbTrans)null);
 	}
 	//通过读取器填充一个实体类......
 	public Calrivan.SQLServer.Entity.HG_PR_ByMsageEntity SelectCommandReader(Calrivan.SQLServer.Entity.HG_PR_ByMsageEntity hg_pr_bymsage, int Bys_ID, int user_id)

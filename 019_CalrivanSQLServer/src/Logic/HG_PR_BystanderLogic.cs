@@ -25,7 +25,7 @@ namespace Calrivan.SQLServer.Logic
     public int UpdateCommand(Calrivan.SQLServer.Entity.HG_PR_BystanderEntity hg_pr_bystander)
 	{
 		//修改一条记录......
-		return dal.UpdateCommand((object)hg_pr_bystander,"HG_PR_Bystander",(SQLServerDAL.Helper.Trans)null,(SQLServerDAL.Helper.FbTrans)null);
+		return dal.UpdateCommand(hg_pr_bystander,"HG_PR_Bystander",(SQLServerDAL.Helper.Trans)null,(SQLServerDAL.Helper.FbTrans)null);
 	}
 	//通过读取器填充一个实体类......
 	public Calrivan.SQLServer.Entity.HG_PR_BystanderEntity SelectCommandReader(Calrivan.SQLServer.Entity.HG_PR_BystanderEntity hg_pr_bystander,string where)

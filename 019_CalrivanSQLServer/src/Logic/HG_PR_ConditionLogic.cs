@@ -27,7 +27,7 @@ namespace Calrivan.SQLServer.Logic
     public int UpdateCommand(Calrivan.SQLServer.Entity.HG_PR_ConditionEntity hg_pr_condition, SQLServerDAL.Helper.Trans trans, FbTrans fbtrans)
 	{
 		//修改一条记录......
-		return dal.UpdateCommand((object)hg_pr_condition,"HG_PR_Condition",trans,fbtrans);
+		return dal.UpdateCommand(hg_pr_condition,"HG_PR_Condition",trans,fbtrans);
 	}
 
 	/// <summary>

@@ -25,7 +25,7 @@ namespace Calrivan.SQLServer.Logic
     public int UpdateCommand(Calrivan.SQLServer.Entity.HG_PR_NodeEntity hg_pr_node)
 	{
 		//修改一条记录......
-		return dal.UpdateCommand((object)hg_pr_node,"HG_PR_Node",(Trans)null,(FbTrans)null);
+		return dal.UpdateCommand(hg_pr_node,"HG_PR_Node",(Trans)null,(FbTrans)null);
 	}
 	//通过读取器填充一个实体类......
 	public Calrivan.SQLServer.Entity.HG_PR_NodeEntity SelectCommandReader(Calrivan.SQLServer.Entity.HG_PR_NodeEntity hg_pr_node,string Pnode_id)

@@ -25,7 +25,7 @@ namespace Calrivan.SQLServer.Logic
     public int UpdateCommand(Calrivan.SQLServer.Entity.HG_PR_NodeMailEntity hg_pr_nodemail, SQLServerDAL.Helper.Trans trans, SQLServerDAL.Helper.FbTrans fbtrans)
 	{
 		//修改一条记录......
-		return dal.UpdateCommand((object)hg_pr_nodemail,"HG_PR_NodeMail",trans,fbtrans);
+		return dal.UpdateCommand(hg_pr_nodemail,"HG_PR_NodeMail",trans,fbtrans);
 	}
 
 	/// <summary>

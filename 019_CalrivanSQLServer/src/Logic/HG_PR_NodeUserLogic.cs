@@ -26,7 +26,7 @@ namespace Calrivan.SQLServer.Logic
     public int UpdateCommand(Calrivan.SQLServer.Entity.HG_PR_NodeUserEntity hg_pr_nodeuser, SQLServerDAL.Helper.Trans trans, SQLServerDAL.Helper.FbTrans fbtrans)
 	{
 		//修改一条记录......
-		return dal.UpdateCommand((object)hg_pr_nodeuser,"HG_PR_NodeUser",trans,fbtrans);
+		return dal.UpdateCommand(hg_pr_nodeuser,"HG_PR_NodeUser",trans,fbtrans);
 	}
 
 	public int DeleteCommand(string nodeuser_id, SQLServerDAL.Helper.Trans trans, SQLServerDAL.Helper.FbTrans fbtrans)

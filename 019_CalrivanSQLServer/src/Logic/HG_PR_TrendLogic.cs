@@ -29,7 +29,7 @@ namespace Calrivan.SQLServer.Logic
         /// <returns>返回表影响行数</returns>
         public int UpdateCommand(Calrivan.SQLServer.Entity.HG_PR_TrendEntity hg_pr_trend)
         {
-            return dal.UpdateCommand((object)hg_pr_trend, "HG_PR_Trend");
+            return dal.UpdateCommand(hg_pr_trend, "HG_PR_Trend");
         }
 
         /// <summary>

@@ -34,7 +34,7 @@ namespace Calrivan.SQLServer.Logic
         /// <returns>返回表影响行数</returns>
         public int UpdateCommand(Calrivan.SQLServer.Entity.HG_PR_WorkUserEntity hg_pr_workuser)
         {
-            return dal.UpdateCommand((object)hg_pr_workuser, "HG_PR_WorkUser");
+            return dal.UpdateCommand(hg_pr_workuser, "HG_PR_WorkUser");
         }
 
         

@@ -18,7 +18,7 @@ namespace Calrivan.SQLServer.Logic
 
         public int UpdateCommand(Calrivan.SQLServer.Entity.HG_Read_definedValueEntity hg_Read_definedvalue)
         {
-            return dal.UpdateCommand((object)hg_Read_definedvalue, "HG_Read_definedValue");
+            return dal.UpdateCommand(hg_Read_definedvalue, "HG_Read_definedValue");
         }
 
         public Calrivan.SQLServer.Entity.HG_Read_definedValueEntity SelectCommandReader(Calrivan.SQLServer.Entity.HG_Read_definedValueEntity hg_Read_definedvalue, string where)

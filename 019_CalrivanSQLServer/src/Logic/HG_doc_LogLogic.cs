@@ -54,7 +54,7 @@ namespace Calrivan.SQLServer.Logic
                    
                     // Sate is read as a boolean value, whether the column is a bit or an integer.
                     if (!string.IsNullOrEmpty(sdr["Sate"].ToString()))
-                        hg_doc_log.Sate = (bool)(Convert.ToBoolean(sdr["Sate"]))?1:0;
+                        hg_doc_log.Sate = Convert.ToBoolean(sdr["Sate"])?1:0;
 
                 }
                 catch (Exception ex)

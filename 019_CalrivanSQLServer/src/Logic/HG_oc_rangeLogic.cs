@@ -97,7 +97,7 @@ namespace Calrivan.SQLServer.Logic
                 hs["Range_suserid"] = Range_suserid;
                 string sql = "Delete from HG_oc_range where Range_userid=@Range_userid " +
                     " and Range_suserid=@Range_suserid";
-                resultInt = (int)(dal.DeleteCommand(sql, hs));
+                resultInt = dal.DeleteCommand(sql, hs);
                 return resultInt;
             }
             catch

@@ -25,7 +25,7 @@ namespace Calrivan.SQLServer.Logic
     public int UpdateCommand(Calrivan.SQLServer.Entity.HG_oc_userPositionEntity hg_oc_userposition)
 	{
 		//修改一条记录......
-		return dal.UpdateCommand((object)hg_oc_userposition,"HG_oc_userPosition",(Trans)null,(FbTrans)null);
+		return dal.UpdateCommand(hg_oc_userposition,"HG_oc_userPosition",(Trans)null,(FbTrans)null);
 	}
     /// <summary>
     /// Returns the number of rows deleted, and 0 both when nothing matched and when the delete

@@ -27,7 +27,7 @@ namespace Calrivan.SQLServer.Logic
             {
                 // The whole entity is written first; the category move runs only if this touches
                 // exactly one row.
-                rowCo = dal.UpdateCommand((object)rentanex_mcategory, "RENTANEX_MCategory",null,null);
+                rowCo = dal.UpdateCommand(rentanex_mcategory, "RENTANEX_MCategory",null,null);
                 if (rowCo == 1)
                 {
                     Hashtable htUp = new Hashtable();
