@@ -336,29 +336,29 @@ namespace BrameTo.BM.User_Controls
                 presEntity.cPSCode = dg.Cells["cpscode"].Value.ToString();
                 string sname = "";
                 object objValue = null;
-                string sssssss = "";
+                string fieldName = "";
                 foreach (DataRow item in dt_item.Rows)
                 {
                     // Only fields whose TableName is "productstructures" are mapped onto the
                     // entity.
                     if (item["TableName"].ToString() == "productstructures")
                     {
-                        sssssss = item["FieldName"].ToString();
+                        fieldName = item["FieldName"].ToString();
                         try
                         {
                             // These three columns show a name but keep their code in Tag. The
                             // picker handlers write both, and the database needs the code.
-                            if (sssssss == "cwhname" || sssssss == "csocode" || sssssss == "usedept")
-                                sname = dg.Cells[sssssss].Tag.ToString();
+                            if (fieldName == "cwhname" || fieldName == "csocode" || fieldName == "usedept")
+                                sname = dg.Cells[fieldName].Tag.ToString();
                             else
-                                sname = dg.Cells[sssssss].Value.ToString();
+                                sname = dg.Cells[fieldName].Value.ToString();
                         }
                         catch (Exception EE)
                         {
                             // A missing Value or Tag makes ToString throw. The two combo fields
                             // then take their display defaults, and every other field stays "".
                             EE.ToString();
-                            switch (sssssss)
+                            switch (fieldName)
                             {
                                 case "wiptype":
                                     sname = "3";
@@ -373,13 +373,13 @@ namespace BrameTo.BM.User_Controls
                         }
                         if (sname != "")
                         {
-                            if (sssssss == "cwhname")
+                            if (fieldName == "cwhname")
                             {
                                 // The warehouse column maps to the entity property cWhCode. Every
                                 // other field must match a property name, case-insensitively.
-                                sssssss = "cWhCode";
+                                fieldName = "cWhCode";
                             }
-                            info = presEntity.GetType().GetProperty(sssssss, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
+                            info = presEntity.GetType().GetProperty(fieldName, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
                             if (info != null)
                             {
                                 try
