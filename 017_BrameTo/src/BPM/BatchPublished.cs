@@ -256,7 +256,7 @@ namespace BrameTo.BPM
             {
                 if (tnode.Tag is FileItem)
                 {
-                    int id = (int)drivecom.InsertUPloadDocuments(((BaseItem)tnode.Tag).IpPath, 0, 0);
+                    int id = drivecom.InsertUPloadDocuments(((BaseItem)tnode.Tag).IpPath, 0, 0);
                     // Skips duplicates and any id equal to Session.Drive_id. The file is
                     // registered before this check, so a skipped entry has still been registered.
                     if (!list.Contains(id.ToString() + ";" + 0 + ";" + ((BaseItem)tnode.Tag).IpPath) && id != SQLServer.Session.Session.Drive_id)
@@ -266,7 +266,7 @@ namespace BrameTo.BPM
                 }
                 else
                 {
-                    int id = (int)drivecom.InsertUPloadDocuments(((BaseItem)tnode.Tag).IpPath, 0, 1);
+                    int id = drivecom.InsertUPloadDocuments(((BaseItem)tnode.Tag).IpPath, 0, 1);
                     if (!list.Contains(id.ToString() + ";" + 1 + ";" + ((BaseItem)tnode.Tag).IpPath) && id != SQLServer.Session.Session.Drive_id)
                     {
                         list.Add(id.ToString() + ";1" + ";" + ((BaseItem)tnode.Tag).IpPath);

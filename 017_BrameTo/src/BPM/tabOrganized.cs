@@ -63,13 +63,13 @@ namespace BrameTo.BPM
             //背景
             for (int i = 0; i < pan_top.Controls.Count; i++)
             {
-                if ((Control)pan_top.Controls[i] == p)
+                if (pan_top.Controls[i] == p)
                 {
-                    ((Control)pan_top.Controls[i]).BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
+                    pan_top.Controls[i].BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
                 }
                 else
                 {
-                    ((Control)pan_top.Controls[i]).BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
+                    pan_top.Controls[i].BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
                 }
             }
 

@@ -367,7 +367,7 @@ namespace BrameTo.BM.User_Controls
                     // The date must be set before RefreshTree_test so the BOM page reads the same
                     // effective date as the tree.
                     bommaterial.date_EffDate = dateTime_EffDate.Value;
-                    ((BM_BillOfMaterial_U8)bommaterial).RefreshTree_test(BomId, chilBmindex);
+                    bommaterial.RefreshTree_test(BomId, chilBmindex);
                 }
             }
         }
