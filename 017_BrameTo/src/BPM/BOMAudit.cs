@@ -567,7 +567,7 @@ namespace BrameTo.BPM
                         {
                             // A failed refresh notice is ignored. The records written above stay
                             // in place and success is still reported.
-                            Session.udpScocket.SendMsg(disktada.SendKey((byte)12, "0"), Session.remoteIP);
+                            Session.udpScocket.SendMsg(disktada.SendKey((byte)KeysDefault.UpdateData, "0"), Session.remoteIP);
                         }
                         catch
                         {

@@ -623,7 +623,7 @@ namespace BrameTo.BPM
                         // approval is still reported as successful.
                         try
                         {
-                            SQLServer.Session.Session.udpScocket.SendMsg(disktada.SendKey(12, "0"), SQLServer.Session.Session.remoteIP);
+                            SQLServer.Session.Session.udpScocket.SendMsg(disktada.SendKey((byte)KeysDefault.UpdateData, "0"), SQLServer.Session.Session.remoteIP);
                         }
                         catch
                         {

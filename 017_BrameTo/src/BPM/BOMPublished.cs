@@ -509,7 +509,7 @@ namespace BrameTo.BPM
                         {
                             // A failed notification send is swallowed, so publish still reports
                             // success and closes the screen.
-                            SQLServer.Session.Session.udpScocket.SendMsg(disktada.SendKey(12, "0"), SQLServer.Session.Session.remoteIP);
+                            SQLServer.Session.Session.udpScocket.SendMsg(disktada.SendKey((byte)KeysDefault.UpdateData, "0"), SQLServer.Session.Session.remoteIP);
                         }
                         catch
                         {

@@ -751,7 +751,7 @@ namespace BrameTo.BPM
                     {
                         // Any exception from the send is swallowed, so a failed notice never
                         // blocks the success message.
-                        Session.udpScocket.SendMsg(disktada.SendKey((byte)12, "0"), Session.remoteIP);
+                        Session.udpScocket.SendMsg(disktada.SendKey((byte)KeysDefault.UpdateData, "0"), Session.remoteIP);
                     }
                     catch { }
                     MsgBox.Show(this, "提示", "提交成功");

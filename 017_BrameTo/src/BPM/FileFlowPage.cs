@@ -378,7 +378,7 @@ namespace BrameTo.BPM
                 string msg = Approve(AddRecord());
                 try
                 {
-                    Session.udpScocket.SendMsg(disktada.SendKey(12, "0"), Session.remoteIP);
+                    Session.udpScocket.SendMsg(disktada.SendKey((byte)KeysDefault.UpdateData, "0"), Session.remoteIP);
                 }
                 catch
                 {
