@@ -167,7 +167,7 @@ namespace BrameTo
         {
             RENTANEX_PermissionsEntity PermEntity = new RENTANEX_PermissionsEntity();
             PermEntity.Permissions_memberid = Session.GetUserValue.user_id;
-            PermEntity.Permissions_membertype = 0;
+            PermEntity.Permissions_membertype = (int)HGPermEnum.User;
             PermEntity.MP_id = Product_id;
             PermEntity.MP_type = 1;
             PermEntity.Permissions_authorId = Session.GetUserValue.user_id;

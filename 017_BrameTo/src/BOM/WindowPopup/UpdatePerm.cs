@@ -174,7 +174,7 @@ namespace BrameTo.BOM.WindowPopup
                     PermLogic.SelectCommandReader(hgPermEntity, list[i].ToString());
                     // Rows for the "Administrators" group and rows with member type 1 are never
                     // put in the list, so this dialog never changes their rights.
-                    if (_Vdm_userGroupLogic.SelectCommandSingleGroup(0, "Administrators") != hgPermEntity.Permissions_memberid && hgPermEntity.Permissions_membertype != 1)
+                    if (_Vdm_userGroupLogic.SelectCommandSingleGroup(0, "Administrators") != hgPermEntity.Permissions_memberid && hgPermEntity.Permissions_membertype != (int)HGPermEnum.Grp)
                     {
                         PType.MemberType = hgPermEntity.Permissions_membertype;
                         PType.ID = hgPermEntity.Permissions_memberid;
