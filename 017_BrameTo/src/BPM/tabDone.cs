@@ -806,7 +806,7 @@ namespace BrameTo.BPM
                             {
                                 if (f.file_flag == 2)
                                 {
-                                    fileStateLogic.UpdateFreeCycleState(int.Parse(dt.Rows[i]["file_id"].ToString()), 0, 2);
+                                    fileStateLogic.UpdateFreeCycleState(int.Parse(dt.Rows[i]["file_id"].ToString()), 0, (int)fileState.Published);
                                 }
                                 else
                                 {
@@ -829,7 +829,7 @@ namespace BrameTo.BPM
                                 {
                                     HG_dms_versionEntity va = new HG_dms_versionEntity();
                                     versionLogic.SelectCommandByFileId(va, int.Parse(dtversion.Rows[0]["version_fromfile"].ToString()));
-                                    fileStateLogic.UpdateFreeCycleState(va.appfile_id, 0, 2);
+                                    fileStateLogic.UpdateFreeCycleState(va.appfile_id, 0, (int)fileState.Published);
                                     System.IO.File.Delete(f.file_path);
                                     HG_dms_fileEntity fa = new HG_dms_fileEntity();
                                     fileLogic.SelectCommandReader(fa, int.Parse(dtversion.Rows[0]["version_fromfile"].ToString()));
@@ -858,7 +858,7 @@ namespace BrameTo.BPM
                                         {
                                             MsgBox.Show(this, "启动应用程序时出错！原因：" + ce.Message);
                                         }
-                                        fileStateLogic.UpdateFreeCycleState(fa.file_id, 0, 2);
+                                        fileStateLogic.UpdateFreeCycleState(fa.file_id, 0, (int)fileState.Published);
                                         versionLogic.UpdateCommandFlag(fa.file_id, 1);
                                         versionLogic.UpdateCommandApp(f.file_id, fa.file_id);
 
@@ -874,7 +874,7 @@ namespace BrameTo.BPM
                                 {
                                     HG_dms_versionEntity v = new HG_dms_versionEntity();
                                     versionLogic.SelectCommandReader(v, int.Parse(dtversion.Rows[0]["version_fromfile"].ToString()));
-                                    fileStateLogic.UpdateFreeCycleState(v.appfile_id, 0, 2);
+                                    fileStateLogic.UpdateFreeCycleState(v.appfile_id, 0, (int)fileState.Published);
                                 }
                                 // A version_flag of "1" marks a newly created copy, which gets its
                                 // folder's permissions back. Any other copy only has its file

@@ -596,7 +596,7 @@ namespace BrameTo.BPM
                                     {
                                         if (fileentity.file_flag == 2)
                                         {
-                                            fileStateLogic.UpdateFreeCycleState(int.Parse(dtfile.Rows[i]["file_id"].ToString()), 0, 2);
+                                            fileStateLogic.UpdateFreeCycleState(int.Parse(dtfile.Rows[i]["file_id"].ToString()), 0, (int)fileState.Published);
                                         }
                                         else
                                         {
@@ -618,7 +618,7 @@ namespace BrameTo.BPM
                                         {
                                             HG_dms_versionEntity enity = new HG_dms_versionEntity();
                                             versionLogic.SelectCommandByFileId(enity, int.Parse(dtfromfileverion.Rows[0]["version_fromfile"].ToString()));
-                                            fileStateLogic.UpdateFreeCycleState(enity.appfile_id, 0, 2);
+                                            fileStateLogic.UpdateFreeCycleState(enity.appfile_id, 0, (int)fileState.Published);
                                             File.Delete(fileentity.file_path);
                                             HG_dms_fileEntity allfile = new HG_dms_fileEntity();
                                             fileLogic.SelectCommandReader(allfile, int.Parse(dtfromfileverion.Rows[0]["version_fromfile"].ToString()));
@@ -648,7 +648,7 @@ namespace BrameTo.BPM
                                                     MsgBox.Show(this, "启动应用程序时出错！原因：" + ex.Message);
                                                 }
 
-                                                fileStateLogic.UpdateFreeCycleState(allfile.file_id, 0, 2);
+                                                fileStateLogic.UpdateFreeCycleState(allfile.file_id, 0, (int)fileState.Published);
                                                 versionLogic.UpdateCommandFlag(allfile.file_id, 1);
                                                 versionLogic.UpdateCommandApp(fileentity.file_id, allfile.file_id);
                                                 PfileLogic.UpdateFileid(allfile.file_id, 0, entity.taskid, fileentity.file_id);
@@ -660,7 +660,7 @@ namespace BrameTo.BPM
                                         {
                                             HG_dms_versionEntity enity = new HG_dms_versionEntity();
                                             versionLogic.SelectCommandReader(enity, int.Parse(dtfromfileverion.Rows[0]["version_fromfile"].ToString()));
-                                            fileStateLogic.UpdateFreeCycleState(enity.appfile_id, 0, 2);
+                                            fileStateLogic.UpdateFreeCycleState(enity.appfile_id, 0, (int)fileState.Published);
                                         }
 
 
