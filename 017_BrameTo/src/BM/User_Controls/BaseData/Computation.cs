@@ -98,8 +98,7 @@ namespace BrameTo.BM.User_Controls.BaseData
             // Edit rights come from the permission row for "40". Only an up_ifhandle of "1" on the
             // first row grants them, and no row means read-only.
             DataTable dt = _UserPermLogic.SelectCommandupid(Session.GetUserValue.user_id.ToString(), "40");
-            bool flag = (dt.Rows.Count > 0 && dt.Rows[0]["up_ifhandle"].ToString() == "1");
-            return flag;
+            return dt.Rows.Count > 0 && dt.Rows[0]["up_ifhandle"].ToString() == "1";
         }
         /// <summary>
         /// 根据用户权限设置能否编辑窗体
