@@ -460,15 +460,15 @@ namespace BrameTo.ReadManage
                     // Each call compares one path element, the one at index level, with the IpPath
                     // of this node's children, and descends one level on a match. The result is
                     // null when no child matches or when any step throws.
-                    if ((tNode.Tag as BaseItem).IpPath == ((object[])treePath.FullPath)[level].ToString())
+                    if ((tNode.Tag as BaseItem).IpPath == treePath.FullPath[level].ToString())
                     {
-                        if (((object[])treePath.FullPath).Length >= 2) //展开树节点：为了展开最外层树节点，所以判断大于2
+                        if (treePath.FullPath.Length >= 2) //展开树节点：为了展开最外层树节点，所以判断大于2
                         {
                             // The parent of the target is reloaded only when it is already
                             // expanded and is not the parent of the current selection. Otherwise
                             // it is simply expanded. The target itself, the last element, is
                             // selected but not expanded.
-                            if (level == ((object[])treePath.FullPath).Length - 2)
+                            if (level == treePath.FullPath.Length - 2)
                             {
                                 if (tNode.IsExpanded && tNode != _treeView.SelectedNode.Parent)//_treeView.SelectedNode中层记录的上级节点，（因为操作后从文件层定位到节点，此处SelectedNode并未发生变化）
                                 {
@@ -487,7 +487,7 @@ namespace BrameTo.ReadManage
                             }
                             else
                             {
-                                if (level != ((object[])treePath.FullPath).Length - 1)
+                                if (level != treePath.FullPath.Length - 1)
                                 {
                                     tNode.IsExpanded = true;
                                 }
@@ -498,7 +498,7 @@ namespace BrameTo.ReadManage
                             tNode.IsExpanded = true;
                         }
 
-                        if (level == ((object[])treePath.FullPath).Length - 1)//选中节点
+                        if (level == treePath.FullPath.Length - 1)//选中节点
                         {
                             _treeView.SelectedNode = tNode;
                             // The model's worker is started only when idle, because RunWorkerAsync

@@ -285,11 +285,11 @@ namespace BrameTo.Project.Model
         {
             foreach (TreeNodeAdv node in root.Nodes)
             {
-                if (((BaseItem)node.Tag).IpPath == ((object[])treePath.FullPath)[level].ToString())
+                if (((BaseItem)node.Tag).IpPath == treePath.FullPath[level].ToString())
                 {
-                    if (((object[])treePath.FullPath).Length >= 2)
+                    if (treePath.FullPath.Length >= 2)
                     {
-                        if (level == ((object[])treePath.FullPath).Length - 2)  //如果为倒数第二个
+                        if (level == treePath.FullPath.Length - 2)  //如果为倒数第二个
                         {
                             // At the next-to-last level, an already expanded node is reloaded the
                             // same way, so a child added since its first expansion can be found at
@@ -307,7 +307,7 @@ namespace BrameTo.Project.Model
                                 node.IsExpanded = true;
                             }
                         }
-                        else if (level != ((object[])treePath.FullPath).Length - 1) //如果不是最后一个
+                        else if (level != treePath.FullPath.Length - 1) //如果不是最后一个
                         {
                             node.IsExpanded = true;
                         }
@@ -316,7 +316,7 @@ namespace BrameTo.Project.Model
                     {
                         node.IsExpanded = true;
                     }
-                    if (level == ((object[])treePath.FullPath).Length - 1)
+                    if (level == treePath.FullPath.Length - 1)
                     {
                         tree_Select.SelectedNode = node;//最后查找节点
                         // BackgroundWorker.RunWorkerAsync throws while the worker is busy, so it
