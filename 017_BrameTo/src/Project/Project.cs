@@ -31,7 +31,7 @@ namespace BrameTo.Project
         private tbSearch tbsearch;
         private tbProUser tbUser;
         private ProjectWorks Works;
-        private worksallc wwwww;
+        private worksallc WorksAll;
         private RENTANEX_ProductLogic ProductLogic = new RENTANEX_ProductLogic();
         private HG_PJ_ProductTypeLogic ProductTypeLogic = new HG_PJ_ProductTypeLogic();
         private RENTANEX_ProductCateLogic ProductCateLogic = new RENTANEX_ProductCateLogic();
