@@ -853,7 +853,7 @@ namespace BrameTo.Manage.Bottom
                         HG_PermType permType = new HG_PermType();
                         // MemberType 3 marks department entries, 1 group entries and 2 position
                         // entries; each tree's own helper uses the same value.
-                        permType.MemberType = 3;
+                        permType.MemberType = (int)HGPermEnum.Dept_subcompanies;
                         permType.ID = int.Parse(node.Name);
                         permType.FileId = Session.Session.Drive_id;
                         listType.Add(permType);//添加至集合中
@@ -870,7 +870,7 @@ namespace BrameTo.Manage.Bottom
                     if (node.Checked)//用户组已经选择
                     {
                         HG_PermType permType = new HG_PermType();
-                        permType.MemberType = 1;
+                        permType.MemberType = (int)HGPermEnum.Grp;
                         permType.ID = int.Parse(node.Name);
                        // A group is added only when SelectAdminGroup returns 0. Any other result
                        // leaves that group out even if it is ticked.
@@ -890,7 +890,7 @@ namespace BrameTo.Manage.Bottom
                     if (node.Checked)//角色已经选择
                     {
                         HG_PermType permType = new HG_PermType();
-                        permType.MemberType = 2;
+                        permType.MemberType = (int)HGPermEnum.Role;
                         permType.ID = int.Parse(node.Name);
                         permType.FileId = Session.Session.Drive_id;
                         listType.Add(permType);//添加至集合中
@@ -928,7 +928,7 @@ namespace BrameTo.Manage.Bottom
                 if (child.Checked)
                 {
                     HG_PermType permType = new HG_PermType();
-                    permType.MemberType = 3;
+                    permType.MemberType = (int)HGPermEnum.Dept_subcompanies;
                     permType.ID = int.Parse(child.Name);
                     permType.FileId = Session.Session.Drive_id;
                     listType.Add(permType);
@@ -947,7 +947,7 @@ namespace BrameTo.Manage.Bottom
                 if (child.Checked)
                 {
                     HG_PermType permType = new HG_PermType();
-                    permType.MemberType = 2;
+                    permType.MemberType = (int)HGPermEnum.Role;
                     permType.ID = int.Parse(child.Name);
                     permType.FileId = Session.Session.Drive_id;
                     listType.Add(permType);
