@@ -208,8 +208,7 @@ namespace BrameTo.Project
             // columns, one row per distinct combination; for example, rows (1,a) and (1,b) keyed
             // on the first column give a single row 1.
             DataView dv = dt.DefaultView;
-            DataTable dtResult = dv.ToTable(true, PrimaryKeyColumns);
-            return dtResult;
+            return dv.ToTable(true, PrimaryKeyColumns);
 
         }
 

@@ -558,8 +558,7 @@ namespace BrameTo.ReadManage
 
         private DataTable GetSelLnkTb()
         {
-            DataTable tb = new DataTable();
-            return tb;
+            return new DataTable();
         }
 
         /// <summary>
