@@ -6,7 +6,7 @@ namespace BrameTo
     public partial class DocItem : UserControl
     {
         #region 定义变量
-        private i mian;
+        private HGMainInterface mian;
         private string pic_model = string.Empty;
         /// <summary>
         /// This is write-only; setting it immediately repaints the three icons.
@@ -61,9 +61,9 @@ namespace BrameTo
         private void DocItem_Load(object sender, EventArgs e)
         {
             ToolTip();
-            // The click handlers use mian, so the hosting form must be an i; this also needs
+            // The click handlers use mian, so the hosting form must be an HGMainInterface; this also needs
             // Parent to be set by Load.
-            mian = this.Parent.FindForm() as i;
+            mian = this.Parent.FindForm() as HGMainInterface;
         }
 
         /// <summary>

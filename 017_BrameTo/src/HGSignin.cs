@@ -22,7 +22,7 @@ namespace BrameTo
         /// <summary>
         /// 主界面
         /// </summary>
-        public static i main;
+        public static HGMainInterface main;
         /// <summary>
         /// 消息提示窗体
         /// </summary>
@@ -126,7 +126,7 @@ namespace BrameTo
             this.txtPwd.Texts = "";
             base.Hide();
             this.noti.Visible = true;
-            main = new i();
+            main = new HGMainInterface();
             main.Show();
             return true;
         }

@@ -541,10 +541,10 @@ namespace BrameTo
                         node.ImageIndex = 1;
                         node.SelectedImageIndex = 1;
                         treemap.SelectedNode.Nodes.Add(node);
-                        // After a change, the host form, which must be an i, rebinds
+                        // After a change, the host form, which must be an HGMainInterface, rebinds
                         // its view map. Any exception is dropped by the catch.
                         treemap.SelectedNode.Expand();
-                        ((i)this.Parent.FindForm()).hgindex.PageAttribute.BindKLMap();
+                        ((HGMainInterface)this.Parent.FindForm()).hgindex.PageAttribute.BindKLMap();
                     }
                 }
             }
@@ -565,7 +565,7 @@ namespace BrameTo
                     if (mf.DialogResult == DialogResult.Yes)
                     {
                         treemap.SelectedNode.Text = mf.nametext;
-                        ((i)this.Parent.FindForm()).hgindex.PageAttribute.BindKLMap();
+                        ((HGMainInterface)this.Parent.FindForm()).hgindex.PageAttribute.BindKLMap();
                     }
                 }
             }
@@ -1008,11 +1008,11 @@ namespace BrameTo
             string path = GrdNoticeList.Rows[GrdNoticeList.CurrentCell.RowIndex].Cells["clpath"].Value.ToString();
             if (File.Exists(path) || Directory.Exists(path))
             {
-                ((i)this.Parent.FindForm()).SelectModel = "doc";
-                ((i)this.Parent.FindForm()).pic_bpmimg.BackgroundImage = (Image)ResClass.GetResObj("MainPanel_MainImage_paddingDraw");
-                ((i)this.Parent.FindForm()).pic_mapimg.BackgroundImage = null;
-                ((i)this.Parent.FindForm()).main.HGIndex.BringToFront();
-                ((i)this.Parent.FindForm()).hgindex.TreeLocation(path);
+                ((HGMainInterface)this.Parent.FindForm()).SelectModel = "doc";
+                ((HGMainInterface)this.Parent.FindForm()).pic_bpmimg.BackgroundImage = (Image)ResClass.GetResObj("MainPanel_MainImage_paddingDraw");
+                ((HGMainInterface)this.Parent.FindForm()).pic_mapimg.BackgroundImage = null;
+                ((HGMainInterface)this.Parent.FindForm()).main.HGIndex.BringToFront();
+                ((HGMainInterface)this.Parent.FindForm()).hgindex.TreeLocation(path);
             }
             else
             {

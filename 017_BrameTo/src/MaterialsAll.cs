@@ -25,11 +25,11 @@ namespace BrameTo
         {
             // Only category nodes, named with a leading "C", reload the grid, and the rest of the
             // name is the category key: "C12" queries "12". Other selections leave the grid
-            // unchanged. The panel must sit in a form of type i.
-            if ((this.Parent.FindForm() as i).BmIndex.bomIndex.MaterialsPage.treeMaterials.SelectedNode != null
-             && (this.Parent.FindForm() as i).BmIndex.bomIndex.MaterialsPage.treeMaterials.SelectedNode.Name.Substring(0, 1).ToString() == "C")
+            // unchanged. The panel must sit in a form of type HGMainInterface.
+            if ((this.Parent.FindForm() as HGMainInterface).BmIndex.bomIndex.MaterialsPage.treeMaterials.SelectedNode != null
+             && (this.Parent.FindForm() as HGMainInterface).BmIndex.bomIndex.MaterialsPage.treeMaterials.SelectedNode.Name.Substring(0, 1).ToString() == "C")
             {
-                DataTable dt = MCategoryLogic.SelectAllMaterials((this.Parent.FindForm() as i).BmIndex.bomIndex.MaterialsPage.treeMaterials.SelectedNode.Name.Substring(1));
+                DataTable dt = MCategoryLogic.SelectAllMaterials((this.Parent.FindForm() as HGMainInterface).BmIndex.bomIndex.MaterialsPage.treeMaterials.SelectedNode.Name.Substring(1));
                 // Shows only the designer columns, matched by DataPropertyName.
                 grdCateDriver.AutoGenerateColumns = false;
                 grdCateDriver.DataSource = dt;

@@ -113,7 +113,7 @@ namespace BrameTo
         {
             // With no tree selection, nothing is filled in and the buttons keep their previous
             // state.
-            if (((i)this.Parent.FindForm()).BmIndex.bomIndex.MaterialsPage.treeMaterials.SelectedNode != null)
+            if (((HGMainInterface)this.Parent.FindForm()).BmIndex.bomIndex.MaterialsPage.treeMaterials.SelectedNode != null)
             {
 
                 //面板响应按钮
@@ -123,13 +123,13 @@ namespace BrameTo
                 // Tree nodes whose name starts with "C", or is "0", are not loaded as materials.
                 // Every other node name is passed as the material id here and parsed with
                 // int.Parse on save, so it must be numeric. An empty name throws in Substring.
-                if (((i)this.Parent.FindForm()).BmIndex.bomIndex.MaterialsPage.treeMaterials.SelectedNode.Name.Substring(0, 1) != "C" && ((i)this.Parent.FindForm()).BmIndex.bomIndex.MaterialsPage.treeMaterials.SelectedNode.Name != "0")
+                if (((HGMainInterface)this.Parent.FindForm()).BmIndex.bomIndex.MaterialsPage.treeMaterials.SelectedNode.Name.Substring(0, 1) != "C" && ((HGMainInterface)this.Parent.FindForm()).BmIndex.bomIndex.MaterialsPage.treeMaterials.SelectedNode.Name != "0")
                 {
                     btnCateupdate.Enabled = true;
 
                     DataTable dt = new DataTable();
 
-                    dt = MaterialsLogic.SelectMaterialsProperties(((i)this.Parent.FindForm()).BmIndex.bomIndex.MaterialsPage.treeMaterials.SelectedNode.Name);
+                    dt = MaterialsLogic.SelectMaterialsProperties(((HGMainInterface)this.Parent.FindForm()).BmIndex.bomIndex.MaterialsPage.treeMaterials.SelectedNode.Name);
                     lbCatecode.Text = dt.Rows[0]["Materials_code"].ToString();
                     txtCatecode.Texts = dt.Rows[0]["Materials_code"].ToString();
                     // Stage is stored as an integer matching ids 1 to 6 from BindStage. It is
@@ -164,7 +164,7 @@ namespace BrameTo
         private void btnCateupdate_Click(object sender, EventArgs e)
         {
             // Node "0" never enters edit mode.
-            if (((i)this.Parent.FindForm()).BmIndex.bomIndex.MaterialsPage.treeMaterials.SelectedNode.Name != "0")
+            if (((HGMainInterface)this.Parent.FindForm()).BmIndex.bomIndex.MaterialsPage.treeMaterials.SelectedNode.Name != "0")
             {
                 ConversionMatTxt(0);
                 btnCatecancel.Enabled = true;
@@ -181,7 +181,7 @@ namespace BrameTo
             if (txtCatename.Texts != "")
             {
                 RENTANEX_MaterialsEntity Mat = new RENTANEX_MaterialsEntity();
-                Mat.Materials_id = int.Parse(((i)this.Parent.FindForm()).BmIndex.bomIndex.MaterialsPage.treeMaterials.SelectedNode.Name);
+                Mat.Materials_id = int.Parse(((HGMainInterface)this.Parent.FindForm()).BmIndex.bomIndex.MaterialsPage.treeMaterials.SelectedNode.Name);
                 Mat.Materials_code = txtCatecode.Texts;
                 Mat.Materials_name = txtCatename.Texts;
                 Mat.Materials_specification = txtCatespecification.Texts;
@@ -200,7 +200,7 @@ namespace BrameTo
 
                 int flag = MaterialsLogic.UpdateCommand(Mat, CategoryId);
 
-                ((i)this.Parent.FindForm()).BmIndex.bomIndex.MaterialsPage.treeMaterialsRefreshParent();
+                ((HGMainInterface)this.Parent.FindForm()).BmIndex.bomIndex.MaterialsPage.treeMaterialsRefreshParent();
                 // Cancel puts the panel back into read-only mode and reloads from the database, so
                 // the fields show the stored values rather than what was typed. Cancel also
                 // enables the edit button, which is why the next line turns it off again.
@@ -245,7 +245,7 @@ namespace BrameTo
                 txtCatespecification.ReadOn = false;
                 // If SelectMaterialsBorrow returns any row for this material, the type list stays
                 // disabled in edit mode. Otherwise the type can be changed.
-                if (ProductLogic.SelectMaterialsBorrow(int.Parse(((i)this.Parent.FindForm()).BmIndex.bomIndex.MaterialsPage.treeMaterials.SelectedNode.Name)).Rows.Count > 0)
+                if (ProductLogic.SelectMaterialsBorrow(int.Parse(((HGMainInterface)this.Parent.FindForm()).BmIndex.bomIndex.MaterialsPage.treeMaterials.SelectedNode.Name)).Rows.Count > 0)
                 {
                     cbCatetypename.Enabled = false;
                 }

@@ -483,11 +483,11 @@ namespace BrameTo
                 // and locates it in the tree.
                 if ((System.IO.File.Exists(path)) || (System.IO.Directory.Exists(path)))
                 {
-                    (this.Parent.FindForm() as i).SelectModel="doc";
-                    (this.Parent.FindForm() as i).pic_bpmimg.BackgroundImage = ResClass.GetResObj("MainPanel_MainImage_paddingDraw");
-                    (this.Parent.FindForm() as i).pic_docimg.BackgroundImage = null;
-                    (this.Parent.FindForm() as i).main.BringToFront();
-                    (this.Parent.FindForm() as i).hgindex.TreeLocation(path);
+                    (this.Parent.FindForm() as HGMainInterface).SelectModel="doc";
+                    (this.Parent.FindForm() as HGMainInterface).pic_bpmimg.BackgroundImage = ResClass.GetResObj("MainPanel_MainImage_paddingDraw");
+                    (this.Parent.FindForm() as HGMainInterface).pic_docimg.BackgroundImage = null;
+                    (this.Parent.FindForm() as HGMainInterface).main.BringToFront();
+                    (this.Parent.FindForm() as HGMainInterface).hgindex.TreeLocation(path);
                 }
                 else
                 {

@@ -46,7 +46,7 @@ namespace BrameTo
         #region 加载窗体
         private void ProductPage_Load(object sender, EventArgs e)
         {
-            if (!((this.Parent.FindForm() as i).ifhasbpm))
+            if (!((this.Parent.FindForm() as HGMainInterface).ifhasbpm))
             {
                 Published.Visible = false;
                 Modify.Visible = false;
@@ -872,11 +872,11 @@ namespace BrameTo
             try
             {
                 //对象平铺目录界面
-                if (((this.Parent.FindForm() as i).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag as HG.Controls.BaseItem).BOMID == "0")
+                if (((this.Parent.FindForm() as HGMainInterface).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag as HG.Controls.BaseItem).BOMID == "0")
                 {
                     return true;
                 }
-                DataTable dt_perm = PermLogic.SelectPerm(((this.Parent.FindForm() as i).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag as HG.Controls.BaseItem).BOMID);//当前物料所有权限
+                DataTable dt_perm = PermLogic.SelectPerm(((this.Parent.FindForm() as HGMainInterface).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag as HG.Controls.BaseItem).BOMID);//当前物料所有权限
                 DataRow[] dr = dt_perm.Select("Permissions_memberid='" + SQLServer.Session.Session.GetUserValue.user_id + "'");
                 if (dr.Length > 0)
                 {

@@ -123,7 +123,7 @@ namespace BrameTo
         {
             // Workflow release and the process-list tab are shown only when the hosting form
             // reports ifhasbpm.
-            if ((this.Parent.FindForm() as i).ifhasbpm)
+            if ((this.Parent.FindForm() as HGMainInterface).ifhasbpm)
             {
                 tm_Official.Visible = true;
                 pic_ProcessList.Visible = true;
@@ -3795,7 +3795,7 @@ namespace BrameTo
                     DiskTreeReload();//刷新树型菜单节点
 
                     if (SQLServer.Session.Session.Drive_Path != "")
-                    { ((i)this.Parent.FindForm()).hgindex.TabClick(); }
+                    { ((HGMainInterface)this.Parent.FindForm()).hgindex.TabClick(); }
                 }
                 catch
                 {

@@ -366,7 +366,7 @@ namespace BrameTo
 
                     if (dt.Rows.Count > 0)
                     {
-                        i frm = this.Parent.FindForm() as i;
+                        HGMainInterface frm = this.Parent.FindForm() as HGMainInterface;
                         frm.hgindex.TreeLocation(SerchFileGrd.Rows[e.RowIndex].Cells["clfullname"].Value.ToString());
                     }
                     else
@@ -418,7 +418,7 @@ namespace BrameTo
 
                     if (dt.Rows.Count > 0)
                     {
-                        i frm = this.Parent.FindForm() as i;
+                        HGMainInterface frm = this.Parent.FindForm() as HGMainInterface;
                         frm.main.HGIndex.TreeLocation(SerchFileGrd.Rows[SerchFileGrd.CurrentCell.RowIndex].Cells["clfullname"].Value.ToString());
                     }
                     else

@@ -481,7 +481,7 @@ namespace BrameTo
                     // disk is checked first, so a missing file never reaches the permission query.
                     if (table.Rows.Count > 0)
                     {
-                        (this.Parent.FindForm() as i).hgindex.TreeLocation(SerchFileGrd.Rows[SerchFileGrd.CurrentCell.RowIndex].Cells["clfullname"].Value.ToString());
+                        (this.Parent.FindForm() as HGMainInterface).hgindex.TreeLocation(SerchFileGrd.Rows[SerchFileGrd.CurrentCell.RowIndex].Cells["clfullname"].Value.ToString());
                     }
                     else
                     {
@@ -545,7 +545,7 @@ namespace BrameTo
                         int.Parse(SerchFileGrd.Rows[SerchFileGrd.CurrentCell.RowIndex].Cells["clid"].Value.ToString()));
                     if (table.Rows.Count > 0)
                     {
-                        (this.Parent.FindForm() as i).hgindex.TreeLocation(SerchFileGrd.Rows[SerchFileGrd.CurrentCell.RowIndex].Cells["clfullname"].Value.ToString());
+                        (this.Parent.FindForm() as HGMainInterface).hgindex.TreeLocation(SerchFileGrd.Rows[SerchFileGrd.CurrentCell.RowIndex].Cells["clfullname"].Value.ToString());
                     }
                     else
                     {

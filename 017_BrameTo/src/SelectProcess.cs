@@ -49,25 +49,25 @@ namespace BrameTo
         {
             // Removes the entry with this panel's Name from pan_top, then returns to the Version
             // view.
-            for (int i = 0; i < ((BrameTo.i)(this.Parent.FindForm())).hgindex.pan_top.Controls.Count; i++)
+            for (int i = 0; i < ((BrameTo.HGMainInterface)(this.Parent.FindForm())).hgindex.pan_top.Controls.Count; i++)
             {
-                if (((BrameTo.i)(this.Parent.FindForm())).hgindex.pan_top.Controls[i].Name == this.Name)
+                if (((BrameTo.HGMainInterface)(this.Parent.FindForm())).hgindex.pan_top.Controls[i].Name == this.Name)
                 {
-                    ((BrameTo.i)(this.Parent.FindForm())).hgindex.pan_top.Controls.Remove(((BrameTo.i)(this.Parent.FindForm())).hgindex.pan_top.Controls[i]);
+                    ((BrameTo.HGMainInterface)(this.Parent.FindForm())).hgindex.pan_top.Controls.Remove(((BrameTo.HGMainInterface)(this.Parent.FindForm())).hgindex.pan_top.Controls[i]);
                     break;
                 }
             }
-            ((i)(this.Parent.FindForm())).hgindex.SelectList = "pic_Version";
-            ((i)(this.Parent.FindForm())).hgindex.pic_Version.BackgroundImage = (System.Drawing.Image)ResClass.GetResObj("tabcontrolSelectBackRound");
-            for (int i = 0; i < ((BrameTo.i)(this.Parent.FindForm())).hgindex.pan_Vdm.Controls.Count; i++)
+            ((HGMainInterface)(this.Parent.FindForm())).hgindex.SelectList = "pic_Version";
+            ((HGMainInterface)(this.Parent.FindForm())).hgindex.pic_Version.BackgroundImage = (System.Drawing.Image)ResClass.GetResObj("tabcontrolSelectBackRound");
+            for (int i = 0; i < ((BrameTo.HGMainInterface)(this.Parent.FindForm())).hgindex.pan_Vdm.Controls.Count; i++)
             {
-                if (((BrameTo.i)(this.Parent.FindForm())).hgindex.pan_Vdm.Controls[i].Name == "Version")
+                if (((BrameTo.HGMainInterface)(this.Parent.FindForm())).hgindex.pan_Vdm.Controls[i].Name == "Version")
                 {
-                    ((BrameTo.i)(this.Parent.FindForm())).hgindex.pan_Vdm.Controls[i].BringToFront();
+                    ((BrameTo.HGMainInterface)(this.Parent.FindForm())).hgindex.pan_Vdm.Controls[i].BringToFront();
                     break;
                 }
             }
-            ((i)(this.Parent.FindForm())).hgindex.pan_Vdm.Controls.Remove(this);
+            ((HGMainInterface)(this.Parent.FindForm())).hgindex.pan_Vdm.Controls.Remove(this);
         }        
 
         private void btnOK_Click(object sender, EventArgs e)
@@ -127,7 +127,7 @@ namespace BrameTo
                         // is logged and this panel removed even when the page path matched no case
                         // and no form opened.
                         FileActionLogic.InsertInfo(Int32.Parse(fileid), 0, PFeatures);
-                        ((i)(this.Parent.FindForm())).hgindex.pan_Vdm.Controls.Remove(this);
+                        ((HGMainInterface)(this.Parent.FindForm())).hgindex.pan_Vdm.Controls.Remove(this);
                     }
                     else if (PFeatures == "BOMPublished" || PFeatures == "BOMCheckout")
                     {
@@ -148,7 +148,7 @@ namespace BrameTo
                             default:
                                 break;
                         }
-                        ((i)(this.Parent.FindForm())).BomIndex.ProductPage.pan_main.Controls.Remove(this);
+                        ((HGMainInterface)(this.Parent.FindForm())).BomIndex.ProductPage.pan_main.Controls.Remove(this);
                     }
 
                 }

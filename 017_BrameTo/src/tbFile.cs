@@ -192,11 +192,11 @@ namespace BrameTo
             {
                 dirPath = folderLogic.SelectFolderPathbyId(int.Parse(grdBomfile.Rows[grdBomfile.CurrentCell.RowIndex].Cells["filefile_id"].Value.ToString()));
             }
-            ((i)this.Parent.FindForm()).SelectModel = "doc";
-            ((i)this.Parent.FindForm()).pic_bpmimg.BackgroundImage = (Image)ResClass.GetResObj("MainPanel_MainImage_paddingDraw"); 
-            ((i)this.Parent.FindForm()).pic_bomimg.BackgroundImage = null;
-            ((i)this.Parent.FindForm()).main.BringToFront();
-            ((i)this.Parent.FindForm()).hgindex.TreeLocation(dirPath);
+            ((HGMainInterface)this.Parent.FindForm()).SelectModel = "doc";
+            ((HGMainInterface)this.Parent.FindForm()).pic_bpmimg.BackgroundImage = (Image)ResClass.GetResObj("MainPanel_MainImage_paddingDraw"); 
+            ((HGMainInterface)this.Parent.FindForm()).pic_bomimg.BackgroundImage = null;
+            ((HGMainInterface)this.Parent.FindForm()).main.BringToFront();
+            ((HGMainInterface)this.Parent.FindForm()).hgindex.TreeLocation(dirPath);
         }
         /// <summary>
         /// 打开

@@ -44,19 +44,19 @@ namespace BrameTo
         {
             // Nothing is bound unless the tree the id comes from (product tree or materials tree)
             // has a selected node.
-            if (ifProduct ? ((i)this.Parent.FindForm()).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode != null
-                : ((i)this.Parent.FindForm()).BmIndex.bomIndex.MaterialsPage.treeMaterials.SelectedNode != null)
+            if (ifProduct ? ((HGMainInterface)this.Parent.FindForm()).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode != null
+                : ((HGMainInterface)this.Parent.FindForm()).BmIndex.bomIndex.MaterialsPage.treeMaterials.SelectedNode != null)
             {
                 string id = "";
                 if (ifProduct)
                 {
                     // For products, the id is the BOMID held in the node's Tag.
-                    id = ((HG.Controls.BaseItem)((i)this.Parent.FindForm()).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID;
+                    id = ((HG.Controls.BaseItem)((HGMainInterface)this.Parent.FindForm()).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID;
                 }
                 else
                 {
                     // For materials, the id is the node's Name.
-                    id = ((i)this.Parent.FindForm()).BmIndex.bomIndex.MaterialsPage.treeMaterials.SelectedNode.Name;
+                    id = ((HGMainInterface)this.Parent.FindForm()).BmIndex.bomIndex.MaterialsPage.treeMaterials.SelectedNode.Name;
                 }
 
                 // Empty ids and ids starting with "T" are skipped, and the grid keeps its previous
@@ -101,10 +101,10 @@ namespace BrameTo
         //工程借用物料定位
         private void btnBorrowLocation_Click(object sender, EventArgs e)
         {
-            ((i)this.Parent.FindForm()).BmIndex.bomIndex.pic_ProductPage.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
-            ((i)this.Parent.FindForm()).BmIndex.bomIndex.pic_MaterialsPage.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
-            ((i)this.Parent.FindForm()).BmIndex.bomIndex.ProductPage.BringToFront();
-            ((i)this.Parent.FindForm()).BmIndex.bomIndex.ProductPage.TreeLocation(grdBorrow.Rows[grdBorrow.CurrentCell.RowIndex].Cells["BorrowProduct_id"].Value.ToString());
+            ((HGMainInterface)this.Parent.FindForm()).BmIndex.bomIndex.pic_ProductPage.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
+            ((HGMainInterface)this.Parent.FindForm()).BmIndex.bomIndex.pic_MaterialsPage.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
+            ((HGMainInterface)this.Parent.FindForm()).BmIndex.bomIndex.ProductPage.BringToFront();
+            ((HGMainInterface)this.Parent.FindForm()).BmIndex.bomIndex.ProductPage.TreeLocation(grdBorrow.Rows[grdBorrow.CurrentCell.RowIndex].Cells["BorrowProduct_id"].Value.ToString());
         }
         #endregion
     }

@@ -24,7 +24,7 @@ namespace BrameTo
 
         private void tbMain_Load(object sender, EventArgs e)
         {
-            // Parent must be set, and its form must cast to i, before Load; otherwise the lookup
+            // Parent must be set, and its form must cast to HGMainInterface, before Load; otherwise the lookup
             // throws.
             BindBOMStructure();
         }
@@ -35,24 +35,24 @@ namespace BrameTo
         public void BindBOMStructure()
         {
             //列表绑定数据
-            if ((this.Parent.FindForm() as i).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode != null)
+            if ((this.Parent.FindForm() as HGMainInterface).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode != null)
             {
                 // An id of "0" loads nothing, and the grid keeps whatever it showed before.
-                if (((BaseItem)(this.Parent.FindForm() as i).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID != "0")
+                if (((BaseItem)(this.Parent.FindForm() as HGMainInterface).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID != "0")
                 {
                     DataTable dt = new DataTable();
                     // An id starting with "T" is a category: the rest of the id is parsed as an
                     // integer for the category query. Any other id is parsed whole as a product
                     // id. Both parses throw on non-numeric text.
-                    if (((BaseItem)(this.Parent.FindForm() as i).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID.Substring(0, 1) == "T")
+                    if (((BaseItem)(this.Parent.FindForm() as HGMainInterface).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID.Substring(0, 1) == "T")
                     {
                         dt = ProductCateLogic.SelectCommand(Session.GetUserValue.user_id,
-                        int.Parse(((BaseItem)(this.Parent.FindForm() as i).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID.Substring(1)));
+                        int.Parse(((BaseItem)(this.Parent.FindForm() as HGMainInterface).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID.Substring(1)));
                     }
                     else
                     {
                         dt = ProductLogic.SelectSonMaterials(Session.GetUserValue.user_id,
-                            int.Parse(((BaseItem)(this.Parent.FindForm() as i).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID));
+                            int.Parse(((BaseItem)(this.Parent.FindForm() as HGMainInterface).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID));
                     }
                     //加载图标
                     DataColumn dcimage = new DataColumn("imageicon", typeof(Image));
@@ -106,15 +106,15 @@ namespace BrameTo
         /// </summary>
         private void btnExpand_Click(object sender, EventArgs e)
         {
-            if ((this.Parent.FindForm() as i).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode != null)
+            if ((this.Parent.FindForm() as HGMainInterface).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode != null)
             {
                 DataTable dtper = new DataTable();
                 // Only product nodes can expand. Category ids ("T…") and "0" are refused.
-                if (((BaseItem)(this.Parent.FindForm() as i).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID.Substring(0, 1) != "T"
-                    && ((BaseItem)(this.Parent.FindForm() as i).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID != "0")
+                if (((BaseItem)(this.Parent.FindForm() as HGMainInterface).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID.Substring(0, 1) != "T"
+                    && ((BaseItem)(this.Parent.FindForm() as HGMainInterface).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID != "0")
                 {
                     dtper = PermLogic.SelectMaterPerm(SQLServer.Session.Session.GetUserValue.user_id,
-                            int.Parse(((BaseItem)(this.Parent.FindForm() as i).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID), 1);
+                            int.Parse(((BaseItem)(this.Parent.FindForm() as HGMainInterface).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID), 1);
                 }
                 else
                 {
@@ -129,7 +129,7 @@ namespace BrameTo
                     {
                         DataTable dt = new DataTable();
                         // EXPAND takes the id as the raw string, unlike the parsed ids above.
-                        dt = ProductLogic.EXPAND(((BaseItem)(this.Parent.FindForm() as i).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID);
+                        dt = ProductLogic.EXPAND(((BaseItem)(this.Parent.FindForm() as HGMainInterface).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID);
                         //加载图标
                         DataColumn dcimage = new DataColumn("imageicon", typeof(Image));
                         dt.Columns.Add(dcimage);
@@ -185,14 +185,14 @@ namespace BrameTo
         private void btnToExcel_Click(object sender, EventArgs e)
         {
             
-            if ((this.Parent.FindForm() as i).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode != null)
+            if ((this.Parent.FindForm() as HGMainInterface).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode != null)
             {
                 DataTable dtper = new DataTable();
-                if (((BaseItem)(this.Parent.FindForm() as i).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID.Substring(0, 1) != "T"
-                    && ((BaseItem)(this.Parent.FindForm() as i).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID != "0")
+                if (((BaseItem)(this.Parent.FindForm() as HGMainInterface).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID.Substring(0, 1) != "T"
+                    && ((BaseItem)(this.Parent.FindForm() as HGMainInterface).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID != "0")
                 {
                     dtper = PermLogic.SelectMaterPerm(SQLServer.Session.Session.GetUserValue.user_id,
-                            int.Parse(((BaseItem)(this.Parent.FindForm() as i).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID), 1);
+                            int.Parse(((BaseItem)(this.Parent.FindForm() as HGMainInterface).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID), 1);
                 }
                 else
                 {
@@ -204,10 +204,10 @@ namespace BrameTo
                     if (dtper.Rows[0]["permvalue"].ToString().Substring(0, 1) == "1")
                     {
                         DataTable dtm = new DataTable();
-                        dtm = ProductLogic.SelectMaterials(((BaseItem)(this.Parent.FindForm() as i).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID);
+                        dtm = ProductLogic.SelectMaterials(((BaseItem)(this.Parent.FindForm() as HGMainInterface).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID);
 
                         DataTable dt = new DataTable();
-                        dt = ProductLogic.EXPAND(((BaseItem)(this.Parent.FindForm() as i).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID);
+                        dt = ProductLogic.EXPAND(((BaseItem)(this.Parent.FindForm() as HGMainInterface).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID);
                         // Only the first materials row is used, so the query must return at least
                         // one. The suggested name is code, full-width colon, name, ".xls", e.g.
                         // "A100：Bolt.xls".

@@ -39,9 +39,9 @@ namespace BrameTo
         /// </summary>
         public void BindPerm()
         {
-           // Needs the control to be parented on a form of type i. Otherwise FindForm or the cast
+           // Needs the control to be parented on a form of type HGMainInterface. Otherwise FindForm or the cast
            // yields null and this line throws.
-           var selectedNode= (this.Parent.FindForm() as i).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode;
+           var selectedNode= (this.Parent.FindForm() as HGMainInterface).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode;
 
             // With no selected node, or BOMID "0", the grid is not rebound and keeps whatever it
             // showed before.
@@ -127,13 +127,13 @@ namespace BrameTo
                 // A BOMID starting with "T" is a product type node: the "T" is stripped and the
                 // rest goes out with type 0, e.g. "T12" gives id 12, type 0. Any other BOMID must
                 // parse whole as an int and goes out with type 1.
-                if (((this.Parent.FindForm() as i).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag as BaseItem).BOMID.Substring(0, 1) == "T")
+                if (((this.Parent.FindForm() as HGMainInterface).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag as BaseItem).BOMID.Substring(0, 1) == "T")
                 {
-                    dt = PermLogic.SelectPTypePerm(Session.GetUserValue.user_id, int.Parse(((this.Parent.FindForm() as i).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag as BaseItem).BOMID.Substring(1)), 0);
+                    dt = PermLogic.SelectPTypePerm(Session.GetUserValue.user_id, int.Parse(((this.Parent.FindForm() as HGMainInterface).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag as BaseItem).BOMID.Substring(1)), 0);
                 }
                 else
                 {
-                    dt = PermLogic.SelectMaterPerm(Session.GetUserValue.user_id, int.Parse(((this.Parent.FindForm() as i).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag as BaseItem).BOMID), 1);
+                    dt = PermLogic.SelectMaterPerm(Session.GetUserValue.user_id, int.Parse(((this.Parent.FindForm() as HGMainInterface).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag as BaseItem).BOMID), 1);
                 }
                 if (dt.Rows.Count > 0)
                 {
@@ -142,7 +142,7 @@ namespace BrameTo
                     if (dt.Rows[0]["permvalue"].ToString().Substring(1, 1) == "1")
                     {
                         PermGroup pm = new PermGroup();
-                        pm.id = ((this.Parent.FindForm() as i).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag as BaseItem).BOMID;
+                        pm.id = ((this.Parent.FindForm() as HGMainInterface).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag as BaseItem).BOMID;
                         pm.ShowDialog();
                         // Reload after the dialog closes, whatever its result, so the grid shows
                         // what was saved.
@@ -171,13 +171,13 @@ namespace BrameTo
             if (ifshow == 1)
             {
                 DataTable dt = new DataTable();
-                if (((this.Parent.FindForm() as i).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag as BaseItem).BOMID.Substring(0, 1) == "T")
+                if (((this.Parent.FindForm() as HGMainInterface).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag as BaseItem).BOMID.Substring(0, 1) == "T")
                 {
-                    dt = PermLogic.SelectPTypePerm(Session.GetUserValue.user_id, int.Parse(((this.Parent.FindForm() as i).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag as BaseItem).BOMID.Substring(1)), 0);
+                    dt = PermLogic.SelectPTypePerm(Session.GetUserValue.user_id, int.Parse(((this.Parent.FindForm() as HGMainInterface).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag as BaseItem).BOMID.Substring(1)), 0);
                 }
                 else
                 {
-                    dt = PermLogic.SelectMaterPerm(Session.GetUserValue.user_id, int.Parse(((this.Parent.FindForm() as i).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag as BaseItem).BOMID), 1);
+                    dt = PermLogic.SelectMaterPerm(Session.GetUserValue.user_id, int.Parse(((this.Parent.FindForm() as HGMainInterface).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag as BaseItem).BOMID), 1);
                 }
                 if (dt.Rows.Count > 0)
                 {
@@ -200,7 +200,7 @@ namespace BrameTo
                         if (list.Count > 0)
                         {
                             UpdatePerm uperm = new UpdatePerm();
-                            uperm.id = ((this.Parent.FindForm() as i).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag as BaseItem).BOMID;
+                            uperm.id = ((this.Parent.FindForm() as HGMainInterface).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag as BaseItem).BOMID;
                             uperm.list = list;
                             uperm.ShowDialog();
                             BindPerm();
@@ -234,13 +234,13 @@ namespace BrameTo
             if (ifshow == 1)
             {
                 DataTable dt = new DataTable();
-                if (((this.Parent.FindForm() as i).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag as BaseItem).BOMID.Substring(0, 1) == "T")
+                if (((this.Parent.FindForm() as HGMainInterface).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag as BaseItem).BOMID.Substring(0, 1) == "T")
                 {
-                    dt = PermLogic.SelectPTypePerm(Session.GetUserValue.user_id, int.Parse(((this.Parent.FindForm() as i).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag as BaseItem).BOMID.Substring(1)), 0);
+                    dt = PermLogic.SelectPTypePerm(Session.GetUserValue.user_id, int.Parse(((this.Parent.FindForm() as HGMainInterface).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag as BaseItem).BOMID.Substring(1)), 0);
                 }
                 else
                 {
-                    dt = PermLogic.SelectMaterPerm(Session.GetUserValue.user_id, int.Parse(((this.Parent.FindForm() as i).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag as BaseItem).BOMID), 1);
+                    dt = PermLogic.SelectMaterPerm(Session.GetUserValue.user_id, int.Parse(((this.Parent.FindForm() as HGMainInterface).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag as BaseItem).BOMID), 1);
                 }
                 if (dt.Rows.Count > 0)
                 {
@@ -262,15 +262,15 @@ namespace BrameTo
                                     // That entry is skipped without a message.
                                     if (userGroupLogic.SelectCommandSingleGroup(0, "Administrators") != Entity.Permissions_memberid || Entity.Permissions_membertype != 1)
                                     {
-                                        if (((this.Parent.FindForm() as i).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag as BaseItem).BOMID.Substring(0, 1) == "T")
+                                        if (((this.Parent.FindForm() as HGMainInterface).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag as BaseItem).BOMID.Substring(0, 1) == "T")
                                         {
                                             //删除选中行
-                                            DeletePerm(Entity.Permissions_memberid, Entity.Permissions_membertype, int.Parse(((this.Parent.FindForm() as i).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag as BaseItem).BOMID.Substring(1)), 0);
+                                            DeletePerm(Entity.Permissions_memberid, Entity.Permissions_membertype, int.Parse(((this.Parent.FindForm() as HGMainInterface).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag as BaseItem).BOMID.Substring(1)), 0);
                                         }
                                         else
                                         {
                                             //删除选中行
-                                            DeletePerm(Entity.Permissions_memberid, Entity.Permissions_membertype, int.Parse(((this.Parent.FindForm() as i).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag as BaseItem).BOMID), 1);
+                                            DeletePerm(Entity.Permissions_memberid, Entity.Permissions_membertype, int.Parse(((this.Parent.FindForm() as HGMainInterface).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag as BaseItem).BOMID), 1);
                                         }
                                     }
 

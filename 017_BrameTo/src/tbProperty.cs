@@ -111,30 +111,30 @@ namespace BrameTo
         public void BindProperties()
         {
             // This walks up through Parent.FindForm(), so the control must already sit inside a
-            // form of type i. Running it before the control is parented throws.
-            if (((i)this.Parent.FindForm()).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode != null)
+            // form of type HGMainInterface. Running it before the control is parented throws.
+            if (((HGMainInterface)this.Parent.FindForm()).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode != null)
             {
                
                 // When BOMID is "0", nothing is loaded and the fields and update button keep their
                 // previous state.
-                if (((HG.Controls.BaseItem)((i)this.Parent.FindForm()).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID != "0")
+                if (((HG.Controls.BaseItem)((HGMainInterface)this.Parent.FindForm()).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID != "0")
                 {
                     DataTable dt = new DataTable();
 
                     // A leading "T" marks a product type, and the id follows the prefix (for
                     // example, "T12" gives 12). Any other BOMID is parsed whole as an integer.
-                    if ((((HG.Controls.BaseItem)((i)this.Parent.FindForm()).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID).Substring(0, 1) == "T")
+                    if ((((HG.Controls.BaseItem)((HGMainInterface)this.Parent.FindForm()).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID).Substring(0, 1) == "T")
                     {
                         Hidepanel.Visible = false;
                         //BOM产品类型
-                        dt = ProductTypeLogic.SelectProperties(int.Parse(((HG.Controls.BaseItem)((i)this.Parent.FindForm()).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID.Substring(1)));
+                        dt = ProductTypeLogic.SelectProperties(int.Parse(((HG.Controls.BaseItem)((HGMainInterface)this.Parent.FindForm()).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID.Substring(1)));
                         // This expects at least one row for the id. An empty result throws here.
                         this.lbcode.Text = dt.Rows[0]["ProductType_code"].ToString();
                         this.lbuserid.Text = dt.Rows[0]["user_realName"].ToString();
                         this.txtname.Texts = dt.Rows[0]["ProductType_name"].ToString();
                         // Returning here skips the status and permission block below, so
                         // BOMbtnupdate is set here from the product type permission alone.
-                        DataTable typePermdt = PermLogic.SelectPTypePerm(SQLServer.Session.Session.GetUserValue.user_id, int.Parse(((HG.Controls.BaseItem)((i)this.Parent.FindForm()).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID.Substring(1)), 0);
+                        DataTable typePermdt = PermLogic.SelectPTypePerm(SQLServer.Session.Session.GetUserValue.user_id, int.Parse(((HG.Controls.BaseItem)((HGMainInterface)this.Parent.FindForm()).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID.Substring(1)), 0);
                         this.BOMbtnupdate.Enabled = typePermdt.Rows.Count > 0 && typePermdt.Rows[0]["permvalue"].ToString().Substring(1, 1) == "1";
                         return;
                     }
@@ -142,7 +142,7 @@ namespace BrameTo
                     {
                         //BOM用料 包装
                         this.Hidepanel.Visible = true;
-                        dt = MaterialsLogic.SelectMaterialsProperties(int.Parse(((HG.Controls.BaseItem)((i)this.Parent.FindForm()).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID));
+                        dt = MaterialsLogic.SelectMaterialsProperties(int.Parse(((HG.Controls.BaseItem)((HGMainInterface)this.Parent.FindForm()).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID));
                         this.lbcode.Text = dt.Rows[0]["Materials_code"].ToString();
                         this.lbuserid.Text = dt.Rows[0]["user_realName"].ToString();
                         this.txtstage.SelectedValue = dt.Rows[0]["Materials_stage"];
@@ -164,14 +164,14 @@ namespace BrameTo
                     if (dt.Rows[0]["Product_status"].ToString() == "0")
                     {
                         DataTable permdt = new DataTable();
-                        if ((((HG.Controls.BaseItem)((i)this.Parent.FindForm()).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID).Substring(0, 1) == "T")
+                        if ((((HG.Controls.BaseItem)((HGMainInterface)this.Parent.FindForm()).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID).Substring(0, 1) == "T")
                         {
                             // The last argument is 0 for a product type and 1 for a material.
-                            permdt = PermLogic.SelectMaterPerm(SQLServer.Session.Session.GetUserValue.user_id, int.Parse(((HG.Controls.BaseItem)((i)this.Parent.FindForm()).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID.Substring(1)), 0);
+                            permdt = PermLogic.SelectMaterPerm(SQLServer.Session.Session.GetUserValue.user_id, int.Parse(((HG.Controls.BaseItem)((HGMainInterface)this.Parent.FindForm()).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID.Substring(1)), 0);
                         }
                         else
                         {
-                            permdt = PermLogic.SelectMaterPerm(SQLServer.Session.Session.GetUserValue.user_id, int.Parse(((HG.Controls.BaseItem)((i)this.Parent.FindForm()).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID), 1);
+                            permdt = PermLogic.SelectMaterPerm(SQLServer.Session.Session.GetUserValue.user_id, int.Parse(((HG.Controls.BaseItem)((HGMainInterface)this.Parent.FindForm()).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID), 1);
                         }
                         if (permdt.Rows.Count > 0)
                         {
@@ -208,7 +208,7 @@ namespace BrameTo
         /// <param name="e"></param>
         private void BOMbtnupdate_Click(object sender, EventArgs e)
         {
-            if (((HG.Controls.BaseItem)((i)this.Parent.FindForm()).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID != "0")
+            if (((HG.Controls.BaseItem)((HGMainInterface)this.Parent.FindForm()).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID != "0")
             {
                 // cbCategory is not handled by ConversionTxt, so it is enabled separately.
                 this.ConversionTxt(0);
@@ -231,10 +231,10 @@ namespace BrameTo
             // an integer, or if no type, stage or category is selected.
             if (!string.IsNullOrEmpty(this.txtname.Texts))
             {
-                if ((((HG.Controls.BaseItem)((i)this.Parent.FindForm()).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID).Substring(0, 1) == "T")
+                if ((((HG.Controls.BaseItem)((HGMainInterface)this.Parent.FindForm()).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID).Substring(0, 1) == "T")
                 {
                     RENTANEX_ProductTypeEntity ptmodel = new RENTANEX_ProductTypeEntity();
-                    ptmodel.ProductType_id = int.Parse(((HG.Controls.BaseItem)((i)this.Parent.FindForm()).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID.Substring(1));
+                    ptmodel.ProductType_id = int.Parse(((HG.Controls.BaseItem)((HGMainInterface)this.Parent.FindForm()).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID.Substring(1));
                     ptmodel.ProductType_name = txtname.Texts;
                     ProductTypeLogic.UpdateCommand(ptmodel);
                 }
@@ -243,7 +243,7 @@ namespace BrameTo
                     RENTANEX_MaterialsEntity mmodel = new RENTANEX_MaterialsEntity();
                     // For a material, BOMID is a product id (see Product_id below), so the
                     // material id is looked up through ProductLogic.
-                    mmodel.Materials_id = ProductLogic.SelectMaterialsID(((HG.Controls.BaseItem)((i)this.Parent.FindForm()).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID);
+                    mmodel.Materials_id = ProductLogic.SelectMaterialsID(((HG.Controls.BaseItem)((HGMainInterface)this.Parent.FindForm()).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID);
                     mmodel.Materials_name = this.txtname.Texts;
                     mmodel.Materials_specification = this.txtspecification.Texts;
                     mmodel.MaterialsType_id = int.Parse(cbtypename.SelectedValue.ToString());
@@ -260,7 +260,7 @@ namespace BrameTo
                     // category link are updated in one call.
                     MaterialsLogic.UpdateCommand(mmodel, Category_id);
                     RENTANEX_ProductEntity prmodel = new RENTANEX_ProductEntity();
-                    prmodel.Product_id = int.Parse(((HG.Controls.BaseItem)((i)this.Parent.FindForm()).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID);
+                    prmodel.Product_id = int.Parse(((HG.Controls.BaseItem)((HGMainInterface)this.Parent.FindForm()).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID);
                     // The BOM quantity belongs to the product row, not the material, so it is
                     // saved by a separate update.
                     prmodel.Materials_num = int.Parse(txtnum.Texts);
@@ -269,7 +269,7 @@ namespace BrameTo
                 // Reusing the cancel handler locks the fields again and reloads the saved values
                 // before the tree is refreshed.
                 BOMbtncancel_Click(null, null);
-                ((i)this.Parent.FindForm()).BmIndex.bomIndex.ProductPage.treeBomRefreshParent();
+                ((HGMainInterface)this.Parent.FindForm()).BmIndex.bomIndex.ProductPage.treeBomRefreshParent();
                 MsgBox.Show("修改成功！");
             }
             else

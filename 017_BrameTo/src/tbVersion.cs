@@ -18,15 +18,15 @@ namespace BrameTo
 
         public void BindVersion()
         {
-            // Works only when hosted in a form of type i. With no node selected, the grid keeps
+            // Works only when hosted in a form of type HGMainInterface. With no node selected, the grid keeps
             // its previous rows.
-            if ((this.Parent.FindForm() as i).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode != null)
+            if ((this.Parent.FindForm() as HGMainInterface).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode != null)
             {
                 // Nodes whose BOMID starts with "T" get no version query.
-                if (((HG.Controls.BaseItem)(this.Parent.FindForm() as i).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID.Substring(0, 1) != "T")
+                if (((HG.Controls.BaseItem)(this.Parent.FindForm() as HGMainInterface).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID.Substring(0, 1) != "T")
                 {
                     DataTable dt = new DataTable();
-                    dt = versionLogic.SelectVersionView(((HG.Controls.BaseItem)(this.Parent.FindForm() as i).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID);
+                    dt = versionLogic.SelectVersionView(((HG.Controls.BaseItem)(this.Parent.FindForm() as HGMainInterface).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID);
                     grdBOMVersion.AutoGenerateColumns = false;
                     grdBOMVersion.DataSource = dt;
                 }

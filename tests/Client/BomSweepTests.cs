@@ -71,7 +71,7 @@ namespace Tests.Client
         static BM_Index Open()
         {
             ClientStartTests.LogIn();
-            i main = HGSignin.main;
+            HGMainInterface main = HGSignin.main;
             ((Timer)Field(main, "timer_online")).Stop();
             Call(main, "pic_bomimg_MouseClick", main.pic_bomimg, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
             ((Timer)Field(main, "timer_load")).Stop();
@@ -207,7 +207,7 @@ namespace Tests.Client
         public void FirstOfTwoRepliesOnABomReleaseStepIsRecorded()
         {
             ClientStartTests.LogIn();
-            i main = HGSignin.main;
+            HGMainInterface main = HGSignin.main;
             ((Timer)Field(main, "timer_online")).Stop();
             main.Switching("pic_BPM");
             ((Timer)Field(main, "timer_load")).Stop();

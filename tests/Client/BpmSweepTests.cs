@@ -33,7 +33,7 @@ namespace Tests.Client
         public void SubmittedFileIsPendingForTheStepsHandler()
         {
             ClientStartTests.LogIn();
-            i main = HGSignin.main;
+            HGMainInterface main = HGSignin.main;
             ((Timer)Field(main, "timer_online")).Stop();
             int file = WorkflowTests.Plate("SWP", "Audit.aspx");
             WorkflowTests.Run("insert into HG_PR_NodeUser (nodeuser_id, PlateNodeGUID, user_id) values (@p0, 'SWPB', @p1)", WorkflowTests.Id("NODEUSER_NODEUSER_ID"), Session.GetUserValue.user_id);

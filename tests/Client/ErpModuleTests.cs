@@ -86,7 +86,7 @@ namespace Tests.Client
             ClientStartTests.LogIn();
         }
 
-        // The BOM module as i.Tab_click opens it, then its 制造BOM tab: the page that tab shows.
+        // The BOM module as HGMainInterface.Tab_click opens it, then its 制造BOM tab: the page that tab shows.
         static Control ManufacturingBom(out BM_BillOfMaterialInfo info)
         {
             BM_Index index = new BM_Index();

@@ -18,7 +18,7 @@ namespace Tests.Client
 {
     /// <summary>
     /// The administrator's panels of 系统管理 (ManIndex): 组织管理, 权限管理 and 备份设置, each created
-    /// as ManIndex.TabClick creates it and hosted in a plain Form (the main window i stops at its
+    /// as ManIndex.TabClick creates it and hosted in a plain Form (the main window HGMainInterface stops at its
     /// licence check), driven through their toolbars and the dialogs these open.
     /// </summary>
     [Collection("Database")]

@@ -15,7 +15,7 @@ namespace Tests.Client
 {
     /// <summary>
     /// Jobs of 系统管理 (ManIndex) found broken by trying them as the administrator: each panel
-    /// created as ManIndex.TabClick creates it, hosted in a plain Form (the main window i stops at
+    /// created as ManIndex.TabClick creates it, hosted in a plain Form (the main window HGMainInterface stops at
     /// its licence check).
     /// </summary>
     [Collection("Database")]

@@ -12,7 +12,7 @@ namespace Tests.Client
 {
     /// <summary>
     /// A material made with CreateMaterials in a category, selected in the materials page of the
-    /// main window (as i.Tab_click, BM_Index and BomIndex open it) and edited in its property panel.
+    /// main window (as HGMainInterface.Tab_click, BM_Index and BomIndex open it) and edited in its property panel.
     /// </summary>
     [Collection("Database")]
     public class MaterialEditTests
@@ -47,10 +47,10 @@ namespace Tests.Client
             return new RENTANEX_MaterialsLogic().SelectMaterialsCode(code).Rows[0]["Materials_id"].ToString();
         }
 
-        // The materials page of the main window, as i.Tab_click, BM_Index and BomIndex open it.
+        // The materials page of the main window, as HGMainInterface.Tab_click, BM_Index and BomIndex open it.
         static MaterialsPage OpenMaterialsPage()
         {
-            i main = Application.OpenForms.OfType<i>().Last();
+            HGMainInterface main = Application.OpenForms.OfType<HGMainInterface>().Last();
             main.BmIndex = new BM_Index { Dock = DockStyle.Fill };
             main.pan_main.Controls.Add(main.BmIndex);
             main.BmIndex.ErpTab();
@@ -132,7 +132,7 @@ namespace Tests.Client
             products.InsertCommand(new RENTANEX_ProductEntity { Product_parentid = top, Materials_sonid = int.Parse(id), Materials_num = 4, Product_status = 0 });
 
             MaterialsPage page = OpenMaterialsPage();
-            BomIndex bom = Application.OpenForms.OfType<i>().Last().BomIndex;
+            BomIndex bom = Application.OpenForms.OfType<HGMainInterface>().Last().BomIndex;
             if (bom.ProductPage != null)
                 bom.ProductPage.tree_Select.SelectedNode = null;
             SelectMaterial(page, category, id);

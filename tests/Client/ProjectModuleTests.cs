@@ -83,10 +83,10 @@ namespace Tests.Client
 
         // Clicks a button of the main window; its Load stopped at the licence check before setting
         // up the worker that calls Tab_click after the click, so Tab_click is called here.
-        internal static i Open(MouseButtons button)
+        internal static HGMainInterface Open(MouseButtons button)
         {
             ClientStartTests.LogIn();
-            i main = HGSignin.main;
+            HGMainInterface main = HGSignin.main;
             // Its online ping needs the suite's server, which no test has.
             ((Timer)Field(main, "timer_online")).Stop();
             main.pic_ReadImg_MouseClick(main.pic_ReadImg, new MouseEventArgs(button, 1, 0, 0, 0));
@@ -308,7 +308,7 @@ namespace Tests.Client
         [Fact]
         public void ReadingRequestIsRegisteredAndListedInTheReadingRoom()
         {
-            i main = Open(MouseButtons.Right);
+            HGMainInterface main = Open(MouseButtons.Right);
             int archive = Id("READINFO_ID");
             string title = "req-" + Guid.NewGuid().ToString("N");
             Run("insert into HG_Read_ReadInfo (ID, ReadNo, ReadName, RollType, ReadSum, ReadLendSum, ReadScrappedSum, ReadState, InserAuthor, UpdateTime, InsertTime) values (@p0, 'A-1', 'survey maps', 0, 2, 0, 0, 0, @p1, current_timestamp, current_timestamp)", archive, Session.GetUserValue.user_id);

@@ -68,7 +68,7 @@ namespace Tests.Client
         [Fact]
         public void ArchiveIsRegisteredBorrowedReturnedDestroyedAndRecovered()
         {
-            i main = ProjectModuleTests.Open(MouseButtons.Right);
+            HGMainInterface main = ProjectModuleTests.Open(MouseButtons.Right);
             ReadPanlform room = main.readPanlform;
             room.SelectList = "pic_BPM";
             room.TabClick();
@@ -211,7 +211,7 @@ namespace Tests.Client
         public void FileActionLogIsListedSearchedAndDeleted()
         {
             ClientStartTests.LogIn();
-            i main = HGSignin.main;
+            HGMainInterface main = HGSignin.main;
             ((Timer)F(main, "timer_online")).Stop();
             main.SelectModel = "log";
             main.Tab_click();
@@ -237,7 +237,7 @@ namespace Tests.Client
         }
 
         // The reading room's 档案借阅 tab (MyRead), its tree bound.
-        static MyRead Loans(i main)
+        static MyRead Loans(HGMainInterface main)
         {
             main.readPanlform.SelectList = "pic_File";
             main.readPanlform.TabClick();
@@ -258,7 +258,7 @@ namespace Tests.Client
         [Fact]
         public void OwnRequestsAreListedAndARenewalIsRequestedAndApproved()
         {
-            i main = ProjectModuleTests.Open(MouseButtons.Right);
+            HGMainInterface main = ProjectModuleTests.Open(MouseButtons.Right);
             int user = Session.GetUserValue.user_id, archive = Id("READINFO_ID"), record = Id("READRECORD_ID"), other = Id("READRECORD_ID");
             Run("insert into HG_Read_ReadInfo (ID, ReadNo, ReadName, RollType, ReadSum, ReadLendSum, ReadScrappedSum, ReadState, InserAuthor, UpdateTime, InsertTime) values (@p0, 'A-2', 'deeds', 0, 2, 1, 0, 0, @p1, current_timestamp, current_timestamp)", archive, user);
             Lent(record, archive, user, 1);
@@ -292,7 +292,7 @@ namespace Tests.Client
         // room is left on 续借审核, which lists the request.
         static ReadRenewPage RenewalAsked(out int record, out int request)
         {
-            i main = ProjectModuleTests.Open(MouseButtons.Right);
+            HGMainInterface main = ProjectModuleTests.Open(MouseButtons.Right);
             int user = Session.GetUserValue.user_id, archive = Id("READINFO_ID");
             record = Id("READRECORD_ID");
             Run("insert into HG_Read_ReadInfo (ID, ReadNo, ReadName, RollType, ReadSum, ReadLendSum, ReadScrappedSum, ReadState, InserAuthor, UpdateTime, InsertTime) values (@p0, 'A-3', 'charts', 0, 2, 1, 0, 0, @p1, current_timestamp, current_timestamp)", archive, user);
@@ -349,7 +349,7 @@ namespace Tests.Client
         [Fact]
         public void LoanOfTheLastCopyReturnedUnderStatisticsFreesIt()
         {
-            i main = ProjectModuleTests.Open(MouseButtons.Right);
+            HGMainInterface main = ProjectModuleTests.Open(MouseButtons.Right);
             int user = Session.GetUserValue.user_id, archive = Id("READINFO_ID"), record = Id("READRECORD_ID");
             Run("insert into HG_Read_ReadInfo (ID, ReadNo, ReadName, RollType, ReadSum, ReadLendSum, ReadScrappedSum, ReadState, InserAuthor, UpdateTime, InsertTime) values (@p0, 'A-4', 'plans', 0, 1, 1, 0, 1, @p1, current_timestamp, current_timestamp)", archive, user);
             Lent(record, archive, user, 1);

@@ -46,7 +46,7 @@ namespace Tests.Client
             }
         }
 
-        // The projects page (i.Tab_click case "read") keeps its 26-px tab strip: were it laid out
+        // The projects page (HGMainInterface.Tab_click case "read") keeps its 26-px tab strip: were it laid out
         // higher, each tab's paint would set 26 again and the page would lay out forever.
         [Fact]
         public void TabStripPageLaysOutAtItsDesignedSizeAndGoesIdle()

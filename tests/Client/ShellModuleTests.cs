@@ -15,7 +15,7 @@ namespace Tests.Client
 {
     /// <summary>
     /// The lists the shell's modules open with (document tree, workflow tree, works, server list),
-    /// behind the licence check, hosted in a plain Form: the main window i stops at that check.
+    /// behind the licence check, hosted in a plain Form: the main window HGMainInterface stops at that check.
     /// </summary>
     [Collection("Database")]
     public class ShellModuleTests
@@ -51,7 +51,7 @@ namespace Tests.Client
             return parent.Children.Single(n => match((BaseItem)n.Tag));
         }
 
-        // ReadIndex's Load reads the main window i, so its tree is bound as Load binds it (DISKBINDINT).
+        // ReadIndex's Load reads the main window HGMainInterface, so its tree is bound as Load binds it (DISKBINDINT).
         [Fact]
         public void DocumentTreeListsRootFoldersAndTheirFiles()
         {

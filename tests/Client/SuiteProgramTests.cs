@@ -115,7 +115,7 @@ namespace Tests.Client
 
         // 快速发布 of a new version kept in another folder (VDM Version): REPLACE.exe archives the
         // released file and moves the new one onto its path; the records follow. The tree reload
-        // that ends the job needs the main window i, which stops at its licence check.
+        // that ends the job needs the main window HGMainInterface, which stops at its licence check.
         [Fact]
         public void PublishedVersionReplacesTheReleasedFile()
         {

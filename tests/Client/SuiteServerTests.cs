@@ -243,11 +243,11 @@ namespace Tests.Client
             look.Tick += (o, e) => sy = sy ?? Application.OpenForms.OfType<BrameTo.Sync.SyncIndex>().FirstOrDefault();
             try
             {
-                i main = HGSignin.main;
-                typeof(i).GetField("tbsj", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, "1");
-                typeof(i).GetField("dlsj", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, DateTime.Now.AddMinutes(-1).ToString());
+                HGMainInterface main = HGSignin.main;
+                typeof(HGMainInterface).GetField("tbsj", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, "1");
+                typeof(HGMainInterface).GetField("dlsj", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, DateTime.Now.AddMinutes(-1).ToString());
                 look.Start();
-                typeof(i).GetMethod("up_folder_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, EventArgs.Empty });
+                typeof(HGMainInterface).GetMethod("up_folder_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, EventArgs.Empty });
                 check(target, sy);
             }
             finally

@@ -36,8 +36,8 @@ namespace Tests.Client
         internal static ReadIndex Open()
         {
             ClientStartTests.LogIn();
-            i main = HGSignin.main;
-            ((System.Windows.Forms.Timer)typeof(i).GetField("timer_online", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main)).Stop();
+            HGMainInterface main = HGSignin.main;
+            ((System.Windows.Forms.Timer)typeof(HGMainInterface).GetField("timer_online", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main)).Stop();
             main.SelectModel = "bpm";
             main.Tab_click();
             Application.DoEvents();
@@ -160,7 +160,7 @@ namespace Tests.Client
             new HG_dms_FixedDiskLogic().InsertCommand(new HG_dms_FixedDiskEntity { user_id = user, path = disk });
             try
             {
-                i main = HGSignin.main;
+                HGMainInterface main = HGSignin.main;
                 main.fixedDisk = null;
                 main.SelectModel = "FDisk";
                 main.Tab_click();

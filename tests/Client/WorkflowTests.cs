@@ -17,7 +17,7 @@ namespace Tests.Client
     /// <summary>
     /// The file workflow pages, opened as the program opens them: from a file (SelectProcess, Version,
     /// FolderBrowser: flag "1", the tab beside the page's panel) or on an open step (WFindex, tabPending).
-    /// They are hosted in a plain Form: the main window i stops at its licence check.
+    /// They are hosted in a plain Form: the main window HGMainInterface stops at its licence check.
     /// </summary>
     [Collection("Database")]
     public class WorkflowTests
@@ -89,7 +89,7 @@ namespace Tests.Client
         }
 
         // Presses a button while a timer closes the message boxes. On an open step the close path needs
-        // the main window i (this.Parent.FindForm() as i): what it does before closing is checked.
+        // the main window HGMainInterface (this.Parent.FindForm() as HGMainInterface): what it does before closing is checked.
         internal static void Press(FileFlowPage page, string button)
         {
             ToolStripButton b = (ToolStripButton)typeof(FileFlowPage).GetField(button, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);

@@ -374,19 +374,19 @@ namespace BrameTo.BPM
                 // When ShowChildrenForm returns false, a new tab and step page are created.
                 // Otherwise the tab with the same name is highlighted and its page is brought to
                 // the front.
-                if (!se.ShowChildrenForm(((i)this.Parent.FindForm()).Platform.WFindex.pan_top, btnTemp))
+                if (!se.ShowChildrenForm(((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_top, btnTemp))
                 {
-                    ((i)this.Parent.FindForm()).Platform.WFindex.pan_top.Controls.Add(btnTemp);
+                    ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_top.Controls.Add(btnTemp);
 
-                    btnTemp.MouseDown += new MouseEventHandler(((i)this.Parent.FindForm()).Platform.WFindex.ListBtn_MouseDown);
-                    btnTemp.MouseEnter += new EventHandler(((i)this.Parent.FindForm()).Platform.WFindex.ListBtn_MouseEnter);
-                    btnTemp.MouseLeave += new EventHandler(((i)this.Parent.FindForm()).Platform.WFindex.ListBtn_MouseLeave);
-                    btnTemp.DoubleClick += new EventHandler(((i)this.Parent.FindForm()).Platform.WFindex.ListBtn_DoubleClick);
+                    btnTemp.MouseDown += new MouseEventHandler(((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.ListBtn_MouseDown);
+                    btnTemp.MouseEnter += new EventHandler(((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.ListBtn_MouseEnter);
+                    btnTemp.MouseLeave += new EventHandler(((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.ListBtn_MouseLeave);
+                    btnTemp.DoubleClick += new EventHandler(((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.ListBtn_DoubleClick);
                     btnTemp.Dock = DockStyle.Left;
                     btnTemp.BringToFront();
-                    ((i)this.Parent.FindForm()).Platform.WFindex.SelectList = btnTemp.Name;
+                    ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.SelectList = btnTemp.Name;
                     btnTemp.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
-                    ((i)this.Parent.FindForm()).Platform.WFindex.pic_tabOrganized.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
+                    ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pic_tabOrganized.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
 
                     // The step page is chosen by the first plate-node row's page path. An unknown
                     // path adds the tab with no page.
@@ -401,7 +401,7 @@ namespace BrameTo.BPM
                             runtimetrenar.TrendID = taskid;
                             runtimetrenar.userid = userid;
                             runtimetrenar.Dock = DockStyle.Fill;
-                            runtimetrenar.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;
+                            runtimetrenar.Parent = ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_main;
                             runtimetrenar.BringToFront();
                             break;
 
@@ -411,7 +411,7 @@ namespace BrameTo.BPM
                             running.TrendID = taskid;
                             running.userid = userid;
                             running.Dock = DockStyle.Fill;
-                            running.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;
+                            running.Parent = ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_main;
                             running.BringToFront();
                             break;
                         case "Audit.aspx":
@@ -420,7 +420,7 @@ namespace BrameTo.BPM
                             running1.TrendID = taskid;
                             running1.userid = userid;
                             running1.Dock = DockStyle.Fill;
-                            running1.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;
+                            running1.Parent = ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_main;
                             running1.BringToFront();
                             break;
                         case "Published.aspx":
@@ -429,7 +429,7 @@ namespace BrameTo.BPM
                             running2.TrendID = taskid;
                             running2.userid = userid;
                             running2.Dock = DockStyle.Fill;
-                            running2.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;
+                            running2.Parent = ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_main;
                             running2.BringToFront();
                             break;
                         case "CheckoutC.aspx":
@@ -438,7 +438,7 @@ namespace BrameTo.BPM
                             running3.TrendID = taskid;
                             running3.userid = userid;
                             running3.Dock = DockStyle.Fill;
-                            running3.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;
+                            running3.Parent = ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_main;
                             running3.BringToFront();
                             break;
 
@@ -448,7 +448,7 @@ namespace BrameTo.BPM
                             running5.TrendID = taskid;
                             running5.userid = userid;
                             running5.Dock = DockStyle.Fill;
-                            running5.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;
+                            running5.Parent = ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_main;
                             running5.BringToFront();
                             break;
 
@@ -458,7 +458,7 @@ namespace BrameTo.BPM
                             running6.TrendID = taskid;
                             running6.userid = userid;
                             running6.Dock = DockStyle.Fill;
-                            running6.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;
+                            running6.Parent = ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_main;
                             running6.BringToFront();
                             break;
                         case "BOMCheckOut.aspx":
@@ -467,7 +467,7 @@ namespace BrameTo.BPM
                             running7.TrendID = taskid;
                             running7.userid = userid;
                             running7.Dock = DockStyle.Fill;
-                            running7.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;
+                            running7.Parent = ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_main;
                             running7.BringToFront();
                             break;
                         case "BOMPublished.aspx":
@@ -476,7 +476,7 @@ namespace BrameTo.BPM
                             running8.TrendID = taskid;
                             running8.userid = userid;
                             running8.Dock = DockStyle.Fill;
-                            running8.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;
+                            running8.Parent = ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_main;
                             running8.BringToFront();
                             break;
                         case "BOMReleaseApply.aspx":
@@ -485,7 +485,7 @@ namespace BrameTo.BPM
                             running9.TrendID = taskid;
                             running9.userid = userid;
                             running9.Dock = DockStyle.Fill;
-                            running9.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;
+                            running9.Parent = ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_main;
                             running9.BringToFront();
                             break;
                         case "BOMUpdate.aspx":
@@ -494,7 +494,7 @@ namespace BrameTo.BPM
                             running10.TrendID = taskid;
                             running10.userid = userid;
                             running10.Dock = DockStyle.Fill;
-                            running10.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;
+                            running10.Parent = ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_main;
                             running10.BringToFront();
                             break;
                         default: break;
@@ -502,20 +502,20 @@ namespace BrameTo.BPM
                 }
                 else
                 {
-                    for (int i = 0; i < ((i)this.Parent.FindForm()).Platform.WFindex.pan_top.Controls.Count; i++)
+                    for (int i = 0; i < ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_top.Controls.Count; i++)
                     {
-                        if (((i)this.Parent.FindForm()).Platform.WFindex.pan_top.Controls[i].Name == btnTemp.Name)
+                        if (((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_top.Controls[i].Name == btnTemp.Name)
                         {
-                            ((i)this.Parent.FindForm()).Platform.WFindex.pan_top.Controls[i].BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
+                            ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_top.Controls[i].BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
                             break;
                         }
                     }
-                    ((i)this.Parent.FindForm()).Platform.WFindex.pic_tabOrganized.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
-                    for (int i = 0; i < ((i)this.Parent.FindForm()).Platform.WFindex.pan_main.Controls.Count; i++)
+                    ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pic_tabOrganized.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
+                    for (int i = 0; i < ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_main.Controls.Count; i++)
                     {
-                        if (((i)this.Parent.FindForm()).Platform.WFindex.pan_main.Controls[i].Name == btnTemp.Name)
+                        if (((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_main.Controls[i].Name == btnTemp.Name)
                         {
-                            ((i)this.Parent.FindForm()).Platform.WFindex.pan_main.Controls[i].BringToFront();
+                            ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_main.Controls[i].BringToFront();
                             break;
                         }
                     }

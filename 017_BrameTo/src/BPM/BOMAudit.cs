@@ -318,18 +318,18 @@ namespace BrameTo.BPM
         /// </summary>
         private void btClose_Click(object sender, EventArgs e)
         {
-            (this.Parent.FindForm() as i).Platform.WFindex.RefreshTreeNode();
-            for (int i = 0; i < (this.Parent.FindForm() as BrameTo.i).Platform.WFindex.pan_top.Controls.Count; i++)
+            (this.Parent.FindForm() as HGMainInterface).Platform.WFindex.RefreshTreeNode();
+            for (int i = 0; i < (this.Parent.FindForm() as BrameTo.HGMainInterface).Platform.WFindex.pan_top.Controls.Count; i++)
             {
-                if ((this.Parent.FindForm() as BrameTo.i).Platform.WFindex.pan_top.Controls[i].Name == this.Name)
+                if ((this.Parent.FindForm() as BrameTo.HGMainInterface).Platform.WFindex.pan_top.Controls[i].Name == this.Name)
                 {
-                    (this.Parent.FindForm() as BrameTo.i).Platform.WFindex.pan_top.Controls.Remove(
-                        (this.Parent.FindForm() as BrameTo.i).Platform.WFindex.pan_top.Controls[i]);
+                    (this.Parent.FindForm() as BrameTo.HGMainInterface).Platform.WFindex.pan_top.Controls.Remove(
+                        (this.Parent.FindForm() as BrameTo.HGMainInterface).Platform.WFindex.pan_top.Controls[i]);
                     // Only the first matching header is removed.
                     break;
                 }
             }
-            (this.Parent.FindForm() as i).Platform.WFindex.pan_main.Controls.Remove(this);
+            (this.Parent.FindForm() as HGMainInterface).Platform.WFindex.pan_main.Controls.Remove(this);
         }
         /// <summary>
         /// 步骤退回
@@ -575,7 +575,7 @@ namespace BrameTo.BPM
                         }
                         MsgBox.Show(this, "提示", "审核成功");
                         // Closing reuses the close-button handler, so this control must still be
-                        // hosted inside a i.
+                        // hosted inside an HGMainInterface.
                         btClose_Click(null, null);
 
                     }

@@ -358,18 +358,18 @@ namespace BrameTo.BPM
         /// <param name="e">事件</param>
         private void btClose_Click(object sender, EventArgs e)
         {
-            (this.Parent.FindForm() as i).Platform.WFindex.RefreshTreeNode();
+            (this.Parent.FindForm() as HGMainInterface).Platform.WFindex.RefreshTreeNode();
             // Removes the tab header whose Name matches this control, then the control itself. It
             // is also called with null arguments after a successful action.
-            for (int i = 0; i < (this.Parent.FindForm() as BrameTo.i).Platform.WFindex.pan_top.Controls.Count; i++)
+            for (int i = 0; i < (this.Parent.FindForm() as BrameTo.HGMainInterface).Platform.WFindex.pan_top.Controls.Count; i++)
             {
-                if ((this.Parent.FindForm() as BrameTo.i).Platform.WFindex.pan_top.Controls[i].Name == this.Name)
+                if ((this.Parent.FindForm() as BrameTo.HGMainInterface).Platform.WFindex.pan_top.Controls[i].Name == this.Name)
                 {
-                    (this.Parent.FindForm() as BrameTo.i).Platform.WFindex.pan_top.Controls.Remove((this.Parent.FindForm() as BrameTo.i).Platform.WFindex.pan_top.Controls[i]);
+                    (this.Parent.FindForm() as BrameTo.HGMainInterface).Platform.WFindex.pan_top.Controls.Remove((this.Parent.FindForm() as BrameTo.HGMainInterface).Platform.WFindex.pan_top.Controls[i]);
                     break;
                 }
             }
-            (this.Parent.FindForm() as i).Platform.WFindex.pan_main.Controls.Remove(this);
+            (this.Parent.FindForm() as HGMainInterface).Platform.WFindex.pan_main.Controls.Remove(this);
         }
 
         /// <summary>

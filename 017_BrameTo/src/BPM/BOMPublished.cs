@@ -350,18 +350,18 @@ namespace BrameTo.BPM
         /// <param name="e"></param>
         private void btClose_Click(object sender, EventArgs e)
         {
-            ((i)this.Parent.FindForm()).Platform.WFindex.RefreshTreeNode();
+            ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.RefreshTreeNode();
             // This removes the first tab header whose Name equals this control's Name, then
-            // removes the control itself. The parent form must be an i.
-            for (int i = 0; i < ((BrameTo.i)this.Parent.FindForm()).Platform.WFindex.pan_top.Controls.Count; i++)
+            // removes the control itself. The parent form must be an HGMainInterface.
+            for (int i = 0; i < ((BrameTo.HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_top.Controls.Count; i++)
             {
-                if (((BrameTo.i)this.Parent.FindForm()).Platform.WFindex.pan_top.Controls[i].Name == this.Name)
+                if (((BrameTo.HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_top.Controls[i].Name == this.Name)
                 {
-                    ((BrameTo.i)this.Parent.FindForm()).Platform.WFindex.pan_top.Controls.Remove(((BrameTo.i)this.Parent.FindForm()).Platform.WFindex.pan_top.Controls[i]);
+                    ((BrameTo.HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_top.Controls.Remove(((BrameTo.HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_top.Controls[i]);
                     break;
                 }
             }
-            ((i)this.Parent.FindForm()).Platform.WFindex.pan_main.Controls.Remove(this);
+            ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_main.Controls.Remove(this);
         }
         /// <summary>
         /// 退回

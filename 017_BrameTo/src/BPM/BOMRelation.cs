@@ -108,11 +108,11 @@ namespace BrameTo.BPM
         //定位到左侧目录节点
         private void btnLocation_Click(object sender, EventArgs e)
         {
-            (this.Parent.FindForm() as i).SelectModel = "doc";
-            (this.Parent.FindForm() as i).pic_bpmimg.BackgroundImage = ResClass.GetResObj("MainPanel_MainImage_paddingDraw") as Image;//去颜色
-            (this.Parent.FindForm() as i).pic_docimg.BackgroundImage = null;
-            (this.Parent.FindForm() as i).main.BringToFront();
-            (this.Parent.FindForm() as i).hgindex.TreeLocation(grdRelevanceFile.Rows[grdRelevanceFile.CurrentCell.RowIndex].Cells["clRelfullname"].Value.ToString());
+            (this.Parent.FindForm() as HGMainInterface).SelectModel = "doc";
+            (this.Parent.FindForm() as HGMainInterface).pic_bpmimg.BackgroundImage = ResClass.GetResObj("MainPanel_MainImage_paddingDraw") as Image;//去颜色
+            (this.Parent.FindForm() as HGMainInterface).pic_docimg.BackgroundImage = null;
+            (this.Parent.FindForm() as HGMainInterface).main.BringToFront();
+            (this.Parent.FindForm() as HGMainInterface).hgindex.TreeLocation(grdRelevanceFile.Rows[grdRelevanceFile.CurrentCell.RowIndex].Cells["clRelfullname"].Value.ToString());
         }
         //按应用程序方式打开对应文件
         private void btnoutopen_Click(object sender, EventArgs e)
@@ -128,18 +128,18 @@ namespace BrameTo.BPM
             //嵌入AutoView打开对应的文件
             if (TrendID != "")
             {
-                (this.Parent.FindForm() as i).Platform.WFindex.pic_FilePreview.Visible = true;
-                (this.Parent.FindForm() as i).Platform.WFindex.pic_FilePreview.BackgroundImage = ResClass.GetResObj("tabcontrolSelectBackRound") as Image;
+                (this.Parent.FindForm() as HGMainInterface).Platform.WFindex.pic_FilePreview.Visible = true;
+                (this.Parent.FindForm() as HGMainInterface).Platform.WFindex.pic_FilePreview.BackgroundImage = ResClass.GetResObj("tabcontrolSelectBackRound") as Image;
                 // Every other top-panel control gets the plain background, so only the preview tab
                 // looks selected.
-                for (int k = 0; k < (this.Parent.FindForm() as i).Platform.WFindex.pan_top.Controls.Count; k++)
+                for (int k = 0; k < (this.Parent.FindForm() as HGMainInterface).Platform.WFindex.pan_top.Controls.Count; k++)
                 {
-                    if ((this.Parent.FindForm() as i).Platform.WFindex.pan_top.Controls[k].Name != "pic_FilePreview")
+                    if ((this.Parent.FindForm() as HGMainInterface).Platform.WFindex.pan_top.Controls[k].Name != "pic_FilePreview")
                     {
-                        (this.Parent.FindForm() as i).Platform.WFindex.pan_top.Controls[k].BackgroundImage = ResClass.GetResObj("tabcontrolBackRound") as Image;
+                        (this.Parent.FindForm() as HGMainInterface).Platform.WFindex.pan_top.Controls[k].BackgroundImage = ResClass.GetResObj("tabcontrolBackRound") as Image;
                     }
                 }
-                (this.Parent.FindForm() as i).Platform.WFindex.SrcAutoView(grdRelevanceFile.Rows[grdRelevanceFile.CurrentCell.RowIndex].Cells["clRelfullname"].Value.ToString(),
+                (this.Parent.FindForm() as HGMainInterface).Platform.WFindex.SrcAutoView(grdRelevanceFile.Rows[grdRelevanceFile.CurrentCell.RowIndex].Cells["clRelfullname"].Value.ToString(),
                     int.Parse(grdRelevanceFile.Rows[grdRelevanceFile.CurrentCell.RowIndex].Cells["clReltype"].Value.ToString()));
             }
         }

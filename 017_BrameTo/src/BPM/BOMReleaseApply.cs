@@ -388,32 +388,32 @@ namespace BrameTo.BPM
             {
                 if (flag == "1")
                 {
-                    for (int j = 0; j < (this.Parent.FindForm() as i).BomIndex.ProductPage.pan_top.Controls.Count; j++)
+                    for (int j = 0; j < (this.Parent.FindForm() as HGMainInterface).BomIndex.ProductPage.pan_top.Controls.Count; j++)
                     {
-                        if ((this.Parent.FindForm() as i).BomIndex.ProductPage.pan_top.Controls[j].Name == this.Name)
+                        if ((this.Parent.FindForm() as HGMainInterface).BomIndex.ProductPage.pan_top.Controls[j].Name == this.Name)
                         {
-                            (this.Parent.FindForm() as i).BomIndex.ProductPage.pan_top.Controls.Remove((this.Parent.FindForm() as i).BomIndex.ProductPage.pan_top.Controls[j]);
+                            (this.Parent.FindForm() as HGMainInterface).BomIndex.ProductPage.pan_top.Controls.Remove((this.Parent.FindForm() as HGMainInterface).BomIndex.ProductPage.pan_top.Controls[j]);
                             // Stops after the first header whose Name matches this control, since
                             // removal shifts the indices.
                             break;
                         }
                     }
-                    (this.Parent.FindForm() as i).BomIndex.ProductPage.pan_main.Controls.Remove(this);
+                    (this.Parent.FindForm() as HGMainInterface).BomIndex.ProductPage.pan_main.Controls.Remove(this);
                 }
             }
             else
             {
-                (this.Parent.FindForm() as i).Platform.WFindex.RefreshTreeNode();
+                (this.Parent.FindForm() as HGMainInterface).Platform.WFindex.RefreshTreeNode();
                 // The tree is refreshed before the tab closes.
-                for (int j = 0; j < (this.Parent.FindForm() as i).Platform.WFindex.pan_top.Controls.Count; j++)
+                for (int j = 0; j < (this.Parent.FindForm() as HGMainInterface).Platform.WFindex.pan_top.Controls.Count; j++)
                 {
-                    if ((this.Parent.FindForm() as i).Platform.WFindex.pan_top.Controls[j].Name == this.Name)
+                    if ((this.Parent.FindForm() as HGMainInterface).Platform.WFindex.pan_top.Controls[j].Name == this.Name)
                     {
-                        (this.Parent.FindForm() as i).Platform.WFindex.pan_top.Controls.Remove((this.Parent.FindForm() as i).Platform.WFindex.pan_top.Controls[j]);
+                        (this.Parent.FindForm() as HGMainInterface).Platform.WFindex.pan_top.Controls.Remove((this.Parent.FindForm() as HGMainInterface).Platform.WFindex.pan_top.Controls[j]);
                         break;
                     }
                 }
-                (this.Parent.FindForm() as i).Platform.WFindex.pan_main.Controls.Remove(this);
+                (this.Parent.FindForm() as HGMainInterface).Platform.WFindex.pan_main.Controls.Remove(this);
             }
         }
 

@@ -321,18 +321,18 @@ namespace BrameTo.BPM
         #region 按钮操作
         private void btClose_Click(object sender, EventArgs e)
         {
-            (this.Parent.FindForm() as i).Platform.WFindex.RefreshTreeNode();
+            (this.Parent.FindForm() as HGMainInterface).Platform.WFindex.RefreshTreeNode();
             // The tab button is matched by Name against this control's Name, so the two must be
             // named alike. Only the first match is removed.
-            for (int i = 0; i < (this.Parent.FindForm() as BrameTo.i).Platform.WFindex.pan_top.Controls.Count; i++)
+            for (int i = 0; i < (this.Parent.FindForm() as BrameTo.HGMainInterface).Platform.WFindex.pan_top.Controls.Count; i++)
             {
-                if ((this.Parent.FindForm() as BrameTo.i).Platform.WFindex.pan_top.Controls[i].Name == this.Name)
+                if ((this.Parent.FindForm() as BrameTo.HGMainInterface).Platform.WFindex.pan_top.Controls[i].Name == this.Name)
                 {
-                    (this.Parent.FindForm() as BrameTo.i).Platform.WFindex.pan_top.Controls.Remove((this.Parent.FindForm() as BrameTo.i).Platform.WFindex.pan_top.Controls[i]);
+                    (this.Parent.FindForm() as BrameTo.HGMainInterface).Platform.WFindex.pan_top.Controls.Remove((this.Parent.FindForm() as BrameTo.HGMainInterface).Platform.WFindex.pan_top.Controls[i]);
                     break;
                 }
             }
-            (this.Parent.FindForm() as i).Platform.WFindex.pan_main.Controls.Remove(this);
+            (this.Parent.FindForm() as HGMainInterface).Platform.WFindex.pan_main.Controls.Remove(this);
         }
 
         private void btCancel_Click(object sender, EventArgs e)

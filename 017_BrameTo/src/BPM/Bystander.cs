@@ -328,7 +328,7 @@ namespace BrameTo.BPM
         private void Executive(string TrendID, int userid, string nodename)
         {
             //1、添加执行按钮
-            (this.Parent.FindForm() as i).Platform.WFindex.pic_Bystander.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
+            (this.Parent.FindForm() as HGMainInterface).Platform.WFindex.pic_Bystander.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
 
             // The first row is read without a check, and an empty result throws here. Unlike the
             // click handler, Executive has no catch.
@@ -344,20 +344,20 @@ namespace BrameTo.BPM
             pic.Texts = nodename;
             // When this returns false, a new tab and page are created. Otherwise, the existing tab
             // and page whose Name equals pic.Name are highlighted and brought forward.
-            if (!se.ShowChildrenForm((this.Parent.FindForm() as i).Platform.WFindex.pan_top, pic))
+            if (!se.ShowChildrenForm((this.Parent.FindForm() as HGMainInterface).Platform.WFindex.pan_top, pic))
             {
-                (this.Parent.FindForm() as i).Platform.WFindex.pan_top.Controls.Add(pic);
-                pic.MouseDown += new MouseEventHandler((this.Parent.FindForm() as i).Platform.WFindex.ListBtn_MouseDown);
-                pic.MouseEnter += new EventHandler((this.Parent.FindForm() as i).Platform.WFindex.ListBtn_MouseEnter);
-                pic.MouseLeave += new EventHandler((this.Parent.FindForm() as i).Platform.WFindex.ListBtn_MouseLeave);
-                pic.DoubleClick += new EventHandler((this.Parent.FindForm() as i).Platform.WFindex.ListBtn_DoubleClick);
+                (this.Parent.FindForm() as HGMainInterface).Platform.WFindex.pan_top.Controls.Add(pic);
+                pic.MouseDown += new MouseEventHandler((this.Parent.FindForm() as HGMainInterface).Platform.WFindex.ListBtn_MouseDown);
+                pic.MouseEnter += new EventHandler((this.Parent.FindForm() as HGMainInterface).Platform.WFindex.ListBtn_MouseEnter);
+                pic.MouseLeave += new EventHandler((this.Parent.FindForm() as HGMainInterface).Platform.WFindex.ListBtn_MouseLeave);
+                pic.DoubleClick += new EventHandler((this.Parent.FindForm() as HGMainInterface).Platform.WFindex.ListBtn_DoubleClick);
                 // Left-docked controls are laid out from the back of the z-order forward. Bringing
                 // the new tab to the front makes it dock last, so it sits after the existing tabs.
                 pic.Dock = DockStyle.Left;
                 pic.BringToFront();
-                (this.Parent.FindForm() as i).Platform.WFindex.SelectList = pic.Name;
+                (this.Parent.FindForm() as HGMainInterface).Platform.WFindex.SelectList = pic.Name;
                 pic.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
-                (this.Parent.FindForm() as i).Platform.WFindex.pic_tabPending.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
+                (this.Parent.FindForm() as HGMainInterface).Platform.WFindex.pic_tabPending.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
 
                 ///2、添加循环操作页面
                 switch (dtNode.Rows[0]["Pnode_pagepath"].ToString())
@@ -368,7 +368,7 @@ namespace BrameTo.BPM
                         ProFilapply.TrendID = TrendID;
                         ProFilapply.userid = userid;
                         ProFilapply.Dock = DockStyle.Fill;
-                        ProFilapply.Parent = (this.Parent.FindForm() as i).Platform.WFindex.pan_main;
+                        ProFilapply.Parent = (this.Parent.FindForm() as HGMainInterface).Platform.WFindex.pan_main;
                         ProFilapply.BringToFront();
                         break;
                     case "Filepublished.aspx":////归档盖章
@@ -377,7 +377,7 @@ namespace BrameTo.BPM
                         ProFilepublished.TrendID = TrendID;
                         ProFilepublished.userid = userid;
                         ProFilepublished.Dock = DockStyle.Fill;
-                        ProFilepublished.Parent = (this.Parent.FindForm() as i).Platform.WFindex.pan_main;
+                        ProFilepublished.Parent = (this.Parent.FindForm() as HGMainInterface).Platform.WFindex.pan_main;
                         ProFilepublished.BringToFront();
                         break;
                     case "Audit.aspx":////评审
@@ -390,7 +390,7 @@ namespace BrameTo.BPM
                         ProAudit.ifBystander = true;
                         ProAudit.Dock = DockStyle.Fill;
                         ProAudit.Parent = pic;
-                        ProAudit.Parent = (this.Parent.FindForm() as i).Platform.WFindex.pan_main;
+                        ProAudit.Parent = (this.Parent.FindForm() as HGMainInterface).Platform.WFindex.pan_main;
                         ProAudit.BringToFront();
                         break;
                     case "Published.aspx":///盖章
@@ -399,7 +399,7 @@ namespace BrameTo.BPM
                         ProPublished.TrendID = TrendID;
                         ProPublished.userid = userid;
                         ProPublished.Dock = DockStyle.Fill;
-                        ProPublished.Parent = (this.Parent.FindForm() as i).Platform.WFindex.pan_main;
+                        ProPublished.Parent = (this.Parent.FindForm() as HGMainInterface).Platform.WFindex.pan_main;
                         ProPublished.BringToFront();
                         break;
                     case "CheckoutC.aspx":////设计
@@ -408,7 +408,7 @@ namespace BrameTo.BPM
                         ProCheckout.TrendID = TrendID;
                         ProCheckout.userid = userid;
                         ProCheckout.Dock = DockStyle.Fill;
-                        ProCheckout.Parent = (this.Parent.FindForm() as i).Platform.WFindex.pan_main;
+                        ProCheckout.Parent = (this.Parent.FindForm() as HGMainInterface).Platform.WFindex.pan_main;
                         ProCheckout.BringToFront();
                         break;
                     case "Amendmentrequests.aspx":///整改
@@ -417,7 +417,7 @@ namespace BrameTo.BPM
                         ProAmendmentreques.TrendID = TrendID;
                         ProAmendmentreques.userid = userid;
                         ProAmendmentreques.Dock = DockStyle.Fill;
-                        ProAmendmentreques.Parent = (this.Parent.FindForm() as i).Platform.WFindex.pan_main;
+                        ProAmendmentreques.Parent = (this.Parent.FindForm() as HGMainInterface).Platform.WFindex.pan_main;
                         ProAmendmentreques.BringToFront();
                         break;
                     case "BOMAudit.aspx":////BOM评审
@@ -426,7 +426,7 @@ namespace BrameTo.BPM
                         ProBOMAudit.TrendID = TrendID;
                         ProBOMAudit.userid = userid;
                         ProBOMAudit.Dock = DockStyle.Fill;
-                        ProBOMAudit.Parent = (this.Parent.FindForm() as i).Platform.WFindex.pan_main;
+                        ProBOMAudit.Parent = (this.Parent.FindForm() as HGMainInterface).Platform.WFindex.pan_main;
                         ProBOMAudit.BringToFront();
                         break;
                     case "BOMCheckOut.aspx":////BOM校对
@@ -435,7 +435,7 @@ namespace BrameTo.BPM
                         ProBOMCheckOut.TrendID = TrendID;
                         ProBOMCheckOut.userid = userid;
                         ProBOMCheckOut.Dock = DockStyle.Fill;
-                        ProBOMCheckOut.Parent = (this.Parent.FindForm() as i).Platform.WFindex.pan_main;
+                        ProBOMCheckOut.Parent = (this.Parent.FindForm() as HGMainInterface).Platform.WFindex.pan_main;
                         ProBOMCheckOut.BringToFront();
                         break;
                     case "BOMPublished.aspx":////BOM盖章
@@ -444,7 +444,7 @@ namespace BrameTo.BPM
                         ProBOMPublished.TrendID = TrendID;
                         ProBOMPublished.userid = userid;
                         ProBOMPublished.Dock = DockStyle.Fill;
-                        ProBOMPublished.Parent = (this.Parent.FindForm() as i).Platform.WFindex.pan_main;
+                        ProBOMPublished.Parent = (this.Parent.FindForm() as HGMainInterface).Platform.WFindex.pan_main;
                         ProBOMPublished.BringToFront();
                         break;
                     case "BOMReleaseApply.aspx":////BOM发放
@@ -453,7 +453,7 @@ namespace BrameTo.BPM
                         ProBOMRelease.TrendID = TrendID;
                         ProBOMRelease.userid = userid;
                         ProBOMRelease.Dock = DockStyle.Fill;
-                        ProBOMRelease.Parent = (this.Parent.FindForm() as i).Platform.WFindex.pan_main;
+                        ProBOMRelease.Parent = (this.Parent.FindForm() as HGMainInterface).Platform.WFindex.pan_main;
                         ProBOMRelease.BringToFront();
                         break;
                     case "BOMUpdate.aspx":////BOM更改
@@ -462,7 +462,7 @@ namespace BrameTo.BPM
                         ProBOMUpdate.TrendID = TrendID;
                         ProBOMUpdate.userid = userid;
                         ProBOMUpdate.Dock = DockStyle.Fill;
-                        ProBOMUpdate.Parent = (this.Parent.FindForm() as i).Platform.WFindex.pan_main;
+                        ProBOMUpdate.Parent = (this.Parent.FindForm() as HGMainInterface).Platform.WFindex.pan_main;
                         ProBOMUpdate.BringToFront();
                         break;
                     default:
@@ -472,21 +472,21 @@ namespace BrameTo.BPM
             else
             {
                 // This searches for an existing tab by name and highlights only the first match.
-                for (int i = 0; i < (this.Parent.FindForm() as BrameTo.i).Platform.WFindex.pan_top.Controls.Count; i++)
+                for (int i = 0; i < (this.Parent.FindForm() as BrameTo.HGMainInterface).Platform.WFindex.pan_top.Controls.Count; i++)
                 {
-                    if ((this.Parent.FindForm() as BrameTo.i).Platform.WFindex.pan_top.Controls[i].Name == pic.Name)
+                    if ((this.Parent.FindForm() as BrameTo.HGMainInterface).Platform.WFindex.pan_top.Controls[i].Name == pic.Name)
                     {
-                        (this.Parent.FindForm() as BrameTo.i).Platform.WFindex.pan_top.Controls[i].BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
+                        (this.Parent.FindForm() as BrameTo.HGMainInterface).Platform.WFindex.pan_top.Controls[i].BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
                         break;
                     }
                 }
-                (this.Parent.FindForm() as i).Platform.WFindex.pic_tabPending.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
+                (this.Parent.FindForm() as HGMainInterface).Platform.WFindex.pic_tabPending.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
                 //显示页面
-                for (int i = 0; i < (this.Parent.FindForm() as BrameTo.i).Platform.WFindex.pan_main.Controls.Count; i++)
+                for (int i = 0; i < (this.Parent.FindForm() as BrameTo.HGMainInterface).Platform.WFindex.pan_main.Controls.Count; i++)
                 {
-                    if ((this.Parent.FindForm() as BrameTo.i).Platform.WFindex.pan_main.Controls[i].Name == pic.Name)
+                    if ((this.Parent.FindForm() as BrameTo.HGMainInterface).Platform.WFindex.pan_main.Controls[i].Name == pic.Name)
                     {
-                        (this.Parent.FindForm() as BrameTo.i).Platform.WFindex.pan_main.Controls[i].BringToFront();
+                        (this.Parent.FindForm() as BrameTo.HGMainInterface).Platform.WFindex.pan_main.Controls[i].BringToFront();
                         break;
                     }
                 }

@@ -147,7 +147,7 @@ namespace BrameTo.BPM
         /// </summary>
         private void btLocation_Click(object sender, EventArgs e)
         {
-            i MainForm = this.Parent.FindForm() as i;
+            HGMainInterface MainForm = this.Parent.FindForm() as HGMainInterface;
             MainForm.SelectModel = "doc";
             MainForm.pic_bpmimg.BackgroundImage = ResClass.GetResObj("MainPanel_MainImage_paddingDraw") as Image;
             MainForm.pic_docimg.BackgroundImage = null;
@@ -302,16 +302,16 @@ namespace BrameTo.BPM
                 this.Parent.Controls.Remove(this);
                 return;
             }
-            (this.Parent.FindForm() as i).Platform.WFindex.RefreshTreeNode();
-            for (int i = 0; i < (this.Parent.FindForm() as BrameTo.i).Platform.WFindex.pan_top.Controls.Count; i++)
+            (this.Parent.FindForm() as HGMainInterface).Platform.WFindex.RefreshTreeNode();
+            for (int i = 0; i < (this.Parent.FindForm() as BrameTo.HGMainInterface).Platform.WFindex.pan_top.Controls.Count; i++)
             {
-                if ((this.Parent.FindForm() as BrameTo.i).Platform.WFindex.pan_top.Controls[i].Name == this.Name)
+                if ((this.Parent.FindForm() as BrameTo.HGMainInterface).Platform.WFindex.pan_top.Controls[i].Name == this.Name)
                 {
-                    (this.Parent.FindForm() as BrameTo.i).Platform.WFindex.pan_top.Controls.Remove((this.Parent.FindForm() as BrameTo.i).Platform.WFindex.pan_top.Controls[i]);
+                    (this.Parent.FindForm() as BrameTo.HGMainInterface).Platform.WFindex.pan_top.Controls.Remove((this.Parent.FindForm() as BrameTo.HGMainInterface).Platform.WFindex.pan_top.Controls[i]);
                     break;
                 }
             }
-            (this.Parent.FindForm() as i).Platform.WFindex.pan_main.Controls.Remove(this);
+            (this.Parent.FindForm() as HGMainInterface).Platform.WFindex.pan_main.Controls.Remove(this);
         }
 
         /// <summary>

@@ -724,7 +724,7 @@ namespace BrameTo.BPM
                 // parse as an integer.
                 if (e.ColumnIndex == 9)
                 {
-                    (this.Parent.FindForm() as i).Platform.WFindex.LookView(GrdList.Rows[GrdList.CurrentCell.RowIndex].Cells["clmTrend_ID"].Value.ToString(),int.Parse( GrdList.Rows[GrdList.CurrentCell.RowIndex].Cells["clmuser_id"].Value.ToString()));
+                    (this.Parent.FindForm() as HGMainInterface).Platform.WFindex.LookView(GrdList.Rows[GrdList.CurrentCell.RowIndex].Cells["clmTrend_ID"].Value.ToString(),int.Parse( GrdList.Rows[GrdList.CurrentCell.RowIndex].Cells["clmuser_id"].Value.ToString()));
                 }
             }
         }
@@ -789,11 +789,11 @@ namespace BrameTo.BPM
                 {
                     return;
                 }
-                (this.Parent.FindForm() as i).SelectModel = "doc";
-                (this.Parent.FindForm() as i).pic_bpmimg.BackgroundImage = (Image)ResClass.GetResObj("MainPanel_MainImage_paddingDraw");
-                (this.Parent.FindForm() as i).pic_docimg.BackgroundImage = null;
-                (this.Parent.FindForm() as i).main.BringToFront();
-                (this.Parent.FindForm() as i).hgindex.TreeLocation(RelevanceGrd.Rows[RelevanceGrd.CurrentCell.RowIndex].Cells["clRelfullname"].Value.ToString());
+                (this.Parent.FindForm() as HGMainInterface).SelectModel = "doc";
+                (this.Parent.FindForm() as HGMainInterface).pic_bpmimg.BackgroundImage = (Image)ResClass.GetResObj("MainPanel_MainImage_paddingDraw");
+                (this.Parent.FindForm() as HGMainInterface).pic_docimg.BackgroundImage = null;
+                (this.Parent.FindForm() as HGMainInterface).main.BringToFront();
+                (this.Parent.FindForm() as HGMainInterface).hgindex.TreeLocation(RelevanceGrd.Rows[RelevanceGrd.CurrentCell.RowIndex].Cells["clRelfullname"].Value.ToString());
             }
         }
         #region 画流程图

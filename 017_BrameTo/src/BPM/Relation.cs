@@ -113,8 +113,8 @@ namespace BrameTo.BPM
         private void btnLocation_Click(object sender, EventArgs e)
         {
 
-            // The parent form must be of type i.
-            i MainForm = this.Parent.FindForm() as i;
+            // The parent form must be of type HGMainInterface.
+            HGMainInterface MainForm = this.Parent.FindForm() as HGMainInterface;
             MainForm.SelectModel = "doc";
             MainForm.pic_bpmimg.BackgroundImage = ResClass.GetResObj("MainPanel_MainImage_paddingDraw") as Image;
             MainForm.pic_docimg.BackgroundImage = null;
@@ -131,7 +131,7 @@ namespace BrameTo.BPM
             {
                 if (flag == "1")
                 {
-                    i MainForm = this.Parent.FindForm() as i;
+                    HGMainInterface MainForm = this.Parent.FindForm() as HGMainInterface;
                     MainForm.hgindex.pic_Preview.BackgroundImage = ResClass.GetResObj("tabcontrolSelectBackRound") as Image;
                     // Resets every tab picture except pic_Preview so that only the preview tab
                     // looks selected.
@@ -149,7 +149,7 @@ namespace BrameTo.BPM
             {
                 if (TrendID != "")
                 {
-                    i MainForm = this.Parent.FindForm() as i;
+                    HGMainInterface MainForm = this.Parent.FindForm() as HGMainInterface;
                     MainForm.Platform.WFindex.pic_FilePreview.Visible = true;
                     MainForm.Platform.WFindex.pic_FilePreview.BackgroundImage = ResClass.GetResObj("tabcontrolSelectBackRound") as Image;
                     for (int i = 0; i < MainForm.Platform.WFindex.pan_top.Controls.Count; i++)

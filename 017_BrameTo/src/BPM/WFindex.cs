@@ -729,10 +729,10 @@ namespace BrameTo.BPM
                         return;
                     case "BOMAudit.aspx":
                         // BOMAudit is parented to the pan_main reached through
-                        // i.Platform.WFindex, not this instance's pan_main. This needs the
-                        // hosting form to be an i, because the "as" cast yields null
+                        // HGMainInterface.Platform.WFindex, not this instance's pan_main. This needs the
+                        // hosting form to be an HGMainInterface, because the "as" cast yields null
                         // otherwise.
-                        new BOMAudit { Name = proname.Name, TrendID = TrendID, userid = userid, Dock = DockStyle.Fill, Parent = (this.Parent.FindForm() as i).Platform.WFindex.pan_main }.BringToFront();
+                        new BOMAudit { Name = proname.Name, TrendID = TrendID, userid = userid, Dock = DockStyle.Fill, Parent = (this.Parent.FindForm() as HGMainInterface).Platform.WFindex.pan_main }.BringToFront();
                         return;
                     case "BOMCheckOut.aspx":
                         new BOMCheckOut { Name = proname.Name, TrendID = TrendID, userid = userid, Dock = DockStyle.Fill, Parent = pan_main }.BringToFront();

@@ -269,20 +269,20 @@ namespace BrameTo.BPM
             // A BOMID starting with "S" lists every record the user initiated. Any other BOMID has
             // its first character stripped to give the plate id, and the tag then chooses between
             // the recursive ("0") and the single-plate ("1") query.
-            if ((((i)this.Parent.FindForm()).Platform.WFindex.tree_Select.SelectedNode.Tag as BaseItem).BOMID.Substring(0, 1) == "S")
+            if ((((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.tree_Select.SelectedNode.Tag as BaseItem).BOMID.Substring(0, 1) == "S")
             {
                 dt = ProRecordLogic.SelectRecordAllfq(Session.GetUserValue.user_id, 1, "");
             }
             else
             {
-                string id = (((i)this.Parent.FindForm()).Platform.WFindex.tree_Select.SelectedNode.Tag as BaseItem).BOMID.Substring(1, (((i)this.Parent.FindForm()).Platform.WFindex.tree_Select.SelectedNode.Tag as BaseItem).BOMID.Length - 1);
+                string id = (((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.tree_Select.SelectedNode.Tag as BaseItem).BOMID.Substring(1, (((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.tree_Select.SelectedNode.Tag as BaseItem).BOMID.Length - 1);
                 // With any tag other than "0" or "1", dt stays empty, so the grid is cleared below
                 // and dtInfo is kept.
-                if ((((i)this.Parent.FindForm()).Platform.WFindex.tree_Select.SelectedNode.Tag as BaseItem).tag.ToString() == "0")
+                if ((((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.tree_Select.SelectedNode.Tag as BaseItem).tag.ToString() == "0")
                 {
                     dt = TableUnionOrg(Session.GetUserValue.user_id, 1, id);
                 }
-                else if ((((i)this.Parent.FindForm()).Platform.WFindex.tree_Select.SelectedNode.Tag as BaseItem).tag.ToString() == "1")
+                else if ((((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.tree_Select.SelectedNode.Tag as BaseItem).tag.ToString() == "1")
                 {
                     dt = ProRecordLogic.SelectRecordOrganized(Session.GetUserValue.user_id, 1, id);
                 }
@@ -762,11 +762,11 @@ namespace BrameTo.BPM
                 // A double-click on the header row gives index -1.
                 if (RelevanceGrd.CurrentCell.RowIndex == -1)
                     return;
-                ((i)this.Parent.FindForm()).SelectModel = "doc";
-                ((i)this.Parent.FindForm()).pic_bpmimg.BackgroundImage = ResClass.GetResObj("MainPanel_MainImage_paddingDraw") as Image;
-                ((i)this.Parent.FindForm()).pic_docimg.BackgroundImage = null;
-                ((i)this.Parent.FindForm()).main.BringToFront();
-                ((i)this.Parent.FindForm()).hgindex.TreeLocation(RelevanceGrd.Rows[RelevanceGrd.CurrentCell.RowIndex].Cells["clRelfullname"].Value.ToString());
+                ((HGMainInterface)this.Parent.FindForm()).SelectModel = "doc";
+                ((HGMainInterface)this.Parent.FindForm()).pic_bpmimg.BackgroundImage = ResClass.GetResObj("MainPanel_MainImage_paddingDraw") as Image;
+                ((HGMainInterface)this.Parent.FindForm()).pic_docimg.BackgroundImage = null;
+                ((HGMainInterface)this.Parent.FindForm()).main.BringToFront();
+                ((HGMainInterface)this.Parent.FindForm()).hgindex.TreeLocation(RelevanceGrd.Rows[RelevanceGrd.CurrentCell.RowIndex].Cells["clRelfullname"].Value.ToString());
             }
         }
         #endregion

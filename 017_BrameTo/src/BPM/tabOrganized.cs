@@ -104,18 +104,18 @@ namespace BrameTo.BPM
             // completed record. Otherwise the rest of the BOMID is a plate id: tag "0" gathers
             // that plate and all its child plates, and tag "1" loads that plate only. Any other
             // tag leaves dt with no rows.
-            if (((HG.Controls.BaseItem)((i)this.Parent.FindForm()).Platform.WFindex.tree_Select.SelectedNode.Tag).BOMID.Substring(0, 1) == "S")
+            if (((HG.Controls.BaseItem)((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.tree_Select.SelectedNode.Tag).BOMID.Substring(0, 1) == "S")
             {
                 dt = ProRecordLogic.SelectRecordAllOrgan(SQLServer.Session.Session.GetUserValue.user_id, 1, "");
             }
             else
             {
-                string nodeid = ((HG.Controls.BaseItem)((i)this.Parent.FindForm()).Platform.WFindex.tree_Select.SelectedNode.Tag).BOMID.Substring(1, ((HG.Controls.BaseItem)((i)this.Parent.FindForm()).Platform.WFindex.tree_Select.SelectedNode.Tag).BOMID.Length - 1);
-                if (((HG.Controls.BaseItem)((i)this.Parent.FindForm()).Platform.WFindex.tree_Select.SelectedNode.Tag).tag.ToString() == "0")
+                string nodeid = ((HG.Controls.BaseItem)((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.tree_Select.SelectedNode.Tag).BOMID.Substring(1, ((HG.Controls.BaseItem)((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.tree_Select.SelectedNode.Tag).BOMID.Length - 1);
+                if (((HG.Controls.BaseItem)((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.tree_Select.SelectedNode.Tag).tag.ToString() == "0")
                 {
                     dt = TableUnionOrg(SQLServer.Session.Session.GetUserValue.user_id, 1, nodeid);
                 }
-                else if (((HG.Controls.BaseItem)((i)this.Parent.FindForm()).Platform.WFindex.tree_Select.SelectedNode.Tag).tag.ToString() == "1")
+                else if (((HG.Controls.BaseItem)((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.tree_Select.SelectedNode.Tag).tag.ToString() == "1")
                 {
                     dt = ProRecordLogic.SelectRecordOrganized(SQLServer.Session.Session.GetUserValue.user_id, 1, nodeid);
                 }
@@ -218,22 +218,22 @@ namespace BrameTo.BPM
                 basicPictureBox.Texts = grdOrganized.Rows[grdOrganized.CurrentCell.RowIndex].Cells["orNodeName"].Value.ToString();
                 // When ShowChildrenForm returns true, the existing tab and form with this name are
                 // highlighted and raised instead of new ones being created.
-                if (!this.se.ShowChildrenForm(((i)this.Parent.FindForm()).Platform.WFindex.pan_top, basicPictureBox))
+                if (!this.se.ShowChildrenForm(((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_top, basicPictureBox))
                 {
                     #region
-                    ((i)this.Parent.FindForm()).Platform.WFindex.pan_top.Controls.Add(basicPictureBox);
-                    basicPictureBox.MouseDown += new MouseEventHandler(((i)this.Parent.FindForm()).Platform.WFindex.ListBtn_MouseDown);
-                    basicPictureBox.MouseEnter += new EventHandler(((i)this.Parent.FindForm()).Platform.WFindex.ListBtn_MouseEnter);
-                    basicPictureBox.MouseLeave += new EventHandler(((i)this.Parent.FindForm()).Platform.WFindex.ListBtn_MouseLeave);
-                    basicPictureBox.DoubleClick += new EventHandler(((i)this.Parent.FindForm()).Platform.WFindex.ListBtn_DoubleClick);
+                    ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_top.Controls.Add(basicPictureBox);
+                    basicPictureBox.MouseDown += new MouseEventHandler(((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.ListBtn_MouseDown);
+                    basicPictureBox.MouseEnter += new EventHandler(((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.ListBtn_MouseEnter);
+                    basicPictureBox.MouseLeave += new EventHandler(((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.ListBtn_MouseLeave);
+                    basicPictureBox.DoubleClick += new EventHandler(((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.ListBtn_DoubleClick);
                     basicPictureBox.Dock = DockStyle.Left;
 
                     basicPictureBox.BringToFront();
 
-                    ((i)this.Parent.FindForm()).Platform.WFindex.SelectList = basicPictureBox.Name;
+                    ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.SelectList = basicPictureBox.Name;
 
                     basicPictureBox.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
-                    ((i)this.Parent.FindForm()).Platform.WFindex.pic_tabOrganized.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
+                    ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pic_tabOrganized.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
 
                     // SelectPlateNode has to return at least one row for this trend. An unmatched
                     // Pnode_pagepath reaches default, which leaves the new tab in place with no
@@ -248,7 +248,7 @@ namespace BrameTo.BPM
                             dms_filapply.Dock = DockStyle.Fill;
                             // Setting Parent adds the form to pan_main. The name copied above lets
                             // a later click find it again.
-                            dms_filapply.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;
+                            dms_filapply.Parent = ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_main;
                             dms_filapply.BringToFront();
                             break;
                         case "Filepublished.aspx"://滤波申请发布
@@ -257,7 +257,7 @@ namespace BrameTo.BPM
                             dms_filepublished.TrendID = GUID;
                             dms_filepublished.userid = userid;
                             dms_filepublished.Dock = DockStyle.Fill;
-                            dms_filepublished.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;
+                            dms_filepublished.Parent = ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_main;
                             dms_filepublished.BringToFront();
                             break;
                         case "Audit.aspx"://滤波调试
@@ -266,7 +266,7 @@ namespace BrameTo.BPM
                             dms_audit.TrendID = GUID;
                             dms_audit.userid = userid;
                             dms_audit.Dock = DockStyle.Fill;
-                            dms_audit.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;
+                            dms_audit.Parent = ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_main;
                             dms_audit.BringToFront();
                             break;
                         case "Published.aspx"://发布
@@ -275,7 +275,7 @@ namespace BrameTo.BPM
                             dms_published.TrendID = GUID;
                             dms_published.userid = userid;
                             dms_published.Dock = DockStyle.Fill;
-                            dms_published.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;
+                            dms_published.Parent = ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_main;
                             dms_published.BringToFront();
                             break;
                         case "CheckoutC.aspx":
@@ -284,7 +284,7 @@ namespace BrameTo.BPM
                             dms_checkoutc.TrendID = GUID;
                             dms_checkoutc.userid = userid;
                             dms_checkoutc.Dock = DockStyle.Fill;
-                            dms_checkoutc.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;
+                            dms_checkoutc.Parent = ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_main;
                             dms_checkoutc.BringToFront();
                             break;
                         case "Amendmentrequests.aspx":
@@ -293,7 +293,7 @@ namespace BrameTo.BPM
                             dms_amende.TrendID = GUID;
                             dms_amende.userid = userid;
                             dms_amende.Dock = DockStyle.Fill;
-                            dms_amende.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;
+                            dms_amende.Parent = ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_main;
                             dms_amende.BringToFront();
                             break;
                        case "BOMAudit.aspx":
@@ -302,7 +302,7 @@ namespace BrameTo.BPM
                             bomaudit.TrendID = GUID;
                             bomaudit.userid = userid;
                             bomaudit.Dock = DockStyle.Fill;
-                            bomaudit.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;
+                            bomaudit.Parent = ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_main;
                             bomaudit.BringToFront();
                             break;
                         case "BOMCheckOut.aspx":
@@ -311,7 +311,7 @@ namespace BrameTo.BPM
                             bomcheckout.TrendID = GUID;
                             bomcheckout.userid = userid;
                             bomcheckout.Dock = DockStyle.Fill;
-                            bomcheckout.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;
+                            bomcheckout.Parent = ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_main;
                             bomcheckout.BringToFront();
                             break;
                         case "BOMPublished.aspx":
@@ -320,7 +320,7 @@ namespace BrameTo.BPM
                             bompublished.TrendID = GUID;
                             bompublished.userid = userid;
                             bompublished.Dock = DockStyle.Fill;
-                            bompublished.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;
+                            bompublished.Parent = ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_main;
                             bompublished.BringToFront();
                             break;
                         case "BOMReleaseApply.aspx":
@@ -329,7 +329,7 @@ namespace BrameTo.BPM
                             bomreleaseapply.TrendID = GUID;
                             bomreleaseapply.userid = userid;
                             bomreleaseapply.Dock = DockStyle.Fill;
-                            bomreleaseapply.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;
+                            bomreleaseapply.Parent = ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_main;
                             bomreleaseapply.BringToFront();
                             break;
                         case "BOMUpdate.aspx":
@@ -338,7 +338,7 @@ namespace BrameTo.BPM
                             bomupdate.TrendID = GUID;
                             bomupdate.userid = userid;
                             bomupdate.Dock = DockStyle.Fill;
-                            bomupdate.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;
+                            bomupdate.Parent = ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_main;
                             bomupdate.BringToFront();
                             break;
                         default:
@@ -349,23 +349,23 @@ namespace BrameTo.BPM
                 else
                 {
                     #region
-                    for (int j = 0; j < ((i)this.Parent.FindForm()).Platform.WFindex.pan_top.Controls.Count; j++)
+                    for (int j = 0; j < ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_top.Controls.Count; j++)
                     {
-                        if (((i)this.Parent.FindForm()).Platform.WFindex.pan_top.Controls[j].Name == basicPictureBox.Name)
+                        if (((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_top.Controls[j].Name == basicPictureBox.Name)
                         {
-                            ((i)this.Parent.FindForm()).Platform.WFindex.pan_top.Controls[j].BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
+                            ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_top.Controls[j].BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
                             break;
                         }
                     }
 
 
-                    ((i)this.Parent.FindForm()).Platform.WFindex.pic_tabOrganized.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
+                    ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pic_tabOrganized.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
 
-                    for (int j = 0; j < ((i)this.Parent.FindForm()).Platform.WFindex.pan_main.Controls.Count; j++)
+                    for (int j = 0; j < ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_main.Controls.Count; j++)
                     {
-                        if (((i)this.Parent.FindForm()).Platform.WFindex.pan_main.Controls[j].Name == basicPictureBox.Name)
+                        if (((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_main.Controls[j].Name == basicPictureBox.Name)
                         {
-                            ((i)this.Parent.FindForm()).Platform.WFindex.pan_main.Controls[j].BringToFront();
+                            ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_main.Controls[j].BringToFront();
                             // Only the first form with a matching name is raised.
                             return;
                         }
@@ -781,13 +781,13 @@ namespace BrameTo.BPM
                 {
                     return;
                 }
-                ((i)this.Parent.FindForm()).SelectModel = "doc";
+                ((HGMainInterface)this.Parent.FindForm()).SelectModel = "doc";
 
-                ((i)this.Parent.FindForm()).pic_bpmimg.BackgroundImage = (Image)ResClass.GetResObj("MainPanel_MainImage_paddingDraw");
-                ((i)this.Parent.FindForm()).pic_docimg.BackgroundImage = null;
-                ((i)this.Parent.FindForm()).main.BringToFront();
+                ((HGMainInterface)this.Parent.FindForm()).pic_bpmimg.BackgroundImage = (Image)ResClass.GetResObj("MainPanel_MainImage_paddingDraw");
+                ((HGMainInterface)this.Parent.FindForm()).pic_docimg.BackgroundImage = null;
+                ((HGMainInterface)this.Parent.FindForm()).main.BringToFront();
 
-                ((i)this.Parent.FindForm()).hgindex.TreeLocation(RelevanceGrd.Rows[RelevanceGrd.CurrentCell.RowIndex].Cells["clRelfullname"].Value.ToString());
+                ((HGMainInterface)this.Parent.FindForm()).hgindex.TreeLocation(RelevanceGrd.Rows[RelevanceGrd.CurrentCell.RowIndex].Cells["clRelfullname"].Value.ToString());
             }
         }
     }

@@ -85,20 +85,20 @@ namespace BrameTo.BPM
         public void BindPendingRecord()
         {
             DataTable dt = new DataTable();
-            if (((i)this.Parent.FindForm()).Platform.WFindex.tree_Select.SelectedNode != null)
+            if (((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.tree_Select.SelectedNode != null)
             {
-                if (((HG.Controls.BaseItem)((i)this.Parent.FindForm()).Platform.WFindex.tree_Select.SelectedNode.Tag).BOMID.Substring(0, 1) == "S")
+                if (((HG.Controls.BaseItem)((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.tree_Select.SelectedNode.Tag).BOMID.Substring(0, 1) == "S")
                 {
                     dt = ProRecordLogic.SelectRecord(Session.GetUserValue.user_id, 0, "");
                 }
                 else
                 {
-                    string pid = ((HG.Controls.BaseItem)((i)this.Parent.FindForm()).Platform.WFindex.tree_Select.SelectedNode.Tag).BOMID.Substring(1, ((HG.Controls.BaseItem)((i)this.Parent.FindForm()).Platform.WFindex.tree_Select.SelectedNode.Tag).BOMID.Length - 1);
-                    if (((HG.Controls.BaseItem)((i)this.Parent.FindForm()).Platform.WFindex.tree_Select.SelectedNode.Tag).tag.ToString() == "0")
+                    string pid = ((HG.Controls.BaseItem)((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.tree_Select.SelectedNode.Tag).BOMID.Substring(1, ((HG.Controls.BaseItem)((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.tree_Select.SelectedNode.Tag).BOMID.Length - 1);
+                    if (((HG.Controls.BaseItem)((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.tree_Select.SelectedNode.Tag).tag.ToString() == "0")
                     {
                         dt = TableUnion(Session.GetUserValue.user_id, 0, pid);
                     }
-                    else if (((HG.Controls.BaseItem)((i)this.Parent.FindForm()).Platform.WFindex.tree_Select.SelectedNode.Tag).tag.ToString() == "1")
+                    else if (((HG.Controls.BaseItem)((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.tree_Select.SelectedNode.Tag).tag.ToString() == "1")
                     {
                             dt = ProRecordLogic.SelectRecordPending(Session.GetUserValue.user_id, 0, pid);
                     }
@@ -392,23 +392,23 @@ namespace BrameTo.BPM
             }
             item.Texts = nodename;
 
-            if (!se.ShowChildrenForm(((i)this.Parent.FindForm()).Platform.WFindex.pan_top, item))
+            if (!se.ShowChildrenForm(((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_top, item))
             {
-                ((i)this.Parent.FindForm()).Platform.WFindex.pan_top.Controls.Add(item);
+                ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_top.Controls.Add(item);
 
                 //添加事件
-                item.MouseDown += new MouseEventHandler(((i)this.Parent.FindForm()).Platform.WFindex.ListBtn_MouseDown);
-                item.MouseEnter += new EventHandler(((i)this.Parent.FindForm()).Platform.WFindex.ListBtn_MouseEnter);
-                item.MouseLeave += new EventHandler(((i)this.Parent.FindForm()).Platform.WFindex.ListBtn_MouseLeave);
-                item.DoubleClick += new EventHandler(((i)this.Parent.FindForm()).Platform.WFindex.ListBtn_DoubleClick);//添加双击关闭事件
+                item.MouseDown += new MouseEventHandler(((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.ListBtn_MouseDown);
+                item.MouseEnter += new EventHandler(((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.ListBtn_MouseEnter);
+                item.MouseLeave += new EventHandler(((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.ListBtn_MouseLeave);
+                item.DoubleClick += new EventHandler(((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.ListBtn_DoubleClick);//添加双击关闭事件
 
 
                 item.Dock = DockStyle.Left;
                 item.BringToFront();
-                ((i)this.Parent.FindForm()).Platform.WFindex.SelectList = item.Name;
+                ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.SelectList = item.Name;
                 item.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
                 //tabcontrol 背景图片改变
-                ((i)this.Parent.FindForm()).Platform.WFindex.pic_tabPending.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
+                ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pic_tabPending.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
                 switch (dt.Rows[0]["Pnode_pagepath"].ToString())
                 {
                     case "Filapply.aspx"://编制
@@ -417,7 +417,7 @@ namespace BrameTo.BPM
                         submission.TrendID = TrendID;
                         submission.userid = userid;
                         submission.Dock = DockStyle.Fill;
-                        submission.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;
+                        submission.Parent = ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_main;
                         submission.BringToFront();
                         break;
                     case "Filepublished.aspx":
@@ -427,7 +427,7 @@ namespace BrameTo.BPM
                         Fpublished.TrendID = TrendID;
                         Fpublished.userid = userid;
                         Fpublished.Dock = DockStyle.Fill;
-                        Fpublished.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;
+                        Fpublished.Parent = ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_main;
                         Fpublished.BringToFront();
 
                         break;
@@ -438,7 +438,7 @@ namespace BrameTo.BPM
                         audit.userid = userid;
                         audit.Dock = DockStyle.Fill;
                         audit.Parent = item;//添加到顶层容器
-                        audit.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;//添加到底层容器
+                        audit.Parent = ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_main;//添加到底层容器
                         audit.BringToFront();
                         break;
                     case "AuditEDG.aspx":
@@ -449,7 +449,7 @@ namespace BrameTo.BPM
                         audit1.userid = userid;
                         audit1.Dock = DockStyle.Fill;
                         audit1.Parent = item;//添加到顶层容器
-                        audit1.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;//添加到底层容器
+                        audit1.Parent = ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_main;//添加到底层容器
                         audit1.BringToFront();
 
                         break;
@@ -459,7 +459,7 @@ namespace BrameTo.BPM
                         Published.TrendID = TrendID;
                         Published.userid = userid;
                         Published.Dock = DockStyle.Fill;
-                        Published.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;
+                        Published.Parent = ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_main;
                         Published.BringToFront();
                         break;
                     case "CheckoutC.aspx":
@@ -468,7 +468,7 @@ namespace BrameTo.BPM
                         Checkout.TrendID = TrendID;
                         Checkout.userid = userid;
                         Checkout.Dock = DockStyle.Fill;
-                        Checkout.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;
+                        Checkout.Parent = ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_main;
                         Checkout.BringToFront();
                         break;
                     case "Amendmentrequests.aspx":
@@ -477,7 +477,7 @@ namespace BrameTo.BPM
                         Amendment.TrendID = TrendID;
                         Amendment.userid = userid;
                         Amendment.Dock = DockStyle.Fill;
-                        Amendment.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;
+                        Amendment.Parent = ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_main;
                         Amendment.BringToFront();
 
                         break;
@@ -487,7 +487,7 @@ namespace BrameTo.BPM
                         BOMdit.TrendID = TrendID;
                         BOMdit.userid = userid;
                         BOMdit.Dock = DockStyle.Fill;
-                        BOMdit.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;
+                        BOMdit.Parent = ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_main;
                         BOMdit.BringToFront();
                         break;
                     case "BOMCheckOut.aspx":
@@ -496,7 +496,7 @@ namespace BrameTo.BPM
                         BOMCheckOut.TrendID = TrendID;
                         BOMCheckOut.userid = userid;
                         BOMCheckOut.Dock = DockStyle.Fill;
-                        BOMCheckOut.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;
+                        BOMCheckOut.Parent = ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_main;
                         BOMCheckOut.BringToFront();
                         break;
                     case "BOMPublished.aspx":
@@ -505,7 +505,7 @@ namespace BrameTo.BPM
                         BOMPublished.TrendID = TrendID;
                         BOMPublished.userid = userid;
                         BOMPublished.Dock = DockStyle.Fill;
-                        BOMPublished.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;
+                        BOMPublished.Parent = ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_main;
                         BOMPublished.BringToFront();
                         break;
                     case "BOMReleaseApply.aspx":
@@ -515,7 +515,7 @@ namespace BrameTo.BPM
                         BOMReleaseApply.TrendID = TrendID;
                         BOMReleaseApply.userid = userid;
                         BOMReleaseApply.Dock = DockStyle.Fill;
-                        BOMReleaseApply.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;
+                        BOMReleaseApply.Parent = ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_main;
                         BOMReleaseApply.BringToFront();
                         break;
 
@@ -526,7 +526,7 @@ namespace BrameTo.BPM
                         BOMUpdate.TrendID = TrendID;
                         BOMUpdate.userid = userid;
                         BOMUpdate.Dock = DockStyle.Fill;
-                        BOMUpdate.Parent = ((i)this.Parent.FindForm()).Platform.WFindex.pan_main;
+                        BOMUpdate.Parent = ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_main;
                         BOMUpdate.BringToFront();
                         break;
 
@@ -535,21 +535,21 @@ namespace BrameTo.BPM
             }
             else
             {
-                for (int j = 0; j < ((i)this.Parent.FindForm()).Platform.WFindex.pan_top.Controls.Count; j++)
+                for (int j = 0; j < ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_top.Controls.Count; j++)
                 {
-                    if (((i)this.Parent.FindForm()).Platform.WFindex.pan_top.Controls[j].Name == item.Name)
+                    if (((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_top.Controls[j].Name == item.Name)
                     {
-                        ((i)this.Parent.FindForm()).Platform.WFindex.pan_top.Controls[j].BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
+                        ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_top.Controls[j].BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
                         break;
                     }
                 }
                 //tabcontrol 背景图片改变
-                ((i)this.Parent.FindForm()).Platform.WFindex.pic_tabPending.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
-                for (int j = 0; j < ((i)this.Parent.FindForm()).Platform.WFindex.pan_main.Controls.Count; j++)
+                ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pic_tabPending.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
+                for (int j = 0; j < ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_main.Controls.Count; j++)
                 {
-                    if (((i)this.Parent.FindForm()).Platform.WFindex.pan_main.Controls[j].Name == item.Name)
+                    if (((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_main.Controls[j].Name == item.Name)
                     {
-                        ((i)this.Parent.FindForm()).Platform.WFindex.pan_main.Controls[j].BringToFront();
+                        ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.pan_main.Controls[j].BringToFront();
                         break;
                     }
                 }
@@ -736,7 +736,7 @@ namespace BrameTo.BPM
                                 }
                                 #endregion
                             }
-                            ((i)this.Parent.FindForm()).Platform.WFindex.RefreshTreeNode();
+                            ((HGMainInterface)this.Parent.FindForm()).Platform.WFindex.RefreshTreeNode();
                             btnCancelProcess.Enabled = false;
                             MsgBox.Show(this, "提示", "取消成功");
                         }

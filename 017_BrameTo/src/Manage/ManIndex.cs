@@ -192,10 +192,10 @@ namespace BrameTo.Manage
                 this.pic_tbGiveProcess.Visible = false;
             }
 
-            // Needs this control to already sit on a form that is an i; otherwise the cast throws.
+            // Needs this control to already sit on a form that is an HGMainInterface; otherwise the cast throws.
             // That is why PicShow runs from Load and not from the constructor, where Parent is
             // still null.
-            if (((i)this.Parent.FindForm()).ifhasbpm)  //判断是否有bpm
+            if (((HGMainInterface)this.Parent.FindForm()).ifhasbpm)  //判断是否有bpm
             {
 
                 if (this.SysTab(dtUserRolePerm, "ProcessManagement"))
@@ -236,7 +236,7 @@ namespace BrameTo.Manage
             }
 
 
-            if (((i)this.Parent.FindForm()).ifhasoa)  //判断是否有门户
+            if (((HGMainInterface)this.Parent.FindForm()).ifhasoa)  //判断是否有门户
             {
                 if (this.SysTab(dtUserRolePerm, "OAMange"))
                 {

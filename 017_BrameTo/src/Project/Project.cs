@@ -62,7 +62,7 @@ namespace BrameTo.Project
 
         private void ProductPage_Load(object sender, EventArgs e)
         {
-            if (!(((Form)this.Parent.FindForm()) as i).ifhasbpm)
+            if (!(((Form)this.Parent.FindForm()) as HGMainInterface).ifhasbpm)
             {
                Published.Visible = false;
                Modify.Visible = false;
@@ -960,13 +960,13 @@ namespace BrameTo.Project
         {
             try
             {
-                if (((BaseItem)((Form)this.Parent.FindForm() as i).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID == "0")
+                if (((BaseItem)((Form)this.Parent.FindForm() as HGMainInterface).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID == "0")
                 {
                     return true;
                 }
                 else
                 {
-                    DataTable dt = PermLogic.SelectPerm(((BaseItem)((Form)this.Parent.FindForm() as i).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID);
+                    DataTable dt = PermLogic.SelectPerm(((BaseItem)((Form)this.Parent.FindForm() as HGMainInterface).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID);
                     DataRow[] row = dt.Select("Permissions_memberid='" + string.Concat(SQLServer.Session.Session.GetUserValue.user_id).Replace("'", "''") + "'");
                     if (row.Length > 0)
                     {

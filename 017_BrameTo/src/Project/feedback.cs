@@ -315,7 +315,7 @@ namespace BrameTo.Project
             SessionUser.List.Clear();
             // Assumes this control sits inside a MainForm; FindForm returning any other form
             // leaves f null.
-            i f = this.Parent.FindForm() as i;
+            HGMainInterface f = this.Parent.FindForm() as HGMainInterface;
             for (int i = 0; i < f.proindex.pj.pan_top.Controls.Count; i++)
             {
                 if (f.proindex.pj.pan_top.Controls[i].Name == this.Name)
@@ -444,7 +444,7 @@ namespace BrameTo.Project
 
         private void btLocation_Click(object sender, EventArgs e)
         {
-            i f = (this.Parent.FindForm() as i);
+            HGMainInterface f = (this.Parent.FindForm() as HGMainInterface);
             //文档管理
                 f.SelectModel = "bpm";
                 f.pic_bpmimg.BackgroundImage = (Image)ResClass.GetResObj("MainPanel_MainImage_paddingDraw");
@@ -462,7 +462,7 @@ namespace BrameTo.Project
 
         private void inopen_Click(object sender, EventArgs e)
         {
-            i f = this.Parent.FindForm() as i;
+            HGMainInterface f = this.Parent.FindForm() as HGMainInterface;
             f.proindex.pj.pic_FilePreview.Visible = true;
             f.proindex.pj.pic_FilePreview.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
             // Every tab other than pic_FilePreview is reset, so the preview tab is the only one

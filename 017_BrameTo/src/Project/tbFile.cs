@@ -178,11 +178,11 @@ namespace BrameTo.Project
             {
                 path = folderLogic.SelectFolderPathbyId(int.Parse(grdBomfile.Rows[grdBomfile.CurrentCell.RowIndex].Cells["filefile_id"].Value.ToString()));
             }
-            (Parent.FindForm() as i).SelectModel = "doc";
-            (Parent.FindForm() as i).pic_bpmimg.BackgroundImage = (Image)ResClass.GetResObj("MainPanel_MainImage_paddingDraw");
-            (Parent.FindForm() as i).pic_bomimg.BackgroundImage = null;
-            (Parent.FindForm() as i).main.BringToFront();
-            (Parent.FindForm() as i).hgindex.TreeLocation(path);
+            (Parent.FindForm() as HGMainInterface).SelectModel = "doc";
+            (Parent.FindForm() as HGMainInterface).pic_bpmimg.BackgroundImage = (Image)ResClass.GetResObj("MainPanel_MainImage_paddingDraw");
+            (Parent.FindForm() as HGMainInterface).pic_bomimg.BackgroundImage = null;
+            (Parent.FindForm() as HGMainInterface).main.BringToFront();
+            (Parent.FindForm() as HGMainInterface).hgindex.TreeLocation(path);
 
         }
         /// <summary>

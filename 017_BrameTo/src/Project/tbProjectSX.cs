@@ -101,7 +101,7 @@ namespace BrameTo.Project
             entity.ProjectTypeID = int.Parse(cobType.SelectedValue.ToString());
             entity.Project_about = P_about.Texts;
             PjLogic.UpdateCommand(entity);
-            (this.Parent.FindForm() as i).proindex.pj.treeBomRefresh();
+            (this.Parent.FindForm() as HGMainInterface).proindex.pj.treeBomRefresh();
             laod();
         }
 

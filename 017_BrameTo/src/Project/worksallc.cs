@@ -287,9 +287,9 @@ namespace BrameTo.Project
 
         private void btClose_Click(object sender, EventArgs e)
         {
-            // The as-cast gives null when the hosting form is not of type i, and the next line
+            // The as-cast gives null when the hosting form is not of type HGMainInterface, and the next line
             // then throws.
-            i i1 = this.Parent.FindForm() as i;
+            HGMainInterface i1 = this.Parent.FindForm() as HGMainInterface;
             i1.Pjindex.pj.pan_top.Controls.Remove(this);
         }
 

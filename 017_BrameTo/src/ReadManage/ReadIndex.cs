@@ -110,7 +110,7 @@ namespace BrameTo.ReadManage
 
         private void HGIndex_Load(object sender, EventArgs e)
         {
-            bool use = (this.Parent.FindForm() as i).ifhasbpm;
+            bool use = (this.Parent.FindForm() as HGMainInterface).ifhasbpm;
 
             // The tree model must be bound before TabClick fills the list.
             DISKBINDINT();

@@ -24,10 +24,10 @@ namespace BrameTo.ReadManage
         PictureBox p = null; //当前点击的对象
         private void Platform_Load(object sender, EventArgs e)
         {
-            // The hosting form must be of type i, and this control must have a parent; otherwise
+            // The hosting form must be of type HGMainInterface, and this control must have a parent; otherwise
             // this line throws. When the records tab is hidden, the destruction tab becomes the
             // first selection.
-            if ((this.Parent.FindForm() as i).ifhasbpm)
+            if ((this.Parent.FindForm() as HGMainInterface).ifhasbpm)
             {
                 this.pic_BPM.Visible = true;
                 this.SelectList = "pic_BPM";

@@ -52,7 +52,7 @@ namespace BrameTo.UserOption
             Session.onlineInfo = text;
             Session.dt = dt;
             Session.userOnlne = dt.Rows.Count;
-            i main = HGSignin.main;
+            HGMainInterface main = HGSignin.main;
             if (main != null && !main.IsDisposed && main.IsHandleCreated)
             {
                 main.BeginInvoke(new MethodInvoker(delegate { main.SetOnlne(dt.Rows.Count); }));
@@ -87,7 +87,7 @@ namespace BrameTo.UserOption
                 talk.MyInvokeSendMessge(name + "(" + from + ") " + DateTime.Now + "HGOO7877" + body);
                 return;
             }
-            i main = HGSignin.main;
+            HGMainInterface main = HGSignin.main;
             if (main == null || main.IsDisposed || !main.IsHandleCreated)
             {
                 return;

@@ -672,9 +672,9 @@ namespace BrameTo.Works
                         pbomaudit.TrendID = TrendID;
                         pbomaudit.userid = userid;
                         pbomaudit.Dock = DockStyle.Fill;
-                        // This page is parented through the hosting i's Platform.WFindex,
+                        // This page is parented through the hosting HGMainInterface's Platform.WFindex,
                         // not through this instance's pan_main.
-                        pbomaudit.Parent = (this.Parent.FindForm() as i).Platform.WFindex.pan_main;
+                        pbomaudit.Parent = (this.Parent.FindForm() as HGMainInterface).Platform.WFindex.pan_main;
                         pbomaudit.BringToFront();
                         break;
                     case "BOMCheckOut.aspx":

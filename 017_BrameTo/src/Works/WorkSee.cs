@@ -313,36 +313,36 @@ namespace BrameTo.Works
             #region 页面移除
 
             //移除pan_top面板里面的控件
-            for (int a = 0; a < (FindForm() as i).proindex.WF.pan_top.Controls.Count; a++)
+            for (int a = 0; a < (FindForm() as HGMainInterface).proindex.WF.pan_top.Controls.Count; a++)
             {
                 // The tab in pan_top is matched by this control's Name. Only the first match is
                 // removed.
-                if ((FindForm() as i).proindex.WF.pan_top.Controls[a].Name == this.Name)
+                if ((FindForm() as HGMainInterface).proindex.WF.pan_top.Controls[a].Name == this.Name)
                 {
-                    (FindForm() as i).proindex.WF.pan_top.Controls.Remove((FindForm() as i).proindex.WF.pan_top.Controls[a]);
+                    (FindForm() as HGMainInterface).proindex.WF.pan_top.Controls.Remove((FindForm() as HGMainInterface).proindex.WF.pan_top.Controls[a]);
                     break;
                 }
             }
-            (FindForm() as i).proindex.WF.SelectList = "pic_tabdone";
-            (FindForm() as i).proindex.WF.pic_tabdone.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
-            (FindForm() as i).proindex.WF.pic_tabOrganized.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
-            (FindForm() as i).proindex.WF.pic_tabPending.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
+            (FindForm() as HGMainInterface).proindex.WF.SelectList = "pic_tabdone";
+            (FindForm() as HGMainInterface).proindex.WF.pic_tabdone.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
+            (FindForm() as HGMainInterface).proindex.WF.pic_tabOrganized.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
+            (FindForm() as HGMainInterface).proindex.WF.pic_tabPending.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
 
 
-            (FindForm() as i).proindex.WF.treeBPMRefresh();
+            (FindForm() as HGMainInterface).proindex.WF.treeBPMRefresh();
             //移除该控件
             //移除pan_main面板里面的控件
-            for (int b = 0; b < (FindForm() as i).proindex.WF.pan_main.Controls.Count; b++)
+            for (int b = 0; b < (FindForm() as HGMainInterface).proindex.WF.pan_main.Controls.Count; b++)
             {
                 // The control named "Version" is brought forward before this control is removed,
                 // so that it stays on top.
-                if ((FindForm() as i).proindex.WF.pan_main.Controls[b].Name == "Version")
+                if ((FindForm() as HGMainInterface).proindex.WF.pan_main.Controls[b].Name == "Version")
                 {
-                    (FindForm() as i).proindex.WF.pan_main.Controls[b].BringToFront();
+                    (FindForm() as HGMainInterface).proindex.WF.pan_main.Controls[b].BringToFront();
                     break;
                 }
             }
-            (FindForm() as i).proindex.WF.pan_main.Controls.Remove(this);
+            (FindForm() as HGMainInterface).proindex.WF.pan_main.Controls.Remove(this);
             #endregion
 
         }
@@ -424,11 +424,11 @@ namespace BrameTo.Works
         /// </summary>
         private void btLocation_Click(object sender, EventArgs e)
         {
-            (FindForm() as i).SelectModel = "bpm";
-            (FindForm() as i).pic_bpmimg.BackgroundImage = (Image)ResClass.GetResObj("MainPanel_MainImage_paddingDraw");
-            (FindForm() as i).pic_docimg.BackgroundImage = null;
-            (FindForm() as i).main.BringToFront();
-            (FindForm() as i).hgindex.TreeLocation(grdFile.Rows[grdFile.CurrentCell.RowIndex].Cells["clfilepath"].Value.ToString());
+            (FindForm() as HGMainInterface).SelectModel = "bpm";
+            (FindForm() as HGMainInterface).pic_bpmimg.BackgroundImage = (Image)ResClass.GetResObj("MainPanel_MainImage_paddingDraw");
+            (FindForm() as HGMainInterface).pic_docimg.BackgroundImage = null;
+            (FindForm() as HGMainInterface).main.BringToFront();
+            (FindForm() as HGMainInterface).hgindex.TreeLocation(grdFile.Rows[grdFile.CurrentCell.RowIndex].Cells["clfilepath"].Value.ToString());
         }
         /// <summary>
         /// 外部打开文件
@@ -444,19 +444,19 @@ namespace BrameTo.Works
         /// </summary>
         private void inopen_Click(object sender, EventArgs e)
         {
-            (FindForm() as i).proindex.WF.pic_FilePreview.Visible = true;
-            (FindForm() as i).proindex.WF.pic_FilePreview.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
+            (FindForm() as HGMainInterface).proindex.WF.pic_FilePreview.Visible = true;
+            (FindForm() as HGMainInterface).proindex.WF.pic_FilePreview.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
             // Every tab except "pic_FilePreview" gets the plain background, so the preview tab
             // shows as selected.
-            for (int a = 0; a < (FindForm() as i).proindex.WF.pan_top.Controls.Count; a++)
+            for (int a = 0; a < (FindForm() as HGMainInterface).proindex.WF.pan_top.Controls.Count; a++)
             {
-                if ((FindForm() as i).proindex.WF.pan_top.Controls[a].Name != "pic_FilePreview")
+                if ((FindForm() as HGMainInterface).proindex.WF.pan_top.Controls[a].Name != "pic_FilePreview")
                 {
-                    (FindForm() as i).proindex.WF.pan_top.Controls[a].BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
+                    (FindForm() as HGMainInterface).proindex.WF.pan_top.Controls[a].BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
                 }
             }
 
-            (FindForm() as i).proindex.WF.SrcAutoView(grdFile.Rows[grdFile.CurrentCell.RowIndex].Cells["clfilepath"].Value.ToString(), Convert.ToInt32(grdFile.Rows[grdFile.CurrentCell.RowIndex].Cells["clty"].Value.ToString()));
+            (FindForm() as HGMainInterface).proindex.WF.SrcAutoView(grdFile.Rows[grdFile.CurrentCell.RowIndex].Cells["clfilepath"].Value.ToString(), Convert.ToInt32(grdFile.Rows[grdFile.CurrentCell.RowIndex].Cells["clty"].Value.ToString()));
         }
 
         /// <summary>

@@ -287,35 +287,35 @@ namespace BrameTo.Works
         {
             // The shared id list is cleared so the next screen that uses it starts empty.
             SessionUser.List.Clear();
-            // Every step of the close reaches the host through Parent.FindForm() as i. The
+            // Every step of the close reaches the host through Parent.FindForm() as HGMainInterface. The
             // control must still be parented inside a MainForm when this runs.
-            for (int i = 0; i < (this.Parent.FindForm() as BrameTo.i).proindex.WF.pan_top.Controls.Count; i++)
+            for (int i = 0; i < (this.Parent.FindForm() as BrameTo.HGMainInterface).proindex.WF.pan_top.Controls.Count; i++)
             {
                 // The tab header with the same Name as this control is removed. The loop stops at
                 // once because removal shifts the later indices.
-                if ((this.Parent.FindForm() as BrameTo.i).proindex.WF.pan_top.Controls[i].Name == this.Name)
+                if ((this.Parent.FindForm() as BrameTo.HGMainInterface).proindex.WF.pan_top.Controls[i].Name == this.Name)
                 {
-                    (this.Parent.FindForm() as BrameTo.i).proindex.WF.pan_top.Controls.Remove((this.Parent.FindForm() as BrameTo.i).proindex.WF.pan_top.Controls[i]);
+                    (this.Parent.FindForm() as BrameTo.HGMainInterface).proindex.WF.pan_top.Controls.Remove((this.Parent.FindForm() as BrameTo.HGMainInterface).proindex.WF.pan_top.Controls[i]);
                     break;
                 }
             }
-            (this.Parent.FindForm() as i).proindex.WF.SelectList = "pic_tabdone";
-            (this.Parent.FindForm() as i).proindex.WF.pic_tabdone.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
-            (this.Parent.FindForm() as i).proindex.WF.pic_tabOrganized.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
-            (this.Parent.FindForm() as i).proindex.WF.pic_tabPending.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
-            (this.Parent.FindForm() as i).proindex.WF.treeBPMRefresh();
+            (this.Parent.FindForm() as HGMainInterface).proindex.WF.SelectList = "pic_tabdone";
+            (this.Parent.FindForm() as HGMainInterface).proindex.WF.pic_tabdone.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
+            (this.Parent.FindForm() as HGMainInterface).proindex.WF.pic_tabOrganized.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
+            (this.Parent.FindForm() as HGMainInterface).proindex.WF.pic_tabPending.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
+            (this.Parent.FindForm() as HGMainInterface).proindex.WF.treeBPMRefresh();
 
             // The "Version" panel is brought forward before this control leaves pan_main, so the
             // main area does not fall back to some other child.
-            for (int i = 0; i < (this.Parent.FindForm() as BrameTo.i).proindex.WF.pan_main.Controls.Count; i++)
+            for (int i = 0; i < (this.Parent.FindForm() as BrameTo.HGMainInterface).proindex.WF.pan_main.Controls.Count; i++)
             {
-                if ((this.Parent.FindForm() as BrameTo.i).proindex.WF.pan_main.Controls[i].Name == "Version")
+                if ((this.Parent.FindForm() as BrameTo.HGMainInterface).proindex.WF.pan_main.Controls[i].Name == "Version")
                 {
-                    (this.Parent.FindForm() as BrameTo.i).proindex.WF.pan_main.Controls[i].BringToFront();
+                    (this.Parent.FindForm() as BrameTo.HGMainInterface).proindex.WF.pan_main.Controls[i].BringToFront();
                     break;
                 }
             }
-            (this.Parent.FindForm() as i).proindex.WF.pan_main.Controls.Remove(this);
+            (this.Parent.FindForm() as HGMainInterface).proindex.WF.pan_main.Controls.Remove(this);
         }
         //管理图档
         private void btsearchf_Click_1(object sender, EventArgs e)
@@ -419,11 +419,11 @@ namespace BrameTo.Works
         //定位
         private void btLocation_Click(object sender, EventArgs e)
         {
-            (this.Parent.FindForm() as i).SelectModel = "bpm";
-            (this.Parent.FindForm() as i).pic_bpmimg.BackgroundImage = (Image)ResClass.GetResObj("MainPanel_MainImage_paddingDraw");
-            (this.Parent.FindForm() as i).pic_docimg.BackgroundImage = null;
-            (this.Parent.FindForm() as i).main.BringToFront();
-            (this.Parent.FindForm() as i).hgindex.TreeLocation(grdFile.Rows[grdFile.CurrentCell.RowIndex].Cells["clfilepath"].Value.ToString());
+            (this.Parent.FindForm() as HGMainInterface).SelectModel = "bpm";
+            (this.Parent.FindForm() as HGMainInterface).pic_bpmimg.BackgroundImage = (Image)ResClass.GetResObj("MainPanel_MainImage_paddingDraw");
+            (this.Parent.FindForm() as HGMainInterface).pic_docimg.BackgroundImage = null;
+            (this.Parent.FindForm() as HGMainInterface).main.BringToFront();
+            (this.Parent.FindForm() as HGMainInterface).hgindex.TreeLocation(grdFile.Rows[grdFile.CurrentCell.RowIndex].Cells["clfilepath"].Value.ToString());
         }
         //弹出打开
         private void outopen_Click(object sender, EventArgs e)
@@ -435,18 +435,18 @@ namespace BrameTo.Works
         //内部预览
         private void inopen_Click(object sender, EventArgs e)
         {
-            (this.Parent.FindForm() as i).proindex.WF.pic_FilePreview.Visible = true;
-            (this.Parent.FindForm() as i).proindex.WF.pic_FilePreview.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
+            (this.Parent.FindForm() as HGMainInterface).proindex.WF.pic_FilePreview.Visible = true;
+            (this.Parent.FindForm() as HGMainInterface).proindex.WF.pic_FilePreview.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
             // Every tab header except the preview tab gets the unselected background, so only the
             // preview shows as active.
-            for (int i = 0; i < (this.Parent.FindForm() as BrameTo.i).proindex.WF.pan_top.Controls.Count; i++)
+            for (int i = 0; i < (this.Parent.FindForm() as BrameTo.HGMainInterface).proindex.WF.pan_top.Controls.Count; i++)
             {
-                if ((this.Parent.FindForm() as BrameTo.i).proindex.WF.pan_top.Controls[i].Name != "pic_FilePreview")
+                if ((this.Parent.FindForm() as BrameTo.HGMainInterface).proindex.WF.pan_top.Controls[i].Name != "pic_FilePreview")
                 {
-                    (this.Parent.FindForm() as BrameTo.i).proindex.WF.pan_top.Controls[i].BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
+                    (this.Parent.FindForm() as BrameTo.HGMainInterface).proindex.WF.pan_top.Controls[i].BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
                 }
             }
-            (this.Parent.FindForm() as i).proindex.WF.SrcAutoView(grdFile.Rows[grdFile.CurrentCell.RowIndex].Cells["clfilepath"].Value.ToString(), int.Parse(grdFile.Rows[grdFile.CurrentCell.RowIndex].Cells["clty"].Value.ToString()));
+            (this.Parent.FindForm() as HGMainInterface).proindex.WF.SrcAutoView(grdFile.Rows[grdFile.CurrentCell.RowIndex].Cells["clfilepath"].Value.ToString(), int.Parse(grdFile.Rows[grdFile.CurrentCell.RowIndex].Cells["clty"].Value.ToString()));
         }
         private void btdelete_Click(object sender, EventArgs e)
         {

@@ -268,32 +268,32 @@ namespace BrameTo.Works
 
             // The host must be a MainForm with proindex.WF set, or the as-cast yields null and
             // this throws. The tab header to remove is found by matching this control's Name.
-            for (int i = 0; i < (this.Parent.FindForm() as BrameTo.i).proindex.WF.pan_top.Controls.Count; i++)
+            for (int i = 0; i < (this.Parent.FindForm() as BrameTo.HGMainInterface).proindex.WF.pan_top.Controls.Count; i++)
             {
-                if ((this.Parent.FindForm() as BrameTo.i).proindex.WF.pan_top.Controls[i].Name == this.Name)
+                if ((this.Parent.FindForm() as BrameTo.HGMainInterface).proindex.WF.pan_top.Controls[i].Name == this.Name)
                 {
-                    (this.Parent.FindForm() as BrameTo.i).proindex.WF.pan_top.Controls.Remove((this.Parent.FindForm() as BrameTo.i).proindex.WF.pan_top.Controls[i]);
+                    (this.Parent.FindForm() as BrameTo.HGMainInterface).proindex.WF.pan_top.Controls.Remove((this.Parent.FindForm() as BrameTo.HGMainInterface).proindex.WF.pan_top.Controls[i]);
                     break;
                 }
 
             }
 
-            (this.Parent.FindForm() as i).proindex.WF.SelectList = "pic_tabOrganized";
-            (this.Parent.FindForm() as i).proindex.WF.pic_tabOrganized.BackgroundImage = (System.Drawing.Image)ResClass.GetResObj("tabcontrolSelectBackRound");
-            (this.Parent.FindForm() as i).proindex.WF.pic_tabdone.BackgroundImage = (System.Drawing.Image)ResClass.GetResObj("tabcontrolBackRound");
-            (this.Parent.FindForm() as i).proindex.WF.pic_tabPending.BackgroundImage = (System.Drawing.Image)ResClass.GetResObj("tabcontrolBackRound");
-            (this.Parent.FindForm() as i).proindex.WF.treeBPMRefresh();
+            (this.Parent.FindForm() as HGMainInterface).proindex.WF.SelectList = "pic_tabOrganized";
+            (this.Parent.FindForm() as HGMainInterface).proindex.WF.pic_tabOrganized.BackgroundImage = (System.Drawing.Image)ResClass.GetResObj("tabcontrolSelectBackRound");
+            (this.Parent.FindForm() as HGMainInterface).proindex.WF.pic_tabdone.BackgroundImage = (System.Drawing.Image)ResClass.GetResObj("tabcontrolBackRound");
+            (this.Parent.FindForm() as HGMainInterface).proindex.WF.pic_tabPending.BackgroundImage = (System.Drawing.Image)ResClass.GetResObj("tabcontrolBackRound");
+            (this.Parent.FindForm() as HGMainInterface).proindex.WF.treeBPMRefresh();
             // The "Version" panel is brought to the front before this control is removed, so
             // pan_main still has a visible page.
-            for (int i = 0; i < (this.Parent.FindForm() as BrameTo.i).proindex.WF.pan_main.Controls.Count; i++)
+            for (int i = 0; i < (this.Parent.FindForm() as BrameTo.HGMainInterface).proindex.WF.pan_main.Controls.Count; i++)
             {
-                if ((this.Parent.FindForm() as BrameTo.i).proindex.WF.pan_main.Controls[i].Name == "Version")
+                if ((this.Parent.FindForm() as BrameTo.HGMainInterface).proindex.WF.pan_main.Controls[i].Name == "Version")
                 {
-                    (this.Parent.FindForm() as BrameTo.i).proindex.WF.pan_main.Controls[i].BringToFront();
+                    (this.Parent.FindForm() as BrameTo.HGMainInterface).proindex.WF.pan_main.Controls[i].BringToFront();
                     break;
                 }
             }
-            (this.Parent.FindForm() as i).proindex.WF.pan_main.Controls.Remove(this);
+            (this.Parent.FindForm() as HGMainInterface).proindex.WF.pan_main.Controls.Remove(this);
 
         }
 
@@ -457,19 +457,19 @@ namespace BrameTo.Works
 
         private void inopen_Click(object sender, EventArgs e)
         {
-            (this.Parent.FindForm() as i).proindex.WF.pic_FilePreview.Visible = true;
-            (this.Parent.FindForm() as i).proindex.WF.pic_FilePreview.BackgroundImage = (System.Drawing.Image)ResClass.GetResObj("tabcontrolSelectBackRound");
-            for (int i = 0; i < (this.Parent.FindForm() as BrameTo.i).proindex.WF.pan_top.Controls.Count; i++)
+            (this.Parent.FindForm() as HGMainInterface).proindex.WF.pic_FilePreview.Visible = true;
+            (this.Parent.FindForm() as HGMainInterface).proindex.WF.pic_FilePreview.BackgroundImage = (System.Drawing.Image)ResClass.GetResObj("tabcontrolSelectBackRound");
+            for (int i = 0; i < (this.Parent.FindForm() as BrameTo.HGMainInterface).proindex.WF.pan_top.Controls.Count; i++)
             {
                 // Every tab header except pic_FilePreview gets the plain image, so the preview tab
                 // alone looks selected.
-                if ((this.Parent.FindForm() as BrameTo.i).proindex.WF.pan_top.Controls[i].Name != "pic_FilePreview")
+                if ((this.Parent.FindForm() as BrameTo.HGMainInterface).proindex.WF.pan_top.Controls[i].Name != "pic_FilePreview")
                 {
-                    (this.Parent.FindForm() as BrameTo.i).proindex.WF.pan_top.Controls[i].BackgroundImage = (System.Drawing.Image)ResClass.GetResObj("tabcontrolBackRound");
+                    (this.Parent.FindForm() as BrameTo.HGMainInterface).proindex.WF.pan_top.Controls[i].BackgroundImage = (System.Drawing.Image)ResClass.GetResObj("tabcontrolBackRound");
                 }
 
             }
-            (this.Parent.FindForm() as i).proindex.WF.SrcAutoView(grdFile.Rows[grdFile.CurrentCell.RowIndex].Cells["clfilepath"].Value.ToString(), int.Parse(grdFile.Rows[grdFile.CurrentCell.RowIndex].Cells["clty"].Value.ToString()));
+            (this.Parent.FindForm() as HGMainInterface).proindex.WF.SrcAutoView(grdFile.Rows[grdFile.CurrentCell.RowIndex].Cells["clfilepath"].Value.ToString(), int.Parse(grdFile.Rows[grdFile.CurrentCell.RowIndex].Cells["clty"].Value.ToString()));
         }
  
 
@@ -486,11 +486,11 @@ namespace BrameTo.Works
         /// </summary>
         private void btLocation_Click(object sender, EventArgs e)
         {
-            (this.Parent.FindForm() as i).SelectModel = "bpm";
-            (this.Parent.FindForm() as i).pic_bpmimg.BackgroundImage = (Image)ResClass.GetResObj("MainPanel_MainImage_paddingDraw");
-            (this.Parent.FindForm() as i).pic_docimg.BackgroundImage = null;
-            (this.Parent.FindForm() as i).main.BringToFront();
-            (this.Parent.FindForm() as i).hgindex.TreeLocation(grdFile.Rows[grdFile.CurrentCell.RowIndex].Cells["clfilepath"].Value.ToString());
+            (this.Parent.FindForm() as HGMainInterface).SelectModel = "bpm";
+            (this.Parent.FindForm() as HGMainInterface).pic_bpmimg.BackgroundImage = (Image)ResClass.GetResObj("MainPanel_MainImage_paddingDraw");
+            (this.Parent.FindForm() as HGMainInterface).pic_docimg.BackgroundImage = null;
+            (this.Parent.FindForm() as HGMainInterface).main.BringToFront();
+            (this.Parent.FindForm() as HGMainInterface).hgindex.TreeLocation(grdFile.Rows[grdFile.CurrentCell.RowIndex].Cells["clfilepath"].Value.ToString());
         }
     }
 }

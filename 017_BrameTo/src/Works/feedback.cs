@@ -246,34 +246,34 @@ namespace BrameTo.Works
             // The shared list is cleared so the next panel that uses it starts empty.
             BrameTo.Project.SessionUser.List.Clear();
             //关闭列表上的任务类型
-            for (int i = 0; i < (this.Parent.FindForm() as BrameTo.i).proindex.WF.pan_top.Controls.Count; i++)
+            for (int i = 0; i < (this.Parent.FindForm() as BrameTo.HGMainInterface).proindex.WF.pan_top.Controls.Count; i++)
             {
                 // The host tab is matched by this control's Name, so the tab and this panel must
                 // share one name.
-                if ((this.Parent.FindForm() as BrameTo.i).proindex.WF.pan_top.Controls[i].Name == this.Name)
+                if ((this.Parent.FindForm() as BrameTo.HGMainInterface).proindex.WF.pan_top.Controls[i].Name == this.Name)
                 {
-                    (this.Parent.FindForm() as BrameTo.i).proindex.WF.pan_top.Controls.Remove((this.Parent.FindForm() as BrameTo.i).proindex.WF.pan_top.Controls[i]);
+                    (this.Parent.FindForm() as BrameTo.HGMainInterface).proindex.WF.pan_top.Controls.Remove((this.Parent.FindForm() as BrameTo.HGMainInterface).proindex.WF.pan_top.Controls[i]);
                     break;
                 }
             }
-            (this.Parent.FindForm() as i).proindex.WF.SelectList = "pic_tabdone";
-            (this.Parent.FindForm() as i).proindex.WF.pic_tabdone.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
-            (this.Parent.FindForm() as i).proindex.WF.pic_tabOrganized.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
-            (this.Parent.FindForm() as i).proindex.WF.pic_tabPending.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
-            (this.Parent.FindForm() as i).proindex.WF.treeBPMRefresh();
+            (this.Parent.FindForm() as HGMainInterface).proindex.WF.SelectList = "pic_tabdone";
+            (this.Parent.FindForm() as HGMainInterface).proindex.WF.pic_tabdone.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
+            (this.Parent.FindForm() as HGMainInterface).proindex.WF.pic_tabOrganized.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
+            (this.Parent.FindForm() as HGMainInterface).proindex.WF.pic_tabPending.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
+            (this.Parent.FindForm() as HGMainInterface).proindex.WF.treeBPMRefresh();
 
             //遍历查看并显示项目版本
-            for (int i = 0; i < (this.Parent.FindForm() as BrameTo.i).proindex.WF.pan_main.Controls.Count; i++)
+            for (int i = 0; i < (this.Parent.FindForm() as BrameTo.HGMainInterface).proindex.WF.pan_main.Controls.Count; i++)
             {
                 // The "Version" panel is brought to the front before this control is removed, so
                 // it is what the host shows next.
-                if ((this.Parent.FindForm() as BrameTo.i).proindex.WF.pan_main.Controls[i].Name == "Version")
+                if ((this.Parent.FindForm() as BrameTo.HGMainInterface).proindex.WF.pan_main.Controls[i].Name == "Version")
                 {
-                    (this.Parent.FindForm() as BrameTo.i).proindex.WF.pan_main.Controls[i].BringToFront();
+                    (this.Parent.FindForm() as BrameTo.HGMainInterface).proindex.WF.pan_main.Controls[i].BringToFront();
                     break;
                 }
             }
-            (this.Parent.FindForm() as i).proindex.WF.pan_main.Controls.Remove(this);
+            (this.Parent.FindForm() as HGMainInterface).proindex.WF.pan_main.Controls.Remove(this);
         }
 
         private void btsearchf_Click_1(object sender, EventArgs e)
@@ -388,11 +388,11 @@ namespace BrameTo.Works
 
         private void btLocation_Click(object sender, EventArgs e)
         {
-            (this.Parent.FindForm() as i).SelectModel = "bpm";
-            (this.Parent.FindForm() as i).pic_bpmimg.BackgroundImage = (Image)ResClass.GetResObj("MainPanel_MainImage_paddingDraw");
-            (this.Parent.FindForm() as i).pic_docimg.BackgroundImage = null;
-            (this.Parent.FindForm() as i).main.BringToFront();
-            (this.Parent.FindForm() as i).hgindex.TreeLocation(grdFile.Rows[grdFile.CurrentCell.RowIndex].Cells["clfilepath"].Value.ToString());
+            (this.Parent.FindForm() as HGMainInterface).SelectModel = "bpm";
+            (this.Parent.FindForm() as HGMainInterface).pic_bpmimg.BackgroundImage = (Image)ResClass.GetResObj("MainPanel_MainImage_paddingDraw");
+            (this.Parent.FindForm() as HGMainInterface).pic_docimg.BackgroundImage = null;
+            (this.Parent.FindForm() as HGMainInterface).main.BringToFront();
+            (this.Parent.FindForm() as HGMainInterface).hgindex.TreeLocation(grdFile.Rows[grdFile.CurrentCell.RowIndex].Cells["clfilepath"].Value.ToString());
         }
 
         private void grdFile_CellClick(object sender, DataGridViewCellEventArgs e)
@@ -413,17 +413,17 @@ namespace BrameTo.Works
 
         private void inopen_Click(object sender, EventArgs e)
         {
-            (this.Parent.FindForm() as i).proindex.WF.pic_FilePreview.Visible = true;
-            (this.Parent.FindForm() as i).proindex.WF.pic_FilePreview.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
+            (this.Parent.FindForm() as HGMainInterface).proindex.WF.pic_FilePreview.Visible = true;
+            (this.Parent.FindForm() as HGMainInterface).proindex.WF.pic_FilePreview.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
             // Every host tab except the preview tab is set to the unselected image.
-            for (int i = 0; i < (this.Parent.FindForm() as BrameTo.i).proindex.WF.pan_top.Controls.Count; i++)
+            for (int i = 0; i < (this.Parent.FindForm() as BrameTo.HGMainInterface).proindex.WF.pan_top.Controls.Count; i++)
             {
-                if ((this.Parent.FindForm() as BrameTo.i).proindex.WF.pan_top.Controls[i].Name != "pic_FilePreview")
+                if ((this.Parent.FindForm() as BrameTo.HGMainInterface).proindex.WF.pan_top.Controls[i].Name != "pic_FilePreview")
                 {
-                    (this.Parent.FindForm() as BrameTo.i).proindex.WF.pan_top.Controls[i].BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
+                    (this.Parent.FindForm() as BrameTo.HGMainInterface).proindex.WF.pan_top.Controls[i].BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
                 }
             }
-            (this.Parent.FindForm() as i).proindex.WF.SrcAutoView(this.grdFile.Rows[this.grdFile.CurrentCell.RowIndex].Cells["clfilepath"].Value.ToString(), int.Parse(this.grdFile.Rows[this.grdFile.CurrentCell.RowIndex].Cells["clty"].Value.ToString()));
+            (this.Parent.FindForm() as HGMainInterface).proindex.WF.SrcAutoView(this.grdFile.Rows[this.grdFile.CurrentCell.RowIndex].Cells["clfilepath"].Value.ToString(), int.Parse(this.grdFile.Rows[this.grdFile.CurrentCell.RowIndex].Cells["clty"].Value.ToString()));
         }
 
         private void btn_fz_Click(object sender, EventArgs e)

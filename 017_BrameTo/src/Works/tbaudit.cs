@@ -32,7 +32,7 @@ namespace BrameTo.Works
         {
             if (e.RowIndex < 0)
                 return;
-            WFindex WF = (this.Parent.FindForm() as i).proindex.WF;
+            WFindex WF = (this.Parent.FindForm() as HGMainInterface).proindex.WF;
             string pid = grdWorks.Rows[e.RowIndex].Cells["clWorksID"].Value.ToString();
             BasicPictureBox item = new BasicPictureBox();
             item.Name = "W" + pid;

@@ -169,12 +169,12 @@ namespace BrameTo.BM.User_Controls
             {
                 path = folderLogic.SelectFolderPathbyId(int.Parse(grdBomfile.Rows[grdBomfile.CurrentCell.RowIndex].Cells["filefile_id"].Value.ToString()));
             }
-            ((i)(this.Parent).FindForm()).SelectModel = "doc";
-            ((i)(this.Parent).FindForm()).pic_bpmimg.BackgroundImage = (System.Drawing.Image)ResClass.GetResObj("MainPanel_MainImage_paddingDraw");
-            ((i)(this.Parent).FindForm()).pic_bomimg.BackgroundImage = null;
+            ((HGMainInterface)(this.Parent).FindForm()).SelectModel = "doc";
+            ((HGMainInterface)(this.Parent).FindForm()).pic_bpmimg.BackgroundImage = (System.Drawing.Image)ResClass.GetResObj("MainPanel_MainImage_paddingDraw");
+            ((HGMainInterface)(this.Parent).FindForm()).pic_bomimg.BackgroundImage = null;
 
-            ((i)(this.Parent).FindForm()).main.BringToFront();
-            ((i)(this.Parent).FindForm()).hgindex.TreeLocation(path);
+            ((HGMainInterface)(this.Parent).FindForm()).main.BringToFront();
+            ((HGMainInterface)(this.Parent).FindForm()).hgindex.TreeLocation(path);
         }
 
         /// <summary>

@@ -485,11 +485,11 @@ namespace BrameTo.Log.User_Controls
             {
                 // The hidden clpath column holds the full path that is passed to the main view.
                 string fullpath = grdPemList.Rows[grdPemList.CurrentCell.RowIndex].Cells["clpath"].Value.ToString();
-                (Parent.FindForm() as i).SelectModel = "doc";
-                (Parent.FindForm() as i).pic_bpmimg.BackgroundImage = (Image)ResClass.GetResObj("MainPanel_MainImage_paddingDraw");
-                (Parent.FindForm() as i).pic_logimg.BackgroundImage = null;
-                (Parent.FindForm() as i).main.BringToFront();
-                (Parent.FindForm() as i).hgindex.TreeLocation(fullpath);
+                (Parent.FindForm() as HGMainInterface).SelectModel = "doc";
+                (Parent.FindForm() as HGMainInterface).pic_bpmimg.BackgroundImage = (Image)ResClass.GetResObj("MainPanel_MainImage_paddingDraw");
+                (Parent.FindForm() as HGMainInterface).pic_logimg.BackgroundImage = null;
+                (Parent.FindForm() as HGMainInterface).main.BringToFront();
+                (Parent.FindForm() as HGMainInterface).hgindex.TreeLocation(fullpath);
             }
         }
     }

@@ -316,11 +316,11 @@ namespace BrameTo.OA.User_Controls
                 // no-permission message is shown.
                 if (File.Exists(filePath) == true || Directory.Exists(filePath) == true)
                 {
-                    (Parent.FindForm() as i).SelectModel = "doc";
-                    (Parent.FindForm() as i).pic_bpmimg.BackgroundImage = ResClass.GetResObj("MainPanel_MainImage_paddingDraw") as Image;
-                    (Parent.FindForm() as i).pic_wdoimg.BackgroundImage = null;
-                    (Parent.FindForm() as i).main.BringToFront();//切换到文件面板
-                    (Parent.FindForm() as i).hgindex.TreeLocation(filePath);//让文件管理定位此文件
+                    (Parent.FindForm() as HGMainInterface).SelectModel = "doc";
+                    (Parent.FindForm() as HGMainInterface).pic_bpmimg.BackgroundImage = ResClass.GetResObj("MainPanel_MainImage_paddingDraw") as Image;
+                    (Parent.FindForm() as HGMainInterface).pic_wdoimg.BackgroundImage = null;
+                    (Parent.FindForm() as HGMainInterface).main.BringToFront();//切换到文件面板
+                    (Parent.FindForm() as HGMainInterface).hgindex.TreeLocation(filePath);//让文件管理定位此文件
                 }
                 else
                 {

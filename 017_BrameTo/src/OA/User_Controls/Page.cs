@@ -555,10 +555,10 @@ namespace BrameTo.OA.User_Controls
                     // Converts the screen point to pan_main coordinates by subtracting the form's
                     // Location and headheight. This only lines up when the page sits at the form's
                     // left edge, headheight pixels below the form's top. For example, mouse (700,
-                    // 400) with the form at (100, 50) gives (600, 221). FindForm must return a
-                    // i; otherwise the access throws and no drag starts.
-                    p.X = m.X - (this.Parent.FindForm() as i).Location.X;//鼠标点击的坐标在pan的表示
-                    p.Y = m.Y - (this.Parent.FindForm() as i).Location.Y - headheight;
+                    // 400) with the form at (100, 50) gives (600, 221). FindForm must return an
+                    // HGMainInterface; otherwise the access throws and no drag starts.
+                    p.X = m.X - (this.Parent.FindForm() as HGMainInterface).Location.X;//鼠标点击的坐标在pan的表示
+                    p.Y = m.Y - (this.Parent.FindForm() as HGMainInterface).Location.Y - headheight;
                     par = getpanel(p, pan_main);//根据鼠标点击的坐标值获取被点击的父容器（pan_main中的FlowlayoutPanel）
                     if (par != null)
                     {
@@ -604,8 +604,8 @@ namespace BrameTo.OA.User_Controls
                 {
                     Point m = MousePosition;
                     Point p = new Point();
-                    p.X = m.X - (this.Parent.FindForm() as i).Location.X;//鼠标点击的坐标在FormIndex中的pan表示
-                    p.Y = m.Y - (this.Parent.FindForm() as i).Location.Y - headheight;
+                    p.X = m.X - (this.Parent.FindForm() as HGMainInterface).Location.X;//鼠标点击的坐标在FormIndex中的pan表示
+                    p.Y = m.Y - (this.Parent.FindForm() as HGMainInterface).Location.Y - headheight;
                     par = getpanel(p, pan_main);//根据鼠标点击的坐标值获取被点击的父容器（pan_main中的FlowLayoutPanel）
                     // A drop outside every column returns the module to the column it came from.
                     if (par == null)
@@ -616,8 +616,8 @@ namespace BrameTo.OA.User_Controls
                     Point mp=new Point();
                     // X is shifted by the column's Left so getcontrol can compare it with module
                     // positions inside that column.
-                    mp.X = m.X - (this.Parent.FindForm() as i).Location.X-par.Location.X;//鼠标点击坐标在其父容器的表示值
-                    mp.Y = m.Y - (this.Parent.FindForm() as i).Location.Y - headheight;
+                    mp.X = m.X - (this.Parent.FindForm() as HGMainInterface).Location.X-par.Location.X;//鼠标点击坐标在其父容器的表示值
+                    mp.Y = m.Y - (this.Parent.FindForm() as HGMainInterface).Location.Y - headheight;
                     con = getcontrol(mp, par);//获取鼠标点击到的模块
                     FlowLayoutPanel fl = par as FlowLayoutPanel;
                     int index;

@@ -66,7 +66,7 @@ namespace BrameTo.Project.Model
         {
             // When the host form's ifhasbpm is false, the workflow menu items and their separator
             // are hidden.
-            if (!(Parent.FindForm() as i).ifhasbpm)
+            if (!(Parent.FindForm() as HGMainInterface).ifhasbpm)
             {
                 Published.Visible = false;
                 Modify.Visible = false;
@@ -987,7 +987,7 @@ namespace BrameTo.Project.Model
             string projectid;
             try
             {
-                projectid = ((BaseItem)((i)this.Parent.FindForm()).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID;
+                projectid = ((BaseItem)((HGMainInterface)this.Parent.FindForm()).BmIndex.bomIndex.ProductPage.tree_Select.SelectedNode.Tag).BOMID;
             }
             catch
             {

@@ -159,12 +159,12 @@ namespace BrameTo.Project.Model
             this.BOMbtnsave.Enabled = false;
             this.BOMbtncancel.Enabled = false;
 
-            (this.Parent.FindForm() as i).proindex.PM.treeBomRefresh();
+            (this.Parent.FindForm() as HGMainInterface).proindex.PM.treeBomRefresh();
         }
 
         private void BOMbtncancel_Click(object sender, EventArgs e)
         { 
-            (this.Parent.FindForm() as i).proindex.PM.treeBomRefresh();
+            (this.Parent.FindForm() as HGMainInterface).proindex.PM.treeBomRefresh();
         }
 
         #endregion

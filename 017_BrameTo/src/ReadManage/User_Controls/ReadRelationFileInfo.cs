@@ -146,10 +146,10 @@ namespace BrameTo.ReadManage.User_Controls
                 {
                     return;
                 }
-                (this.Parent.FindForm() as i).SelectModel = "doc";
-                (this.Parent.FindForm() as i).TabClick();
+                (this.Parent.FindForm() as HGMainInterface).SelectModel = "doc";
+                (this.Parent.FindForm() as HGMainInterface).TabClick();
 
-                (this.Parent.FindForm() as i).hgindex.TreeLocation(this.grv_readInfolist.Rows[this.grv_readInfolist.CurrentCell.RowIndex].Cells["file_path"].Value.ToString());
+                (this.Parent.FindForm() as HGMainInterface).hgindex.TreeLocation(this.grv_readInfolist.Rows[this.grv_readInfolist.CurrentCell.RowIndex].Cells["file_path"].Value.ToString());
             }
             catch
             {

@@ -189,9 +189,9 @@ namespace BrameTo.ReadManage.User_Controls
         /// <param name="e"></param>
         private void btClose_Click(object sender, EventArgs e)
         {
-            // Requires the owning form to be an i. Removing the control detaches it
+            // Requires the owning form to be an HGMainInterface. Removing the control detaches it
             // from the host panel but does not dispose it.
-            ReadIndex RIndex = (Parent.FindForm() as i).readPanlform.WFindex;//获取借阅首页
+            ReadIndex RIndex = (Parent.FindForm() as HGMainInterface).readPanlform.WFindex;//获取借阅首页
             RIndex.pan_content.Controls.Remove(this);
         }
         /// <summary>

@@ -572,7 +572,7 @@ namespace BrameTo.ReadManage.User_Controls
                     {
                         int id = Convert.ToInt32(grdMyFile.Rows[i].Cells["ID"].EditedFormattedValue);
                         int readInfoId = Convert.ToInt32(grdMyFile.Rows[i].Cells["ReadInfoId"].EditedFormattedValue);
-                        string s = (this.Parent.FindForm() as BrameTo.i).readPanlform.MyRead.tree.SelectedNode.Name;
+                        string s = (this.Parent.FindForm() as BrameTo.HGMainInterface).readPanlform.MyRead.tree.SelectedNode.Name;
                         // The name of the selected node in the main form's tree picks the branch.
                         // Under "M12" the approval is written as a renewal, and the end time is
                         // taken from the row's InsertTime cell.
@@ -652,7 +652,7 @@ namespace BrameTo.ReadManage.User_Controls
                         HG_Read_ReadRecord record = new HG_Read_ReadRecord();
                         record.OperateUserId = Session.GetUserValue.user_id;
                         record.OperateTime = System.DateTime.Now;
-                        string s = (this.Parent.FindForm() as BrameTo.i).readPanlform.MyRead.tree.SelectedNode.Name;
+                        string s = (this.Parent.FindForm() as BrameTo.HGMainInterface).readPanlform.MyRead.tree.SelectedNode.Name;
                         // Under "M12" a rejected request returns the record to state 1 and leaves
                         // it on loan. Elsewhere it goes to state 4.
                         if (s.Equals("M12"))

@@ -140,17 +140,17 @@ namespace BrameTo.VDM.User_Controls
                 // then the markup is shown there.
                 if (!nettype)
                 {
-                    (Parent.FindForm() as i).Platform.WFindex.pic_FilePreview.Visible = true;
-                    (Parent.FindForm() as i).Platform.WFindex.pic_FilePreview.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
+                    (Parent.FindForm() as HGMainInterface).Platform.WFindex.pic_FilePreview.Visible = true;
+                    (Parent.FindForm() as HGMainInterface).Platform.WFindex.pic_FilePreview.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
                     //遍历个选项
-                    for (int i = 0; i < (Parent.FindForm() as BrameTo.i).Platform.WFindex.pan_top.Controls.Count; i++)
+                    for (int i = 0; i < (Parent.FindForm() as BrameTo.HGMainInterface).Platform.WFindex.pan_top.Controls.Count; i++)
                     {
-                        if ((Parent.FindForm() as BrameTo.i).Platform.WFindex.pan_top.Controls[i].Name != "pic_FilePreview")
+                        if ((Parent.FindForm() as BrameTo.HGMainInterface).Platform.WFindex.pan_top.Controls[i].Name != "pic_FilePreview")
                         {
-                            (Parent.FindForm() as BrameTo.i).Platform.WFindex.pan_top.Controls[i].BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
+                            (Parent.FindForm() as BrameTo.HGMainInterface).Platform.WFindex.pan_top.Controls[i].BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
                         }
                     }
-                    (Parent.FindForm() as i).Platform.WFindex.SrcAutoView(filepath, 0);
+                    (Parent.FindForm() as HGMainInterface).Platform.WFindex.SrcAutoView(filepath, 0);
                 }
             }
         }

@@ -268,10 +268,10 @@ namespace BrameTo.VDM.User_Controls
                     Thread.Sleep(1000);
                     DiskTreeReload();
                     // The tab is refreshed only while a current drive path is set.
-                    // Parent.FindForm() is cast to i, so this control must be hosted inside
+                    // Parent.FindForm() is cast to HGMainInterface, so this control must be hosted inside
                     // that form.
                     if (Session.Drive_Path != "") {
-                        (Parent.FindForm() as  i).hgindex.TabClick();
+                        (Parent.FindForm() as  HGMainInterface).hgindex.TabClick();
                     }
                 }
                 catch {
@@ -563,16 +563,16 @@ namespace BrameTo.VDM.User_Controls
                     // When ShowChildrenForm returns false, a new tab button and page are built.
                     // When it returns true, the tab with the same name is highlighted and brought
                     // to the front instead.
-                    if (!se.ShowChildrenForm((Control)(Parent.FindForm() as i).hgindex.pan_Vdm, pic)) {
-                        (Parent.FindForm() as i).hgindex.pan_top.Controls.Add(pic);
-                        pic.MouseDown += new MouseEventHandler((Parent.FindForm() as i).hgindex.ListBtn_MouseDown);
-                        pic.MouseEnter += new EventHandler((Parent.FindForm() as i).hgindex.ListBtn_MouseEnter);
-                        pic.MouseLeave += new EventHandler((Parent.FindForm() as i).hgindex.ListBtn_MouseLeave);
-                        pic.DoubleClick += new EventHandler((Parent.FindForm() as i).hgindex.ListBtn_DoubleClick);
+                    if (!se.ShowChildrenForm((Control)(Parent.FindForm() as HGMainInterface).hgindex.pan_Vdm, pic)) {
+                        (Parent.FindForm() as HGMainInterface).hgindex.pan_top.Controls.Add(pic);
+                        pic.MouseDown += new MouseEventHandler((Parent.FindForm() as HGMainInterface).hgindex.ListBtn_MouseDown);
+                        pic.MouseEnter += new EventHandler((Parent.FindForm() as HGMainInterface).hgindex.ListBtn_MouseEnter);
+                        pic.MouseLeave += new EventHandler((Parent.FindForm() as HGMainInterface).hgindex.ListBtn_MouseLeave);
+                        pic.DoubleClick += new EventHandler((Parent.FindForm() as HGMainInterface).hgindex.ListBtn_DoubleClick);
                         pic.Dock = DockStyle.Left;
                         pic.BringToFront();
-                        (Parent.FindForm() as i).hgindex.SelectList = pic.Name;
-                        (Parent.FindForm() as i).hgindex.pic_Version.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
+                        (Parent.FindForm() as HGMainInterface).hgindex.SelectList = pic.Name;
+                        (Parent.FindForm() as HGMainInterface).hgindex.pic_Version.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
                         pic.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
 
                         SelectProcess http = new SelectProcess();
@@ -580,20 +580,20 @@ namespace BrameTo.VDM.User_Controls
                         http.fileid = fileid.ToString();
                         http.PFeatures = flag;
                         http.Dock = DockStyle.Fill;
-                        http.Parent = (Parent.FindForm() as i).hgindex.pan_Vdm;
+                        http.Parent = (Parent.FindForm() as HGMainInterface).hgindex.pan_Vdm;
                         http.BringToFront();
                     }
                     else {
-                        for (int i = 0; i < (Parent.FindForm() as  i).hgindex.pan_top.Controls.Count; i++) {
-                            if ((Parent.FindForm() as  i).hgindex.pan_top.Controls[i].Name == pic.Name) {
-                                (Parent.FindForm() as  i).hgindex.pan_top.Controls[i].BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
+                        for (int i = 0; i < (Parent.FindForm() as  HGMainInterface).hgindex.pan_top.Controls.Count; i++) {
+                            if ((Parent.FindForm() as  HGMainInterface).hgindex.pan_top.Controls[i].Name == pic.Name) {
+                                (Parent.FindForm() as  HGMainInterface).hgindex.pan_top.Controls[i].BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
                                 break;
                             }
                         }
-                        (Parent.FindForm() as i).hgindex.pic_Version.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
-                        for (int i = 0; i < (Parent.FindForm() as BrameTo.i).hgindex.pan_Vdm.Controls.Count; i++) {
-                            if ((Parent.FindForm() as BrameTo.i).hgindex.pan_Vdm.Controls[i].Name == pic.Name) {
-                                (Parent.FindForm() as BrameTo.i).hgindex.pan_Vdm.Controls[i].BringToFront();
+                        (Parent.FindForm() as HGMainInterface).hgindex.pic_Version.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
+                        for (int i = 0; i < (Parent.FindForm() as BrameTo.HGMainInterface).hgindex.pan_Vdm.Controls.Count; i++) {
+                            if ((Parent.FindForm() as BrameTo.HGMainInterface).hgindex.pan_Vdm.Controls[i].Name == pic.Name) {
+                                (Parent.FindForm() as BrameTo.HGMainInterface).hgindex.pan_Vdm.Controls[i].BringToFront();
                                 break;
                             }
                         }
@@ -611,18 +611,18 @@ namespace BrameTo.VDM.User_Controls
                         BasicPictureBox pic = new BasicPictureBox();
                         pic.Texts = "发起流程";
                         pic.Name = SQLServer.Session.Session.Drive_Path;
-                        if (!se.ShowChildrenForm((Control)(Parent.FindForm() as i).hgindex.pan_Vdm, pic)) {
-                            (Parent.FindForm() as i).hgindex.pan_top.Controls.Add(pic);
-                            pic.MouseDown += new MouseEventHandler((Parent.FindForm() as i).hgindex.ListBtn_MouseDown);
-                            pic.MouseEnter += new EventHandler((Parent.FindForm() as i).hgindex.ListBtn_MouseEnter);
-                            pic.MouseLeave += new EventHandler((Parent.FindForm() as i).hgindex.ListBtn_MouseLeave);
-                            pic.DoubleClick += new EventHandler((Parent.FindForm() as i).hgindex.ListBtn_DoubleClick);
+                        if (!se.ShowChildrenForm((Control)(Parent.FindForm() as HGMainInterface).hgindex.pan_Vdm, pic)) {
+                            (Parent.FindForm() as HGMainInterface).hgindex.pan_top.Controls.Add(pic);
+                            pic.MouseDown += new MouseEventHandler((Parent.FindForm() as HGMainInterface).hgindex.ListBtn_MouseDown);
+                            pic.MouseEnter += new EventHandler((Parent.FindForm() as HGMainInterface).hgindex.ListBtn_MouseEnter);
+                            pic.MouseLeave += new EventHandler((Parent.FindForm() as HGMainInterface).hgindex.ListBtn_MouseLeave);
+                            pic.DoubleClick += new EventHandler((Parent.FindForm() as HGMainInterface).hgindex.ListBtn_DoubleClick);
 
                             pic.Dock = DockStyle.Left;
                             pic.BringToFront();
-                            (Parent.FindForm() as i).hgindex.SelectList = pic.Name;
+                            (Parent.FindForm() as HGMainInterface).hgindex.SelectList = pic.Name;
 
-                            (Parent.FindForm() as i).hgindex.pic_Version.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
+                            (Parent.FindForm() as HGMainInterface).hgindex.pic_Version.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
                             pic.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
 
                             // A page path other than the two listed leaves the new tab without a
@@ -635,7 +635,7 @@ namespace BrameTo.VDM.User_Controls
                                     filapply.flag = "1";
                                     filapply.plateid = dtPlate.Rows[0]["PlateGUID"].ToString();
                                     filapply.Dock = DockStyle.Fill;
-                                    filapply.Parent = (Parent.FindForm() as i).hgindex.pan_Vdm;
+                                    filapply.Parent = (Parent.FindForm() as HGMainInterface).hgindex.pan_Vdm;
                                     filapply.BringToFront();
                                     break;
                                 case "Filepublished.aspx":
@@ -645,7 +645,7 @@ namespace BrameTo.VDM.User_Controls
                                     filepublished.flag = "1";
                                     filepublished.plateid = dtPlate.Rows[0]["PlateGUID"].ToString();
                                     filepublished.Dock = DockStyle.Fill;
-                                    filepublished.Parent = (Parent.FindForm() as i).hgindex.pan_Vdm;
+                                    filepublished.Parent = (Parent.FindForm() as HGMainInterface).hgindex.pan_Vdm;
                                     filepublished.BringToFront();
                                     break;
                                 default:
@@ -654,16 +654,16 @@ namespace BrameTo.VDM.User_Controls
 
                         }
                         else {
-                            for (int i = 0; i < (Parent.FindForm() as BrameTo.i).hgindex.pan_top.Controls.Count; i++) {
-                                if ((Parent.FindForm() as BrameTo.i).hgindex.pan_top.Controls[i].Name == pic.Name) {
-                                    (Parent.FindForm() as BrameTo.i).hgindex.pan_top.Controls[i].BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
+                            for (int i = 0; i < (Parent.FindForm() as BrameTo.HGMainInterface).hgindex.pan_top.Controls.Count; i++) {
+                                if ((Parent.FindForm() as BrameTo.HGMainInterface).hgindex.pan_top.Controls[i].Name == pic.Name) {
+                                    (Parent.FindForm() as BrameTo.HGMainInterface).hgindex.pan_top.Controls[i].BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
                                     break;
                                 }
                             }
-                            (Parent.FindForm() as i).hgindex.pic_Version.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
-                            for (int i = 0; i < (Parent.FindForm() as BrameTo.i).hgindex.pan_Vdm.Controls.Count; i++) {
-                                if ((Parent.FindForm() as BrameTo.i).hgindex.pan_Vdm.Controls[i].Name == pic.Name) {
-                                    (Parent.FindForm() as BrameTo.i).hgindex.pan_Vdm.Controls[i].BringToFront();
+                            (Parent.FindForm() as HGMainInterface).hgindex.pic_Version.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
+                            for (int i = 0; i < (Parent.FindForm() as BrameTo.HGMainInterface).hgindex.pan_Vdm.Controls.Count; i++) {
+                                if ((Parent.FindForm() as BrameTo.HGMainInterface).hgindex.pan_Vdm.Controls[i].Name == pic.Name) {
+                                    (Parent.FindForm() as BrameTo.HGMainInterface).hgindex.pan_Vdm.Controls[i].BringToFront();
                                     break;
                                 }
                             }
@@ -683,7 +683,7 @@ namespace BrameTo.VDM.User_Controls
         private void alldeleteGrid_Click(object sender, EventArgs e) {
             if (MsgBox.Show(this, "系统提示", "是否清空回收站", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK) {
                 delallfolderandfile();
-                (Parent.FindForm() as i).hgindex.TabClick();
+                (Parent.FindForm() as HGMainInterface).hgindex.TabClick();
             }
             // The driver view is refreshed whether or not the user confirmed.
             tsbtnRefreshDriver_Click(null, null);
@@ -710,7 +710,7 @@ namespace BrameTo.VDM.User_Controls
                 Restorefolderandfile();
 
             }
-            (Parent.FindForm() as  i).main.HGIndex.DiskTreeParReload();
+            (Parent.FindForm() as  HGMainInterface).main.HGIndex.DiskTreeParReload();
             tsbtnRefreshDriver_Click(null, null);
             DataTable dt = GetSelLnkTb();
             if (dt.Rows.Count == 0) {
@@ -732,7 +732,7 @@ namespace BrameTo.VDM.User_Controls
             // "\\srv\a\b.doc" (last position 8) gives "\\srv\a", the parent folder the tree is
             // moved to.
             string dir = path.Substring(0, HG_filecount_List[HG_filecount_List.Count - 1] - 1);
-            (Parent.FindForm() as i).main.HGIndex.TreeLocation(dir);
+            (Parent.FindForm() as HGMainInterface).main.HGIndex.TreeLocation(dir);
         }
 
         /// <summary>

@@ -533,10 +533,10 @@ namespace BrameTo.VDM.User_Controls
                     {
                         //指定当前选中节点信息
                         Session.Drive_Path = listView1.SelectedItems[0].Name;
-                        (this.Parent.FindForm() as i).hgindex.SelectList = "pic_Preview";
+                        (this.Parent.FindForm() as HGMainInterface).hgindex.SelectList = "pic_Preview";
                         if (Session.Drive_Path != "")
                         {
-                            (this.Parent.FindForm() as i).hgindex.TabClick();
+                            (this.Parent.FindForm() as HGMainInterface).hgindex.TabClick();
                         }
                     }
                     else
@@ -849,7 +849,7 @@ namespace BrameTo.VDM.User_Controls
             }
             if (Session.Drive_Path != "")
             {
-                (this.Parent.FindForm() as i).hgindex.TabClick();
+                (this.Parent.FindForm() as HGMainInterface).hgindex.TabClick();
             }
         }
         /// <summary>
@@ -895,7 +895,7 @@ namespace BrameTo.VDM.User_Controls
             }
             if (Session.Drive_Path != "")
             {
-                (this.Parent.FindForm() as i).hgindex.TabClick();
+                (this.Parent.FindForm() as HGMainInterface).hgindex.TabClick();
             }
         }
         /// <summary>
@@ -924,7 +924,7 @@ namespace BrameTo.VDM.User_Controls
             }
             if (Session.Drive_Path != "")
             {
-                (this.Parent.FindForm() as i).hgindex.TabClick();
+                (this.Parent.FindForm() as HGMainInterface).hgindex.TabClick();
 
             }
         }

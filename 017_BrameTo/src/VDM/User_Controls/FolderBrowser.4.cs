@@ -231,7 +231,7 @@ namespace BrameTo.VDM.User_Controls
                         SessionUser.aser = 1;
                     }
                 }
-                (this.Parent.FindForm() as i).hgindex.TabClick();
+                (this.Parent.FindForm() as HGMainInterface).hgindex.TabClick();
             }
         }
 

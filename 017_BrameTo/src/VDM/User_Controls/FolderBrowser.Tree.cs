@@ -99,7 +99,7 @@ namespace BrameTo.VDM.User_Controls
         /// </summary>
         public void DiskTreeReload()
         {
-            (Parent.FindForm() as i).main.HGIndex.DiskTreeReload();
+            (Parent.FindForm() as HGMainInterface).main.HGIndex.DiskTreeReload();
         }
 
         /// <summary>
@@ -107,7 +107,7 @@ namespace BrameTo.VDM.User_Controls
         /// </summary>
         public void DiskTreeParReload()
         {
-            (Parent.FindForm() as i).main.HGIndex.DiskTreeParReload();
+            (Parent.FindForm() as HGMainInterface).main.HGIndex.DiskTreeParReload();
         }
 
         /// <summary>

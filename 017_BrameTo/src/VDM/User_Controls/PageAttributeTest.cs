@@ -99,9 +99,9 @@ namespace BrameTo.VDM.User_Controls
             {
                 tsb_attribute.Visible = false;
             }
-            // The hosting form must be of type i. Otherwise the as-cast gives null and reading
+            // The hosting form must be of type HGMainInterface. Otherwise the as-cast gives null and reading
             // ifhasoa throws. The knowledge-map section is shown only when ifhasoa is true.
-            if ((this.Parent.FindForm() as i).ifhasoa)
+            if ((this.Parent.FindForm() as HGMainInterface).ifhasoa)
             {
                 KLMapControl.Visible = true;
             }

@@ -201,11 +201,11 @@ namespace BrameTo.VDM.User_Controls
 
         private void VersionInOpen_Click(object sender, EventArgs e)
         {
-            (this.Parent.FindForm() as i).hgindex.SelectList = "pic_Preview";
-            (this.Parent.FindForm() as i).hgindex.pic_Preview.BackgroundImage = (Image) ResClass.GetResObj("tabcontrolSelectBackRound");
+            (this.Parent.FindForm() as HGMainInterface).hgindex.SelectList = "pic_Preview";
+            (this.Parent.FindForm() as HGMainInterface).hgindex.pic_Preview.BackgroundImage = (Image) ResClass.GetResObj("tabcontrolSelectBackRound");
             this.BackgroundImage = (Image) ResClass.GetResObj("tabcontrolBackRound");
             string str = this.ProcessVersionGrd.Rows[this.ProcessVersionGrd.CurrentCell.RowIndex].Cells["clfilepath"].Value.ToString();
-            (this.Parent.FindForm() as i).hgindex.SrcAutoView(str, 0);
+            (this.Parent.FindForm() as HGMainInterface).hgindex.SrcAutoView(str, 0);
         }
 
         private void VersionOutOpen_Click(object sender, EventArgs e)

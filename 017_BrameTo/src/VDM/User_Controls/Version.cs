@@ -37,7 +37,7 @@ namespace BrameTo.VDM.User_Controls
         {
             // Visibility comes from the hosting form here. VirtualRecord and the root-row click
             // set it again from ifProcess.
-            if ((Parent.FindForm() as i).ifhasbpm)
+            if ((Parent.FindForm() as HGMainInterface).ifhasbpm)
             {
                 Officialveredition.Visible = true;
             }
@@ -341,13 +341,13 @@ namespace BrameTo.VDM.User_Controls
                             pt.ShowDialog();
                             // SelectedNode must be non-null here. A null node throws, and the
                             // outer catch reports it as a failed publish.
-                            if ((this.Parent.FindForm() as i).hgindex._treeView.SelectedNode.Parent != null)
+                            if ((this.Parent.FindForm() as HGMainInterface).hgindex._treeView.SelectedNode.Parent != null)
                             {
-                                (this.Parent.FindForm() as i).hgindex.DiskTreeParReload();
+                                (this.Parent.FindForm() as HGMainInterface).hgindex.DiskTreeParReload();
                             }
                             if (pt.Pfileid != 0)
                             {
-                                (this.Parent.FindForm() as i).hgindex.TreeLocation(_Vdm_FileLogic.GetfilePathById(pt.Pfileid));
+                                (this.Parent.FindForm() as HGMainInterface).hgindex.TreeLocation(_Vdm_FileLogic.GetfilePathById(pt.Pfileid));
                             }
 
                         }
@@ -376,7 +376,7 @@ namespace BrameTo.VDM.User_Controls
                                 {
                                 }
                                 MsgBox.Show(this, "提示", "发布成功");
-                                (this.Parent.FindForm() as i).hgindex.DiskTreeParReload();
+                                (this.Parent.FindForm() as HGMainInterface).hgindex.DiskTreeParReload();
                             }
                             #endregion
                             else
@@ -505,8 +505,8 @@ namespace BrameTo.VDM.User_Controls
                                     {
                                     }
                                     MsgBox.Show(this, "提示", "发布成功");
-                                    (this.Parent.FindForm() as i).hgindex.DiskTreeParReload();
-                                    (this.Parent.FindForm() as i).hgindex.TreeLocation(oldFile);
+                                    (this.Parent.FindForm() as HGMainInterface).hgindex.DiskTreeParReload();
+                                    (this.Parent.FindForm() as HGMainInterface).hgindex.TreeLocation(oldFile);
 
                                 }
                             }
@@ -540,13 +540,13 @@ namespace BrameTo.VDM.User_Controls
                                 GetDraftpath gd = new GetDraftpath();
                                 gd.versionid = versionid;
                                 gd.ShowDialog();
-                                if ((this.Parent.FindForm() as i).hgindex._treeView.SelectedNode.Parent != null)
+                                if ((this.Parent.FindForm() as HGMainInterface).hgindex._treeView.SelectedNode.Parent != null)
                                 {
-                                    (this.Parent.FindForm() as i).hgindex.DiskTreeParReload();
+                                    (this.Parent.FindForm() as HGMainInterface).hgindex.DiskTreeParReload();
                                 }
                                 if (gd.Pfileid != 0)
                                 {
-                                    (this.Parent.FindForm() as i).hgindex.TreeLocation(_Vdm_FileLogic.GetfilePathById(gd.Pfileid));
+                                    (this.Parent.FindForm() as HGMainInterface).hgindex.TreeLocation(_Vdm_FileLogic.GetfilePathById(gd.Pfileid));
                                 }
                             }
                             else
@@ -554,13 +554,13 @@ namespace BrameTo.VDM.User_Controls
                                 CheckOutType checkOutForm = new CheckOutType();
                                 checkOutForm.versionid = versionid;
                                 checkOutForm.ShowDialog();
-                                if ((this.Parent.FindForm() as i).hgindex._treeView.SelectedNode.Parent != null)
+                                if ((this.Parent.FindForm() as HGMainInterface).hgindex._treeView.SelectedNode.Parent != null)
                                 {
-                                    (this.Parent.FindForm() as i).hgindex.DiskTreeParReload();
+                                    (this.Parent.FindForm() as HGMainInterface).hgindex.DiskTreeParReload();
                                 }
                                 if (checkOutForm.Pfileid != 0)
                                 {
-                                    (this.Parent.FindForm() as i).hgindex.TreeLocation(_Vdm_FileLogic.GetfilePathById(checkOutForm.Pfileid));
+                                    (this.Parent.FindForm() as HGMainInterface).hgindex.TreeLocation(_Vdm_FileLogic.GetfilePathById(checkOutForm.Pfileid));
                                 }
                             }
                             #endregion
@@ -627,46 +627,46 @@ namespace BrameTo.VDM.User_Controls
                 BasicPictureBox ip = new BasicPictureBox();
                 // The tab and its panel share the selected tree node's IpPath as their Name. The
                 // else branch finds the existing ones by that name.
-                ip.Name = (((Parent.FindForm() as i).hgindex._treeView.SelectedNode.Tag as HG.Controls.BaseItem).IpPath);
+                ip.Name = (((Parent.FindForm() as HGMainInterface).hgindex._treeView.SelectedNode.Tag as HG.Controls.BaseItem).IpPath);
                 ip.Texts = "发起流程";
                 // When ShowChildrenForm returns true, the existing tab and panel with this name
                 // are highlighted and brought to the front, and nothing new is created.
-                if (!se.ShowChildrenForm((Parent.FindForm() as i).hgindex.pan_Vdm, ip))
+                if (!se.ShowChildrenForm((Parent.FindForm() as HGMainInterface).hgindex.pan_Vdm, ip))
                 {
-                    (Parent.FindForm() as i).hgindex.pan_top.Controls.Add(ip);
-                    ip.MouseDown += new MouseEventHandler((Parent.FindForm() as i).hgindex.ListBtn_MouseDown);
-                    ip.MouseEnter += new EventHandler((Parent.FindForm() as i).hgindex.ListBtn_MouseEnter);
-                    ip.MouseLeave += new EventHandler((Parent.FindForm() as i).hgindex.ListBtn_MouseLeave);
-                    ip.DoubleClick += new EventHandler((Parent.FindForm() as i).hgindex.ListBtn_DoubleClick);
+                    (Parent.FindForm() as HGMainInterface).hgindex.pan_top.Controls.Add(ip);
+                    ip.MouseDown += new MouseEventHandler((Parent.FindForm() as HGMainInterface).hgindex.ListBtn_MouseDown);
+                    ip.MouseEnter += new EventHandler((Parent.FindForm() as HGMainInterface).hgindex.ListBtn_MouseEnter);
+                    ip.MouseLeave += new EventHandler((Parent.FindForm() as HGMainInterface).hgindex.ListBtn_MouseLeave);
+                    ip.DoubleClick += new EventHandler((Parent.FindForm() as HGMainInterface).hgindex.ListBtn_DoubleClick);
                     ip.Dock = DockStyle.Left;
                     ip.BringToFront();
-                    (Parent.FindForm() as i).hgindex.SelectList = ip.Name;
-                    (Parent.FindForm() as i).hgindex.pic_Version.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
+                    (Parent.FindForm() as HGMainInterface).hgindex.SelectList = ip.Name;
+                    (Parent.FindForm() as HGMainInterface).hgindex.pic_Version.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
                     ip.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
                     SelectProcess selectProcess = new SelectProcess();
                     selectProcess.Name = ip.Name;
                     selectProcess.fileid = fileid.ToString();
                     selectProcess.PFeatures = PFeatures;
                     selectProcess.Dock = DockStyle.Fill;
-                    selectProcess.Parent = (Parent.FindForm() as i).hgindex.pan_Vdm;
+                    selectProcess.Parent = (Parent.FindForm() as HGMainInterface).hgindex.pan_Vdm;
                     selectProcess.BringToFront();
                 }
                 else
                 {
-                    for (int j = 0; j < (Parent.FindForm() as i).hgindex.pan_top.Controls.Count; j++)
+                    for (int j = 0; j < (Parent.FindForm() as HGMainInterface).hgindex.pan_top.Controls.Count; j++)
                     {
-                        if ((Parent.FindForm() as i).hgindex.pan_top.Controls[j].Name == ip.Name)
+                        if ((Parent.FindForm() as HGMainInterface).hgindex.pan_top.Controls[j].Name == ip.Name)
                         {
-                            (Parent.FindForm() as i).hgindex.pan_top.Controls[j].BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
+                            (Parent.FindForm() as HGMainInterface).hgindex.pan_top.Controls[j].BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
                             break;
                         }
                     }
-                    (Parent.FindForm() as i).hgindex.pic_Version.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
-                    for (int j = 0; j < (Parent.FindForm() as i).hgindex.pan_Vdm.Controls.Count; j++)
+                    (Parent.FindForm() as HGMainInterface).hgindex.pic_Version.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
+                    for (int j = 0; j < (Parent.FindForm() as HGMainInterface).hgindex.pan_Vdm.Controls.Count; j++)
                     {
-                        if ((Parent.FindForm() as i).hgindex.pan_Vdm.Controls[j].Name == ip.Name)
+                        if ((Parent.FindForm() as HGMainInterface).hgindex.pan_Vdm.Controls[j].Name == ip.Name)
                         {
-                            (Parent.FindForm() as i).hgindex.pan_Vdm.Controls[j].BringToFront();
+                            (Parent.FindForm() as HGMainInterface).hgindex.pan_Vdm.Controls[j].BringToFront();
                             break;
                         }
                     }
@@ -688,18 +688,18 @@ namespace BrameTo.VDM.User_Controls
                 {
                     BasicPictureBox ip = new BasicPictureBox();
                     ip.Texts = "发起流程";
-                    ip.Name = (((Parent.FindForm() as i).hgindex._treeView.SelectedNode.Tag as HG.Controls.BaseItem).IpPath);
-                    if (!se.ShowChildrenForm((Parent.FindForm() as i).hgindex.pan_Vdm, ip))
+                    ip.Name = (((Parent.FindForm() as HGMainInterface).hgindex._treeView.SelectedNode.Tag as HG.Controls.BaseItem).IpPath);
+                    if (!se.ShowChildrenForm((Parent.FindForm() as HGMainInterface).hgindex.pan_Vdm, ip))
                     {
-                        (Parent.FindForm() as i).hgindex.pan_top.Controls.Add(ip);
-                        ip.MouseDown += new MouseEventHandler((Parent.FindForm() as i).hgindex.ListBtn_MouseDown);
-                        ip.MouseEnter += new EventHandler((Parent.FindForm() as i).hgindex.ListBtn_MouseEnter);
-                        ip.MouseLeave += new EventHandler((Parent.FindForm() as i).hgindex.ListBtn_MouseLeave);
-                        ip.DoubleClick += new EventHandler((Parent.FindForm() as i).hgindex.ListBtn_DoubleClick);
+                        (Parent.FindForm() as HGMainInterface).hgindex.pan_top.Controls.Add(ip);
+                        ip.MouseDown += new MouseEventHandler((Parent.FindForm() as HGMainInterface).hgindex.ListBtn_MouseDown);
+                        ip.MouseEnter += new EventHandler((Parent.FindForm() as HGMainInterface).hgindex.ListBtn_MouseEnter);
+                        ip.MouseLeave += new EventHandler((Parent.FindForm() as HGMainInterface).hgindex.ListBtn_MouseLeave);
+                        ip.DoubleClick += new EventHandler((Parent.FindForm() as HGMainInterface).hgindex.ListBtn_DoubleClick);
                         ip.Dock = DockStyle.Left;
                         ip.BringToFront();
-                        (Parent.FindForm() as i).hgindex.SelectList = ip.Name;
-                        (Parent.FindForm() as i).hgindex.pic_Version.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
+                        (Parent.FindForm() as HGMainInterface).hgindex.SelectList = ip.Name;
+                        (Parent.FindForm() as HGMainInterface).hgindex.pic_Version.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
                         ip.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
                         // The start page is chosen by exact page-path match. Only these two paths
                         // create a panel.
@@ -712,7 +712,7 @@ namespace BrameTo.VDM.User_Controls
                                 filAppForm.flag = "1";
                                 filAppForm.plateid = dt.Rows[0]["PlateGUID"].ToString();
                                 filAppForm.Dock = DockStyle.Fill;
-                                filAppForm.Parent = (Parent.FindForm() as i).hgindex.pan_Vdm;
+                                filAppForm.Parent = (Parent.FindForm() as HGMainInterface).hgindex.pan_Vdm;
                                 filAppForm.BringToFront();
                                 break;
                             case "Filepublished.aspx":
@@ -722,27 +722,27 @@ namespace BrameTo.VDM.User_Controls
                                 FilepublishedForm.flag = "1";
                                 FilepublishedForm.plateid = dt.Rows[0]["PlateGUID"].ToString();
                                 FilepublishedForm.Dock = DockStyle.Fill;
-                                FilepublishedForm.Parent = (Parent.FindForm() as i).hgindex.pan_Vdm;
+                                FilepublishedForm.Parent = (Parent.FindForm() as HGMainInterface).hgindex.pan_Vdm;
                                 FilepublishedForm.BringToFront();
                                 break;
                         }
                     }
                     else
                     {
-                        for (int j = 0; j < (Parent.FindForm() as i).hgindex.pan_top.Controls.Count; j++)
+                        for (int j = 0; j < (Parent.FindForm() as HGMainInterface).hgindex.pan_top.Controls.Count; j++)
                         {
-                            if ((Parent.FindForm() as i).hgindex.pan_top.Controls[j].Name == ip.Name)
+                            if ((Parent.FindForm() as HGMainInterface).hgindex.pan_top.Controls[j].Name == ip.Name)
                             {
-                                (Parent.FindForm() as i).hgindex.pan_top.Controls[j].BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
+                                (Parent.FindForm() as HGMainInterface).hgindex.pan_top.Controls[j].BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
                                 break;
                             }
                         }
-                        (Parent.FindForm() as i).hgindex.pic_Version.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
-                        for (int j = 0; j < (Parent.FindForm() as i).hgindex.pan_Vdm.Controls.Count; j++)
+                        (Parent.FindForm() as HGMainInterface).hgindex.pic_Version.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
+                        for (int j = 0; j < (Parent.FindForm() as HGMainInterface).hgindex.pan_Vdm.Controls.Count; j++)
                         {
-                            if ((Parent.FindForm() as i).hgindex.pan_Vdm.Controls[j].Name == ip.Name)
+                            if ((Parent.FindForm() as HGMainInterface).hgindex.pan_Vdm.Controls[j].Name == ip.Name)
                             {
-                                (Parent.FindForm() as i).hgindex.pan_Vdm.Controls[j].BringToFront();
+                                (Parent.FindForm() as HGMainInterface).hgindex.pan_Vdm.Controls[j].BringToFront();
                                 break;
                             }
                         }
@@ -818,8 +818,8 @@ namespace BrameTo.VDM.User_Controls
         #region 文件预览
         private void VersionInOpen_Click(object sender, EventArgs e)
         {
-            (Parent.FindForm() as i).hgindex.SelectList = "pic_Preview";
-            (Parent.FindForm() as i).hgindex.pic_Preview.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
+            (Parent.FindForm() as HGMainInterface).hgindex.SelectList = "pic_Preview";
+            (Parent.FindForm() as HGMainInterface).hgindex.pic_Preview.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
             this.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
             string fpath = VersionGrd.Rows[VersionGrd.CurrentCell.RowIndex].Cells["clfilepath"].Value.ToString();
             //选择预览方式（NEW为最新方式；OLD为传统方式） 
@@ -828,11 +828,11 @@ namespace BrameTo.VDM.User_Controls
             // a failed read, uses SrcAutoView.
             if (Preview == "PreviewNew")
             {
-                (Parent.FindForm() as i).hgindex.SrcAutoViewNew(fpath, 0);
+                (Parent.FindForm() as HGMainInterface).hgindex.SrcAutoViewNew(fpath, 0);
             }
             else
             {
-                (Parent.FindForm() as i).hgindex.SrcAutoView(fpath, 0);
+                (Parent.FindForm() as HGMainInterface).hgindex.SrcAutoView(fpath, 0);
             }
 
         }

@@ -133,7 +133,7 @@ namespace BrameTo.VDM.User_Controls
                 {
                     return;
                 }
-                string tag = ((HG.Controls.BaseItem)((i)this.Parent.FindForm()).hgindex._treeView.SelectedNode.Tag).tag.ToString();
+                string tag = ((HG.Controls.BaseItem)((HGMainInterface)this.Parent.FindForm()).hgindex._treeView.SelectedNode.Tag).tag.ToString();
                 //删除
                 int isfj = 0;
                 // A tree node tag of "0" takes the file branch and passes kind 0 to
@@ -175,7 +175,7 @@ namespace BrameTo.VDM.User_Controls
                 {
                     return;
                 }
-                ((i)this.Parent.FindForm()).main.HGIndex.TreeLocation(RelevanceGrd.Rows[RelevanceGrd.CurrentCell.RowIndex].Cells["clRelfullname"].Value.ToString());
+                ((HGMainInterface)this.Parent.FindForm()).main.HGIndex.TreeLocation(RelevanceGrd.Rows[RelevanceGrd.CurrentCell.RowIndex].Cells["clRelfullname"].Value.ToString());
             }
             catch (Exception em)
             {
@@ -197,10 +197,10 @@ namespace BrameTo.VDM.User_Controls
         {
             string path = RelevanceGrd.Rows[RelevanceGrd.CurrentCell.RowIndex].Cells["clRelfullname"].Value.ToString();
             string type = RelevanceGrd.Rows[RelevanceGrd.CurrentCell.RowIndex].Cells["clReltype"].Value.ToString();
-            ((i)this.Parent.FindForm()).hgindex.SelectList = "pic_Preview";
-            ((i)this.Parent.FindForm()).hgindex.pic_Preview.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
-            ((i)this.Parent.FindForm()).hgindex.pic_RelevanceList.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
-            ((i)this.Parent.FindForm()).hgindex.SrcAutoView(path, int.Parse(type));
+            ((HGMainInterface)this.Parent.FindForm()).hgindex.SelectList = "pic_Preview";
+            ((HGMainInterface)this.Parent.FindForm()).hgindex.pic_Preview.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolSelectBackRound");
+            ((HGMainInterface)this.Parent.FindForm()).hgindex.pic_RelevanceList.BackgroundImage = (Image)ResClass.GetResObj("tabcontrolBackRound");
+            ((HGMainInterface)this.Parent.FindForm()).hgindex.SrcAutoView(path, int.Parse(type));
         }
         /// <summary>
         /// 刷新

@@ -148,7 +148,7 @@ namespace BrameTo.VDM.User_Controls
                             MsgBox.Show(this, "提示", "取消成功");
                             // After its links go, the tree is moved to the main file's own path.
                             string Drivpath = _Vdm_FileLogic.GetfilePathById(fileEntity.file_id);//获取当前文件路径
-                            ((Parent.FindForm() as i).hgindex).TreeLocation(Drivpath);//刷新
+                            ((Parent.FindForm() as HGMainInterface).hgindex).TreeLocation(Drivpath);//刷新
                             BindLinkFile(); 
                         }
                     }
@@ -163,7 +163,7 @@ namespace BrameTo.VDM.User_Controls
         {
             if (linkListGrd.CurrentCell != null && linkListGrd.CurrentCell.RowIndex >= 0)
             {
-                ((Parent.FindForm() as i).hgindex).TreeLocation(linkListGrd.Rows[linkListGrd.CurrentCell.RowIndex].Cells["clLinkfilepath"].Value.ToString());//刷新
+                ((Parent.FindForm() as HGMainInterface).hgindex).TreeLocation(linkListGrd.Rows[linkListGrd.CurrentCell.RowIndex].Cells["clLinkfilepath"].Value.ToString());//刷新
             }
         }
         /// <summary>

@@ -72,18 +72,18 @@ namespace BrameTo.VDM.User_Controls
             // Tabs and views are matched by Name, so every record of a file with the same name
             // shares one tab.
             pBox.Name = grdProcess.Rows[this.grdProcess.CurrentCell.RowIndex].Cells["Profile_name"].Value.ToString();
-            if (!se.ShowChildrenForm((Parent.FindForm() as i).hgindex.pan_Vdm, pBox))
+            if (!se.ShowChildrenForm((Parent.FindForm() as HGMainInterface).hgindex.pan_Vdm, pBox))
             {
-                (Parent.FindForm() as i).hgindex.pan_top.Controls.Add(pBox);
+                (Parent.FindForm() as HGMainInterface).hgindex.pan_top.Controls.Add(pBox);
                 pBox.Dock = DockStyle.Left;
-                pBox.MouseDown += new MouseEventHandler((Parent.FindForm() as i).hgindex.ListBtn_MouseDown);
-                pBox.MouseEnter += new EventHandler((Parent.FindForm() as i).hgindex.ListBtn_MouseEnter);
-                pBox.MouseLeave += new EventHandler((Parent.FindForm() as i).hgindex.ListBtn_MouseLeave);
-                pBox.DoubleClick += new EventHandler((Parent.FindForm() as i).hgindex.ListBtn_DoubleClick);
+                pBox.MouseDown += new MouseEventHandler((Parent.FindForm() as HGMainInterface).hgindex.ListBtn_MouseDown);
+                pBox.MouseEnter += new EventHandler((Parent.FindForm() as HGMainInterface).hgindex.ListBtn_MouseEnter);
+                pBox.MouseLeave += new EventHandler((Parent.FindForm() as HGMainInterface).hgindex.ListBtn_MouseLeave);
+                pBox.DoubleClick += new EventHandler((Parent.FindForm() as HGMainInterface).hgindex.ListBtn_DoubleClick);
                 pBox.BringToFront();
                 //设置背景色
-                (Parent.FindForm() as i).hgindex.SelectList = pBox.Name;
-                (Parent.FindForm() as i).hgindex.pic_ProcessList.BackgroundImage = (ResClass.GetResObj("tabcontrolBackRound") as Image);
+                (Parent.FindForm() as HGMainInterface).hgindex.SelectList = pBox.Name;
+                (Parent.FindForm() as HGMainInterface).hgindex.pic_ProcessList.BackgroundImage = (ResClass.GetResObj("tabcontrolBackRound") as Image);
                 pBox.BackgroundImage = (ResClass.GetResObj("tabcontrolSelectBackRound") as Image);
                 // Giving the view the tab's Name is what lets the else branch find it in pan_Vdm
                 // later.
@@ -91,28 +91,28 @@ namespace BrameTo.VDM.User_Controls
                 ProcessList.Name = pBox.Name;
                 ProcessList.taskid = grdProcess.Rows[this.grdProcess.CurrentCell.RowIndex].Cells["Protaskid"].Value.ToString();
                 ProcessList.Dock = DockStyle.Fill;
-                ProcessList.Parent = (Parent.FindForm() as i).hgindex.pan_Vdm;
+                ProcessList.Parent = (Parent.FindForm() as HGMainInterface).hgindex.pan_Vdm;
                 ProcessList.BringToFront();
             }
             else
             {
                 // In this branch the new pBox is never added; the existing tab with that Name is
                 // highlighted and its view raised.
-                for (int j = 0; j < (Parent.FindForm() as i).hgindex.pan_top.Controls.Count; j++)
+                for (int j = 0; j < (Parent.FindForm() as HGMainInterface).hgindex.pan_top.Controls.Count; j++)
                 {
-                    if ((Parent.FindForm() as i).hgindex.pan_top.Controls[j].Name == pBox.Name)
+                    if ((Parent.FindForm() as HGMainInterface).hgindex.pan_top.Controls[j].Name == pBox.Name)
                     {
-                        (Parent.FindForm() as i).hgindex.pan_top.Controls[j].BackgroundImage = (ResClass.GetResObj("tabcontrolSelectBackRound") as Image);
+                        (Parent.FindForm() as HGMainInterface).hgindex.pan_top.Controls[j].BackgroundImage = (ResClass.GetResObj("tabcontrolSelectBackRound") as Image);
                         break;
                     }
                 }
-                (Parent.FindForm() as i).hgindex.pic_ProcessList.BackgroundImage = (ResClass.GetResObj("tabcontrolBackRound") as Image);
-                for (int j = 0; j < (Parent.FindForm() as i).hgindex.pan_Vdm.Controls.Count; j++)
+                (Parent.FindForm() as HGMainInterface).hgindex.pic_ProcessList.BackgroundImage = (ResClass.GetResObj("tabcontrolBackRound") as Image);
+                for (int j = 0; j < (Parent.FindForm() as HGMainInterface).hgindex.pan_Vdm.Controls.Count; j++)
                 {
-                    if ((Parent.FindForm() as i).hgindex.pan_Vdm.Controls[j].Name == pBox.Name)
+                    if ((Parent.FindForm() as HGMainInterface).hgindex.pan_Vdm.Controls[j].Name == pBox.Name)
                     {
-                        (Parent.FindForm() as i).hgindex.pan_Vdm.Controls[j].BringToFront();
-                        ProcessList = (Parent.FindForm() as i).hgindex.pan_Vdm.Controls[j] as BPM.ProcessList ?? ProcessList;
+                        (Parent.FindForm() as HGMainInterface).hgindex.pan_Vdm.Controls[j].BringToFront();
+                        ProcessList = (Parent.FindForm() as HGMainInterface).hgindex.pan_Vdm.Controls[j] as BPM.ProcessList ?? ProcessList;
                         break;
                     }
                 }

@@ -35,7 +35,7 @@ using BrameTo.ReadManage;
 using BrameTo.ReadManage.User_Controls;
 namespace BrameTo
 {
-    public class i : HGMForm
+    public class HGMainInterface : HGMForm
     {
         #region 变量
         private HG_dms_localdiskEntity LoaclEntity = new HG_dms_localdiskEntity();
@@ -85,7 +85,7 @@ namespace BrameTo
         [DllImport("user32", EntryPoint = "UnregisterHotKey")]
         public static extern bool UnregisterHotKey(IntPtr hWnd, int id);
 
-        public i()
+        public HGMainInterface()
         {
             InitializeComponent();
             this.SetStyle(ControlStyles.UserPaint, true);
@@ -1540,7 +1540,7 @@ namespace BrameTo
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(i));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(HGMainInterface));
             this.pic_mapimg = new System.Windows.Forms.PictureBox();
             this.pic_docimg = new System.Windows.Forms.PictureBox();
             this.pic_wdoimg = new System.Windows.Forms.PictureBox();
