@@ -170,7 +170,7 @@ namespace BrameTo
                     // starts.
                     if (versionentiy.user_id == 0)
                     {
-                        versionLogic.UpdateCommand((int)versionentiy.file_id, Session.GetUserValue.user_id);
+                        versionLogic.UpdateCommand(versionentiy.file_id, Session.GetUserValue.user_id);
                     }
                     fileLogic.SelectCommandReader(file, versionentiy.appfile_id);
                     // Takes the integer part of the approved file's highest version number and
@@ -230,11 +230,11 @@ namespace BrameTo
                             // Releases the state of the approved file and resets the state of the
                             // new copy; this must come after the copy has been registered so that
                             // AppfileId exists.
-                            fileStateLogic.UpdateFreeCycleState((int)versionentiy.appfile_id, 0, 1);
+                            fileStateLogic.UpdateFreeCycleState(versionentiy.appfile_id, 0, 1);
                             fileStateLogic.UpdateResetState(AppfileId, 0, 1);
                             // Registers the new copy's version under the next major number, with
                             // the current user as its owner.
-                            versionLogic.UpdateCommand(versionLogic.GetVerIdByfileID(AppfileId), AppfileId, getV_num.ToString() + ".00", SQLServer.Session.Session.GetUserValue.user_id, (int)versionentiy.file_id);
+                            versionLogic.UpdateCommand(versionLogic.GetVerIdByfileID(AppfileId), AppfileId, getV_num.ToString() + ".00", SQLServer.Session.Session.GetUserValue.user_id, versionentiy.file_id);
                             HG_dms_fileEntity file2 = new HG_dms_fileEntity();
                             file2.file_id = AppfileId;
                             // Registering the same folder path again here is used to get its
