@@ -3179,8 +3179,7 @@ namespace BrameTo
                 myXmlDoc.XmlResolver = null;
                 myXmlDoc.Load(Application.StartupPath + @"\ELLEVEL.exe.config");
                 XmlElement nodexml0 = (XmlElement)myXmlDoc.SelectSingleNode("/configuration/appSettings/add[@key='Preview']");
-                string strattype = nodexml0.GetAttribute("value");
-                return strattype;
+                return nodexml0.GetAttribute("value");
             }
             catch
             {

@@ -805,8 +805,7 @@ namespace BrameTo.VDM.User_Controls
                 System.Xml.XmlElement xe = (System.Xml.XmlElement)xd.SelectSingleNode(@"/configuration/appSettings/add[@key='Preview']");
                 // A missing key makes xe null. The resulting exception falls into the catch, so
                 // the old preview is used.
-                string newValue = xe.GetAttribute("value");
-                return newValue;
+                return xe.GetAttribute("value");
             }
             catch
             {
