@@ -3540,8 +3540,7 @@ namespace BrameTo
                                 }
                                 if (ifdelete)
                                 {
-                                    string appath = path;
-                                    sum += DeleteFile(appath, out msg);
+                                    sum += DeleteFile(path, out msg);
                                 }
                             }
                             else
@@ -3618,8 +3617,7 @@ namespace BrameTo
                                 }
                                 if (ifdelete)
                                 {
-                                    string appath = path;
-                                    sum += DeleteFile(appath, out msg);
+                                    sum += DeleteFile(path, out msg);
                                     string sourcedir = "", newpath = "", newpath_1 = "", partition_path = "";
                                     DataTable dt = Flogic.HG_DriveReturn();
                                     for (int i = 0; i < dt.Rows.Count; i++)
@@ -3696,8 +3694,7 @@ namespace BrameTo
                             else
                             {
                                 HG_dms_folderEntity folderEntity1 = new HG_dms_folderEntity();
-                                string appath = path;
-                                sum = DeleteFolder(appath, out msg);
+                                sum = DeleteFolder(path, out msg);
                                 string sourcedir = "", newpath = "", newpath_1 = "";
                                 DataTable dt = Flogic.HG_DriveReturn();
                                 for (int i = 0; i < dt.Rows.Count; i++)
