@@ -193,10 +193,10 @@ namespace BrameTo
                     // Message 106 carries "source;target" as the move request. Message 88 then
                     // names the target file with the user id and a trailing 0.
                     string str = path + ";" + System.IO.Path.Combine(ipad, houzhuiPath);
-                    Session.udpScocket.SendMsg(diskdatatable.SendKey((byte)106, str), Session.remoteIP);
+                    Session.udpScocket.SendMsg(diskdatatable.SendKey((byte)NetType.MoveFile, str), Session.remoteIP);
 
 
-                    Session.udpScocket.SendMsg(diskdatatable.SendKey((byte)88, System.IO.Path.Combine(((BaseItem)(tree_Select.SelectedNode.Tag)).IpPath, houzhuiPath) + ";" + Session.GetUserValue.user_id + ";0"), Session.remoteIP);
+                    Session.udpScocket.SendMsg(diskdatatable.SendKey((byte)NetType.RefreshTree, System.IO.Path.Combine(((BaseItem)(tree_Select.SelectedNode.Tag)).IpPath, houzhuiPath) + ";" + Session.GetUserValue.user_id + ";0"), Session.remoteIP);
 
                     this.Close();
                     BrameTo.BPM.SessionList.dirpath = ((BaseItem)(tree_Select.SelectedNode.Tag)).IpPath;
@@ -389,7 +389,7 @@ namespace BrameTo
                                                 string[] spPath = newlist[i].ToString().Split(';');
                                                 string str = spPath[2].Replace(hold1, hold2) + ";" + System.IO.Path.Combine(ipPath.Replace(hold1, hold2), System.IO.Path.GetFileName(spPath[2]));
                                                 ss = str;
-                                                Session.udpScocket.SendMsg(diskdatatable.SendKey((byte)106, str), Session.remoteIP);
+                                                Session.udpScocket.SendMsg(diskdatatable.SendKey((byte)NetType.MoveFile, str), Session.remoteIP);
 
                                                 BrameTo.BPM.SessionList.dirpath = ipPath;//记录文件最后移动的文件夹哪里
                                             }
@@ -402,7 +402,7 @@ namespace BrameTo
                                     ss = "";
                                     // Message 88 is sent once per page, after that page's move
                                     // requests.
-                                    Session.udpScocket.SendMsg(disktree.SendKey((byte)88, ipPath + ";" + Session.GetUserValue.user_id + ";0"), Session.remoteIP);
+                                    Session.udpScocket.SendMsg(disktree.SendKey((byte)NetType.RefreshTree, ipPath + ";" + Session.GetUserValue.user_id + ";0"), Session.remoteIP);
 
 
                                     System.Collections.Generic.List<string> pholist = fileList;
@@ -486,7 +486,7 @@ namespace BrameTo
 
 
                                 string str = file2m.file_path.Replace(hold1, hold2) + ";" + pubpath.Replace(hold1, hold2);
-                                Session.udpScocket.SendMsg(diskdatatable.SendKey((byte)106, str), Session.remoteIP);
+                                Session.udpScocket.SendMsg(diskdatatable.SendKey((byte)NetType.MoveFile, str), Session.remoteIP);
 
                                 // The dialog waits one second after the move request before the
                                 // records are pointed at the new path.

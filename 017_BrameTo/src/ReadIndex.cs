@@ -1464,7 +1464,7 @@ namespace BrameTo
                 // example when the only file was refused as referenced or by DeleteFile.
                 if (str != "")
                 {
-                    SQLServer.Session.Session.udpScocket.SendMsg(diskdatatable.SendKey(106, str), SQLServer.Session.Session.remoteIP);
+                    SQLServer.Session.Session.udpScocket.SendMsg(diskdatatable.SendKey((byte)NetType.MoveFile, str), SQLServer.Session.Session.remoteIP);
                     MsgBox.Show("删除成功");
                 }
                 // The field is cleared even when nothing was sent, so the next deletion starts
@@ -1932,12 +1932,12 @@ namespace BrameTo
                                 // reuses pathto, so it must be handled after the first has freed
                                 // that name. The 500 ms pauses space the two messages out.
                                 string str = pathto.Replace(sourcedir, newpath) + ";" + path2.Replace(sourcedir, newpath);
-                                SQLServer.Session.Session.udpScocket.SendMsg(diskdatatable.SendKey(106, str), SQLServer.Session.Session.remoteIP);
+                                SQLServer.Session.Session.udpScocket.SendMsg(diskdatatable.SendKey((byte)NetType.MoveFile, str), SQLServer.Session.Session.remoteIP);
 
                                 System.Threading.Thread.Sleep(500);
 
                                 str = fromto.Replace(sourcedir, newpath) + ";" + pathto.Replace(sourcedir, newpath);
-                                SQLServer.Session.Session.udpScocket.SendMsg(diskdatatable.SendKey(106, str), SQLServer.Session.Session.remoteIP);
+                                SQLServer.Session.Session.udpScocket.SendMsg(diskdatatable.SendKey((byte)NetType.MoveFile, str), SQLServer.Session.Session.remoteIP);
 
                                 System.Threading.Thread.Sleep(500);
 
@@ -3785,7 +3785,7 @@ namespace BrameTo
                         MsgBox.Show(this, "系统提示", "未选中文件");
                     }
                     System.Threading.Thread.Sleep(1000);
-                    SQLServer.Session.Session.udpScocket.SendMsg(diskdatatable.SendKey(106, str), SQLServer.Session.Session.remoteIP);
+                    SQLServer.Session.Session.udpScocket.SendMsg(diskdatatable.SendKey((byte)NetType.MoveFile, str), SQLServer.Session.Session.remoteIP);
                     str = "";
 
                     DiskTreeReload();//刷新树型菜单节点
@@ -4033,7 +4033,7 @@ namespace BrameTo
             {
                 string path = ((BaseItem)_treeView.SelectedNode.Tag).IpPath;
                 // Sends code 88 with "path;user id;0" and leaves the import to the receiver.
-                SQLServer.Session.Session.udpScocket.SendMsg(disktree.SendKey(88, path + ";" + SQLServer.Session.Session.GetUserValue.user_id+";0"), SQLServer.Session.Session.remoteIP);
+                SQLServer.Session.Session.udpScocket.SendMsg(disktree.SendKey((byte)NetType.RefreshTree, path + ";" + SQLServer.Session.Session.GetUserValue.user_id+";0"), SQLServer.Session.Session.remoteIP);
             }
         }
         #endregion

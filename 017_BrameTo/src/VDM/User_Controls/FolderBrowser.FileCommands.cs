@@ -80,7 +80,7 @@ namespace BrameTo.VDM.User_Controls
                     });
                 }
             }
-            SQLServer.Session.Session.udpScocket.SendMsg(this.diskdatatable.SendKey(109, message), SQLServer.Session.Session.remoteIP);
+            SQLServer.Session.Session.udpScocket.SendMsg(this.diskdatatable.SendKey((byte)NetType.CopyFile, message), SQLServer.Session.Session.remoteIP);
             this.ListUpdate(SQLServer.Session.Session.Drive_Path);
         }
 
@@ -124,7 +124,7 @@ namespace BrameTo.VDM.User_Controls
                     });
                 }
             }
-            SQLServer.Session.Session.udpScocket.SendMsg(this.diskdatatable.SendKey(109, message), SQLServer.Session.Session.remoteIP);
+            SQLServer.Session.Session.udpScocket.SendMsg(this.diskdatatable.SendKey((byte)NetType.CopyFile, message), SQLServer.Session.Session.remoteIP);
             this.ListUpdate(SQLServer.Session.Session.Drive_Path);
         }
 
@@ -363,7 +363,7 @@ namespace BrameTo.VDM.User_Controls
             if (MsgBox.Show(this, "提醒", "是否批量入库？", MessageBoxButtons.OKCancel) == DialogResult.OK)
             {
                 string path = SQLServer.Session.Session.Drive_Path;
-                SQLServer.Session.Session.udpScocket.SendMsg(this.disktree.SendKey(88, path + ";" + SQLServer.Session.Session.GetUserValue.user_id.ToString() + ";0"), SQLServer.Session.Session.remoteIP);
+                SQLServer.Session.Session.udpScocket.SendMsg(this.disktree.SendKey((byte)NetType.RefreshTree, path + ";" + SQLServer.Session.Session.GetUserValue.user_id.ToString() + ";0"), SQLServer.Session.Session.remoteIP);
             }
         }
 

@@ -747,7 +747,7 @@ namespace BrameTo.VDM.User_Controls
 
                     // Command 106 is sent even when ptl is empty, for example when every item
                     // failed.
-                    Session.udpScocket.SendMsg(diskdatatable.SendKey(106, ptl), Session.remoteIP);
+                    Session.udpScocket.SendMsg(diskdatatable.SendKey((byte)NetType.MoveFile, ptl), Session.remoteIP);
                     if (num == 0)
                         MsgBox.Show("删除成功");
                     else
@@ -843,7 +843,7 @@ namespace BrameTo.VDM.User_Controls
                 }
                 // Restore reuses command 106, the same move command used by delete, with the pairs
                 // reversed.
-                Session.udpScocket.SendMsg(diskdatatable.SendKey(106, Ptl), Session.remoteIP);
+                Session.udpScocket.SendMsg(diskdatatable.SendKey((byte)NetType.MoveFile, Ptl), Session.remoteIP);
                 if (Ptl != "")
                     MsgBox.Show("还原成功");
             }
