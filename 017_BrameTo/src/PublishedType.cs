@@ -98,10 +98,10 @@ namespace BrameTo
                     //更改当前文件状态为发布中
                     for (int i = 0; i < appdt.Rows.Count; i++)
                     {
-                        fileStateLogic.UpdateFreeCycleState(Convert.ToInt32(appdt.Rows[i]["file_id"]), 0, 2);
+                        fileStateLogic.UpdateFreeCycleState(Convert.ToInt32(appdt.Rows[i]["file_id"]), 0, (int)fileState.Published);
                     }
                     
-                    fileStateLogic.UpdateFreeCycleState(Convert.ToInt32(versionDt.Rows[0]["file_id"]), 0, 2);
+                    fileStateLogic.UpdateFreeCycleState(Convert.ToInt32(versionDt.Rows[0]["file_id"]), 0, (int)fileState.Published);
 
                     // The log entry and watcher notice are written only after the state updates.
                     FileActionLogic.InsertInfo(Convert.ToInt32(versionDt.Rows[0]["file_id"]), 0, "Published");

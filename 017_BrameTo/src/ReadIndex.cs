@@ -1861,9 +1861,9 @@ namespace BrameTo
                             DataTable Process = _Vdm_versionLogic.SelectProcess(int.Parse(fromver.Rows[0]["appfile_id"].ToString()));
                             for (int i = 0; i < Process.Rows.Count; i++)
                             {
-                                _Vdm_StateLogic.UpdateFreeCycleState(int.Parse(Process.Rows[i]["file_id"].ToString()), 0, 2);
+                                _Vdm_StateLogic.UpdateFreeCycleState(int.Parse(Process.Rows[i]["file_id"].ToString()), 0, (int)fileState.Published);
                             }
-                            _Vdm_StateLogic.UpdateFreeCycleState(int.Parse(fromver.Rows[0]["file_id"].ToString()), 0, 2);//更新文件为归档状态
+                            _Vdm_StateLogic.UpdateFreeCycleState(int.Parse(fromver.Rows[0]["file_id"].ToString()), 0, (int)fileState.Published);//更新文件为归档状态
                             _Vdm_StateLogic.UpdateResetState(int.Parse(fromver.Rows[0]["file_id"].ToString()), 0, 0);//更新文件重置状态
                             FileActionLogic.InsertInfo(int.Parse(fromver.Rows[0]["file_id"].ToString()), 0, "Published");
                             NoticeActionLogic.InsertInfo(int.Parse(fromver.Rows[0]["file_id"].ToString()), 0, "Published");
@@ -2022,8 +2022,8 @@ namespace BrameTo
                             _Vdm_versionLogic.UpdateCommandApp(fromentity.appfile_id, FileId);  //更新被替换的文件属性
 
                             //更新文件状态
-                            _Vdm_StateLogic.UpdateFreeCycleState(tover.appfile_id, 0, 2);  //被替换的文件
-                            _Vdm_StateLogic.UpdateFreeCycleState(FileId, 0, 2);//更新档案状态
+                            _Vdm_StateLogic.UpdateFreeCycleState(tover.appfile_id, 0, (int)fileState.Published);  //被替换的文件
+                            _Vdm_StateLogic.UpdateFreeCycleState(FileId, 0, (int)fileState.Published);//更新档案状态
                             _Vdm_StateLogic.UpdateResetState(FileId, 0, 0);//更新档案重置状态
 
                             //档案关系表
@@ -2136,7 +2136,7 @@ namespace BrameTo
                     fileEntity.file_typeflag = foldLogic.SelectCommandTypeFlag(newpath.Substring(0, newpath.Length - 1));
                     fileEntity.file_dirverPath = flogic.StrPathDrive(newpath + dt.Rows[i]["file_name"].ToString()).Replace(@"\\", @"\");
                     flogic.UpdateCommand(fileEntity);
-                    StateLogic.UpdateFreeCycleState(int.Parse(dt.Rows[i]["file_id"].ToString()), 0,  2);//更新文件为归档状态
+                    StateLogic.UpdateFreeCycleState(int.Parse(dt.Rows[i]["file_id"].ToString()), 0,  (int)fileState.Published);//更新文件为归档状态
                     // The source is deleted only after the copy is closed and the record points at
                     // the new location.
                     if (File.Exists(dt.Rows[i]["file_path"].ToString()))

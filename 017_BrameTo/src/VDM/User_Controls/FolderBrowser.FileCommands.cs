@@ -463,10 +463,10 @@ namespace BrameTo.VDM.User_Controls
                             int count = dt.Rows.Count;
                             while (i < count)
                             {
-                                this._Vdm_StateLogic.UpdateFreeCycleState(int.Parse(dt.Rows[i]["file_id"].ToString()), 0, 2);
+                                this._Vdm_StateLogic.UpdateFreeCycleState(int.Parse(dt.Rows[i]["file_id"].ToString()), 0, (int)fileState.Published);
                                 i++;
                             }
-                            this._Vdm_StateLogic.UpdateFreeCycleState(int.Parse(fromversionid.Rows[0]["file_id"].ToString()), 0, 2);
+                            this._Vdm_StateLogic.UpdateFreeCycleState(int.Parse(fromversionid.Rows[0]["file_id"].ToString()), 0, (int)fileState.Published);
                             this._Vdm_StateLogic.UpdateResetState(int.Parse(fromversionid.Rows[0]["file_id"].ToString()), 0, 0);
                             this.FileActionLogic.InsertInfo(int.Parse(fromversionid.Rows[0]["file_id"].ToString()), 0, "Published");
                             this.NoticeActionLogic.InsertInfo(int.Parse(fromversionid.Rows[0]["file_id"].ToString()), 0, "Published");
@@ -580,8 +580,8 @@ namespace BrameTo.VDM.User_Controls
                                 this._Vdm_Perm.DeletePermByFileid(newFileId, 0);
                                 this._Vdm_Perm.UpdateCommand(newFileId, 0, fromVersion.appfile_id, 0);
                                 this._Vdm_versionLogic.UpdateCommandApp(fromVersion.appfile_id, newFileId);
-                                this._Vdm_StateLogic.UpdateFreeCycleState(appVersion.appfile_id, 0, 2);
-                                this._Vdm_StateLogic.UpdateFreeCycleState(newFileId, 0, 2);
+                                this._Vdm_StateLogic.UpdateFreeCycleState(appVersion.appfile_id, 0, (int)fileState.Published);
+                                this._Vdm_StateLogic.UpdateFreeCycleState(newFileId, 0, (int)fileState.Published);
                                 this._Vdm_StateLogic.UpdateResetState(newFileId, 0, 0);
                                 // The old relevance is deleted only when moving it to the new id
                                 // reports success.

@@ -363,7 +363,7 @@ namespace BrameTo.VDM.User_Controls
                             // renamed.
                             if (oldfileId == NewFileId)
                             {
-                                _Vdm_StateLogic.UpdateFreeCycleState(int.Parse(fromversionid.Rows[0]["file_id"].ToString()), 0, 2);
+                                _Vdm_StateLogic.UpdateFreeCycleState(int.Parse(fromversionid.Rows[0]["file_id"].ToString()), 0, (int)fileState.Published);
                                 _Vdm_StateLogic.UpdateResetState(int.Parse(fromversionid.Rows[0]["file_id"].ToString()), 0, 0);
                                 try
                                 {
@@ -485,8 +485,8 @@ namespace BrameTo.VDM.User_Controls
                                     // Version rows move from the source file id to the current
                                     // file id, so history follows the file that now holds oldFile.
                                     _Vdm_versionLogic.UpdateCommandApp(FromveEntity.appfile_id, xiaotuid);//修改版本id
-                                    _Vdm_StateLogic.UpdateFreeCycleState(YuanImgveEntity.appfile_id, 0, 2);
-                                    _Vdm_StateLogic.UpdateFreeCycleState(xiaotuid, 0, 2);
+                                    _Vdm_StateLogic.UpdateFreeCycleState(YuanImgveEntity.appfile_id, 0, (int)fileState.Published);
+                                    _Vdm_StateLogic.UpdateFreeCycleState(xiaotuid, 0, (int)fileState.Published);
                                     _Vdm_StateLogic.UpdateResetState(xiaotuid, 0, 0);
                                     // The old references are deleted only when moving them onto
                                     // the new file id succeeded. A failed move keeps both sets.
