@@ -1,4 +1,4 @@
-// 皮肤单选按钮（按调用处所用成员编写）。
+// 皮肤单选按钮。
 using System.ComponentModel;
 using System.Windows.Forms;
 

@@ -1,4 +1,4 @@
-// 客户端登录窗体 HGSignin，兼作启动后各窗体共用的入口（HGSignin.logins、main、formlist 等，按调用处所用成员编写）。
+// 客户端登录窗体 HGSignin，兼作启动后各窗体共用的入口（HGSignin.logins、main、formlist 等）。
 namespace BrameTo
 {
     using Calrivan.SQLServer.DESEncrypt;

@@ -1,4 +1,4 @@
-// 客户端公共皮肤控件：文本框、按钮、图标按钮、复选框（按调用处所用成员编写）。
+// 客户端公共皮肤控件：文本框、按钮、图标按钮、复选框。
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;

@@ -1,4 +1,4 @@
-// 客户端公共窗体基类：弹出窗体 BasicForm1、HGForm 与主窗体基类 HGMForm（按调用处所用成员编写）。
+// 客户端公共窗体基类：弹出窗体 BasicForm1、HGForm 与主窗体基类 HGMForm。
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -1,4 +1,4 @@
-// 下拉树选择框：下拉时显示树，选中节点即选中数据源中值等于节点 Name 的项（按调用处所用成员编写）。
+// 下拉树选择框：下拉时显示树，选中节点即选中数据源中值等于节点 Name 的项。
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -1,4 +1,4 @@
-// 消息窗体上的图片按钮（按调用处所用成员编写）。
+// 消息窗体上的图片按钮。
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;

@@ -1,4 +1,4 @@
-// 项目模块窗体之间传递所选用户、文件与路径的共享值（按调用处所用成员编写）。
+// 项目模块窗体之间传递所选用户、文件与路径的共享值。
 using System.Collections.Generic;
 
 namespace BrameTo.Project

@@ -1,4 +1,4 @@
-// 皮肤图片处理（按调用处所用成员编写）。
+// 皮肤图片处理。
 using System.Drawing;
 using System.Drawing.Imaging;
 

@@ -1,4 +1,4 @@
-// 发往消息服务器的 UDP 消息的命令字（首字节；主界面注销、退出与在线刷新所用，按调用处所用成员编写）。
+// 发往消息服务器的 UDP 消息的命令字（首字节；主界面注销、退出与在线刷新所用）。
 namespace BrameTo.VDM.Message
 {
     public class ChatMessageBody

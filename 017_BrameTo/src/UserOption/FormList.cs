@@ -1,4 +1,4 @@
-// 即时通窗体 FormList（主界面“通讯录”、消息提示打开）：在线用户窗体 OnlieUser 加上按用户打开对话（按调用处所用成员编写）。
+// 即时通窗体 FormList（主界面“通讯录”、消息提示打开）：在线用户窗体 OnlieUser 加上按用户打开对话。
 using System;
 using System.Windows.Forms;
 using SQLServer.Session;

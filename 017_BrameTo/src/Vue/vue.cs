@@ -1,4 +1,4 @@
-// 预览设置窗体（主界面“预览设置”菜单打开；按调用处所用成员编写）。
+// 预览设置窗体（主界面“预览设置”菜单打开）。
 namespace BrameTo.Vue
 {
     using System.Drawing;

@@ -1,4 +1,4 @@
-// 在线用户列表 UserList（主界面按未读消息打开对话）：即 FormList（按调用处所用成员编写）。
+// 在线用户列表 UserList（主界面按未读消息打开对话）：即 FormList。
 namespace BrameTo.UserOption.UserOnline
 {
     public class UserList : FormList
