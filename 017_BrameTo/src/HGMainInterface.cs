@@ -2054,7 +2054,7 @@ namespace BrameTo
             this.up_folder.Interval = 60000;
             this.up_folder.Tick += new System.EventHandler(this.up_folder_Tick);
             // 
-            // i
+            // HGMainInterface
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.SkyBlue;
@@ -2069,7 +2069,7 @@ namespace BrameTo
             this.Controls.Add(this.lblmsg);
             this.ForeColor = System.Drawing.SystemColors.ControlText;
             this.KeyPreview = true;
-            this.Name = "i";
+            this.Name = "HGMainInterface";
             this.Text = "企业级图文档管理软件";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.HGMainInterface_FormClosing);
             this.Load += new System.EventHandler(this.HGMainInterface_Load);
