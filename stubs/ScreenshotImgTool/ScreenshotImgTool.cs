@@ -1,4 +1,4 @@
-// Stands in for the screenshot library HG.ScreenshotImgTool (outside code, not in the first commit):
+// Stands in for the screenshot library HG.ScreenshotImgTool (outside code, not part of this source):
 // the members the previews call only.
 using System.Drawing;
 using System.Windows.Forms;

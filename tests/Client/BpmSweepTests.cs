@@ -10,7 +10,7 @@ using Xunit;
 namespace Tests.Client
 {
     /// <summary>
-    /// Sweep of the workflow (BPM) and portal (OA) modules: jobs that rest on a mend.
+    /// Jobs of the workflow (BPM) and portal (OA) modules, opened as the main window opens them.
     /// </summary>
     [Collection("Database")]
     public class BpmSweepTests
