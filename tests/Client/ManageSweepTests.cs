@@ -14,7 +14,7 @@ using Xunit;
 namespace Tests.Client
 {
     /// <summary>
-    /// Jobs of 系统管理 (ManIndex) found broken by trying them as the administrator: each panel
+    /// Jobs of 系统管理 (ManIndex) as the administrator does them: each panel
     /// created as ManIndex.TabClick creates it, hosted in a plain Form (the main window HGMainInterface stops at
     /// its licence check).
     /// </summary>
