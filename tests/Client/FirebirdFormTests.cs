@@ -135,8 +135,7 @@ namespace Tests.Client
             host.Controls.Add(page);
             host.Show();
             Application.DoEvents();
-            DataGridView grid = page.grv_readInfolist;
-            Assert.Contains(grid.Columns.Cast<DataGridViewColumn>(), c => c.HeaderText == "密级" && c.DataPropertyName == row["id"].ToString());
+            Assert.Contains(page.grv_readInfolist.Columns.Cast<DataGridViewColumn>(), c => c.HeaderText == "密级" && c.DataPropertyName == row["id"].ToString());
             host.Close();
         }
     }
