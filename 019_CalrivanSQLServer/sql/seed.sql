@@ -23,7 +23,7 @@ COMMIT;
 /* The permission catalogue: every name the client checks (SysTab, ReadPerm.SysTab and Selectperm
    read perm_Ename; the trailing blank of Selectperm's "RapidVersion ", "EditCode " and
    "EditOperator " is ignored by the database's string comparison) and the indexes it asks for by
-   number (SelectCommandupid 40, SelectUserByUpid 41, i.cs 42). The administrator holds all of them. */
+   number (SelectCommandupid 40, SelectUserByUpid 41, HGMainInterface 42). The administrator holds all of them. */
 INSERT INTO HG_dms_permission (perm_index, perm_name, perm_Ename, perm_sortOrder, perm_level) VALUES (1, '文件服务器', 'ServerSettings', 1, 1);
 INSERT INTO HG_dms_permission (perm_index, perm_name, perm_Ename, perm_sortOrder, perm_level) VALUES (2, '组织管理', 'OrganizationManagement', 2, 1);
 INSERT INTO HG_dms_permission (perm_index, perm_name, perm_Ename, perm_sortOrder, perm_level) VALUES (3, '流程定义', 'ProcessDefinition', 3, 1);
