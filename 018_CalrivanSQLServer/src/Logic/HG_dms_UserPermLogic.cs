@@ -20,12 +20,12 @@ namespace Calrivan.SQLServer.Logic
         }
 
         /// <summary>
-        /// The where argument is ignored. Only the first row of the table is copied into the
+        /// Only the first row matching the where argument is copied into the
         /// entity.
         /// </summary>
         public Calrivan.SQLServer.Entity.HG_dms_UserPermEntity SelectCommandReader(Calrivan.SQLServer.Entity.HG_dms_UserPermEntity hg_dms_userperm, string where)
         {
-            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("HG_dms_UserPerm");
+            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("select * from HG_dms_UserPerm" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dr.Read())
             {
                 try
