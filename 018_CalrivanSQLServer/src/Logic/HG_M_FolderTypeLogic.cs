@@ -29,12 +29,12 @@ namespace Calrivan.SQLServer.Logic
         }
 
         /// <summary>
-        /// The where argument is not used, so the entity is filled from the first row the table
+        /// The entity is filled from the first row matching the where argument that the
         /// query returns. Null columns keep the entity's existing values.
         /// </summary>
         public HG_M_FolderTypeEntity SelectCommandReader(HG_M_FolderTypeEntity hg_m_foldertype, string where)
         {
-            DbDataReader dr = dal.SelectCommandReader(Calrivan.SQLServer.Entity.HG_M_FolderType.__TableName);
+            DbDataReader dr = dal.SelectCommandReader("select * from " + Calrivan.SQLServer.Entity.HG_M_FolderType.__TableName + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dr.Read())
             {
                 try
