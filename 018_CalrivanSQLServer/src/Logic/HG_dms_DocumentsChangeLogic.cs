@@ -35,7 +35,7 @@ namespace Calrivan.SQLServer.Logic
 		{
 		    
 		    // Only the first row is read; with no rows the caller's entity comes back unchanged.
-		    DbDataReader dr=dal.SelectCommandReader("HG_dms_DocumentsChange");
+		    DbDataReader dr=dal.SelectCommandReader("select * from HG_dms_DocumentsChange" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
 		    if(dr.Read())
 			{
 			    try
