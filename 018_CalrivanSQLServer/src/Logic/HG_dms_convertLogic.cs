@@ -34,7 +34,7 @@ namespace Calrivan.SQLServer.Logic
 		    
 		    // Only the first row is read; with no rows the entity is returned exactly as the
 		    // caller passed it.
-		    DbDataReader dr=dal.SelectCommandReader("HG_dms_convert");
+		    DbDataReader dr=dal.SelectCommandReader("select * from HG_dms_convert" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
 		    if(dr.Read())
 			{
 			    try
