@@ -26,7 +26,7 @@ namespace Calrivan.SQLServer.Logic
         /// </summary>
         public HG_dms_filePermAllEntity SelectCommandReader(HG_dms_filePermAllEntity hg_dms_filepermall, string where)
         {
-            System.Data.Common.DbDataReader reader = dal.SelectCommandReader("HG_dms_filePermAll");        
+            System.Data.Common.DbDataReader reader = dal.SelectCommandReader("select * from HG_dms_filePermAll" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);        
             if (reader.Read())
             {
               try{
