@@ -23,7 +23,7 @@ namespace Calrivan.SQLServer.Logic
         /// </summary>
         public HG_dms_fileTypeEntity SelectCommandReader(HG_dms_fileTypeEntity hg_dms_filetype, string where)
         {
-            System.Data.Common.DbDataReader reader = dal.SelectCommandReader("HG_dms_fileType");        
+            System.Data.Common.DbDataReader reader = dal.SelectCommandReader("select * from HG_dms_fileType" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);        
             if (reader.Read())
             {
               try{
