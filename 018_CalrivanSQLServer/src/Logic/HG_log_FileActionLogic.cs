@@ -55,13 +55,13 @@ namespace Calrivan.SQLServer.Logic
         }
 
         /// <summary>
-        /// The where argument is never used. The reader is opened from the table name alone, so the
-        /// entity is filled from whichever row the query returns first. When there is no row, the
+        /// The reader selects the rows matching the where argument, so the
+        /// entity is filled from whichever of them the query returns first. When there is no row, the
         /// passed entity comes back unchanged.
         /// </summary>
         public HG_log_FileActionEntity SelectCommandReader(HG_log_FileActionEntity hg_log_fileaction, string where)
         {
-            DbDataReader dr = dal.SelectCommandReader(Calrivan.SQLServer.Entity.HG_log_FileAction.__TableName);
+            DbDataReader dr = dal.SelectCommandReader("select * from " + Calrivan.SQLServer.Entity.HG_log_FileAction.__TableName + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dr.Read())
             {
                 try
