@@ -21,14 +21,14 @@ namespace Calrivan.SQLServer.Logic
         }
      
         /// <summary>
-        /// The where argument is never used; the reader is opened on the table name alone and only
+        /// The reader selects the rows matching the where argument and only
         /// its first row, if any, is copied into the entity.
         /// </summary>
         public HG_oc_userInUserGroupEntity SelectCommandReader(HG_oc_userInUserGroupEntity hg_oc_userinusergroup, string where)
         {
              
             DbDataReader reader =
-                dal.SelectCommandReader("HG_oc_userInUserGroup");
+                dal.SelectCommandReader("select * from HG_oc_userInUserGroup" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (reader.Read())
             {
                 try
