@@ -44,7 +44,7 @@ namespace Calrivan.SQLServer.Logic
         {
             // Only the first row is copied into the entity passed in; with no row, that entity
             // comes back untouched.
-            IDataReader dr = dal.SelectCommandReader("HG_tl_Chatrecord");
+            IDataReader dr = dal.SelectCommandReader("select * from HG_tl_Chatrecord" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dr.Read())
             {
                 // If a conversion throws, fields already copied stay set, and the reader is closed
