@@ -32,12 +32,12 @@ namespace Calrivan.SQLServer.Logic
         }
 
         /// <summary>
-        /// The where argument is ignored and the query uses the table name alone. The entity gets
-        /// the first row returned, or stays unchanged if the table is empty.
+        /// The entity gets the first row matching the where argument (the whole table when it is
+        /// empty), or stays unchanged if no row matches.
         /// </summary>
         public HG_M_FolderEntity SelectCommandReader(HG_M_FolderEntity hg_m_folder, string where)
         {
-            DbDataReader dr = dal.SelectCommandReader(Calrivan.SQLServer.Entity.HG_M_Folder.__TableName);
+            DbDataReader dr = dal.SelectCommandReader("select * from " + Calrivan.SQLServer.Entity.HG_M_Folder.__TableName + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dr.Read())
             {
                 try
