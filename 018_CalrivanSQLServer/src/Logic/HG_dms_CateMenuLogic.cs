@@ -34,7 +34,7 @@ namespace Calrivan.SQLServer.Logic
 		    
 		    // Reads the first row the query returns; if there are no rows, the passed entity comes
 		    // back unchanged.
-		    DbDataReader dr=dal.SelectCommandReader("HG_dms_CateMenu");
+		    DbDataReader dr=dal.SelectCommandReader("select * from HG_dms_CateMenu" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
 		    if(dr.Read())
 			{
 			    try
