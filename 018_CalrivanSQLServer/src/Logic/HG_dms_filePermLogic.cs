@@ -23,7 +23,7 @@ namespace Calrivan.SQLServer.Logic
         /// </summary>
         public HG_dms_filePermEntity SelectCommandReader(HG_dms_filePermEntity hg_dms_fileperm, string where)
         {
-            System.Data.Common.DbDataReader reader = dal.SelectCommandReader("HG_dms_filePerm");        
+            System.Data.Common.DbDataReader reader = dal.SelectCommandReader("select * from HG_dms_filePerm" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);        
             if (reader.Read())
             {
               try{
