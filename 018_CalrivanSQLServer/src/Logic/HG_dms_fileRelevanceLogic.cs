@@ -23,7 +23,7 @@ namespace Calrivan.SQLServer.Logic
         /// </summary>
         public HG_dms_fileRelevanceEntity SelectCommandReader(HG_dms_fileRelevanceEntity hg_dms_filerelevance, string where)
         {
-            System.Data.Common.DbDataReader reader = dal.SelectCommandReader("HG_dms_fileRelevance");        
+            System.Data.Common.DbDataReader reader = dal.SelectCommandReader("select * from HG_dms_fileRelevance" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);        
             if (reader.Read())
             {
               try{
