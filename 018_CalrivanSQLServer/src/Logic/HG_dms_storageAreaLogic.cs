@@ -20,12 +20,12 @@ namespace Calrivan.SQLServer.Logic
         }
 
         /// <summary>
-        /// The where argument is not used. The entity gets the first row read from the table, and
-        /// it is returned as is if the table is empty.
+        /// The entity gets the first row matching the where argument, and
+        /// it is returned as is if no row matches.
         /// </summary>
         public Calrivan.SQLServer.Entity.HG_dms_storageAreaEntity SelectCommandReader(Calrivan.SQLServer.Entity.HG_dms_storageAreaEntity hg_dms_storagearea, string where)
         {
-            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("HG_dms_storageArea");
+            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("select * from HG_dms_storageArea" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dr.Read())
             {
                 try
