@@ -25,12 +25,12 @@ namespace Calrivan.SQLServer.Logic
         }
 
         /// <summary>
-        /// The where argument is not used. The entity is filled from the first row the table-name
+        /// The entity is filled from the first row matching the where argument that the
         /// reader returns.
         /// </summary>
         public Calrivan.SQLServer.Entity.HG_dms_versionEntity SelectCommandReader(Calrivan.SQLServer.Entity.HG_dms_versionEntity hg_dms_version , string where)
         {
-            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("HG_dms_version");
+            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("select * from HG_dms_version" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dr.Read())
             {
                 try
