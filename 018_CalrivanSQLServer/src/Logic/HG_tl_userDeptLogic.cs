@@ -41,7 +41,7 @@ namespace Calrivan.SQLServer.Logic
         public HG_tl_userDeptEntity SelectCommandReader(HG_tl_userDeptEntity hg_tl_userdept, string where)
         {
             // Only the first row is read; with no row the entity is returned exactly as passed in.
-            IDataReader dr = dal.SelectCommandReader("HG_tl_userDept");
+            IDataReader dr = dal.SelectCommandReader("select * from HG_tl_userDept" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dr.Read())
             {
                 try
