@@ -41,7 +41,7 @@ namespace Calrivan.SQLServer.Logic
         public HG_tl_userGroupEntity SelectCommandReader(HG_tl_userGroupEntity hg_tl_usergroup, string where)
         {
             // Only the first row is copied; with no row the passed entity is returned unchanged.
-            IDataReader dr = dal.SelectCommandReader("HG_tl_userGroup");
+            IDataReader dr = dal.SelectCommandReader("select * from HG_tl_userGroup" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dr.Read())
             {
                 try
