@@ -41,7 +41,7 @@ namespace Calrivan.SQLServer.Logic
         public HG_tl_userInGroupEntity SelectCommandReader(HG_tl_userInGroupEntity hg_tl_useringroup, string where)
         {
             // Only the first row is copied; with no row the passed entity is returned unchanged.
-            IDataReader dr = dal.SelectCommandReader("HG_tl_userInGroup");
+            IDataReader dr = dal.SelectCommandReader("select * from HG_tl_userInGroup" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dr.Read())
             {
                 try
