@@ -25,11 +25,11 @@ namespace Calrivan.SQLServer.Logic
         }
 
 	    /// <summary>
-	    /// Ignores where, fills the given object from the first row only, and returns it.
+	    /// Fills the given object from the first row matching where only, and returns it.
 	    /// </summary>
 	    public RENTANEX_CategoryEntity SelectCommandReader(RENTANEX_CategoryEntity rentanex_category, string where)
         {
-            DbDataReader dbh = dal.SelectCommandReader("RENTANEX_Category");
+            DbDataReader dbh = dal.SelectCommandReader("select * from RENTANEX_Category" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dbh.Read())
             {
                 try
