@@ -25,11 +25,11 @@ namespace Calrivan.SQLServer.Logic
         }
 
 	    /// <summary>
-	    /// The where argument goes unused; only the first row is copied.
+	    /// Only the first row matching the where argument is copied.
 	    /// </summary>
 	    public RENTANEX_MCategoryEntity SelectCommandReader(RENTANEX_MCategoryEntity rentanex_mcategory, string where)
         {
-            DbDataReader dbh = dal.SelectCommandReader("RENTANEX_MCategory");
+            DbDataReader dbh = dal.SelectCommandReader("select * from RENTANEX_MCategory" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dbh.Read())
             {
                 try
