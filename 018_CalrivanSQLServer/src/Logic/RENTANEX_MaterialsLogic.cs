@@ -25,11 +25,11 @@ namespace Calrivan.SQLServer.Logic
         }
 
 	    /// <summary>
-	    /// Fills only the first row; the where argument is ignored.
+	    /// Fills only the first row matching the where argument.
 	    /// </summary>
 	    public RENTANEX_MaterialsEntity SelectCommandReader(RENTANEX_MaterialsEntity rentanex_materials, string where)
         {
-            DbDataReader dbh = dal.SelectCommandReader("RENTANEX_Materials");
+            DbDataReader dbh = dal.SelectCommandReader("select * from RENTANEX_Materials" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dbh.Read())
             {
                 try
