@@ -25,11 +25,11 @@ namespace Calrivan.SQLServer.Logic
         }
 
 	    /// <summary>
-	    /// Reads only the first row and never passes on where.
+	    /// Reads only the first row matching where.
 	    /// </summary>
 	    public RENTANEX_MaterialsTypeEntity SelectCommandReader(RENTANEX_MaterialsTypeEntity rentanex_materialstype, string where)
         {
-            DbDataReader dbh = dal.SelectCommandReader("RENTANEX_MaterialsType");
+            DbDataReader dbh = dal.SelectCommandReader("select * from RENTANEX_MaterialsType" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dbh.Read())
             {
                 try
