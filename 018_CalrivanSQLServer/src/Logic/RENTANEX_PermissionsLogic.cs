@@ -25,12 +25,12 @@ namespace Calrivan.SQLServer.Logic
         }
 
 	    /// <summary>
-	    /// Copies the first row into the given object; where is ignored and a missing row returns
+	    /// Copies the first row matching where into the given object; a missing row returns
 	    /// it unchanged.
 	    /// </summary>
 	    public RENTANEX_PermissionsEntity SelectCommandReader(RENTANEX_PermissionsEntity rentanex_permissions, string where)
         {
-            DbDataReader dbh = dal.SelectCommandReader("RENTANEX_Permissions");
+            DbDataReader dbh = dal.SelectCommandReader("select * from RENTANEX_Permissions" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dbh.Read())
             {
                 try
