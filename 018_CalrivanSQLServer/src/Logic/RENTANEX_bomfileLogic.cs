@@ -28,11 +28,11 @@ namespace Calrivan.SQLServer.Logic
         }
 
 	    /// <summary>
-	    /// The where argument is never passed on, so the select is called with only the table name.
+	    /// The select reads the rows matching the where argument.
 	    /// </summary>
 	    public RENTANEX_bomfileEntity SelectCommandReader(RENTANEX_bomfileEntity rentanex_bomfile, string where)
         {
-            DbDataReader dbh = dal.SelectCommandReader("RENTANEX_bomfile");
+            DbDataReader dbh = dal.SelectCommandReader("select * from RENTANEX_bomfile" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             // Copies only the first row into the given object; with no rows the object comes back
             // unchanged.
             if (dbh.Read())
