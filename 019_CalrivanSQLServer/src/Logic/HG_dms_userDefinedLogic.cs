@@ -37,11 +37,11 @@ namespace Calrivan.SQLServer.Logic
 		#region 读取一条数据
 
 		/// <summary>
-		/// The where argument is ignored; the first row of the table fills the entity.
+		/// The first row matching the where argument fills the entity.
 		/// </summary>
 		public HG_dms_userDefinedEntity SelectCommandReader(HG_dms_userDefinedEntity hg_dms_userdefined, string where)
 		{
-			using (System.Data.Common.DbDataReader read = dal.SelectCommandReader("HG_dms_userDefined", null))
+			using (System.Data.Common.DbDataReader read = dal.SelectCommandReader("select * from HG_dms_userDefined" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null))
 			{
 				if (read.Read())
 				{
