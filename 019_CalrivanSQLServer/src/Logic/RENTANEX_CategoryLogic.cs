@@ -22,12 +22,12 @@ namespace Calrivan.SQLServer.Logic
         }
 
         /// <summary>
-        /// The where argument is ignored. The entity is filled from the first row of the table, if
+        /// The entity is filled from the first row matching the where argument, if
         /// any.
         /// </summary>
         public Calrivan.SQLServer.Entity.RENTANEX_CategoryEntity SelectCommandReader(Calrivan.SQLServer.Entity.RENTANEX_CategoryEntity rentanex_category, string where)
         {
-            System.Data.Common.DbDataReader reader = dal.SelectCommandReader("RENTANEX_Category",null);
+            System.Data.Common.DbDataReader reader = dal.SelectCommandReader("select * from RENTANEX_Category" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (reader.Read()) { 
        try{
        if (!string.IsNullOrEmpty(reader["Category_id"].ToString())) {
