@@ -66,7 +66,7 @@ namespace Calrivan.SQLServer.Logic
         {
             // Fills the passed entity from the first row read; with no row it comes back
             // unchanged.
-            DbDataReader reader = dal.SelectCommandReader("RENTANEX_MCategory",null);
+            DbDataReader reader = dal.SelectCommandReader("select * from RENTANEX_MCategory" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (reader.Read())
             {
                 try
