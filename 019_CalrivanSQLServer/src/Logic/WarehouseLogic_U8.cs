@@ -33,12 +33,12 @@ namespace Calrivan.SQLServer.Logic
         }
 
         /// <summary>
-        /// Fills the entity passed in from the first Warehouse row and returns that same instance.
-        /// The where argument is not used. An empty table leaves the entity as it was.
+        /// Fills the entity passed in from the first Warehouse row matching the where argument and
+        /// returns that same instance. With no such row the entity stays as it was.
         /// </summary>
         public WarehouseEntity_U8 SelectCommandReader(WarehouseEntity_U8 warehouse, string where)
         {
-            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("Warehouse");
+            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("select * from Warehouse" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dr.Read())
             {
                 try
