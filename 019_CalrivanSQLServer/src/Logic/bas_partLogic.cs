@@ -25,12 +25,12 @@ namespace Calrivan.SQLServer.Logic
             return dal.UpdateCommand(bas_part, "bas_part");
         }
         /// <summary>
-        /// Reads the first row of bas_part through the table-name form of the reader helper; the
-        /// where argument is unused.
+        /// Reads the first row of bas_part that matches the
+        /// where argument.
         /// </summary>
         public Calrivan.SQLServer.Entity.bas_partEntity SelectCommandReader(Calrivan.SQLServer.Entity.bas_partEntity bas_part, string where)
         {
-            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("bas_part", null);
+            System.Data.Common.DbDataReader dr = dal.SelectCommandReader("select * from bas_part" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
             if (dr.Read())
             {
                 try
