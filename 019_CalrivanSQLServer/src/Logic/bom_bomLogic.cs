@@ -31,8 +31,8 @@ namespace Calrivan.SQLServer.Logic
 
         public bom_bomEntity SelectCommandReader(bom_bomEntity bom_bom, string where)
 		{
-            // The where argument is never passed on, so the reader covers the whole bom_bom table.
-            DbDataReader tmpReader = dal.SelectCommandReader("bom_bom");
+            // The reader covers the bom_bom rows matching the where argument.
+            DbDataReader tmpReader = dal.SelectCommandReader("select * from bom_bom" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
 
 
 			// Only the first row is read; any further rows are left unread and the reader is
