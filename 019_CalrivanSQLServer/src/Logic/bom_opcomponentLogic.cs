@@ -35,9 +35,9 @@ namespace Calrivan.SQLServer.Logic
 
         public bom_opcomponentEntity SelectCommandReader(bom_opcomponentEntity bom_opcomponent, string where)
 		{
-            // The where argument is not used; the reader covers the whole table and only its first
+            // The reader covers the rows matching the where argument and only their first
             // row is copied.
-            DbDataReader tmpReader = dal.SelectCommandReader("bom_opcomponent");
+            DbDataReader tmpReader = dal.SelectCommandReader("select * from bom_opcomponent" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
 
 			if (tmpReader.Read())
 			{
