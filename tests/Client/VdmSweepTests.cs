@@ -144,6 +144,34 @@ namespace Tests.Client
             Assert.Equal(given, Rights(user, sub));
         }
 
+        // 权限分配 (UserRange) on a folder: the rights ticked for a ticked user are stored for him
+        // there when OK is pressed.
+        [Fact]
+        public void UserRangeStoresTheRightsGivenToAUserOnAFolder()
+        {
+            ReadIndex page = Open();
+            TreeNodeAdv root = page._treeView.Root.Children.First();
+            string folder = Path.Combine(((BaseItem)root.Tag).IpPath, "r" + Guid.NewGuid().ToString("N").Substring(0, 6));
+            Directory.CreateDirectory(folder);
+            string dept = new HG_oc_userDepartmentLogic().GetDepartID(Session.GetUserValue.user_id).ToString();
+            int user = new HG_oc_userLogic().InsertUser(new HG_oc_userEntity { user_loginName = "z" + Guid.NewGuid().ToString("N").Substring(0, 6), user_realName = "李四", user_password = DESEncrypt.Encrypt("x") }, dept);
+            page.DiskTreeReload();
+            root.IsExpanded = true;
+            Select(page, root.Children.Single(n => ((BaseItem)n.Tag).IpPath == folder));
+            using (BrameTo.VDM.WindowPopup.UserRange f = new BrameTo.VDM.WindowPopup.UserRange())
+            {
+                f.Show();
+                Application.DoEvents();
+                DataGridView grid = (DataGridView)typeof(BrameTo.VDM.WindowPopup.UserRange).GetField("DepartUserGrd", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["clID"].Value.ToString() == user.ToString()).Cells["clcheckbox"].Value = true;
+                foreach (string box in new[] { "chkOnly", "chkRead" })
+                    ((CheckBox)typeof(BrameTo.VDM.WindowPopup.UserRange).GetField(box, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).Checked = true;
+                f.GetType().GetMethod("btnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+            }
+
+            Assert.Equal(3, Rights(user, folder) & 3);
+        }
+
         // The main window's 本地盘 tab ("FDisk") lists the folders and files of the user's fixed disk;
         // selecting a folder opens it and lists its files.
         [Fact]

@@ -954,6 +954,23 @@ namespace BrameTo.VDM.WindowPopup
                     RoleTreeSelected(listType, rl);
                 }
 
+                // The ticked rights are stored for the collected members as PermGroup stores them,
+                // with no expiry since this dialog has no expiry box.
+                string only = chkOnly.Checked ? "1" : "0";
+                string read = chkRead.Checked ? "1" : "0";
+                string write = chkWrite.Checked ? "1" : "0";
+                string rename = chkRename.Checked ? "1" : "0";
+                string userperm = (chk_SetPerm.Checked ? "1" : "0") + rename + (chkExternalPreview.Checked ? "1" : "0") + (chkInternalPreview.Checked ? "1" : "0") + (chkDownLoad.Checked ? "1" : "0") + (chkUpload.Checked ? "1" : "0") + (chkDelete.Checked ? "1" : "0") + write + read + only;
+                string roleandgroupperm = rename + (chkInherit.Checked ? "1" : "0") + "00" + write + read + only;
+                // Drive_Type 0 is a file; InsertPermFile takes 0 for a file and 1 for a folder.
+                int drivetype = Session.Session.Drive_Type == 0 ? 0 : 1;
+                perm.InsertPermFile(listType, Session.Session.Drive_id, drivetype, 1, Session.Session.Drive_id, Session.Session.GetUserValue.user_id, Convert.ToInt32(userperm, 2), Convert.ToInt32(roleandgroupperm, 2), userperm, "");
+                // The cover box is shown for folders only: it pushes the same list to child folders.
+                if (drivetype == 1 && chk_Changeperm.Checked)
+                {
+                    perm.CoverPermSon(listType, Session.Session.Drive_id);
+                }
+
                 try
                 {
                     // Notification 98 carries the item id and drive type joined by a comma. For
@@ -968,8 +985,8 @@ namespace BrameTo.VDM.WindowPopup
             }
             catch (Exception)
             {
-                // Reached when collecting fails, for example when a node Name or ID cell is not an
-                // integer. The dialog then stays open.
+                // Reached when collecting or saving fails, for example when a node Name or ID cell
+                // is not an integer. The dialog then stays open.
                 MsgBox.Show(this, "错误提示！");
             }
         }
