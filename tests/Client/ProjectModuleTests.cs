@@ -183,6 +183,32 @@ namespace Tests.Client
             Assert.Equal("工程设计", ((ComboBox)Field(Field(page, "tbSX"), "cobType")).Text);
         }
 
+        // 模板属性 of a template shows its description; 修改 then 保存 with no change keeps it.
+        [Fact]
+        public void TemplateSavedUnchangedKeepsItsDescription()
+        {
+            BrameTo.Project.PJindex index = Open(MouseButtons.Left).proindex;
+            index.SelectList = "pic_DesignPage";
+            index.TbClick();
+            Application.DoEvents();
+            BrameTo.Project.Model.ProjectModel page = index.PM;
+            int type = SeededType("工程设计"), category = Id("PRODUCTTYPE_PRODUCTTYPE_ID"), model = Id("MODEL_MODELID");
+            Run("insert into HG_PJM_ProductType (ProductType_id, ProductType_parentid, ProductType_name, user_id) values (@p0, 0, 'canals', @p1)", category, Session.GetUserValue.user_id);
+            Run("insert into HG_PJM_Model (ModelID, ModelName, ModelNumer, Model_parentid, Model_IF, ProjectTypeID, Model_about) values (@p0, 'lock', 'M-7', @p1, 0, @p2, 'two chambers')", model, category, type);
+            TreeNodeAdv root = page.tree_Select.Root.Children.Single();
+            root.IsExpandedOnce = false;
+            page.tree_Select.SelectedNode = Child(Child(root, "T" + category), model.ToString());
+            page.GetType().GetField("SelectList", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(page, "pic_SX");
+            Call(page, "ListBtn_Click");
+            object sx = Field(page, "tbSX");
+            Assert.Equal("two chambers", ((BasicTextBox)Field(sx, "P_about")).Texts);
+            Call(sx, "BOMbtnupdate_Click");
+            Call(sx, "BOMbtnsave_Click");
+            Hashtable key = new Hashtable();
+            key["p0"] = model;
+            Assert.Equal("two chambers", new BaseDal().SelectCommand("select Model_about from HG_PJM_Model where ModelID=@p0", key).Rows[0][0]);
+        }
+
         // On a fresh database, 新建项目 (projects page) and 新建模板 (项目模板 tab) on a category list
         // the seeded project types and, none chosen, make the project and the template of the first.
         [Fact]

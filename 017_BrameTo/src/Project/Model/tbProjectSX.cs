@@ -89,6 +89,7 @@ namespace BrameTo.Project.Model
                 PName.Texts = dt.Rows[0]["ModelName"].ToString();
                 Pnumer.Texts = dt.Rows[0]["ModelNumer"].ToString();
                 cobType.SelectedValue = dt.Rows[0]["ProjectTypeID"];
+                P_about.Texts = dt.Rows[0]["Model_about"].ToString();
 
      
                 // Fields stay read-only until BOMbtnupdate_Click enables them.
