@@ -136,6 +136,30 @@ namespace Tests.Client
             Assert.Equal(new object[] { 0, "标准件" }, row.ItemArray);
         }
 
+        // The knowledge folder's user dialog: OK gives the permission to the users ticked, not to
+        // the row left highlighted.
+        [Fact]
+        public void FolderPermissionGoesToTheTickedUsers()
+        {
+            ClientStartTests.LogIn();
+            string dept = new HG_oc_userDepartmentLogic().GetDepartID(SQLServer.Session.Session.GetUserValue.user_id).ToString();
+            int att = Convert.ToInt32(new BaseDal().SelectCommand("select gen_id(ATT_ATT_ID, 1) from rdb$database", null).Rows[0][0]);
+            int[] ticked = new int[2];
+            for (int k = 0; k < ticked.Length; k++)
+                ticked[k] = new HG_oc_userLogic().InsertUser(new HG_oc_userEntity { user_loginName = "kl" + Guid.NewGuid().ToString("N"), user_realName = "王五", user_password = DESEncrypt.Encrypt("x") }, dept);
+            BrameTo.KL.User_Controls.UserAddAttPerm f = new BrameTo.KL.User_Controls.UserAddAttPerm { Att_ID = att.ToString() };
+            f.Show();
+            DataGridView grid = Part<DataGridView>(f, "DepartUserGrd");
+            foreach (DataGridViewRow r in grid.Rows)
+                if (ticked.Contains(Convert.ToInt32(r.Cells["clID"].Value)))
+                    r.Cells["clcheckbox"].Value = true;
+            grid.ClearSelection();
+            grid.Rows.Cast<DataGridViewRow>().First(r => !ticked.Contains(Convert.ToInt32(r.Cells["clID"].Value))).Selected = true;
+            f.GetType().GetMethod("btnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+            DataTable given = new BaseDal().SelectCommand("select user_id from HG_KL_AttPerm where Att_ID=@key order by user_id", new Hashtable { { "key", att } });
+            Assert.Equal(ticked, given.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[0])).ToArray());
+        }
+
         [Fact]
         public void NewCompanyPageIsStoredAsType0()
         {

@@ -30,8 +30,8 @@ namespace BrameTo.KL.User_Controls
         {
             for (int i = 0; i < DepartUserGrd.Rows.Count; i++)
             {
-                // Only row selection counts; the checkbox column is never read.
-                if (DepartUserGrd.Rows[i].Selected)
+                // The users ticked in the checkbox column get the permission.
+                if (DepartUserGrd.Rows[i].Cells["clcheckbox"].EditedFormattedValue.ToString() == "True")
                 {
                     // Att_ID must be set before OK; null converts to 0.
                     AttpermEntity.Att_ID = Convert.ToInt32(Att_ID);
