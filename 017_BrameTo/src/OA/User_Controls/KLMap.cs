@@ -286,14 +286,11 @@ namespace BrameTo.OA.User_Controls
                 pageSize = 5;
             }
 
-            // The grid is cleared first. When the query returns no rows it stays empty and dtInfo
-            // is not replaced.
+            // The grid is cleared first; dtInfo and the paging state are replaced by the new
+            // result, even when it is empty.
             grdMap.DataSource = null;
-            if (table.Rows.Count > 0)
-            {
-                dtInfo = table;
-                this.InitDataSet();
-            }
+            dtInfo = table;
+            this.InitDataSet();
         }
 
         private void grdNews_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)

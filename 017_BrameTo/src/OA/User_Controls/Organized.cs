@@ -534,14 +534,11 @@ namespace BrameTo.OA.User_Controls
                 dataTable.Rows[i]["image"] = image;
                 dataTable.Rows[i]["status"] = "完成";
             }
-            // The grid is cleared first. If the query returns no rows, dtInfo and the paging state
-            // keep their previous values and the grid stays empty.
+            // The grid is cleared first; dtInfo and the paging state are replaced by the new
+            // result, even when it is empty.
             this.grdOrganized.DataSource = null;
-            if (dataTable.Rows.Count > 0)
-            {
-                this.dtInfo = dataTable;
-                this.InitDataSet();
-            }
+            this.dtInfo = dataTable;
+            this.InitDataSet();
         }
         private void grdOrganized_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {

@@ -222,13 +222,9 @@ namespace BrameTo.OA.User_Controls
                 }
             }
             grdPending.DataSource = null;
-            // With no rows, dtInfo and the paging state keep their previous values while the grid
-            // is left unbound.
-            if (dt.Rows.Count > 0)
-            {
-                dtInfo = dt;
-                InitDataSet();
-            }
+            // dtInfo and the paging state are replaced by the new result, even when it is empty.
+            dtInfo = dt;
+            InitDataSet();
         }
 
         /// <summary>
