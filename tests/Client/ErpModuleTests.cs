@@ -217,6 +217,27 @@ namespace Tests.Client
             Assert.Equal("热轧钢板", ((BrameTo.BasicTextBox)info8.Controls.Find("txt_cInvName", true).Single()).Texts);
         }
 
+        // 物料信息 of a U8 material: the supply-type box lists the supply types and the
+        // requirement-tracking box keeps its own list.
+        [Fact]
+        public void U8MaterialInfoListsSupplyTypesAndTrackingStylesInTheirOwnBoxes()
+        {
+            LogInWithErp("用友U8-ERP");
+            BM_BillOfMaterialInfo info;
+            ManufacturingBom(out info);
+            Call(info, "pic_DesignPage_MouseDown", info.pic_DataBase, null);
+            info.bmdata.lb_bomInfo_LinkClicked(null, null);
+            Application.DoEvents();
+            BrameTo.BM.User_Controls.BaseData.Materials page = info.bmdata.mate;
+            page.materialsList.dgw_Computation.Rows[1].Selected = true;
+            page.selectList = "pic_MaterialInfo";
+            page.TabClick();
+            Control info8 = (Control)Field(((Panel)Field(page, "panel_info")).Controls.OfType<BM_Attribute_U8>().Single(), "materialInfoU81");
+            Func<string, string[]> listed = box => ((ComboBox)info8.Controls.Find(box, true).Single()).Items.Cast<DataRowView>().Select(r => r["key"].ToString()).ToArray();
+            Assert.Equal(new[] { "领用", "入库倒冲", "工序倒冲", "虚拟件", "直接供应" }, listed("cmb_iSupplyType"));
+            Assert.Equal(new[] { "订单号", "订单行号", "需求分类代号" }, listed("cmb_iRequireTrackStyle"));
+        }
+
         // 基础数据, 计量单位 before any unit group is defined: the tree still shows its root.
         [Fact]
         public void UnitPageWithoutGroupsShowsTheGroupTree()

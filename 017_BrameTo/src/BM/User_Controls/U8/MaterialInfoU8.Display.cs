@@ -229,7 +229,7 @@ namespace BrameTo.BM.User_Controls.U8
             cmb_iRequireTrackStyle.DisplayMember = "key";
             cmb_iRequireTrackStyle.ValueMember = "value";
             
-            //cmb_iRequireTrackStyle
+            //cmb_iSupplyType
             dtTable = new DataTable();
             dtTable.Columns.Add("key", Type.GetType("System.String"));
             dtTable.Columns.Add("value", Type.GetType("System.String"));
@@ -253,11 +253,9 @@ namespace BrameTo.BM.User_Controls.U8
             dr["key"] = "直接供应";
             dr["value"] = "4";
             dtTable.Rows.Add(dr);
-            // This assignment replaces the table bound just above, so cmb_iRequireTrackStyle ends
-            // with the five entries from 领用 to 直接供应.
-            cmb_iRequireTrackStyle.DataSource = dtTable;
-            cmb_iRequireTrackStyle.DisplayMember = "key";
-            cmb_iRequireTrackStyle.ValueMember = "value";
+            cmb_iSupplyType.DataSource = dtTable;
+            cmb_iSupplyType.DisplayMember = "key";
+            cmb_iSupplyType.ValueMember = "value";
 
             //cmb_iCheckATP
             dtTable = new DataTable();
