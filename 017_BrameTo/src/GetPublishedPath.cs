@@ -150,7 +150,8 @@ namespace BrameTo
                     string hold2 = "";
 
                     // The first mapping row whose HG_M_IP appears in the path decides the swap.
-                    // Row order therefore matters when one IP is a prefix of another.
+                    // Row order therefore matters when one IP is a prefix of another. When no row
+                    // matches, both paths are sent as they are.
                     System.Data.DataTable dts = mappServer.HG_DriveReturn();
                     for (int i = 0; i < dts.Rows.Count; i++)
                     {
@@ -164,7 +165,10 @@ namespace BrameTo
 
                     }
 
-                    path = path.Replace(hold1, hold2);
+                    if (hold1 != "")
+                    {
+                        path = path.Replace(hold1, hold2);
+                    }
 
 
                     List<int> houzhui = new List<int>();
@@ -188,7 +192,10 @@ namespace BrameTo
 
                     string ipad = ((BaseItem)(tree_Select.SelectedNode.Tag)).IpPath;
 
-                    ipad = ipad.Replace(hold1, hold2);
+                    if (hold1 != "")
+                    {
+                        ipad = ipad.Replace(hold1, hold2);
+                    }
 
                     // Message 106 carries "source;target" as the move request. Message 88 then
                     // names the target file with the user id and a trailing 0.

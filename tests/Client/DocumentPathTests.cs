@@ -344,6 +344,31 @@ namespace Tests.Client
             Assert.Equal(new HG_dms_fileLogic().StrPathDrive(movedFile), Scalar("select file_dirverPath from HG_dms_file where file_id=@key", id));
         }
 
+        // 大批量发布 of a folder named by its drive form (Y:..., which holds no mapping address), another
+        // registered folder chosen, 确定: 发布成功; the server moves the folder there.
+        [Fact]
+        public void FolderPublishedByItsDriveFormMovesIntoTheOtherFolder()
+        {
+            ReadIndex page = VdmSweepTests.Open();
+            string root = Root(page), file, other = Other(root, out _);
+            Uploaded(root, out file);
+            string folder = Path.GetDirectoryName(file), moved = Path.Combine(other, Path.GetFileName(folder), "part.txt");
+            List<string> said = new List<string>();
+            Dictionary<Type, Action<Form>> steps = Telling(said);
+            foreach (var step in Choosing(typeof(GetPublishedPath), root, other, "btnOK_Click"))
+                steps.Add(step.Key, step.Value);
+            GetPublishedPath dialog = new GetPublishedPath { ifDraft = true, pubtype = 1, type = "9" };
+            dialog.path = new HG_dms_fileLogic().StrPathDrive(folder);
+            Serving(root, () =>
+            {
+                Working(() => dialog.ShowDialog(), steps);
+                Until(() => File.Exists(moved));
+            });
+
+            Assert.Equal(new[] { "发布成功" }, said);
+            Assert.True(File.Exists(moved) && !Directory.Exists(folder));
+        }
+
         // 打开 of a file from the documents tree opens it by its drive form Z:/...: the link Z: in the
         // working folder stands in for the drive mapping, as in the README's start command. The open
         // is logged (打开文件); no program opens files here, so the page then says so.
