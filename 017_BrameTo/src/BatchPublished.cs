@@ -248,9 +248,9 @@ namespace BrameTo
         /// </summary>
         private void BtnOK_Click(object sender, EventArgs e)
         {
-            // Only nodes in RowMap are visited, so a checked node under a collapsed branch is not
-            // collected.
-            foreach (TreeNodeAdv node in tree_chkNodes.RowMap)
+            // Every loaded node is visited (GetCheckd walks down through the children), so a checked
+            // node under a collapsed branch is collected too.
+            foreach (TreeNodeAdv node in tree_chkNodes.Root.Nodes)
             {
                 GetCheckd(node);
             }
@@ -313,6 +313,10 @@ namespace BrameTo
                         if (folderid != SQLServer.Session.Session.Drive_id) { list.Add(folderid.ToString() + ";1;" + ((BaseItem)tnode.Tag).IpPath); }//存入数组
                     }
                 }
+            }
+            foreach (TreeNodeAdv node in tnode.Nodes)
+            {
+                GetCheckd(node);
             }
         }
 

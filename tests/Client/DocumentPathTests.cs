@@ -369,6 +369,39 @@ namespace Tests.Client
             Assert.True(File.Exists(moved) && !Directory.Exists(folder));
         }
 
+        // 文件批量发布 from the tree menu of a folder, its file ticked and the folder then collapsed,
+        // another registered folder chosen, 确定: 发布成功; the server moves the ticked file there.
+        [Fact]
+        public void FileTickedUnderACollapsedFolderIsPublished()
+        {
+            ReadIndex page = VdmSweepTests.Open();
+            string root = Root(page), file, other = Other(root, out _);
+            Uploaded(root, out file);
+            string folder = Path.GetDirectoryName(file), moved = Path.Combine(other, "part.txt");
+            List<string> said = new List<string>();
+            Dictionary<Type, Action<Form>> steps = Telling(said);
+            foreach (var step in Choosing(typeof(GetPublishedPath), root, other, "btnOK_Click"))
+                steps.Add(step.Key, step.Value);
+            steps.Add(typeof(BatchPublished), f =>
+            {
+                HG.Controls.SelectTree.TreeViewAdv tree = Part<HG.Controls.SelectTree.TreeViewAdv>(f, "tree_chkNodes");
+                HG.Controls.SelectTree.TreeNodeAdv top = tree.Root.Children.Single();
+                ((BaseItem)top.Children.Single(n => ((BaseItem)n.Tag).IpPath == file).Tag).CheckState = CheckState.Checked;
+                top.IsExpanded = false;
+                Call(f, "BtnOK_Click");
+                if (!f.IsDisposed) f.Close();
+            });
+            Serving(root, () =>
+            {
+                SelectPath(page, folder);
+                Working(() => Call(page, "tm_filepub_Click"), steps);
+                Until(() => File.Exists(moved));
+            });
+
+            Assert.Equal(new[] { "发布成功" }, said);
+            Assert.True(File.Exists(moved) && !File.Exists(file));
+        }
+
         // 打开 of a file from the documents tree opens it by its drive form Z:/...: the link Z: in the
         // working folder stands in for the drive mapping, as in the README's start command. The open
         // is logged (打开文件); no program opens files here, so the page then says so.
