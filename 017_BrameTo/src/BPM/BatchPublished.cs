@@ -221,9 +221,9 @@ namespace BrameTo.BPM
         private void BtnOK_Click(object sender, EventArgs e)
         {
             SessionList sessionList = new SessionList();
-            // Visits every row in RowMap; rows that were never loaded into the tree are not
-            // visited.
-            foreach (HG.Controls.SelectTree.TreeNodeAdv tnode in tree_chkNodes.RowMap)
+            // Visits every loaded node, as GetCheckd walks down through the children, also those
+            // under a collapsed branch; nodes that were never loaded into the tree are not visited.
+            foreach (HG.Controls.SelectTree.TreeNodeAdv tnode in tree_chkNodes.Root.Nodes)
             {
                 GetCheckd(tnode);
             }
@@ -272,6 +272,10 @@ namespace BrameTo.BPM
                         list.Add(id.ToString() + ";1" + ";" + ((BaseItem)tnode.Tag).IpPath);
                     }
                 }
+            }
+            foreach (HG.Controls.SelectTree.TreeNodeAdv node in tnode.Nodes)
+            {
+                GetCheckd(node);
             }
         }
         #endregion
