@@ -573,11 +573,11 @@ namespace BrameTo.BPM
         /// </summary>
         private void BtnOK_Click(object sender, EventArgs e)
         {
-            // When the tree is shown, its ticked nodes are added to list. Each pair is then
-            // inserted only when GetRelevanceIdByFilesId returns null or blank, so existing
-            // links are not duplicated.
+            // When the tree is shown, its ticked nodes, also those under a collapsed branch, are
+            // added to list. Each pair is then inserted only when GetRelevanceIdByFilesId returns
+            // null or blank, so existing links are not duplicated.
             if (tree_chkNodes.Visible)
-            foreach (TreeNodeAdv tnode in tree_chkNodes.RowMap)
+            foreach (TreeNodeAdv tnode in tree_chkNodes.Root.Nodes)
             {
                 GetCheckd(tnode);
             }
@@ -639,6 +639,10 @@ namespace BrameTo.BPM
                         list.Add(id + ";1");
                     }
                 }
+            }
+            foreach (TreeNodeAdv node in tnode.Nodes)
+            {
+                GetCheckd(node);
             }
         }
 

@@ -570,8 +570,9 @@ namespace BrameTo.Project
         {
             SessionUser SessionUserList = new SessionUser();
             // Checked tree nodes are merged into the list at confirm time. Folders get the ";1"
-            // suffix and files get ";0". Only nodes present in RowMap are visited.
-            foreach (TreeNodeAdv node in tree_chkNodes.RowMap)
+            // suffix and files get ";0". GetCheckd walks down through the loaded children, also
+            // under a collapsed branch.
+            foreach (TreeNodeAdv node in tree_chkNodes.Root.Nodes)
             {
                 this.GetCheckd(node);
             }
@@ -649,6 +650,10 @@ namespace BrameTo.Project
                         list.Add(Folderfileid + ";1");
                     }
                 }
+            }
+            foreach (TreeNodeAdv node in tnode.Nodes)
+            {
+                GetCheckd(node);
             }
         }
         #endregion

@@ -546,7 +546,7 @@ namespace BrameTo.BM.WindowPopup
         /// </summary>
         private void BtnOK_Click(object sender, EventArgs e)
         {
-            foreach (HG.Controls.SelectTree.TreeNodeAdv tnode in this.tree_chkNodes.RowMap)
+            foreach (HG.Controls.SelectTree.TreeNodeAdv tnode in this.tree_chkNodes.Root.Nodes)
             {
                 GetCheckd(tnode);
             }
@@ -573,9 +573,9 @@ namespace BrameTo.BM.WindowPopup
         }
 
         /// <summary>
-        /// Only nodes that are checked are registered. InsertUPloadDocuments returns the id that is
-        /// stored, and its last argument is 0 for a file and 1 for a folder, which matches the type
-        /// suffix.
+        /// Only nodes that are checked are registered; their loaded children are walked too, also
+        /// under a collapsed branch. InsertUPloadDocuments returns the id that is stored, and its
+        /// last argument is 0 for a file and 1 for a folder, which matches the type suffix.
         /// </summary>
         private void GetCheckd(HG.Controls.SelectTree.TreeNodeAdv tnode)
         {
@@ -599,6 +599,10 @@ namespace BrameTo.BM.WindowPopup
                     }
                 }
 
+            }
+            foreach (HG.Controls.SelectTree.TreeNodeAdv node in tnode.Nodes)
+            {
+                GetCheckd(node);
             }
         }
 

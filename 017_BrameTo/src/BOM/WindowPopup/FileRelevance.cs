@@ -533,7 +533,7 @@ namespace BrameTo.BOM.WindowPopup
         {
             bool isbool = false;
             // Ticked tree nodes are added to list here, after the ticks from the grid.
-            foreach (TreeNodeAdv tnode in this.tree_chkNodes.RowMap)
+            foreach (TreeNodeAdv tnode in this.tree_chkNodes.Root.Nodes)
             {
                 this.GetCheckd(tnode);
             }
@@ -571,8 +571,8 @@ namespace BrameTo.BOM.WindowPopup
         }
 
         /// <summary>
-        /// Only the node itself is checked here, not its children. BtnOK walks every visible row of
-        /// the tree.
+        /// The node is checked here, then each of its loaded children, also under a collapsed
+        /// branch. BtnOK starts from the top nodes of the tree.
         /// </summary>
         private void GetCheckd(TreeNodeAdv tnode)
         {
@@ -598,6 +598,10 @@ namespace BrameTo.BOM.WindowPopup
                     }
 
                 }
+            }
+            foreach (TreeNodeAdv node in tnode.Nodes)
+            {
+                GetCheckd(node);
             }
         }
 
