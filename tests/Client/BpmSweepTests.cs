@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -6,6 +9,7 @@ using BrameTo;
 using HG.Controls;
 using SQLServer.Session;
 using Xunit;
+using static Tests.Client.DocumentPathTests;
 
 namespace Tests.Client
 {
@@ -156,6 +160,33 @@ namespace Tests.Client
             {
                 host.Close();
             }
+        }
+
+        // 添加关联文件 on a file's links, a file ticked in the tree and its folder then collapsed,
+        // 确定: 添加成功; the ticked file is linked to the first and listed among its links.
+        [Fact]
+        public void FileTickedUnderACollapsedFolderIsLinked()
+        {
+            ClientStartTests.LogIn();
+            string root = Scalar("select folder_path from HG_dms_folder where folder_parentID=@key", 0).ToString(), file;
+            BrameTo.BPM.Relation relation = new BrameTo.BPM.Relation { fileid = Uploaded(root, out file).ToString(), filety = "0" };
+            Uploaded(root, out file);
+            List<string> said = new List<string>();
+            Dictionary<Type, Action<Form>> steps = Telling(said);
+            steps.Add(typeof(BrameTo.BPM.FileRelevance), f =>
+            {
+                HG.Controls.SelectTree.TreeViewAdv tree = Part<HG.Controls.SelectTree.TreeViewAdv>(f, "tree_chkNodes");
+                HG.Controls.SelectTree.TreeNodeAdv folder = tree.Root.Children.Single(n => ((BaseItem)n.Tag).IpPath == root)
+                    .Children.Single(n => ((BaseItem)n.Tag).IpPath == Path.GetDirectoryName(file));
+                folder.IsExpanded = true;
+                ((BaseItem)folder.Children.Single().Tag).CheckState = CheckState.Checked;
+                folder.IsExpanded = false;
+                Call(f, "BtnOK_Click");
+            });
+            Working(() => Call(relation, "btnAddRelevance_Click"), steps);
+
+            Assert.Equal(new[] { "添加成功！" }, said);
+            Assert.Contains(((DataTable)Part<DataGridView>(relation, "grdRelevanceFile").DataSource).Rows.Cast<DataRow>(), r => r["fullname"].ToString() == file);
         }
     }
 }
