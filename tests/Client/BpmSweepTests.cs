@@ -86,7 +86,7 @@ namespace Tests.Client
                 host.Show();
                 Assert.True(Lists(module, "grdPending", "PG-1"));
                 WorkflowTests.Run("update HG_PR_Trend set Trend_status=1 where taskid=@p0", task);
-                module.GetType().GetMethod("ButtonRefresh_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(module, new object[] { null, EventArgs.Empty });
+                Call(module, "ButtonRefresh_Click");
                 module.GetType().GetMethod("PageList_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(module, new object[] { Field(module, "btnFirst"), EventArgs.Empty });
                 Assert.False(Lists(module, "grdPending", "PG-1"));
             }
@@ -120,7 +120,7 @@ namespace Tests.Client
                 Func<bool> listed = () => ((DataGridView)Field(module, "grdOrganized")).Rows.Cast<DataGridViewRow>().Any(r => "OG-1".Equals(r.Cells["orPrecordstaskid"].Value));
                 Assert.True(listed());
                 WorkflowTests.Run("delete from HG_PR_ProRecord where Precords_id=@p0", record);
-                module.GetType().GetMethod("ButtonRefresh_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(module, new object[] { null, EventArgs.Empty });
+                Call(module, "ButtonRefresh_Click");
                 module.GetType().GetMethod("PageList_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(module, new object[] { Field(module, "btnFirst"), EventArgs.Empty });
                 Assert.False(listed());
             }
@@ -152,7 +152,7 @@ namespace Tests.Client
                 Func<bool> listed = () => ((DataGridView)Field(map, "grdMap")).Rows.Cast<DataGridViewRow>().Any(r => path.Equals(r.Cells["clpath"].Value));
                 Assert.True(listed());
                 WorkflowTests.Run("delete from HG_KL_AttFile where AttFile_id=@p0", entry);
-                map.GetType().GetMethod("ButtonRefresh_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(map, new object[] { null, EventArgs.Empty });
+                Call(map, "ButtonRefresh_Click");
                 map.GetType().GetMethod("PageList_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(map, new object[] { Field(map, "btnFirst"), EventArgs.Empty });
                 Assert.False(listed());
             }

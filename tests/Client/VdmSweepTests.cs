@@ -162,11 +162,11 @@ namespace Tests.Client
             {
                 f.Show();
                 Application.DoEvents();
-                DataGridView grid = (DataGridView)typeof(BrameTo.VDM.WindowPopup.UserRange).GetField("DepartUserGrd", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                DataGridView grid = DocumentPathTests.Part<DataGridView>(f, "DepartUserGrd");
                 grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["clID"].Value.ToString() == user.ToString()).Cells["clcheckbox"].Value = true;
                 foreach (string box in new[] { "chkOnly", "chkRead" })
-                    ((CheckBox)typeof(BrameTo.VDM.WindowPopup.UserRange).GetField(box, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).Checked = true;
-                f.GetType().GetMethod("btnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+                    DocumentPathTests.Part<CheckBox>(f, box).Checked = true;
+                DocumentPathTests.Call(f, "btnOK_Click");
             }
 
             Assert.Equal(3, Rights(user, folder) & 3);
