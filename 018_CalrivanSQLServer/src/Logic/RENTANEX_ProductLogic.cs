@@ -48,7 +48,7 @@ namespace Calrivan.SQLServer.Logic
 		{
 			// The entity passed in is filled and returned, so callers can pre-set defaults that
 			// survive NULL columns.
-			DbDataReader datareader = dal.SelectCommandReader("RENTANEX_Product",null);//null是参数对象
+			DbDataReader datareader = dal.SelectCommandReader("select * from RENTANEX_Product" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);//null是参数对象
 			if(datareader.Read())
 			{
 				try{
