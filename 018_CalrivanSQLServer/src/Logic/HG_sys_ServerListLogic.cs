@@ -53,13 +53,13 @@ namespace Calrivan.SQLServer.Logic
         #region 查询方法
 
         /// <summary>
-        /// The where argument is unused. The call passes only the table name to the DAL, and the
-        /// entity is filled from the first row read; with no rows it is returned unchanged.
+        /// The select reads the rows matching the where argument, and the entity is filled
+        /// from the first row read; with no rows it is returned unchanged.
         /// </summary>
         public Entity.HG_sys_ServerListEntity SelectCommandReader(Entity.HG_sys_ServerListEntity hg_sys_serverlist, string where)
         {
             //读取数据
-            DbDataReader dbdataReader = dal.SelectCommandReader("HG_sys_ServerList", null);
+            DbDataReader dbdataReader = dal.SelectCommandReader("select * from HG_sys_ServerList" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);
 
             //判断是否读取到数据
             if (dbdataReader.Read())
