@@ -47,7 +47,7 @@ namespace Calrivan.SQLServer.Logic
 		public RENTANEX_ProductTypeEntity SelectCommandReader(RENTANEX_ProductTypeEntity rentanex_producttype,string where)
 		{
 			// At most one row is mapped; further rows in the result are ignored.
-			DbDataReader datareader = dal.SelectCommandReader("RENTANEX_ProductType",null);//null是参数对象
+			DbDataReader datareader = dal.SelectCommandReader("select * from RENTANEX_ProductType" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);//null是参数对象
 			if(datareader.Read())
 			{
 				try{
