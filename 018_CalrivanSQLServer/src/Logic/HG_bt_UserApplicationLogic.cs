@@ -49,7 +49,7 @@ namespace Calrivan.SQLServer.Logic
 		public HG_bt_UserApplicationEntity SelectCommandReader(HG_bt_UserApplicationEntity hg_bt_userapplication,string where)
 		{
 			// One row at most is read; an empty result returns the input unchanged.
-			DbDataReader datareader = dal.SelectCommandReader("HG_bt_UserApplication",null);//null是参数对象
+			DbDataReader datareader = dal.SelectCommandReader("select * from HG_bt_UserApplication" + (string.IsNullOrEmpty(where) ? "" : " where " + where), null);//null是参数对象
 			if(datareader.Read())
 			{
 				try{
