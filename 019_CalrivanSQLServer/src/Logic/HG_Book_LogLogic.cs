@@ -157,11 +157,11 @@ namespace Calrivan.SQLServer.Logic
             new DbHelper();
             using (Trans dbt = new Trans())
             {
-                dt = InsertCommand(hg_book_log);
+                dt = dal.InsertCommand(hg_book_log, "HG_Book_Log", dbt);
                 if (dt > 0)
                 {
                     HG_Book_EPCLogic epcLogic = new HG_Book_EPCLogic();
-                    // 0 means no HG_Book_EPC row has this EPC, which rolls the loan back.
+                    // 0 means the state update failed, which rolls the loan back.
                     dt = epcLogic.UpdateEpcState(0, hg_book_log.EPC, dbt);
                     if (dt > 0)
                     {
@@ -196,7 +196,7 @@ namespace Calrivan.SQLServer.Logic
             hs["StopTime"] = hg_book_log.StopTime;
             using (Trans dbt = new Trans())
             {
-                dt = UpdateCommand(hg_book_log);
+                dt = dal.UpdateCommand(hg_book_log, "HG_Book_Log", dbt);
                 if (dt > 0)
                 {
                     HG_Book_EPCLogic epcLogic = new HG_Book_EPCLogic();
