@@ -148,6 +148,20 @@ namespace Tests.DataLayer
             Assert.Equal(new[] { "Q701" }, found.Rows.Cast<DataRow>().Select(r => r["cInvCCode"].ToString()));
         }
 
+        // The knowledge map lists a linked file that has an old and a current version row once,
+        // with its current version.
+        [Fact]
+        public void LinkedFileWithTwoVersionsIsListedOnce()
+        {
+            int att = new HG_KL_AttLogic().InsertCommand(new HG_KL_AttEntity { Att_parentID = 0, Att_name = "versions" });
+            int file = new HG_dms_fileLogic().InsertCommand(new HG_dms_fileEntity { folder_id = 1, file_name = "v.dwg", file_path = "/v/" + att + ".dwg" });
+            new HG_dms_versionLogic().InsertCommand(new HG_dms_versionEntity { file_id = file, version_num = "1.00", version_flag = 0 });
+            new HG_dms_versionLogic().InsertCommand(new HG_dms_versionEntity { file_id = file, version_num = "2.00", version_flag = 1 });
+            new HG_KL_AttFileLogic().InsertCommand(new HG_KL_AttFileEntity { Att_ID = att, AttFile_fileid = file, AttFile_filetype = 0 });
+            System.Collections.Hashtable ht = new System.Collections.Hashtable { { "id", att.ToString() }, { "page", 1 }, { "count", 50 } };
+            Assert.Equal(new[] { "2.00" }, new HG_KL_AttFileLogic().SelectAttFile(ht).Rows.Cast<DataRow>().Select(r => r["version"].ToString()));
+        }
+
         // A component that is the parent of two BOM headers (one per sales order) is listed once
         // under its own header.
         [Fact]

@@ -204,7 +204,7 @@ namespace Calrivan.SQLServer.Logic
                               from HG_KL_AttFile a
                               left join HG_KL_Att aa on a.Att_ID=aa.Att_ID
                               inner join HG_dms_file b on a.AttFile_fileid=b.file_id and AttFile_filetype=0
-                              left join HG_dms_version c on b.file_id=c.file_id
+                              left join HG_dms_version c on b.file_id=c.file_id and c.version_flag=1
                               left join HG_oc_user as modify  on modify.user_id=b.file_modifyOperator
                               left join HG_oc_user as createuser  on createuser.user_id=b.file_createOperator
                               where a.Att_ID=@id 
@@ -242,7 +242,7 @@ namespace Calrivan.SQLServer.Logic
                              from HG_KL_AttFile a
                              left join HG_KL_Att aa on a.Att_ID=aa.Att_ID
                              inner join HG_dms_file b on a.AttFile_fileid=b.file_id and AttFile_filetype=0
-                             left join HG_dms_version c on b.file_id=c.file_id
+                             left join HG_dms_version c on b.file_id=c.file_id and c.version_flag=1
                              left join HG_oc_user as modify  on modify.user_id=b.file_modifyOperator
                              left join HG_oc_user as createuser  on createuser.user_id=b.file_createOperator
                              where a.Att_ID=@id 
@@ -307,7 +307,7 @@ namespace Calrivan.SQLServer.Logic
                               from HG_KL_AttFile a
                               left join HG_KL_Att aa on a.Att_ID=aa.Att_ID
                               inner join HG_dms_file b on a.AttFile_fileid=b.file_id and AttFile_filetype=0
-                              left join HG_dms_version c on b.file_id=c.file_id
+                              left join HG_dms_version c on b.file_id=c.file_id and c.version_flag=1
                               left join HG_oc_user as modify  on modify.user_id=b.file_modifyOperator
                               left join HG_oc_user as createuser  on createuser.user_id=b.file_createOperator
                               where a.Att_ID in (select Att_ID from @t)
@@ -343,7 +343,7 @@ namespace Calrivan.SQLServer.Logic
                              from HG_KL_AttFile a
                              left join HG_KL_Att aa on a.Att_ID=aa.Att_ID
                              inner join HG_dms_file b on a.AttFile_fileid=b.file_id and AttFile_filetype=0
-                             left join HG_dms_version c on b.file_id=c.file_id
+                             left join HG_dms_version c on b.file_id=c.file_id and c.version_flag=1
                              left join HG_oc_user as modify  on modify.user_id=b.file_modifyOperator
                              left join HG_oc_user as createuser  on createuser.user_id=b.file_createOperator
                              where a.Att_ID in (select Att_ID from HG_KL_ATTSELFANDSON(@id))

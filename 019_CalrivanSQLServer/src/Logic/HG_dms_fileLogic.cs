@@ -987,7 +987,7 @@ namespace Calrivan.SQLServer.Logic
                             from hg_dms_file a  inner join
                             hg_dms_folder folder on a.folder_id=folder.folder_id and FOLDER_PATH=@filepath 
                             left join HG_dms_fileState b on a.file_id=b.state_memberId and b.state_membertype=0
-                           left join HG_dms_version c on a.file_id=c.file_id";
+                           left join HG_dms_version c on a.file_id=c.file_id and c.version_flag=1";
             return dal.SelectCommand(sql, hash);
         }
         /// <summary>
@@ -2420,7 +2420,7 @@ namespace Calrivan.SQLServer.Logic
             hash["file_id"] = id;
             string sql = @"select file1.*,fileCom.comment_content,fileCom.comment_time,fileCom.code_key,fileCom.comment_code,fileCom.Keywords,version.version_num from HG_dms_file file1 
                             left join HG_dms_fileComment fileCom on file1.file_id=fileCom.file_id 
-                            left join HG_dms_version version on file1.file_id=version.file_id where file1.file_id=@file_id";
+                            left join HG_dms_version version on file1.file_id=version.file_id and version.version_flag=1 where file1.file_id=@file_id";
             return dal.SelectCommand(sql, hash);
         }
         //转换ID
