@@ -233,7 +233,7 @@ namespace BrameTo
                     }
                     // Mode 2 only stores the converted path for the caller. It sends no messages
                     // and writes no records.
-                    Project.SessionUser.path = path.Replace(hold1, hold2);
+                    Project.SessionUser.path = hold1 != "" ? path.Replace(hold1, hold2) : path;
                     this.Close();
                 }
                 else //使用批量路径时

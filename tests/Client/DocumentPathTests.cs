@@ -201,6 +201,27 @@ namespace Tests.Client
             host.Close();
         }
 
+        // 搜索's 添加路径, a folder chosen under a root that no drive mapping holds, 确定: the search
+        // takes the folder's path as it is.
+        [Fact]
+        public void SearchTakesAPathNoMappingHolds()
+        {
+            ClientStartTests.LogIn();
+            string dir = Path.Combine(Path.GetTempPath(), "n" + Guid.NewGuid().ToString("N").Substring(0, 6)), folder = Path.Combine(dir, "plans");
+            Directory.CreateDirectory(folder);
+            int id = new HG_dms_folderLogic().InsertCommand(new Calrivan.SQLServer.Entity.HG_dms_folderEntity { folder_parentID = 0, folder_name = "n", folder_path = dir, folder_typeflag = 2 });
+            SearchWin search = new SearchWin();
+            try
+            {
+                Working(() => Call(search, "lbtnAddPath_Click"), Choosing(typeof(GetPublishedPath), dir, folder, "btnOK_Click"));
+                Assert.Equal(folder, ((BasicTextBox)Part<object>(search, "txtParenFolder")).Texts);
+            }
+            finally
+            {
+                new BaseDal().DeleteCommand("delete from HG_dms_folder where folder_id=@key", new Hashtable { { "key", id } });
+            }
+        }
+
         // 关键字搜索 (SearchFile's query) by the name of admin, who registered the file below the root:
         // the file, whose path doesn't hold the name, is found through its creator
         [Fact]
