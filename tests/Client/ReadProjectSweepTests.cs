@@ -205,8 +205,9 @@ namespace Tests.Client
             Assert.Equal(new[] { "tunnel", "M-9", "工程设计", "bored" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()));
         }
 
-        // 日志 button: 文件操作日志 lists a logged file action, its search finds it by the path,
-        // and 删除日志 removes the rows before the chosen time.
+        // 日志 button: 文件操作日志 lists a logged file action, its search finds it by the path, a
+        // search that finds nothing leaves nothing to page through, and 删除日志 removes the rows
+        // before the chosen time.
         [Fact]
         public void FileActionLogIsListedSearchedAndDeleted()
         {
@@ -228,6 +229,10 @@ namespace Tests.Client
             ((ToolStripTextBox)F(page, "filetxtSearch")).Text = path.Substring(8);
             Click(page, "filebtnSearch_Click");
             Assert.Equal(path, ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Single()["FA_filepath"]);
+            ((ToolStripTextBox)F(page, "filetxtSearch")).Text = "none-" + path;
+            Click(page, "filebtnSearch_Click");
+            page.GetType().GetMethod("FilePageList_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new[] { F(page, "FilebtnLast"), EventArgs.Empty });
+            Assert.False(grid.DataSource != null && listed());
             ProjectModuleTests.Answer<BrameTo.Log.LogDeleteTime>(() => Click(page, "fileDeleteLog_Click"), f =>
             {
                 ((DateTimePicker)F(f, "dtp_time")).Value = DateTime.Now.AddMinutes(1);

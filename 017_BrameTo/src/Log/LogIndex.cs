@@ -332,13 +332,14 @@ namespace BrameTo.Log
                 dtSource = FileActionLogic.SelectLog(filetxtSearch.Text.Trim());
             else
                 dtSource = FileActionLogic.SelectLog();
-            // The grid is detached before rebinding. The page table is rebuilt only when the query
+            // The grid is detached before rebinding. The result is kept even when empty, so paging
+            // and export never reach an earlier one; the page table is rebuilt only when the query
             // returns rows.
             grdfile.DataSource = null;
+            filedtInfo = dtSource;//填充查询结果
 
             if (dtSource.Rows.Count > 0)
             {
-                filedtInfo = dtSource;//填充查询结果
                 FileInitDataSet();
             }
 
@@ -622,10 +623,10 @@ namespace BrameTo.Log
                 dtSource = FunctionLogic.SelectLog();
 
             grdfunction.DataSource = null;
+            functiondtInfo = dtSource;
 
             if (dtSource.Rows.Count > 0)
             {
-                functiondtInfo = dtSource;
                 FunctionInitDataSet();
             }
             iffunctionsearch = false;
@@ -927,10 +928,10 @@ namespace BrameTo.Log
                 }
             }
             grdprocess.DataSource = null;
+            processdtInfo = dtSource;//填充查询结果
 
             if (dtSource.Rows.Count > 0)
             {
-                processdtInfo = dtSource;//填充查询结果
                 ProcessInitDataSet();
             }
             ifprocesssearch = false;
