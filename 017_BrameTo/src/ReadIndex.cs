@@ -3656,11 +3656,11 @@ namespace BrameTo
                                     }
                                     if (dt1.Day > 9)
                                     {
-                                        str1 = str1 + dt1.Day.ToString();
+                                        str1 = str1 + dt1.Day.ToString() + "-";
                                     }
                                     else
                                     {
-                                        str1 = str1 + "0" + dt1.Day.ToString();
+                                        str1 = str1 + "0" + dt1.Day.ToString() + "-";
                                     }
                                     if (dt1.Hour > 9)
                                     {
@@ -3670,13 +3670,13 @@ namespace BrameTo
                                     {
                                         str1 = str1 + "0" + dt1.Hour.ToString();
                                     }
-                                    if (dt1.Day > 9)
+                                    if (dt1.Minute > 9)
                                     {
-                                        str1 = str1 + dt1.Day.ToString();
+                                        str1 = str1 + dt1.Minute.ToString() + "]";
                                     }
                                     else
                                     {
-                                        str1 = str1 + "0" + dt1.Day.ToString();
+                                        str1 = str1 + "0" + dt1.Minute.ToString() + "]";
                                     }
                                     tl = tl.Insert(i1, str1);
                                     filename = tl.Substring(i1, tl.Length - i1);
@@ -3734,11 +3734,11 @@ namespace BrameTo
                                 }
                                 if (dt1.Day > 9)
                                 {
-                                    str1 = str1 + dt1.Day.ToString();
+                                    str1 = str1 + dt1.Day.ToString() + "-";
                                 }
                                 else
                                 {
-                                    str1 = str1 + "0" + dt1.Day.ToString();
+                                    str1 = str1 + "0" + dt1.Day.ToString() + "-";
                                 }
                                 if (dt1.Hour > 9)
                                 {
@@ -3748,13 +3748,13 @@ namespace BrameTo
                                 {
                                     str1 = str1 + "0" + dt1.Hour.ToString();
                                 }
-                                if (dt1.Day > 9)
+                                if (dt1.Minute > 9)
                                 {
-                                    str1 = str1 + dt1.Day.ToString();
+                                    str1 = str1 + dt1.Minute.ToString() + "]";
                                 }
                                 else
                                 {
-                                    str1 = str1 + "0" + dt1.Day.ToString();
+                                    str1 = str1 + "0" + dt1.Minute.ToString() + "]";
                                 }
 
 
