@@ -97,9 +97,10 @@ namespace Calrivan.SQLServer.Common
 
             #region 对自增长设置返回数据类型
 
-            // RETURNING goes after the closing parenthesis of the value list. Because of this, the
-            // later append must not add another ")".
-            if (!string.IsNullOrEmpty(outName))
+            // RETURNING goes after the closing parenthesis of the value list, and only when an
+            // auto-increment property was found. Because of this, the later append must not add
+            // another ")".
+            if (returndPropertyInfo != null)
             {
                 sbParameter.Append(")").Append(" RETURNING " + name);
                 // The output parameter type is taken from the property's current value, so a null
@@ -565,8 +566,8 @@ namespace Calrivan.SQLServer.Common
             #region 对自增长设置返回数据类型
 
             // outName is a ref. It keeps whatever the caller passed in unless an auto-increment
-            // property overwrites it.
-            if (!string.IsNullOrEmpty(outName))
+            // property overwrites it; RETURNING is added only for such a property.
+            if (returndPropertyInfo != null)
             {
                 sbParameter.Append(")").Append(" RETURNING " + name);
                 db.AddOutParameter(cmd, outName, this.GetFbDBType(returndPropertyInfo.GetValue(obj, null)));

@@ -57,7 +57,7 @@ namespace Calrivan.SQLServer.Common
                 }
 
             }
-            if (!string.IsNullOrEmpty(outName))
+            if (primaryKey != null)
             {
                 sbValue.Append(")").Append(" set ")
                 .Append(outName).Append("=SCOPE_IDENTITY()");
@@ -299,7 +299,7 @@ namespace Calrivan.SQLServer.Common
                 count = 0;
                 for (int i = 0; i < info.Length; i++)
                 {
-                    if (IsSetValue(obj.GetType().GetField("_isNull" + info[i].Name, BindingFlags.NonPublic | BindingFlags.Instance), obj))
+                    if (IsSetValue(whereObj.GetType().GetField("_isNull" + info[i].Name, BindingFlags.NonPublic | BindingFlags.Instance), whereObj))
                     {
                         if (count > 0)
                         {
@@ -310,8 +310,8 @@ namespace Calrivan.SQLServer.Common
                             sbParam.Append(" Where ");
                         }
                         sbParam.Append(info[i].Name);
-                        sbParam.Append(" = @").Append(info[i].Name);
-                        db.AddInParameter(cmd, "@" + info[i].Name, GetDBType(info[i].GetValue(obj, null)), info[i].GetValue(obj, null));
+                        sbParam.Append(" = @w_").Append(info[i].Name);
+                        db.AddInParameter(cmd, "@w_" + info[i].Name, GetDBType(info[i].GetValue(whereObj, null)), info[i].GetValue(whereObj, null));
                         count++;
                     }
                 }
