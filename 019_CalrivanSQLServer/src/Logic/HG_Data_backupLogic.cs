@@ -102,7 +102,7 @@ namespace Calrivan.SQLServer.Logic
             ht["Datab_ID"] = Datab_ID;
             string where = "select * from HG_Data_backup where Datab_ID=@Datab_ID";
             // Here the reader gets a full SQL text with parameters, unlike SelectCommandReader,
-            // which passes only the table name.
+            // which adds the caller's where text.
             DbDataReader reader = dal.SelectCommandReader(where, ht);
             if (reader.Read())
             {

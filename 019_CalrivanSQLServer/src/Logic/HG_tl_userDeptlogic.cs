@@ -169,13 +169,12 @@ namespace Calrivan.SQLServer.Logic
                         {
                             num = dal.DeleteCommand(str, ht, trans);
                             // Membership rows go first, then the department row, in one
-                            // transaction. If no member rows are deleted, nothing is removed and 0
-                            // is returned.
+                            // transaction. DeleteCommand returns 1 whenever the statement runs,
+                            // also when it deletes no row, so a department without members is
+                            // deleted too; only a failure gives 0 and rolls back.
                             if (num > 0)
                             {
                                 // The department row is deleted only when uid is its creator.
-                                // Otherwise the count is 0 and the member deletions already made
-                                // are rolled back.
                                 num = dal.DeleteCommand(str1, ht, trans);
                                 if (num > 0)
                                 {
