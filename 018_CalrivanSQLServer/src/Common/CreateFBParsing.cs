@@ -93,9 +93,8 @@ namespace Calrivan.SQLServer.Common
                 }
             }
 
-            // RETURNING is added only when an auto-increment column was found, so a caller passing
-            // a non-empty outName in would get RETURNING of an empty name and a null info.
-            if (!string.IsNullOrEmpty(outName))
+            // RETURNING is added only when an auto-increment column was found.
+            if (info != null)
             {
                 // The closing parenthesis goes here because RETURNING must follow the values list;
                 // the final Append at line 129 then adds nothing more.

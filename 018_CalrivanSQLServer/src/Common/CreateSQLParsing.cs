@@ -53,7 +53,7 @@ namespace Calrivan.SQLServer.Common
             }
 
             builder2.Append(")");
-            if (!string.IsNullOrEmpty(outName))
+            if (_proInfo != null)
             {
                 // The identity value is assigned in the same batch as the insert, so the key comes
                 // back through the output parameter. For example, a Users table with key Id and
