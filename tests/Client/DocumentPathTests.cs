@@ -222,6 +222,22 @@ namespace Tests.Client
             }
         }
 
+        // The notice of a file (InsertInfo2, as 发布 sends it) to a user who asked for it, under a
+        // path no drive mapping holds: the notice keeps the path as it is.
+        [Fact]
+        public void NoticeUnderAPathNoMappingHoldsKeepsThePath()
+        {
+            ClientStartTests.LogIn();
+            string root = Scalar("select folder_path from HG_dms_folder where folder_parentID=@key", 0).ToString(), file;
+            int id = Uploaded(root, out file);
+            int wish = Convert.ToInt32(new BaseDal().SelectCommand("select gen_id(NOTICEUSER_NUSER_ID, 1) from rdb$database", null).Rows[0][0]);
+            Sql.Run("insert into HG_OA_NoticeUser (Nuser_ID, member_id, member_type, Nuser_file, Nuser_filetype) values (@p0, @p1, 0, @p2, 0)", wish, Session.GetUserValue.user_id, id);
+            Sql.Run("insert into HG_OA_UserAction (UA_ID, Nuser_ID, UA_Action) values (gen_id(USERACTION_UA_ID, 1), @p0, 'Published')", wish);
+            string elsewhere = Path.Combine(Path.GetTempPath(), "unmapped");
+            Serving(root, () => new HG_OA_NoticeActionLogic().InsertInfo2(id, 0, "Published", elsewhere));
+            Assert.Equal(elsewhere + "\\part.txt", Scalar("select NAction_dirverPath from HG_OA_NoticeAction where NAction_fileid=@key", id));
+        }
+
         // 关键字搜索 (SearchFile's query) by the name of admin, who registered the file below the root:
         // the file, whose path doesn't hold the name, is found through its creator
         [Fact]

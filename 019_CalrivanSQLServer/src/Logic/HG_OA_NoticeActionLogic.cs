@@ -319,9 +319,8 @@ namespace Calrivan.SQLServer.Logic
                 System.Data.DataTable dt1 = Mlogic.HG_DriveReturn();
                 string newdrive = "";
                 string oldM_IP = "";
-                // If several mapping rows match, the last one wins. If none match, both strings
-                // stay empty, and String.Replace below throws ArgumentException because its old
-                // value is empty.
+                // If several mapping rows match, the last one wins. If none match, the path is
+                // stored as it is.
                 for (int h = 0; h < dt1.Rows.Count; h++)
                 {
                     if (path.IndexOf(dt1.Rows[h]["HG_M_IP"].ToString()) > -1)
@@ -346,7 +345,7 @@ namespace Calrivan.SQLServer.Logic
                     // The stored paths are built from the path argument plus the item name, not
                     // from the paths held in the database row.
                     hg_oa_notice.NAction_path = path + "\\" + hg_dms_file.file_name;
-                    hg_oa_notice.NAction_dirverPath = path.Replace(oldM_IP, newdrive) + "\\" + hg_dms_file.file_name;
+                    hg_oa_notice.NAction_dirverPath = (oldM_IP != "" ? path.Replace(oldM_IP, newdrive) : path) + "\\" + hg_dms_file.file_name;
                     hg_oa_notice.NAction_version = version.version_num;
                     if (dt.Rows[i].IsNull("memberid"))
                         continue;
@@ -385,7 +384,7 @@ namespace Calrivan.SQLServer.Logic
                     hg_oa_notice.NAction_fileparent = hg_dms_folder.folder_id;
                     hg_oa_notice.NAction_name = hg_dms_folder.folder_name;
                     hg_oa_notice.NAction_path = path + "\\" + hg_dms_folder.folder_name;
-                    hg_oa_notice.NAction_dirverPath = path.Replace(oldM_IP1, newdrive1) + "\\" + hg_dms_folder.folder_name;
+                    hg_oa_notice.NAction_dirverPath = (oldM_IP1 != "" ? path.Replace(oldM_IP1, newdrive1) : path) + "\\" + hg_dms_folder.folder_name;
                     hg_oa_notice.NAction_version = "";
                     if (dt.Rows[i].IsNull("memberid"))
                         continue;
@@ -410,8 +409,8 @@ namespace Calrivan.SQLServer.Logic
             for (int h = 0; h < dt1.Rows.Count; h++)
             {
                 // Matching is on the drive name here, unlike InsertInfo2, which matches on the IP.
-                // The same rules apply: the last match wins, and if nothing matches, Replace
-                // throws.
+                // The same rules apply: the last match wins, and if nothing matches, the path is
+                // stored as it is.
                 if (path.IndexOf(dt1.Rows[h]["HG_M_Name"].ToString()) > -1)
                 {
                     oldM_IP = dt1.Rows[h]["HG_M_IP"].ToString();
@@ -438,7 +437,7 @@ namespace Calrivan.SQLServer.Logic
                     hg_oa_notice.NAction_name = hg_dms_file.file_name;
                     // NAction_path holds the network form and NAction_dirverPath holds the drive
                     // form, as in the other InsertInfo methods.
-                    hg_oa_notice.NAction_path = path.Replace(newdrive, oldM_IP) + "\\" + hg_dms_file.file_name;
+                    hg_oa_notice.NAction_path = (newdrive != "" ? path.Replace(newdrive, oldM_IP) : path) + "\\" + hg_dms_file.file_name;
                     hg_oa_notice.NAction_dirverPath = path + "\\" + hg_dms_file.file_name;
                     hg_oa_notice.NAction_version = version.version_num;
                     if (dt.Rows[i].IsNull("memberid"))
@@ -465,7 +464,7 @@ namespace Calrivan.SQLServer.Logic
                     hg_oa_notice.NAction_filetype = type;
                     hg_oa_notice.NAction_fileparent = hg_dms_folder.folder_id;
                     hg_oa_notice.NAction_name = hg_dms_folder.folder_name;
-                    hg_oa_notice.NAction_path = path.Replace(newdrive, oldM_IP) + "\\" + hg_dms_folder.folder_name;
+                    hg_oa_notice.NAction_path = (newdrive != "" ? path.Replace(newdrive, oldM_IP) : path) + "\\" + hg_dms_folder.folder_name;
                     hg_oa_notice.NAction_dirverPath = path + "\\" + hg_dms_folder.folder_name;
                     hg_oa_notice.NAction_version = "";
                     if (dt.Rows[i].IsNull("memberid"))
