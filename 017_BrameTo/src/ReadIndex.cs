@@ -3334,14 +3334,14 @@ namespace BrameTo
         /// <param name="strPath"></param>
         public void FolderLocation(string strPath)
         {
-            // GetPath runs on the calling thread. The tree walk is posted to the UI thread because
-            // the nodes belong to it.
+            // GetPath runs on the calling thread. The tree walk and the selection's handler are
+            // posted to the UI thread because the nodes and panels belong to it.
             TreePath path = GetPath(strPath);
              this.BeginInvoke(new System.Windows.Forms.MethodInvoker(() =>
              {
                  FindNode(_treeView.Root, path, 0);
+                 TreeSelect();//执行树型菜单事件
              }));
-            TreeSelect();//执行树型菜单事件
         }
 
 
@@ -3908,9 +3908,9 @@ namespace BrameTo
                     // catch below.
                     if (int.Parse(_Vdm_Perm.StrPerm(userid, dir, 1, 3)) == 1)
                     {
-                        // Both branches call InsertCommand, so each deletion adds a folder row.
-                        // The known-folder branch first loads the existing record into the shared
-                        // _Vdm_FolderEntity, and the other branch fills fixed placeholder values.
+                        // The known-folder branch loads the existing record into the shared
+                        // _Vdm_FolderEntity and rewrites it; the other branch adds a row with fixed
+                        // placeholder values.
                         if (_Vdm_FolderLogic.GetfolderByName(dir) != 0)  //比较文件夹路径与数据库查询的路径结果一致=0 是查询结果不一致
                         {
                             _Vdm_FolderLogic.SelectCommandReader(_Vdm_FolderEntity, dir);  //用给定的 路径  充满实体
@@ -3921,7 +3921,7 @@ namespace BrameTo
                             _Vdm_FolderEntity.folder_path = movepath;//记录文件夹删除路径 
                             _Vdm_FolderEntity.folder_dirverPath = dirverPath;
                             _Vdm_FolderEntity.folder_archiveTime = DateTime.Now;//时间归档
-                            _Vdm_FolderLogic.InsertCommand(_Vdm_FolderEntity);
+                            _Vdm_FolderLogic.UpdateCommand(_Vdm_FolderEntity);
 
                         }
                         else

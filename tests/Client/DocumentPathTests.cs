@@ -488,8 +488,8 @@ namespace Tests.Client
             }
         }
 
-        // 删除 of a file from the documents tree: the server moves it to the recycle area and its
-        // record follows it there, marked deleted, so the recycle list shows it.
+        // 删除 of a file from the documents tree, then of its folder: the server moves each to the
+        // recycle area and its record follows it there, marked deleted, so the recycle list shows it.
         [Fact]
         public void DeletedFileGoesToTheRecycleArea()
         {
@@ -505,6 +505,14 @@ namespace Tests.Client
                 Assert.StartsWith(root + "recycle" + Path.DirectorySeparatorChar, moved);
                 Assert.True(File.Exists(moved) && !File.Exists(file));
                 Assert.Equal(4, Scalar("select file_typeflag from HG_dms_file where file_id=@key", id));
+
+                string folder = Path.GetDirectoryName(file);
+                object dir = Scalar("select folder_id from HG_dms_folder where folder_path=@key", folder);
+                SelectPath(page, folder);
+                Working(() => page.tm_delete_Click(null, EventArgs.Empty));
+                Until(() => !Directory.Exists(folder));
+                Assert.StartsWith(root + "recycle" + Path.DirectorySeparatorChar, Scalar("select folder_path from HG_dms_folder where folder_id=@key", dir).ToString());
+                Assert.Equal(4, Scalar("select folder_typeflag from HG_dms_folder where folder_id=@key", dir));
             });
         }
 
