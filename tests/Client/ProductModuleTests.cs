@@ -158,6 +158,31 @@ namespace Tests.Client
             Assert.Equal("子模板", logic.SelectSonType(parent).Rows.Cast<DataRow>().Single()["ProductType_name"]);
         }
 
+        // The template tree of a user other than admin lists the template categories granted to
+        // that user (third place of the code "1").
+        [Fact]
+        public void ATemplateCategoryGrantedToAUserIsListedForThem()
+        {
+            string name = "授权模板" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            int type = new HG_PJM_ProductTypeLogic().InsertCommand(new HG_PJM_ProductTypeEntity { ProductType_parentid = 0, ProductType_name = name });
+            Sql.Run("insert into RENTANEX_Permissions (Permissions_id, Permissions_memberid, Permissions_membertype, MP_id, MP_type, Permissions_code) values (gen_id(PERMISSIONS_PERMISSIONS_ID, 1), 2, 0, @p0, 0, '0010')", type);
+            Assert.Contains(name, new HG_PJM_ProductTypeLogic().SelectCommand(2, 0).Rows.Cast<DataRow>().Select(r => r["ProductType_name"].ToString()));
+        }
+
+        // 删除 of a product category (ProductPage.DeletefolderItems_Click) removes the category's
+        // permissions (MP_type 0), not those of the product with the same id (MP_type 1).
+        [Fact]
+        public void DeletingACategoryRemovesItsOwnPermissions()
+        {
+            int type = new RENTANEX_ProductTypeLogic().InsertCommand(new RENTANEX_ProductTypeEntity { ProductType_parentid = 0, ProductType_name = "删除类别" });
+            for (int kind = 0; kind < 2; kind++)
+                Sql.Run("insert into RENTANEX_Permissions (Permissions_id, Permissions_memberid, Permissions_membertype, MP_id, MP_type, Permissions_code) values (gen_id(PERMISSIONS_PERMISSIONS_ID, 1), 2, 0, @p0, @p1, '0010')", type, kind);
+            new RENTANEX_ProductTypeLogic().DeleteCommand(type.ToString());
+            int[] left = new Calrivan.SQLServer.Dal.BaseDal().SelectCommand("select MP_type from RENTANEX_Permissions where MP_id=@id", new System.Collections.Hashtable { { "id", type } }).Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[0])).ToArray();
+            Assert.DoesNotContain(0, left);
+            Assert.Contains(1, left);
+        }
+
         // A drafted BOM (version records) opened in BOMView: expanding a child assembly lists the
         // child's own parts, not the root's children again.
         [Fact]

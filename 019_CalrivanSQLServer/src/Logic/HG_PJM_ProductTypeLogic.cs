@@ -98,10 +98,9 @@ namespace Calrivan.SQLServer.Logic
             }
             else
             {
-                // This branch queries RENTANEX_ProductType, not HG_PJM_ProductType. A child is kept
-                // when the third character of Permissions_code is 1. For example, code "0010" has
-                // "1" at position 3 and passes, while "0100" does not.
-                sqlSelect = @"select * from  RENTANEX_ProductType where ProductType_parentid=@nodeID and ProductType_id in
+                // A child is kept when the third character of Permissions_code is 1. For example,
+                // code "0010" has "1" at position 3 and passes, while "0100" does not.
+                sqlSelect = @"select * from  HG_PJM_ProductType where ProductType_parentid=@nodeID and ProductType_id in
                             (select MP_id from RENTANEX_Permissions where Permissions_memberid=@uID and
                             substring(Permissions_code,3 ,1)=1) ";
                 if (global::SQLServer.Session.Session.GetcfgType == "Firebird")

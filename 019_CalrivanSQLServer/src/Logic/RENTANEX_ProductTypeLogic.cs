@@ -40,9 +40,8 @@ namespace Calrivan.SQLServer.Logic
             ht["id"] = id;
             //权限删除
             RENTANEX_PermissionsLogic Sysbll = new RENTANEX_PermissionsLogic();
-            // The 1 passed with the id is the same value used for product nodes. A category id
-            // that equals a product id would therefore remove that product's permissions too.
-            Sysbll.DeletePermissions(int.Parse(id), 1);
+            // MP_type 0 marks a category's permissions; products use 1.
+            Sysbll.DeletePermissions(int.Parse(id), 0);
             return dal.DeleteCommand("delete from RENTANEX_ProductType where ProductType_id=@id"
               , ht);
         }
