@@ -114,7 +114,8 @@ namespace Tests.Client
             });
             int record = Convert.ToInt32(Row("select ID from HG_Read_ReadRecord where ReadInfoId=@key", archive)["ID"]);
 
-            // 借阅审核: approve; 当前借阅: return.
+            // 借阅审核: approve the loan, of two copies; 当前借阅: return.
+            Run("update HG_Read_ReadRecord set RecordSum=2 where ID=@p0", record);
             room.SelectList = "pic_File";
             room.TabClick();
             MyRead read = room.MyRead;
@@ -126,7 +127,7 @@ namespace Tests.Client
             Tick(grid, "ckbId", "ID", record);
             ProjectModuleTests.Answer<Form>(() => Click(read, "toolStripButton2_Click"), f => { });
             Assert.Equal(1, Convert.ToInt32(Row("select RecordState from HG_Read_ReadRecord where ID=@key", record)[0]));
-            Assert.Equal(1, Convert.ToInt32(Row("select ReadLendSum from HG_Read_ReadInfo where ID=@key", archive)[0]));
+            Assert.Equal(2, Convert.ToInt32(Row("select ReadLendSum from HG_Read_ReadInfo where ID=@key", archive)[0]));
             read.tree.SelectedNode = read.tree.Nodes.Find("M13", true).Single();
             read.BindGrd();
             Tick(grid, "ckbId", "ID", record);

@@ -1017,7 +1017,7 @@ namespace BrameTo.ReadManage
                         if (result != 0)
                         {
                             Calrivan.SQLServer.Entity.HG_Read_ReadInfo updateInfoEntity = new Calrivan.SQLServer.Entity.HG_Read_ReadInfo();
-                            updateInfoEntity.ReadLendSum = infoEntity.ReadLendSum - 1;
+                            updateInfoEntity.ReadLendSum = infoEntity.ReadLendSum - Convert.ToInt32(grdMyFile.Rows[i].Cells["RecordSum"].Value);
                             // Copies on hand come from the totals read before this return; 10 - 1
                             // - 9 = 0 means none were left, so ReadState goes back to 0 and the
                             // archive can be lent again.
