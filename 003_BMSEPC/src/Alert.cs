@@ -71,7 +71,8 @@ namespace BMS_EPC
         }
 
         /// <summary>
-        /// Selects the antenna, reads one tag and checks its code. When CheckLoad returns false,
+        /// Selects the antenna, reads one tag and checks its code; when the reader reports an error
+        /// (no tag in range) nothing is checked and false is returned. When CheckLoad returns false,
         /// the alarm bit is set and stays on until Closebuzzer is called. The method returns true
         /// when the alarm was raised.
         /// </summary>
@@ -86,6 +87,8 @@ namespace BMS_EPC
             string EpcCode = "";
             EPC_API.SrSetAnt(epcHandle, (byte)ant, ref Error);
             EPC_API.GetEPC(epcHandle, ref _pc, ref pdbRssi, szEpc, iszLen, ref plenEpc, ref Error);//获取标签
+            if (Error != 0)
+                return false;
             EpcCode = "";
             for (int i = 0; i < iszLen; i++)
             {

@@ -79,6 +79,10 @@ namespace Tests.SmallPrograms
             Execute("insert into HG_Book_EPC (ID, EPC, State) values (@p0, @p1, @p2)", 9301, "0a1b2c3d0e0f1021", 1);
             Tags("0a1b2c3d0e0f1021\n");
             Assert.True(new Alert().GetEpcCode(1));
+            // No tag in range: the reader's error is no tag, whatever its empty buffer matches.
+            Execute("insert into HG_Book_EPC (ID, EPC, State) values (@p0, @p1, @p2)", 9302, "0000000000000000", 1);
+            Tags("");
+            Assert.False(new Alert().GetEpcCode(1));
         }
     }
 }
