@@ -197,8 +197,8 @@ namespace Calrivan.SQLServer.Logic
         #region 退回
 
         /// <summary>
-        /// Returns 1 when the step was sent back, 0 when no return line matches or an external move
-        /// fails, and 2 when any exception is logged. Every branch reads InfoTable.Rows[0], so
+        /// Returns 1 when the step was sent back, 0 when no return line matches, and 2 when an
+        /// external move fails or any exception is logged. Every branch reads InfoTable.Rows[0], so
         /// InfoTable needs at least one row, and TrendTable needs at least two rows because the
         /// previous handler is taken from its second-to-last row.
         /// </summary>
@@ -385,10 +385,10 @@ namespace Calrivan.SQLServer.Logic
                                     }
                                     catch (Exception)
                                     {
-                                        // A launch failure returns 0 after the record, trend rows
-                                        // and file deletion have already been written. Nothing
-                                        // earlier is rolled back.
-                                        return 0;
+                                        // A launch failure returns 2 (error) after the record,
+                                        // trend rows and file deletion have already been written.
+                                        // Nothing earlier is rolled back.
+                                        return 2;
                                     }
                                     // Once the source file is back in place, it is flagged and the
                                     // task's Pfile link is moved from the deleted file id to it.
@@ -513,7 +513,7 @@ namespace Calrivan.SQLServer.Logic
                                         }
                                         catch (Exception)
                                         {
-                                            return 0;
+                                            return 2;
                                         }
                                         dms_versionLogic.UpdateCommandFlag(FileFentity.file_id, 1);
                                         dms_versionLogic.UpdateCommandApp(FileMentity.file_id, FileFentity.file_id);
@@ -647,7 +647,7 @@ namespace Calrivan.SQLServer.Logic
                                     }
                                     catch (Exception)
                                     {
-                                        return 0;
+                                        return 2;
                                     }
                                     dms_versionLogic.UpdateCommandFlag(FileFentity.file_id, 1);
                                     dms_versionLogic.UpdateCommandApp(FileMentity.file_id, FileFentity.file_id);
