@@ -982,9 +982,8 @@ namespace Calrivan.SQLServer.Logic
                     try
                     {
                         i = dal.DeleteCommand(perm, hash, tran);
-                        // Each statement must remove at least one row, or the whole transaction is
-                        // rolled back. A space where, for example, no file has a comment or a
-                        // version returns 0 and deletes nothing.
+                        // DeleteCommand returns 1 whenever a statement runs, also when it removes no
+                        // row, so only a failed statement rolls the whole transaction back.
                         if (i > 0)
                         {
                             i = dal.DeleteCommand(state, hash, tran);
